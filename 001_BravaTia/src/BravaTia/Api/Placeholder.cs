@@ -1,0 +1,6 @@
+namespace BravaTia.Api
+{
+    public class Placeholder
+    {
+    }
+}

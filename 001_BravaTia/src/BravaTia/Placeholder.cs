@@ -1,0 +1,16 @@
+namespace BravaTia
+{
+    /// <summary>
+    /// Placeholder holds no state and its constructor does nothing.
+    /// </summary>
+    class Placeholder
+    {
+       
+
+        public Placeholder()
+        {
+           
+        }
+
+    }
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// eNull is 0, and Option6 is 6 despite the blank line before it.
+/// </summary>
+public enum Fit
+{
+    eNull,
+    Option1,
+    Option2,
+    Option3,
+    Option4,
+    Option5,
+  
+    Option6
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Four members, 0 to 3, in declaration order.
+/// </summary>
+public enum Tier
+{
+    Option0,
+    Option1,
+    Option2,
+    Option3
+}
