@@ -9,5 +9,6 @@ public enum DoorType
     eCanhcuaN,
     eCanhcuaT,
     eNepkinh,
-    ePhaocua
+    ePhaocua,
+    FrameThickness
 }

@@ -10,5 +10,9 @@ public enum Fit
     Option4,
     Option5,
   
-    Option6
+    Option6,
+    Outer,
+    Inner,
+    Center,
+    Far
 }

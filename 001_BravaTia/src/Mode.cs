@@ -5,5 +5,9 @@ public enum Mode
 {
     Unset,
     Option1,
-    Option2
+    Option2,
+    None,
+    None2,
+    Horizontal2,
+    Vertical
 }

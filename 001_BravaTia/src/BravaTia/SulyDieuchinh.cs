@@ -28,10 +28,10 @@ namespace SulyBanve
             PointF newPPCentert2 = new PointF(ppK2.X - l_ngasang, lineY);
             PointF newPPCenterd2 = new PointF(ppK2.X - l_ngasang, lineY + chieudaihopden);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCenterd2 = new ThanhphanBanve.DoorSymbol(newPPCenterd2, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCenterd2 = new ThanhphanBanve.DoorSymbol(newPPCenterd2, Anchor.eGiuatam, symbolStyle, symbolScale);
 
             neweqList.Add(eqPPCentert1);
             neweqList.Add(eqPPCenterd1);
@@ -54,7 +54,7 @@ namespace SulyBanve
                 {
                     // Supports step in +X from the left top marker, so they land between the
                     // markers only while ppK1 lies left of ppK2.
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     neweqList.Add(pv);
                 }
             }
@@ -66,20 +66,20 @@ namespace SulyBanve
             // n top markers give n - 1 segments, each from a marker to the next one.
             for (int i = 0; i < qList.Count-1; i++) //-1 là k xét điểm cuối
             {
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
                 newcoLineb.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK1.X, lineY), newPPCentert1, 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK1.X, lineY), newPPCentert1, 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk);
-            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert2, new PointF(ppK2.X, lineY), 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert2, new PointF(ppK2.X, lineY), 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk1);
             // The verticals are dimensioned upright and bend to opposite sides: the left one to
             // the right and the right one to the left.
-            ThanhphanBanve.ArcSegment qlk2 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk2 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk2);
-            ThanhphanBanve.ArcSegment qlk3 = new ThanhphanBanve.ArcSegment(newPPCentert2, newPPCenterd2, 0, DimensionType.eKichthuocDung, BendSide.eBentrai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk3 = new ThanhphanBanve.ArcSegment(newPPCentert2, newPPCenterd2, 0, Dimension.eKichthuocDung, Anchor.eBentrai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk3);
 
             return new LayoutResult(neweqList, newcoLineb);
@@ -106,9 +106,9 @@ namespace SulyBanve
             // expected to lie left of ppK1.
             PointF newPPCentery = new PointF(ppK2.X + l_ngasang, lineY);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCentery = new ThanhphanBanve.DoorSymbol(newPPCentery, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentery = new ThanhphanBanve.DoorSymbol(newPPCentery, Anchor.eGiuatam, symbolStyle, symbolScale);
 
             neweqList.Add(eqPPCentery);
             neweqList.Add(eqPPCentert1);
@@ -123,7 +123,7 @@ namespace SulyBanve
                 float o3 = SulyDuonghinhhoc.MathUtil.Distance(newPPCentery, newPPCentert1) / (mangsongsinpt + 1);
                 for (int tinh = 0; tinh < mangsongsinpt; tinh++)
                 {
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentery.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentery.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     neweqList.Add(pv);
                 }
             }
@@ -134,14 +134,14 @@ namespace SulyBanve
             {
                 // One-sided horizontal segments bend downward and use 2 in the parameter where the
                 // verticals use 1.
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
                 newcoLineb.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(newPPCentert1, new PointF(ppK1.X - _e, lineY), 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(newPPCentert1, new PointF(ppK1.X - _e, lineY), 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk);
-            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, DimensionType.eKichthuocDung, BendSide.eBentrai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, Dimension.eKichthuocDung, Anchor.eBentrai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk1);
 
             return new LayoutResult(neweqList, newcoLineb);
@@ -168,9 +168,9 @@ namespace SulyBanve
             // so ppK2 is expected to lie left of ppK1.
             PointF newPPCentery = new PointF(ppK1.X - l_ngasang, lineY);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCentery = new ThanhphanBanve.DoorSymbol(newPPCentery, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCenterd1 = new ThanhphanBanve.DoorSymbol(newPPCenterd1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentery = new ThanhphanBanve.DoorSymbol(newPPCentery, Anchor.eGiuatam, symbolStyle, symbolScale);
 
             neweqList.Add(eqPPCentert1);
             neweqList.Add(eqPPCenterd1);
@@ -183,7 +183,7 @@ namespace SulyBanve
                 float o3 = SulyDuonghinhhoc.MathUtil.Distance(newPPCentert1, newPPCentery) / (mangsongsinpt + 1);
                 for (int tinh = 0; tinh < mangsongsinpt; tinh++)
                 {
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     neweqList.Add(pv);
                 }
             }
@@ -191,17 +191,17 @@ namespace SulyBanve
             List<ThanhphanBanve.DoorSymbol> qList = neweqList.OrderBy(o => o.Origin.X).Where(s => s.Origin.Y == lineY).ToList<ThanhphanBanve.DoorSymbol>();
             for (int i = 0; i < qList.Count - 1; i++) //-1 là k xét điểm cuối
             {
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
                 newcoLineb.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK2.X + _e, lineY), newPPCentert1, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK2.X + _e, lineY), newPPCentert1, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk);
 
             // The vertical at the left end bends to the right, matching the left vertical of the
             // full-span door.
-            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert1, newPPCenterd1, 0, Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             newcoLineb.Add(qlk1);
 
             return new LayoutResult(neweqList, newcoLineb);
@@ -230,8 +230,8 @@ namespace SulyBanve
             PointF newPPCentert1 = new PointF(ppK1.X + l_ngasang, lineY);
             PointF newPPCentert2 = new PointF(ppK2.X - l_ngasang, lineY);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, Anchor.eGiuatam, symbolStyle, symbolScale);
 
             Listdiem.Add(eqPPCentert1);
             Listdiem.Add(eqPPCentert2);
@@ -243,7 +243,7 @@ namespace SulyBanve
                 float o3 = SulyDuonghinhhoc.MathUtil.Distance(newPPCentert1, newPPCentert2) / (mangsongsinpt + 1);
                 for (int tinh = 0; tinh < mangsongsinpt; tinh++)
                 {
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     Listdiem.Add(pv);
                 }
             }
@@ -252,14 +252,14 @@ namespace SulyBanve
             List<ThanhphanBanve.DoorSymbol> qList = Listdiem.OrderBy(o => o.Origin.X).ToList<ThanhphanBanve.DoorSymbol>();
             for (int i = 0; i < qList.Count - 1; i++) //-1 là k xét điểm cuối
             {
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
                 codoan.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK1.X, lineY), newPPCentert1, 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK1.X, lineY), newPPCentert1, 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             codoan.Add(qlk);
-            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert2, new PointF(ppK2.X, lineY), 0, DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk1 = new ThanhphanBanve.ArcSegment(newPPCentert2, new PointF(ppK2.X, lineY), 0, Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, r_loithep, DrawingMode.eCahai_, r_xaydung: 1);
             codoan.Add(qlk1);
 
             return new LayoutResult(Listdiem, codoan);
@@ -285,8 +285,8 @@ namespace SulyBanve
             // sits at 827.
             PointF newPPcentert2 = new PointF(ppK1.X - _e - chieudaihopden, lineY);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPcentert2 = new ThanhphanBanve.DoorSymbol(newPPcentert2, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPcentert2 = new ThanhphanBanve.DoorSymbol(newPPcentert2, Anchor.eGiuatam, symbolStyle, symbolScale);
 
 
             Listdiem.Add(eqPPCentert1);
@@ -302,7 +302,7 @@ namespace SulyBanve
                 float o3 = SulyDuonghinhhoc.MathUtil.Distance(newPPCentert1, newPPcentert2) / (mangsongsinpt + 1);
                 for (int tinh = 0; tinh < mangsongsinpt; tinh++)
                 {
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     Listdiem.Add(pv);
                 }
             }
@@ -311,12 +311,12 @@ namespace SulyBanve
             List<ThanhphanBanve.DoorSymbol> qList = Listdiem.OrderBy(o => o.Origin.X).ToList<ThanhphanBanve.DoorSymbol>();
             for (int i = 0; i < qList.Count - 1; i++) //-1 là k xét điểm cuối
             {
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
                 codoan.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(newPPcentert2, new PointF(ppK1.X - _e, lineY), 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(newPPcentert2, new PointF(ppK1.X - _e, lineY), 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
             codoan.Add(qlk);
 
             return new LayoutResult(Listdiem, codoan);
@@ -343,8 +343,8 @@ namespace SulyBanve
 
             PointF newPPCentert2 = new PointF(ppK1.X - l_ngasang, lineY);
 
-            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, BendSide.eGiuatam, symbolStyle, symbolScale);
-            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, BendSide.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert1 = new ThanhphanBanve.DoorSymbol(newPPCentert1, Anchor.eGiuatam, symbolStyle, symbolScale);
+            ThanhphanBanve.DoorSymbol eqPPCentert2 = new ThanhphanBanve.DoorSymbol(newPPCentert2, Anchor.eGiuatam, symbolStyle, symbolScale);
 
             Listdiem.Add(eqPPCentert1);
             Listdiem.Add(eqPPCentert2);
@@ -356,7 +356,7 @@ namespace SulyBanve
                 float o3 = SulyDuonghinhhoc.MathUtil.Distance(newPPCentert1, newPPCentert2) / (mangsongsinpt + 1);
                 for (int tinh = 0; tinh < mangsongsinpt; tinh++)
                 {
-                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), BendSide.eGiuatam, symbolStyle, symbolScale);
+                    ThanhphanBanve.DoorSymbol pv = new ThanhphanBanve.DoorSymbol(new PointF(newPPCentert1.X + (tinh + 1) * o3, lineY), Anchor.eGiuatam, symbolStyle, symbolScale);
                     Listdiem.Add(pv);
                 }
             }
@@ -364,12 +364,12 @@ namespace SulyBanve
             List<ThanhphanBanve.DoorSymbol> qList = Listdiem.OrderBy(o => o.Origin.X).Where(s => s.Origin.Y == lineY).ToList<ThanhphanBanve.DoorSymbol>();
             for (int i = 0; i < qList.Count - 1; i++) //-1 là k xét điểm cuối
             {
-                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+                ThanhphanBanve.ArcSegment qw = new ThanhphanBanve.ArcSegment(qList[i].Origin, qList[i + 1].Origin, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
                 codoan.Add(qw);
             }
 
             //tạo  cặp line
-            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK2.X + _e, lineY), newPPCentert1, 0, DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
+            ThanhphanBanve.ArcSegment qlk = new ThanhphanBanve.ArcSegment(new PointF(ppK2.X + _e, lineY), newPPCentert1, 0, Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, r_lht, DrawingMode.eCahai_, r_xaydung: 1);
             codoan.Add(qlk);
 
             return new LayoutResult(Listdiem, codoan);

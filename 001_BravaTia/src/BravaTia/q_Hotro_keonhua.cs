@@ -69,7 +69,7 @@ namespace BravaTia
     public string Note;
 
     public float UnitPrice;
-        public PricedPart(float length, float width, float thickness, PieceKind pKieuthanh, string description, int code, 
+        public PricedPart(float length, float width, float thickness, Fit pKieuthanh, string description, int code, 
         string name , float weight, float pDongia,string note) : base(
 
         length,
@@ -123,10 +123,10 @@ public class Component
     public float Length; 
     public float Width;
     public float Thickness;
-    public PieceKind ProfileType;
+    public Fit ProfileType;
     public int Code;
     public string Description = "";
-    public Component(float length, float width, float thickness, PieceKind pKieuthanh,
+    public Component(float length, float width, float thickness, Fit pKieuthanh,
        string description, int code)
     {
         // Dimensions are stored rounded to one decimal. Equality checks elsewhere compare the

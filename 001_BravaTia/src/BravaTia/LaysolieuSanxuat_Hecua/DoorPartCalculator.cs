@@ -18,7 +18,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// depends on the shape code. R and ptam are read only for shapes 63 and 64, while R2 and
         /// center2 are never read here.
         /// </summary>
-        public static Component CalculateSingle(PointF p1, PointF p2, PointF p3, PointF p4, PointF p5, PointF p6, PointF p7, PointF p8, PointF p9, PointF p10, PointF p11, PointF p12, string name, float R, PointF ptam, float R2, PointF center2, int shapeType, float allowance, SegmentRole pKieuthanh, int count)
+        public static Component CalculateSingle(PointF p1, PointF p2, PointF p3, PointF p4, PointF p5, PointF p6, PointF p7, PointF p8, PointF p9, PointF p10, PointF p11, PointF p12, string name, float R, PointF ptam, float R2, PointF center2, int shapeType, float allowance, Fit pKieuthanh, int count)
         {
             // The length test has to come first, because Substring(0, 5) throws on a name shorter
             // than five characters. Names starting with "XoaPr" give no bar at all.
@@ -37,11 +37,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // length, which becomes 810 before any rounding the helper applies.
                 if (shapeType == 1 || shapeType == 2 || shapeType == 3 || shapeType == 6 || shapeType == 7 || shapeType == 8 || shapeType == 9 || shapeType == 12 || shapeType == 13 || shapeType == 14 || shapeType == 15 || shapeType == 18 || shapeType == 19 || shapeType == 20 || shapeType == 21 || shapeType == 24 || shapeType == 25 || shapeType == 26 || shapeType == 27 || shapeType == 28 || shapeType == 29 || shapeType == 30 || shapeType == 31 || shapeType == 32 || shapeType == 33 || shapeType == 34 || shapeType == 35)
                 {
-                    if (pKieuthanh == SegmentRole.Outer)
+                    if (pKieuthanh == Fit.Outer)
                     {
                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                     }
-                    if (pKieuthanh == SegmentRole.Inner)
+                    if (pKieuthanh == Fit.Inner)
                     {
                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                     }
@@ -54,11 +54,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         if (shapeType == 4)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 // This bar has one sloped end, so only half the allowance is
                                 // added, against the full allowance on square bars. For example, a
@@ -73,11 +73,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                         if (shapeType == 5)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 // Mirror of shape 4, with the sloped end at p7 and the angle
                                 // measured towards p8. Half the allowance is added, as on the
@@ -89,11 +89,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                         if (shapeType == 10)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p2) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 // The sloped end is at p11, so the angle is measured at p11
                                 // between p2 and p12. Half the allowance is added.
@@ -104,11 +104,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                         if (shapeType == 11)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p2) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p10) + allowance / 2;
                                 // The vertex order here is (p9, p10, p1), not (p1, p10, p9) as in
@@ -120,7 +120,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                         if (shapeType == 16)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 // The Outer bar of this shape has an angled second end but still
                                 // gets the full allowance, unlike shapes 4, 5, 10 and 11, which
@@ -129,27 +129,27 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                                 result = new Component(length, 90, angle, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 17)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p4, p8) + allowance;
                                 float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
                                 result = new Component(length, 90, angle, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 22)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 // Here the Outer bar is the sloped one and gets half the
                                 // allowance, while the Inner bar is square with the full
@@ -158,66 +158,66 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
                                 result = new Component(length, 90, angle, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 23)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p9) + allowance / 2;
                                 float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                                 result = new Component(length, 90, angle, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 50)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 // Shapes 50 to 53 are square at both ends. They differ only in
                                 // which pair of corners spans each bar.
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p7) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 52)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p9) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 51)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p6, p2) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3) + allowance, 90, 90, pKieuthanh, name, count);
                             }
                         }
                         if (shapeType == 53)
                         {
-                            if (pKieuthanh == SegmentRole.Outer)
+                            if (pKieuthanh == Fit.Outer)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                             }
-                            if (pKieuthanh == SegmentRole.Inner)
+                            if (pKieuthanh == Fit.Inner)
                             {
                                 result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p4, p5) + allowance, 90, 90, pKieuthanh, name, count);
                             }
@@ -243,11 +243,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 case 70:
                                 case 73:
                                 case 74:
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                                     }
@@ -257,11 +257,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 default:
                                     if (shapeType == 63 || shapeType == 64)
                                     {
-                                        if (pKieuthanh == SegmentRole.Outer)
+                                        if (pKieuthanh == Fit.Outer)
                                         {
                                             result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4) + allowance, 90, 90, pKieuthanh, name, count);
                                         }
-                                        if (pKieuthanh == SegmentRole.Inner)
+                                        if (pKieuthanh == Fit.Inner)
                                         {
                                             // This is the topmost point of the arc around ptam
                                             // with radius R. Screen coordinates grow downward, so
@@ -302,7 +302,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                     }
                                     if (shapeType == 65)
                                     {
-                                        if (pKieuthanh == SegmentRole.Outer)
+                                        if (pKieuthanh == Fit.Outer)
                                         {
                                             // No allowance is added to this bar. Both ends are
                                             // angled: the first is measured at p5 and the second
@@ -312,14 +312,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                             float angle2 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p7, p8, p5);
                                             result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                         }
-                                        if (pKieuthanh == SegmentRole.Inner)
+                                        if (pKieuthanh == Fit.Inner)
                                         {
                                             result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                                         }
                                     }
                                     if (shapeType == 71)
                                     {
-                                        if (pKieuthanh == SegmentRole.Outer)
+                                        if (pKieuthanh == Fit.Outer)
                                         {
                                             // Half the allowance is added, and the angle at p5
                                             // goes into the first end slot rather than the second.
@@ -327,14 +327,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                             float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                                             result = new Component(length, angle, 90, pKieuthanh, name, count);
                                         }
-                                        if (pKieuthanh == SegmentRole.Inner)
+                                        if (pKieuthanh == Fit.Inner)
                                         {
                                             result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3) + allowance, 90, 90, pKieuthanh, name, count);
                                         }
                                     }
                                     if (shapeType == 72)
                                     {
-                                        if (pKieuthanh == SegmentRole.Outer)
+                                        if (pKieuthanh == Fit.Outer)
                                         {
                                             // Same pattern as shape 17, but half the allowance is
                                             // added here instead of the full amount.
@@ -342,7 +342,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                             float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p4, p8, p7);
                                             result = new Component(length, 90, angle, pKieuthanh, name, count);
                                         }
-                                        if (pKieuthanh == SegmentRole.Inner)
+                                        if (pKieuthanh == Fit.Inner)
                                         {
                                             result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4) + allowance, 90, 90, pKieuthanh, name, count);
                                         }
@@ -357,7 +357,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                             {
                                 if (shapeType == 81)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p5, p8);
                                         float angle1 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p8, p5, p6);
@@ -366,7 +366,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                         float angle2 = angle1;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         // The length is only the vertical distance p8.Y minus
                                         // p7.Y, and any horizontal offset between the points is
@@ -378,14 +378,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 }
                                 if (shapeType == 82)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p5, p3);
                                         float angle1 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         // The vertical distance is taken the other way round here,
                                         // p5.Y minus p6.Y, so p5 is expected to lie below p6.
@@ -394,56 +394,56 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 }
                                 if (shapeType == 83)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p5);
                                         float angle1 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3), 90, 90, pKieuthanh, name, count);
                                     }
                                 }
                                 if (shapeType == 84)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p4, p8);
                                         float angle1 = 90;
                                         float angle2 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p4, p8, p7);
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(p8.Y - p7.Y, 90, 90, pKieuthanh, name, count);
                                     }
                                 }
                                 if (shapeType == 85)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p4, p8);
                                         float angle1 = 90;
                                         float angle2 = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p4, p8, p7);
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(p8.Y - p7.Y, 90, 90, pKieuthanh, name, count);
                                     }
                                 }
                                 if (shapeType == 91)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4);
                                         float angle1 = 90;
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         // The length is the vertical span from p7 to p3 and
                                         // ignores the X coordinates.
@@ -452,42 +452,42 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 }
                                 if (shapeType == 92)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4);
                                         float angle1 = 90;
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p2, p3), 90, 90, pKieuthanh, name, count);
                                     }
                                 }
                                 if (shapeType == 93)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4);
                                         float angle1 = 90;
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         result = new Component(SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p1, p4), 90, 90, pKieuthanh, name, count);
                                     }
                                 }
                                 if (shapeType == 94)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4);
                                         float angle1 = 90;
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         // As in shape 4, but with no allowance added.
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p6);
@@ -497,14 +497,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 }
                                 if (shapeType == 95)
                                 {
-                                    if (pKieuthanh == SegmentRole.Outer)
+                                    if (pKieuthanh == Fit.Outer)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p3, p4);
                                         float angle1 = 90;
                                         float angle2 = 90;
                                         result = new Component(length, angle1, angle2, pKieuthanh, name, count);
                                     }
-                                    if (pKieuthanh == SegmentRole.Inner)
+                                    if (pKieuthanh == Fit.Inner)
                                     {
                                         float length = SulyDuonghinhhoc.MathUtil.DistanceRoundedAlt(p7, p4);
                                         float angle = SulyDuonghinhhoc.GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);

@@ -82,10 +82,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Every Component takes its arguments in the same order: length, start angle, end
                 // angle, role, label, quantity. Swapping the two angles changes which end of the
                 // bar gets which cut.
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
 
             }
             else if (shapeType == 2)
@@ -118,12 +118,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // B runs from the bend at p9 down to p8. The C and D slots are filled with the p9
                 // and p8 corner angles in place of square ends, so in this shape only G and H have
                 // two square ends.
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle4, angle7, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, angle8, angle5, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, angle6, right1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, right2, right3, SegmentRole.Outer, nameG, quantity);
-                HH = new Component(dai6, right4, angle1, SegmentRole.Inner, nameH, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle4, angle7, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, angle8, angle5, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, angle6, right1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, right2, right3, Fit.Outer, nameG, quantity);
+                HH = new Component(dai6, right4, angle1, Fit.Inner, nameH, quantity);
 
             }
             if (shapeType == 3)
@@ -154,12 +154,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // angle7 and angle8 both start from the inner point pK7 and differ only in the far
                 // point, p5 or p6. They give the cuts where G and H meet at the bend.
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle3, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle4, angle7, SegmentRole.Outer, nameG, quantity);
-                HH = new Component(dai6, angle8, angle5, SegmentRole.Inner, nameH, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle4, angle7, Fit.Outer, nameG, quantity);
+                HH = new Component(dai6, angle8, angle5, Fit.Inner, nameH, quantity);
 
             }
             // This shape has no A piece. The slanted top p5–p6 goes into the G slot with role
@@ -179,10 +179,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
             }
             // This is the mirror of shape 4. The slanted top p7–p8 goes into the H slot, and D
             // runs from p4 up to p7.
@@ -201,10 +201,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                HH = new Component(dai6, angle2, angle3, SegmentRole.Center, nameH, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                HH = new Component(dai6, angle2, angle3, Fit.Center, nameH, quantity);
             }
             else if (shapeType == 6)
             {
@@ -226,11 +226,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
 
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle3, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle4, angle5, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle4, angle5, Fit.Center, nameG, quantity);
 
             }
 
@@ -258,11 +258,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle4, angle5, SegmentRole.Center, nameH, quantity);
-                BB = new Component(dai2, angle6, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle4, angle5, Fit.Center, nameH, quantity);
+                BB = new Component(dai2, angle6, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
 
             }
             // This is a triangular shape with no left jamb. The bottom rail runs from the inner
@@ -288,9 +288,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle2 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
-                BB = new Component(dai2, angle3, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle1, angle2, SegmentRole.Center, nameG, quantity);
+                BB = new Component(dai2, angle3, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle1, angle2, Fit.Center, nameG, quantity);
 
             }
             if (shapeType == 9)
@@ -311,9 +311,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // p5 is in shape 8.
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 
-                CC = new Component(dai3, angle3, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                HH = new Component(dai6, angle2, angle3, SegmentRole.Center, nameH, quantity);
+                CC = new Component(dai3, angle3, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                HH = new Component(dai6, angle2, angle3, Fit.Center, nameH, quantity);
 
             }
             // From here the numbering changes. The rail that lies along pK1–pK2 fills the A slot
@@ -337,10 +337,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
 
-                AA = new Component(dai1, right2, right3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right4, angle1, SegmentRole.Inner, nameB, quantity);
-                MM = new Component(dai61, angle2, angle3, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle4, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, right3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right4, angle1, Fit.Inner, nameB, quantity);
+                MM = new Component(dai61, angle2, angle3, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle4, right1, Fit.Inner, nameD, quantity);
 
             }
             // This is the same layout as shape 10, but the joining piece runs p9–p10, goes into
@@ -360,10 +360,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p1);
 
-                AA = new Component(dai1, right2, right3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right4, angle1, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle2, angle3, SegmentRole.Center, nameK, quantity);
-                DD = new Component(dai4, angle4, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, right3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right4, angle1, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle2, angle3, Fit.Center, nameK, quantity);
+                DD = new Component(dai4, angle4, right1, Fit.Inner, nameD, quantity);
 
             }
 
@@ -389,11 +389,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
 
-                AA = new Component(dai1, right2, right3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right4, angle1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, angle2, angle3, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle4, angle5, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle6, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, right3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right4, angle1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, angle2, angle3, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle4, angle5, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle6, right1, Fit.Inner, nameD, quantity);
 
 
             }
@@ -421,11 +421,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
 
-                AA = new Component(dai1, right2, right3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right4, angle3, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle4, angle5, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle6, angle1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, angle2, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, right3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right4, angle3, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle4, angle5, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle6, angle1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, angle2, right1, Fit.Inner, nameD, quantity);
             }
             // This is a triangular version in the 10–14 numbering, with no left jamb. The A rail
             // runs from the inner slanted line at p12's level to the projection under p2, and gets
@@ -447,9 +447,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
 
 
-                AA = new Component(dai1, angle3, right1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right2, angle1, SegmentRole.Inner, nameB, quantity);
-                MM = new Component(dai61, angle2, angle3, SegmentRole.Center, nameM, quantity);
+                AA = new Component(dai1, angle3, right1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right2, angle1, Fit.Inner, nameB, quantity);
+                MM = new Component(dai61, angle2, angle3, Fit.Center, nameM, quantity);
 
             }
             // This is the mirror of shape 14, with no right jamb. The A rail runs from the
@@ -469,10 +469,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle2 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
 
-                AA = new Component(dai1, right2, angle1, SegmentRole.Outer, nameA, quantity);
+                AA = new Component(dai1, right2, angle1, Fit.Outer, nameA, quantity);
 
-                KK = new Component(dai7, angle1, angle2, SegmentRole.Center, nameK, quantity);
-                DD = new Component(dai4, angle3, right1, SegmentRole.Inner, nameD, quantity);
+                KK = new Component(dai7, angle1, angle2, Fit.Center, nameK, quantity);
+                DD = new Component(dai4, angle3, right1, Fit.Inner, nameD, quantity);
 
             }
             // This is like shape 8 but adds a flat top A from p6 to p2. C's sloped end and G's
@@ -495,10 +495,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // slanted G piece.
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                AA = new Component(dai1, angle5, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle3, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle3, angle4, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle5, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle3, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle3, angle4, Fit.Center, nameG, quantity);
             }
             // This is the mirror of shape 16, with a flat top A, a slanted H and a right-side rail
             // that has no extra allowance.
@@ -520,10 +520,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p8, p7, pK7);
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle4, angle5, SegmentRole.Center, nameH, quantity);
-                CC = new Component(dai3, angle5, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle4, angle5, Fit.Center, nameH, quantity);
+                CC = new Component(dai3, angle5, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
 
             }
             // This is a five-sided top: the slanted G (p5–p6), the flat A (p6–p7) and the slanted
@@ -553,12 +553,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                AA = new Component(dai1, angle4, angle5, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle6, angle7, SegmentRole.Center, nameH, quantity);
-                BB = new Component(dai2, angle8, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle4, angle5, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle6, angle7, Fit.Center, nameH, quantity);
+                BB = new Component(dai2, angle8, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
 
             }
             // This is a gable with no jambs. The rail C runs between the inner slanted lines, each
@@ -581,10 +581,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p5);
 
-                AA = new Component(dai1, angle3, angle4, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle5, angle6, SegmentRole.Center, nameH, quantity);
-                CC = new Component(dai3, angle6, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle1, angle2, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle3, angle4, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle5, angle6, Fit.Center, nameH, quantity);
+                CC = new Component(dai3, angle6, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle1, angle2, Fit.Center, nameG, quantity);
 
             }
             // In this layout the bottom rail goes into the B slot (pK2–pK3) with the full pCongpd.
@@ -612,12 +612,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
 
-                AA = new Component(dai1, angle4, right1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right2, right3, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right4, angle5, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle6, angle7, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle8, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle4, right1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right2, right3, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right4, angle5, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle6, angle7, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle8, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
             }
             // This closed shape has no bottom-rail allowance at all. D runs along the inner line
             // pK4–pK1 with two square ends.
@@ -645,12 +645,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
 
-                AA = new Component(dai1, right2, angle1, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle2, angle3, SegmentRole.Center, nameH, quantity);
-                BB = new Component(dai2, angle4, angle5, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle6, angle7, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle8, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, angle1, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle2, angle3, Fit.Center, nameH, quantity);
+                BB = new Component(dai2, angle4, angle5, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle6, angle7, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle8, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, right1, Fit.Inner, nameD, quantity);
 
             }
             // This is like shape 14 but has a jamb B from p2 to p3 and a C piece from p3 to p11
@@ -675,10 +675,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
 
-                AA = new Component(dai1, angle5, right1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right2, angle1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, angle2, angle3, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle4, angle5, SegmentRole.Center, nameM, quantity);
+                AA = new Component(dai1, angle5, right1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right2, angle1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, angle2, angle3, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle4, angle5, Fit.Center, nameM, quantity);
 
             }
             // This is like shape 15 but adds the C piece from p10 to p4 and the jamb D. A gets
@@ -705,10 +705,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
 
-                AA = new Component(dai1, right2, angle3, SegmentRole.Outer, nameA, quantity);
-                KK = new Component(dai7, angle3, angle4, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle5, angle1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, angle2, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, angle3, Fit.Outer, nameA, quantity);
+                KK = new Component(dai7, angle3, angle4, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle5, angle1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, angle2, right1, Fit.Inner, nameD, quantity);
 
 
             }
@@ -737,12 +737,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
 
-                AA = new Component(dai1, right2, right3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right4, angle1, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle2, angle3, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle4, angle5, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle6, angle7, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle8, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, right3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right4, angle1, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle2, angle3, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle4, angle5, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle6, angle7, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle8, right1, Fit.Inner, nameD, quantity);
 
             }
             // This has no jambs. The A rail runs between the inner slanted lines at p12's and p9's
@@ -765,10 +765,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p9);
 
 
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                KK = new Component(dai7, angle1, angle2, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle3, angle4, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle5, angle6, SegmentRole.Center, nameM, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                KK = new Component(dai7, angle1, angle2, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle3, angle4, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle5, angle6, Fit.Center, nameM, quantity);
 
             }
             // This is like shape 8 with a three-part top (G, A, H) and a right jamb B. The rail
@@ -792,12 +792,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                AA = new Component(dai1, angle3, angle4, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle5, angle6, SegmentRole.Center, nameH, quantity);
-                BB = new Component(dai2, angle7, right1, SegmentRole.Inner, nameB, quantity);
+                AA = new Component(dai1, angle3, angle4, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle5, angle6, Fit.Center, nameH, quantity);
+                BB = new Component(dai2, angle7, right1, Fit.Inner, nameB, quantity);
                 // The C slot here is built with the nameD label.
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameD, quantity);
-                GG = new Component(dai41, angle1, angle2, SegmentRole.Center, nameG, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameD, quantity);
+                GG = new Component(dai41, angle1, angle2, Fit.Center, nameG, quantity);
 
             }
             // This is the mirror of shape 26. The rail ends on the inner line pK7–pK8 at p8's
@@ -822,11 +822,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 
-                AA = new Component(dai1, angle4, angle5, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle6, angle7, SegmentRole.Center, nameH, quantity);
-                CC = new Component(dai3, angle7, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle4, angle5, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle6, angle7, Fit.Center, nameH, quantity);
+                CC = new Component(dai3, angle7, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
 
             }
             // This uses the vertical variant. IntersectLineAtXBy cuts the inner lines at the x of
@@ -853,10 +853,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
 
                 // The BB slot here is built with the nameA label.
-                BB = new Component(dai2, angle3, angle4, SegmentRole.Inner, nameA, quantity);
-                MM = new Component(dai61, angle4, angle5, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle6, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                BB = new Component(dai2, angle3, angle4, Fit.Inner, nameA, quantity);
+                MM = new Component(dai61, angle4, angle5, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle6, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
             }
             // This is the mirror of shape 28. D is measured between the inner slanted lines at
             // p10's and p7's x positions, and both of its ends use corner angles.
@@ -876,10 +876,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p7);
 
 
-                BB = new Component(dai2, angle3, angle4, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle5, angle6, SegmentRole.Center, nameK, quantity);
-                DD = new Component(dai4, angle6, angle1, SegmentRole.Inner, nameD, quantity);
-                HH = new Component(dai6, angle1, angle2, SegmentRole.Center, nameH, quantity);
+                BB = new Component(dai2, angle3, angle4, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle5, angle6, Fit.Center, nameK, quantity);
+                DD = new Component(dai4, angle6, angle1, Fit.Inner, nameD, quantity);
+                HH = new Component(dai6, angle1, angle2, Fit.Center, nameH, quantity);
             }
             if (shapeType == 30)
             {
@@ -902,11 +902,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle9 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
 
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, angle7, SegmentRole.Inner, nameB, quantity);
-                MM = new Component(dai61, angle7, angle8, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle9, angle3, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle4, angle5, SegmentRole.Center, nameG, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, angle7, Fit.Inner, nameB, quantity);
+                MM = new Component(dai61, angle7, angle8, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle9, angle3, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle4, angle5, Fit.Center, nameG, quantity);
 
             }
             if (shapeType == 31)
@@ -930,11 +930,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
 
-                AA = new Component(dai1, right2, angle1, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle2, angle3, SegmentRole.Center, nameH, quantity);
-                BB = new Component(dai2, angle4, angle5, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle6, angle7, SegmentRole.Center, nameK, quantity);
-                DD = new Component(dai4, angle7, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, angle1, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle2, angle3, Fit.Center, nameH, quantity);
+                BB = new Component(dai2, angle4, angle5, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle6, angle7, Fit.Center, nameK, quantity);
+                DD = new Component(dai4, angle7, right1, Fit.Inner, nameD, quantity);
 
             }
             if (shapeType == 32)
@@ -958,11 +958,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
 
-                BB = new Component(dai2, angle3, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle4, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle5, angle6, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle7, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Center, nameG, quantity);
+                BB = new Component(dai2, angle3, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle4, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle5, angle6, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle7, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
 
             }
             if (shapeType == 33)
@@ -986,11 +986,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
 
-                BB = new Component(dai2, angle3, angle4, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle5, angle6, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle7, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                HH = new Component(dai6, angle1, angle2, SegmentRole.Center, nameH, quantity);
+                BB = new Component(dai2, angle3, angle4, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle5, angle6, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle7, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                HH = new Component(dai6, angle1, angle2, Fit.Center, nameH, quantity);
 
             }
 
@@ -1015,11 +1015,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
 
-                AA = new Component(dai1, right2, angle1, SegmentRole.Outer, nameA, quantity);
-                CC = new Component(dai3, angle3, angle4, SegmentRole.Outer, nameC, quantity);
-                KK = new Component(dai7, angle1, angle2, SegmentRole.Center, nameK, quantity);
-                MM = new Component(dai61, angle5, angle6, SegmentRole.Center, nameM, quantity);
-                DD = new Component(dai4, angle7, right1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, right2, angle1, Fit.Outer, nameA, quantity);
+                CC = new Component(dai3, angle3, angle4, Fit.Outer, nameC, quantity);
+                KK = new Component(dai7, angle1, angle2, Fit.Center, nameK, quantity);
+                MM = new Component(dai61, angle5, angle6, Fit.Center, nameM, quantity);
+                DD = new Component(dai4, angle7, right1, Fit.Inner, nameD, quantity);
 
             }
             // This is the mirror of shape 34. It ends at a sloped A whose end angle at p12 is
@@ -1043,11 +1043,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pK11);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-                AA = new Component(dai1, angle7, right1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, right2, angle1, SegmentRole.Inner, nameB, quantity);
-                KK = new Component(dai7, angle2, angle3, SegmentRole.Center, nameK, quantity);
-                CC = new Component(dai3, angle4, angle5, SegmentRole.Outer, nameC, quantity);
-                MM = new Component(dai61, angle6, angle7, SegmentRole.Center, nameM, quantity);
+                AA = new Component(dai1, angle7, right1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, right2, angle1, Fit.Inner, nameB, quantity);
+                KK = new Component(dai7, angle2, angle3, Fit.Center, nameK, quantity);
+                CC = new Component(dai3, angle4, angle5, Fit.Outer, nameC, quantity);
+                MM = new Component(dai61, angle6, angle7, Fit.Center, nameM, quantity);
             }
             // This is a plain four-sided frame whose right jamb is the single straight run p7–p9.
             // The rail runs pK9–pK4 with the full pCongpd.
@@ -1067,10 +1067,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right3 = 90;
                 float right4 = 90;
 
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle4, right3, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right4, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle4, right3, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right4, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
 
 
             }
@@ -1092,10 +1092,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right3 = 90;
                 float right4 = 90;
 
-                AA = new Component(dai1, angle4, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle3, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle4, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
 
             }
             // This is a four-sided frame whose top is p9–p8. The angles at p9 and p8 cut the top
@@ -1115,10 +1115,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p4, p9, pK9);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
 
-                AA = new Component(dai1, angle4, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle3, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle4, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
 
             }
             // This is a four-sided frame whose top is p5–p7.
@@ -1138,10 +1138,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p5, p7, pK7);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p3);
 
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
 
 
             }
@@ -1152,8 +1152,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 // The side flag picks the left or right crossing of the circle at that height.
                 // Swapping eBentrai and eBenphai would measure the rail to the wrong crossing.
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
 
                 // No pCongpd is added, because both rail ends stop on the curve.
                 dai3 = MathUtil.DistanceRoundedAlt(pK5GV, pK8GV);
@@ -1166,10 +1166,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = angle1;
                 float angle4 = angle1;
 
-                CC = new Component(dai3, angle4, angle1, SegmentRole.Outer, nameC, quantity);
+                CC = new Component(dai3, angle4, angle1, Fit.Outer, nameC, quantity);
                 // Curved pieces get the Far role, which keeps them apart from straight Outer,
                 // Inner and Center bars.
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
             }
             // This is an arched top over two straight jambs and a square bottom rail. Only the arc
@@ -1191,18 +1191,18 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
             }
             // This is a shape with no jambs: a left arc G (p5–p6), a flat top A (p6–p7) and a
             // right arc H (p7–p8) over a rail cut at the inner arc.
             if (shapeType == 65)
             {
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 dai1 = MathUtil.DistanceRoundedAlt(p6, p7);
                 dai3 = MathUtil.DistanceRoundedAlt(pK5GV, pK8GV);
                 dai41 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1218,10 +1218,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
 
-                AA = new Component(dai1, angle5, angle4, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle7, angle6, SegmentRole.Far, nameH, quantity);
-                CC = new Component(dai3, angle1, angle8, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle3, angle2, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle5, angle4, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle7, angle6, Fit.Far, nameH, quantity);
+                CC = new Component(dai3, angle1, angle8, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle3, angle2, Fit.Far, nameG, quantity);
 
             }
             // This is shape 65 standing on straight jambs, with a square bottom rail that gets the
@@ -1247,12 +1247,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                AA = new Component(dai1, angle4, angle5, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle6, angle7, SegmentRole.Far, nameH, quantity);
-                BB = new Component(dai2, angle8, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle4, angle5, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle6, angle7, Fit.Far, nameH, quantity);
+                BB = new Component(dai2, angle8, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1261,7 +1261,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 67)
             {
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai2 = MathUtil.DistanceRoundedAlt(p6, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4, pK5GV) + pCongpd / 2; // sờn dưới    
                 dai41 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1272,9 +1272,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p3, p6, pK6);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1284,7 +1284,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
 
                 PointF pK4K3 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8GV, pK4K3) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p7);
                 dai6 = CircleArcs.ArcLengthRounded(R, p7, p8);
@@ -1296,9 +1296,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle4 = angle3;
 
                 // The C slot is built with the Inner role and the D slot with Outer.
-                CC = new Component(dai3, angle4, right1, SegmentRole.Inner, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Outer, nameD, quantity);
-                HH = new Component(dai6, angle2, angle3, SegmentRole.Far, nameH, quantity);
+                CC = new Component(dai3, angle4, right1, Fit.Inner, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Outer, nameD, quantity);
+                HH = new Component(dai6, angle2, angle3, Fit.Far, nameH, quantity);
 
             }
             // This is a left arc G below a flat top A, with both jambs and a full-allowance rail.
@@ -1320,11 +1320,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle3, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle4, angle5, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle4, angle5, Fit.Far, nameG, quantity);
 
 
             }
@@ -1349,11 +1349,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle4, angle5, SegmentRole.Far, nameH, quantity);
-                BB = new Component(dai2, angle6, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle4, angle5, Fit.Far, nameH, quantity);
+                BB = new Component(dai2, angle6, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
 
             }
             // This is shape 69 without the left jamb. The rail ends on the inner arc at p5's
@@ -1363,7 +1363,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
 
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai1 = MathUtil.DistanceRoundedAlt(p6, p2);
                 dai2 = MathUtil.DistanceRoundedAlt(p2, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4, pK5GV) + pCongpd / 2; // sờn dưới    
@@ -1377,10 +1377,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                AA = new Component(dai1, angle6, angle1, SegmentRole.Outer, nameA, quantity);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle3, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle4, angle5, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle3, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle4, angle5, Fit.Far, nameG, quantity);
 
 
             }
@@ -1389,7 +1389,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 72)
             {
                 PointF pK4K3 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 dai1 = MathUtil.DistanceRoundedAlt(p1, p7);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8GV, pK4K3) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p1);
@@ -1403,10 +1403,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
                 float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float angle6 = angle5;
-                AA = new Component(dai1, angle2, angle3, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle4, angle5, SegmentRole.Far, nameH, quantity);
-                CC = new Component(dai3, angle6, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
+                AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle4, angle5, Fit.Far, nameH, quantity);
+                CC = new Component(dai3, angle6, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
 
             }
             // This is shape 65 with a right jamb: an arc G, a flat A, an arc H and a jamb B. The
@@ -1414,7 +1414,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 73)
             {
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai1 = MathUtil.DistanceRoundedAlt(p6, p7);
                 dai2 = MathUtil.DistanceRoundedAlt(p8, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4, pK5GV) + pCongpd / 2; // sờn dưới    
@@ -1431,11 +1431,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                AA = new Component(dai1, angle4, angle5, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle6, angle7, SegmentRole.Far, nameH, quantity);
-                BB = new Component(dai2, angle8, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle4, angle5, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle6, angle7, Fit.Far, nameH, quantity);
+                BB = new Component(dai2, angle8, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
             }
             // This is the mirror of shape 73, with a left jamb D and a rail ending on the right
@@ -1443,7 +1443,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 74)
             {
                 PointF pK4K3 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pK8GV = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 dai1 = MathUtil.DistanceRoundedAlt(p6, p7);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8GV, pK4K3) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p5);
@@ -1460,11 +1460,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float angle8 = angle7;
 
-                AA = new Component(dai1, angle4, angle5, SegmentRole.Outer, nameA, quantity);
-                HH = new Component(dai6, angle6, angle7, SegmentRole.Far, nameH, quantity);
-                CC = new Component(dai3, angle8, right1, SegmentRole.Inner, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Outer, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                AA = new Component(dai1, angle4, angle5, Fit.Outer, nameA, quantity);
+                HH = new Component(dai6, angle6, angle7, Fit.Far, nameH, quantity);
+                CC = new Component(dai3, angle8, right1, Fit.Inner, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Outer, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1474,8 +1474,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 81)
             {
 
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pK8GV1 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pK8GV1 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
 
                 dai3 = MathUtil.DistanceRoundedAlt(pK8GV1, pK5GV);
                 // G is one bent bar made of arc, straight and arc. Its length is the sum of the
@@ -1491,8 +1491,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8GV1);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK8, pK8GV1, p5);
 
-                CC = new Component(dai3, angle4, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                CC = new Component(dai3, angle4, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
             }
             // This is shape 81 with a right jamb B. The rail ends on the first inner arc and gets
@@ -1500,7 +1500,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 82)
             {
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai2 = MathUtil.DistanceRoundedAlt(p8, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4, pK5GV) + pCongpd / 2; // sờn dưới    
                 float length1 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1514,9 +1514,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1525,7 +1525,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             if (shapeType == 83)
             {
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GV = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai2 = MathUtil.DistanceRoundedAlt(p2, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4, pK5GV) + pCongpd / 2; // sờn dưới    
                 float length1 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1538,9 +1538,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5GV);
                 float angle4 = angle3;
 
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle3, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle4, angle1, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle3, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle4, angle1, Fit.Far, nameG, quantity);
 
 
             }
@@ -1550,7 +1550,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
 
                 PointF pK4K3K4 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8N, pK4K3K4) + pCongpd / 2; // sờn dưới    
 
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p5);
@@ -1565,9 +1565,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float angle4 = angle3;
 
-                CC = new Component(dai3, angle4, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                CC = new Component(dai3, angle4, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1576,7 +1576,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
 
                 PointF pK4K3 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8N, pK4K3) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p1);
                 float length1 = MathUtil.DistanceRoundedAlt(p1, p7);
@@ -1589,9 +1589,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float angle4 = angle3;
 
-                CC = new Component(dai3, angle4, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                CC = new Component(dai3, angle4, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1601,7 +1601,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
 
                 PointF pK3K4EF = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pK5GVEF = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pK5GVEF = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 dai2 = MathUtil.DistanceRoundedAlt(p6, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(pK3K4EF, pK5GVEF) + pCongpd / 2; // sờn dưới    
                 dai41 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1612,9 +1612,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
-                BB = new Component(dai2, angle4, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, angle1, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle4, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
 
             }
@@ -1624,7 +1624,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
 
                 PointF pK4K3EF = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                PointF pK8N = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
                 dai3 = MathUtil.DistanceRoundedAlt(pK8N, pK4K3EF) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p7);
                 dai41 = CircleArcs.ArcLengthRounded(R2, p7, p8);
@@ -1634,9 +1634,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle2 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
                 float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float angle4 = angle3;
-                CC = new Component(dai3, angle4, right1, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right2, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, angle3, SegmentRole.Far, nameG, quantity);
+                CC = new Component(dai3, angle4, right1, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right2, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, angle3, Fit.Far, nameG, quantity);
 
             }
             // In this bent-top shape every end is cut at 90, so no angles are computed from the
@@ -1661,10 +1661,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right6 = 90;
                 float right7 = 90;
                 float right8 = 90;
-                BB = new Component(dai2, right8, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, right5, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, right6, right7, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, right8, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, right5, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, right6, right7, Fit.Far, nameG, quantity);
 
             }
             // G is the arc p5–p6 plus the straight run p6–p2. Only the top corner at p2 gets a
@@ -1686,10 +1686,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right4 = 90;
                 float right5 = 90;
                 float right6 = 90;
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, right5, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, right6, angle1, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, right5, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, right6, angle1, Fit.Far, nameG, quantity);
 
             }
             // G is the straight run p1–p7 plus the second arc. Only the corner at p1 gets computed
@@ -1710,10 +1710,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right4 = 90;
                 float right5 = 90;
                 float right6 = 90;
-                BB = new Component(dai2, right6, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, right5, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, right6, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, right5, Fit.Far, nameG, quantity);
 
             }
             // G is the straight run p4–p5 plus the arc. Its end at p6 takes the arc value, and B's
@@ -1731,9 +1731,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right4 = 90;
                 float angle1 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float angle2 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-                BB = new Component(dai2, angle2, right1, SegmentRole.Inner, nameB, quantity);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                GG = new Component(dai41, right4, angle1, SegmentRole.Far, nameG, quantity);
+                BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                GG = new Component(dai41, right4, angle1, Fit.Far, nameG, quantity);
 
             }
             if (shapeType == 95)
@@ -1751,9 +1751,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float right4 = 90;
                 float angle1 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
                 float angle2 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
-                CC = new Component(dai3, right2, right3, SegmentRole.Outer, nameC, quantity);
-                DD = new Component(dai4, right4, angle1, SegmentRole.Inner, nameD, quantity);
-                GG = new Component(dai41, angle2, right1, SegmentRole.Far, nameG, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle2, right1, Fit.Far, nameG, quantity);
 
             }
             // Clearing both the length and the piece removes the C slot from the list, whatever

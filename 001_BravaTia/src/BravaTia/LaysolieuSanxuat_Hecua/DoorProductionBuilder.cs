@@ -109,7 +109,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         DinhMuc = 2 + (int)(width2 / 2000f);
                     }
-                    PricedPart clipPart = new PricedPart(width, 90f, 90f, SegmentRole.eNull, mOpDuKinh, 19, title3, titrong2, dongia2, door.Code);
+                    PricedPart clipPart = new PricedPart(width, 90f, 90f, Fit.eNull, mOpDuKinh, 19, title3, titrong2, dongia2, door.Code);
                     PartLine item5 = new PartLine(clipPart, DinhMuc);
                     newList.Add(item5);
                 }
@@ -375,7 +375,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // matching line adds the looked-up item once per piece counted.
                 if (part.Code == 2 || part.Code == 3)
                 {
-                    if (part.ProfileType != SegmentRole.Inner)
+                    if (part.ProfileType != Fit.Inner)
                     {
                         string myString = SqlLookup.GetNoidoCode(part.Description);
                         int dongia = SqlLookup.GetNoidoQuantity(part.Description);
@@ -432,7 +432,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         foreach (SlidingLeaf item5 in item4.Panels)
                         {
-                            if (item5.Orientation == SegmentRole.Inner && item5.MidPointA.Y < item2.Center.Y & item2.Center.Y < item5.MidPointB.Y)
+                            if (item5.Orientation == Fit.Inner && item5.MidPointA.Y < item2.Center.Y & item2.Center.Y < item5.MidPointB.Y)
                             {
                                 count++;
                             }
@@ -1198,7 +1198,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     DataRow dataRow2 = DataStore.Table26.Select("maProfile='" + maProfile + "'")[0];
                     // Connector kits only apply to Inner or Center pieces whose profile has a kit
                     // code.
-                    if (!(dataRow2["maBolienket"] == DBNull.Value) && (item.Part.ProfileType == SegmentRole.Inner || item.Part.ProfileType == SegmentRole.Center))
+                    if (!(dataRow2["maBolienket"] == DBNull.Value) && (item.Part.ProfileType == Fit.Inner || item.Part.ProfileType == Fit.Center))
                     {
                         int N1Bolienket = Convert.ToInt32(dataRow2["maBolienket"]);
                         // Columns 2, 3 and 4 of the kit row hold the item codes. Each piece needs
@@ -1444,7 +1444,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                     if (item21.Frames[0].State == Joint.Option8 || item21.Frames[0].State == Joint.Option11)
                     {
-                        if (item22.Orientation == SegmentRole.Inner)
+                        if (item22.Orientation == Fit.Inner)
                         {
                             MetgiuaDL += item22.SpanLength;
                         }
@@ -1457,7 +1457,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         if (item23.State == Joint.Option8 || item23.State == Joint.Option10)
                         {
-                            if (item24.Orientation == SegmentRole.Outer)
+                            if (item24.Orientation == Fit.Outer)
                             {
                                 MetgiuaDL += item24.PivotPoint2.X - item24.PivotPoint1.X;
                             }

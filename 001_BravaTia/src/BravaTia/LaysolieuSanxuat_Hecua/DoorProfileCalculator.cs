@@ -62,10 +62,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // Each piece is given as its start angle, then its end angle, in the order
                         // the corners are walked. Reordering the arguments would swap the two cuts
                         // of the piece.
-                        temp3 = new Component(length3, angle1b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Adds a second set of corners, 7, 8 and 9, so six pieces are produced. Pieces 9
@@ -98,14 +98,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
                         var angle9a = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle7b, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, angle9b, angle8a, SegmentRole.Outer, code5, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle7b, angle9a, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, angle9b, angle8a, Fit.Outer, code5, quantity);
                         // Piece 6 ends square at right1, and piece 9 starts square at right2. In
                         // this shape the square joint sits between those two pieces.
-                        temp6 = new Component(length6, angle8b, right1, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, right2, angle4a, SegmentRole.Outer, code9, quantity);
-                        temp10 = new Component(length10, angle4b, angle1a, SegmentRole.Inner, code10, quantity);
+                        temp6 = new Component(length6, angle8b, right1, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, right2, angle4a, Fit.Outer, code9, quantity);
+                        temp10 = new Component(length10, angle4b, angle1a, Fit.Inner, code10, quantity);
                         break;
                     }
                 // Six pieces with the extra corners 5, 6 and 7. Pieces 9 and 10 are measured along
@@ -138,12 +138,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // p6.
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p5);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
-                        temp3 = new Component(length3, angle6b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle7a, SegmentRole.Outer, code9, quantity);
-                        temp10 = new Component(length10, angle7b, angle6a, SegmentRole.Inner, code10, quantity);
+                        temp3 = new Component(length3, angle6b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle7a, Fit.Outer, code9, quantity);
+                        temp10 = new Component(length10, angle7b, angle6a, Fit.Inner, code10, quantity);
                         break;
                     }
                 // Four pieces. Piece 3 is never set here, so it is left out. Piece 9 takes the
@@ -164,10 +164,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle5b = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p6);
                         var angle6a = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                         var angle6b = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-                        temp4 = new Component(length4, angle6b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp4 = new Component(length4, angle6b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Same layout as type 4, but with corners 7 and 8 instead of 5 and 6. The middle
@@ -188,10 +188,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                         var angle8a = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-                        temp4 = new Component(length4, angle8b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle7a, SegmentRole.Inner, code6, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle7a, Fit.Inner, code6, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
                         break;
                     }
                 // Five pieces. Piece 9 is the Center member between p5 and p6, and piece 3 runs
@@ -214,11 +214,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle5b = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p6);
                         var angle6a = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                         var angle6b = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
-                        temp3 = new Component(length3, angle6b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Five pieces over corners 1, 7, 8, 3 and 4. Piece 10 is the Center member between
@@ -245,11 +245,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(p8, p7, pK7);
                         var angle8a = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
-                        temp4 = new Component(length4, angle8b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Three pieces. Piece 5 runs from the projected joint straight to p5, because
@@ -267,9 +267,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle5b = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p6);
                         var angle6a = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                         var angle6b = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-                        temp4 = new Component(length4, angle6b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5a, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp4 = new Component(length4, angle6b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5a, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Three pieces with no square joint. Piece 5 ends where the line through pK7 and
@@ -290,9 +290,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // The single angle at p8, between p7 and p4, is used both to start piece 5
                         // and to end piece 10. The two cuts at this corner therefore always match.
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle7a, SegmentRole.Inner, code6, quantity);
-                        temp10 = new Component(length10, angle7b, angle8, SegmentRole.Center, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle7a, Fit.Inner, code6, quantity);
+                        temp10 = new Component(length10, angle7b, angle8, Fit.Center, code10, quantity);
                         break;
                     }
                 // Types 10 to 15 move the square joint to the projection of p2 toward pK2. Piece 3
@@ -315,10 +315,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-                        temp3 = new Component(length3, angle1b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle11a, SegmentRole.Inner, code4, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle11a, Fit.Inner, code4, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces over corners 1, 2, 9 and 10. Piece 11 is the Center member between
@@ -341,10 +341,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p1);
-                        temp3 = new Component(length3, angle1b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp6 = new Component(length6, angle10b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp6 = new Component(length6, angle10b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Five pieces. The outer run goes p2→p3→p11, and piece 12 is the Center member.
@@ -367,11 +367,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-                        temp3 = new Component(length3, angle1b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle3a, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, angle3b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle3a, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, angle3b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Five pieces. Piece 11 is the Center member between p9 and p10, and piece 5
@@ -394,11 +394,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
-                        temp3 = new Component(length3, angle1b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Three pieces. Piece 3 runs from p12 to the projected joint, so it is measured
@@ -416,9 +416,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
-                        temp3 = new Component(length3, angle12b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle11a, SegmentRole.Inner, code4, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
+                        temp3 = new Component(length3, angle12b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle11a, Fit.Inner, code4, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
                         break;
                     }
                 // Three pieces with no square end. Piece 3 ends where the line through pK9 and
@@ -437,9 +437,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
-                        temp3 = new Component(length3, angle1b, angle9, SegmentRole.Outer, code3, quantity);
-                        temp11 = new Component(length11, angle9, angle10a, SegmentRole.Center, code11, quantity);
-                        temp6 = new Component(length6, angle10b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle9, Fit.Outer, code3, quantity);
+                        temp11 = new Component(length11, angle9, angle10a, Fit.Center, code11, quantity);
+                        temp6 = new Component(length6, angle10b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Piece 5 ends at p5 and piece 9 is the Center member between p5 and
@@ -459,10 +459,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle5b = GeometryMeasure.AngleAtVertexRounded(p6, p5, pK5);
                         var angle6a = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                         var angle6b = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-                        temp3 = new Component(length3, angle6b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5a, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5a, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Four pieces. Unlike type 9, piece 5 here gets no half-pCongpd allowance. It ends
@@ -482,10 +482,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(p1, p7, pK7);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(p8, p7, pK7);
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8, SegmentRole.Center, code10, quantity);
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8, Fit.Center, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Six pieces with two Center members: piece 9 between p5 and p6, and piece 10
@@ -512,12 +512,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                         var angle8a = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-                        temp3 = new Component(length3, angle6b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
-                        temp4 = new Component(length4, angle8b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Four pieces with no square joint. Piece 5 runs from p5 to the intersection point
@@ -537,10 +537,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(p6, p7, pK7);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p5);
-                        temp3 = new Component(length3, angle6b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8, SegmentRole.Center, code10, quantity);
-                        temp5 = new Component(length5, angle8, angle5a, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8, Fit.Center, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle5a, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // The joint point keeps p2's position on one axis and takes pK2's value on the
@@ -567,12 +567,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-                        temp3 = new Component(length3, angle6b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle3a, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, angle3b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle3a, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, angle3b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // The joint is built from p4 and pK4, so piece 6 carries the allowance. Piece 5
@@ -602,12 +602,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
-                        temp4 = new Component(length4, angle8b, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, right1, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, right2, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, right1, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, right2, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Piece 3 runs from p12 to the joint projected from p2, and the outer
@@ -628,10 +628,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
-                        temp3 = new Component(length3, angle12b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle3a, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, angle3b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
+                        temp3 = new Component(length3, angle12b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle3a, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, angle3b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
                         break;
                     }
                 // Four pieces. The joint is the pK9–pK10 intersection at p9's height, yet pieces 3
@@ -652,10 +652,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-                        temp3 = new Component(length3, right2, angle9a, SegmentRole.Outer, code3, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, right1, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, right2, angle9a, Fit.Outer, code3, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, right1, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Six pieces, with Center members 11 (p9–p10) and 12 (p11–p12).
@@ -682,12 +682,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-                        temp3 = new Component(length3, angle1b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces with no allowance. Piece 3 runs from p12 to the intersection point
@@ -710,10 +710,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(p9, p12, pK12);
-                        temp3 = new Component(length3, angle12b, angle9, SegmentRole.Outer, code3, quantity);
-                        temp11 = new Component(length11, angle9, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
+                        temp3 = new Component(length3, angle12b, angle9, Fit.Outer, code3, quantity);
+                        temp11 = new Component(length11, angle9, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
                         break;
                     }
                 // Five pieces. Piece 5 runs from the joint to p5, and the two Center members are 9
@@ -738,11 +738,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                         var angle8a = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-                        temp3 = new Component(length3, angle6b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
-                        temp4 = new Component(length4, angle8b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5a, SegmentRole.Outer, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5a, Fit.Outer, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Five pieces. The joint is the pK7–pK8 intersection at p8's height, and the
@@ -766,11 +766,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(p6, p7, pK7);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
-                        temp3 = new Component(length3, angle6b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8, SegmentRole.Center, code10, quantity);
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8, Fit.Center, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Four pieces with no allowance. Piece 4 starts at the intersection on the pK5–pK6
@@ -791,10 +791,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-                        temp4 = new Component(length4, angle6, angle11a, SegmentRole.Inner, code3, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6, SegmentRole.Center, code9, quantity);
+                        temp4 = new Component(length4, angle6, angle11a, Fit.Inner, code3, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6, Fit.Center, code9, quantity);
                         break;
                     }
                 // Four pieces. Piece 6 runs from the pK9–pK10 intersection at p10 to p7, with no
@@ -816,10 +816,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // The single angle at p10, between p9 and p7, is shared by pieces 11 and
                         // 6.
                         var angle10 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p7);
-                        temp4 = new Component(length4, angle8b, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10, SegmentRole.Center, code11, quantity);
-                        temp6 = new Component(length6, angle10, angle7a, SegmentRole.Inner, code6, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10, Fit.Center, code11, quantity);
+                        temp6 = new Component(length6, angle10, angle7a, Fit.Inner, code6, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
                         break;
                     }
                 // Five pieces. Piece 4 runs from the joint built from p2 and pK2 to p11, and
@@ -843,11 +843,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-                        temp3 = new Component(length3, angle6b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, angle11a, SegmentRole.Inner, code4, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6a, SegmentRole.Center, code9, quantity);
+                        temp3 = new Component(length3, angle6b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, angle11a, Fit.Inner, code4, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }
                 // Five pieces. Piece 6 runs from the pK9–pK10 intersection back to p1 and carries
@@ -871,11 +871,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9a = GeometryMeasure.AngleAtVertexRounded(p8, p9, pK9);
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
                         var angle10 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
-                        temp4 = new Component(length4, angle8b, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10, SegmentRole.Center, code11, quantity);
-                        temp6 = new Component(length6, angle10, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10, Fit.Center, code11, quantity);
+                        temp6 = new Component(length6, angle10, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Five pieces. Piece 4 starts at the pK5–pK6 intersection and carries the
@@ -897,11 +897,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-                        temp4 = new Component(length4, angle6, angle3a, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, angle3b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle5a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle5b, angle6, SegmentRole.Center, code9, quantity);
+                        temp4 = new Component(length4, angle6, angle3a, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, angle3b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle5a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle5b, angle6, Fit.Center, code9, quantity);
 
                         break;
                     }
@@ -927,11 +927,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
                         var angle10a = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                         var angle10b = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-                        temp4 = new Component(length4, angle8b, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, right1, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, right2, angle7a, SegmentRole.Inner, code6, quantity);
-                        temp10 = new Component(length10, angle7b, angle8a, SegmentRole.Center, code10, quantity);
+                        temp4 = new Component(length4, angle8b, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, right1, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, right2, angle7a, Fit.Inner, code6, quantity);
+                        temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
 
                         break;
                     }
@@ -956,11 +956,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-                        temp3 = new Component(length3, angle1b, angle9, SegmentRole.Outer, code3, quantity);
-                        temp11 = new Component(length11, angle9, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
-                        temp6 = new Component(length6, angle12b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle9, Fit.Outer, code3, quantity);
+                        temp11 = new Component(length11, angle9, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
+                        temp6 = new Component(length6, angle12b, angle1a, Fit.Inner, code6, quantity);
 
                         break;
                     }
@@ -986,11 +986,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
-                        temp3 = new Component(length3, angle12b, right1, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, right2, angle9a, SegmentRole.Inner, code4, quantity);
-                        temp11 = new Component(length11, angle9b, angle10a, SegmentRole.Center, code11, quantity);
-                        temp5 = new Component(length5, angle10b, angle11a, SegmentRole.Outer, code5, quantity);
-                        temp12 = new Component(length12, angle11b, angle12a, SegmentRole.Center, code12, quantity);
+                        temp3 = new Component(length3, angle12b, right1, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, right2, angle9a, Fit.Inner, code4, quantity);
+                        temp11 = new Component(length11, angle9b, angle10a, Fit.Center, code11, quantity);
+                        temp5 = new Component(length5, angle10b, angle11a, Fit.Outer, code5, quantity);
+                        temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
                         break;
                     }
                 // Types 50 to 53 are four-piece frames whose top corner pair is renamed. The
@@ -1012,10 +1012,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p9);
                         var right1 = 90;
                         var right2 = 90;
-                        temp3 = new Component(length3, angle1b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle7b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle7b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Piece 5 runs from the joint to p7, and piece 6 closes from p7 to
@@ -1036,10 +1036,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle6b = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(p3, p7, pK7);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
-                        temp3 = new Component(length3, angle6b, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle7a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle7b, angle6a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle6b, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle7a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle7b, angle6a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Piece 3 runs from p9 to p8.
@@ -1059,10 +1059,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle8b = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
                         var angle9a = GeometryMeasure.AngleAtVertexRounded(p4, p9, pK9);
                         var angle9b = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
-                        temp3 = new Component(length3, angle9b, angle8a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle8b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle9a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle9b, angle8a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle9a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Piece 3 runs from p5 to p7.
@@ -1083,10 +1083,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle5b = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p7);
                         var angle7a = GeometryMeasure.AngleAtVertexRounded(p5, p7, pK7);
                         var angle7b = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p3);
-                        temp3 = new Component(length3, angle5b, angle7a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle7b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle5b, angle7a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle7b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Types 61 to 74 add an arc of radius R around ptam. Arc pieces take the Far role.
@@ -1097,7 +1097,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         // This is the point on the circle of radius RK around ptam, at p8's height
                         // on the eBenphai side. The straight piece 5 ends here instead of at p8.
-                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                         length5 = MathUtil.DistanceRoundedAlt(p5, arcEnd);
                         // Piece 9 is the arc of radius R from p5 to p8, not a chord.
                         length9 = CircleArcs.ArcLengthRounded(R, p5, p8);
@@ -1108,8 +1108,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // The cut at p8 is shared. The same value ends the arc piece and starts
                         // piece 5, so the two faces match.
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc8, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, angle8, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Types 63 and 64 share this case. The arc from p5 to p8 replaces the straight
@@ -1131,17 +1131,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-                        temp4 = new Component(length4, angle8, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc5, arc8, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle8, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc5, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Two arcs on the same circle, p5–p6 and p7–p8, joined by the straight piece 3
                 // from p6 to p7.
                 case 65:
                     {
-                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                         length3 = MathUtil.DistanceRoundedAlt(p6, p7);
                         length5 = MathUtil.DistanceRoundedAlt(p5, arcEnd);
                         length9 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1157,10 +1157,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // This value is reused at p8 so that piece 5 and the arc piece 10 get the
                         // same cut.
                         var angle8 = arc8;
-                        temp3 = new Component(length3, angle7, angle6, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc8, arc7, SegmentRole.Far, code10, quantity);
-                        temp5 = new Component(length5, angle5, angle8, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc6, arc5, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle7, angle6, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc8, arc7, Fit.Far, code10, quantity);
+                        temp5 = new Component(length5, angle5, angle8, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc6, arc5, Fit.Far, code9, quantity);
 
                         break;
                     }
@@ -1188,12 +1188,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-                        temp3 = new Component(length3, angle6, angle7, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
-                        temp4 = new Component(length4, angle8, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle6, angle7, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
+                        temp4 = new Component(length4, angle8, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. One arc from p5 to p6, with the joint projected from p3.
@@ -1210,9 +1210,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                         var angle6 = GeometryMeasure.AngleAtVertexRounded(p3, p6, pK6);
-                        temp4 = new Component(length4, angle6, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle6, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
 
                         break;
                     }
@@ -1220,7 +1220,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // takes the Inner role, and piece 6 takes the Outer role.
                 case 68:
                     {
-                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai), p4);
+                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai), p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p7);
                         length10 = CircleArcs.ArcLengthRounded(R, p7, p8);
 
@@ -1231,9 +1231,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
 
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Inner, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle7, SegmentRole.Outer, code6, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Inner, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle7, Fit.Outer, code6, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
                         break;
                     }
                 // Five pieces. Arc p5–p6 plus the straight pieces 3, 4, 5 and 6.
@@ -1257,11 +1257,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                         var angle6 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-                        temp3 = new Component(length3, angle6, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle6, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Five pieces. Arc p7–p8 between pieces 3 and 4.
@@ -1285,11 +1285,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-                        temp3 = new Component(length3, angle1b, angle7, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
-                        temp4 = new Component(length4, angle8, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
+                        temp4 = new Component(length4, angle8, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Four pieces. Arc p5–p6, and piece 5 ends at p5.
@@ -1309,10 +1309,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                         var angle6 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-                        temp3 = new Component(length3, angle6, angle2a, SegmentRole.Outer, code3, quantity);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle6, angle2a, Fit.Outer, code3, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
 
                         break;
                     }
@@ -1320,7 +1320,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // shared cut at p8.
                 case 72:
                     {
-                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                         length3 = MathUtil.DistanceRoundedAlt(p1, p7);
                         length5 = MathUtil.DistanceRoundedAlt(arcEnd, p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p1);
@@ -1335,10 +1335,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 
                         var angle8 = arc8;
-                        temp3 = new Component(length3, angle1b, angle7, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
+                        temp3 = new Component(length3, angle1b, angle7, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
                         break;
                     }
                 // Five pieces. Two arcs, p5–p6 and p7–p8, with the joint projected from p3.
@@ -1362,17 +1362,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-                        temp3 = new Component(length3, angle6, angle7, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
-                        temp4 = new Component(length4, angle8, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle6, angle7, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
+                        temp4 = new Component(length4, angle8, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Five pieces. Two arcs, with piece 5 from the RK circle point to p4.
                 case 74:
                     {
-                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                         length3 = MathUtil.DistanceRoundedAlt(p6, p7);
                         length5 = MathUtil.DistanceRoundedAlt(arcEnd, p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p5);
@@ -1390,11 +1390,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
 
                         var angle8 = arc8;
-                        temp3 = new Component(length3, angle6, angle7, SegmentRole.Outer, code3, quantity);
-                        temp10 = new Component(length10, arc7, arc8, SegmentRole.Far, code10, quantity);
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Inner, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5, SegmentRole.Outer, code6, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp3 = new Component(length3, angle6, angle7, Fit.Outer, code3, quantity);
+                        temp10 = new Component(length10, arc7, arc8, Fit.Far, code10, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Inner, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5, Fit.Outer, code6, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Types 81 to 95 use a second circle, of radius R2 around ptam2. Piece 9 is bent
@@ -1403,7 +1403,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         // The end point comes from the second circle, using R2K at p8's height,
                         // because the last arc belongs to ptam2.
-                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                        var arcEnd = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
                         length5 = MathUtil.DistanceRoundedAlt(arcEnd, p5);
                         var arc56 = CircleArcs.ArcLengthRounded(R, p5, p6);
                         var straight67 = MathUtil.DistanceRoundedAlt(p6, p7);
@@ -1416,8 +1416,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, arcEnd);
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc8, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, angle8, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. Piece 9 is arc R, then straight, then arc R2, and the joint is
@@ -1439,9 +1439,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8);
                         var angle8 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-                        temp4 = new Component(length4, angle8, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc8, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle8, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. Piece 9 is arc R followed by the straight from p6 to p2, so its
@@ -1463,16 +1463,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var right2 = 90;
                         var angle5 = GeometryMeasure.AngleAtVertexRounded(p3, p5, pK5);
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, angle2a, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, angle2a, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. The R2K circle point at p8's height starts piece 5, and piece 9
                 // covers both arcs.
                 case 84:
                     {
-                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai), p4);
+                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai), p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p5);
                         var arc56 = CircleArcs.ArcLengthRounded(R, p5, p6);
                         var straight67 = MathUtil.DistanceRoundedAlt(p6, p7);
@@ -1486,16 +1486,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle5, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc5, arc8, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle5, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc5, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. Piece 9 is the straight from p1 to p7 plus arc R2, so it starts
                 // with the corner angle at p1.
                 case 85:
                     {
-                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai), p4);
+                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai), p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p1);
                         var straight17 = MathUtil.DistanceRoundedAlt(p1, p7);
                         var arc78 = CircleArcs.ArcLengthRounded(R2, p7, p8);
@@ -1508,9 +1508,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle1b, arc8, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle1b, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces with a single arc p5–p6, and the joint projected from p3.
@@ -1528,15 +1528,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
                         var arc6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                         var angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-                        temp4 = new Component(length4, angle6, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, arc5, arc6, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle6, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle5, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, arc5, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Three pieces. Piece 9 is only the R2 arc from p7 to p8.
                 case 87:
                     {
-                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai), p4);
+                        length5 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai), p4);
                         length6 = MathUtil.DistanceRoundedAlt(p4, p7);
                         length9 = CircleArcs.ArcLengthRounded(R2, p7, p8);
 
@@ -1547,9 +1547,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 
                         var angle8 = arc8;
-                        temp5 = new Component(length5, angle8, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle7, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc7, arc8, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, angle8, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle7, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc7, arc8, Fit.Far, code9, quantity);
                         break;
                     }
                 // In types 91 to 95, the ends that are not at a joint or corner shown here are
@@ -1575,10 +1575,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var right4 = 90;
                         var right5 = 90;
                         var right6 = 90;
-                        temp4 = new Component(length4, right6, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, right3, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, right4, right5, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, right6, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, right3, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, right4, right5, Fit.Far, code9, quantity);
                         break;
                     }
                 // Piece 9 is arc R plus the straight from p6 to p2, ending with the corner angle
@@ -1602,10 +1602,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
                         var right3 = 90;
                         var right4 = 90;
-                        temp4 = new Component(length4, angle2b, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, right3, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, right4, angle2a, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle2b, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, right3, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, right4, angle2a, Fit.Far, code9, quantity);
                         break;
                     }
                 // Piece 9 is the straight from p1 to p7 plus arc R2, starting with the corner
@@ -1630,10 +1630,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
                         var right3 = 90;
                         var right4 = 90;
-                        temp4 = new Component(length4, right4, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle1a, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, angle1b, right3, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, right4, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle1a, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, angle1b, right3, Fit.Far, code9, quantity);
                         break;
                     }
                 // Piece 9 is the straight from p4 to p5 plus arc R, so it starts with the "b" half
@@ -1655,9 +1655,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
                         var arc6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                         var angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-                        temp4 = new Component(length4, angle6, right1, SegmentRole.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp9 = new Component(length9, angle4b, arc6, SegmentRole.Far, code9, quantity);
+                        temp4 = new Component(length4, angle6, right1, Fit.Inner, code4, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp9 = new Component(length9, angle4b, arc6, Fit.Far, code9, quantity);
                         break;
                     }
                 // Piece 9 is the straight from p8 to p3 plus arc R2, ending square at right1.
@@ -1676,9 +1676,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
                         var angle7 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
                         var arc7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
-                        temp5 = new Component(length5, right2, angle4a, SegmentRole.Outer, code5, quantity);
-                        temp6 = new Component(length6, angle4b, angle7, SegmentRole.Inner, code6, quantity);
-                        temp9 = new Component(length9, arc7, right1, SegmentRole.Far, code9, quantity);
+                        temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);
+                        temp6 = new Component(length6, angle4b, angle7, Fit.Inner, code6, quantity);
+                        temp9 = new Component(length9, arc7, right1, Fit.Far, code9, quantity);
                         break;
                     }
             }

@@ -64,10 +64,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt1) + pCongpd / 2;
                 // Slot 1 has no allowance added. It is the straight p1 to p2 distance, as rounded
                 // by DistanceRoundedAlt.
-                seg1 = new Component(len1, 90, 90, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, 90, 90, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, 90, 90, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, 90, 90, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, 90, 90, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, 90, 90, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, 90, 90, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, 90, 90, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 2)
             {
@@ -100,14 +100,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // two sides.
                 float ang11 = GeometryMeasure.AngleAtVertexRounded(pT7, pT9, p9);
                 float ang12 = GeometryMeasure.AngleAtVertexRounded(p9, pT9, pT8);
-                seg1 = new Component(len1, ang2, ang7, SegmentRole.Outer, code1, quantity);
+                seg1 = new Component(len1, ang2, ang7, Fit.Outer, code1, quantity);
                 // The pT9 angle is the end of slot 2 and the start of slot 3. A change to either
                 // angle at pT9 has to keep this pairing.
-                seg2 = new Component(len2, ang8, ang11, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang12, ang9, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang10, ang3, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Outer, code5, quantity);
-                seg6 = new Component(len6, ang6, ang1, SegmentRole.Inner, code6, quantity);
+                seg2 = new Component(len2, ang8, ang11, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang12, ang9, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang10, ang3, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Outer, code5, quantity);
+                seg6 = new Component(len6, ang6, ang1, Fit.Inner, code6, quantity);
             }
             // Shape 3 mirrors shape 2 on the other side. It uses pT7 and p7 as the joint, instead
             // of pT9 and p9.
@@ -137,14 +137,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // to p7.
                 float ang11 = GeometryMeasure.AngleAtVertexRounded(pT5, pT7, p7);
                 float ang12 = GeometryMeasure.AngleAtVertexRounded(p7, pT7, pT6);
-                seg1 = new Component(len1, ang10, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang7, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang10, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang7, Fit.Inner, code4, quantity);
                 // Slot 5 ends and slot 6 starts at pT7. These two pieces get the computed angles;
                 // the rest are square.
-                seg5 = new Component(len5, ang8, ang11, SegmentRole.Outer, code5, quantity);
-                seg6 = new Component(len6, ang12, ang9, SegmentRole.Inner, code6, quantity);
+                seg5 = new Component(len5, ang8, ang11, Fit.Outer, code5, quantity);
+                seg6 = new Component(len6, ang12, ang9, Fit.Inner, code6, quantity);
             }
             // Shape 4 has one sloped side from p5 to p6, which becomes the Center piece (slot 5).
             // There is no slot 1, so that slot stays out of the result.
@@ -173,12 +173,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = ang5;
                 // Slot 2 starts with the sloped angle, where it meets the Center piece. It ends
                 // square.
-                seg2 = new Component(len2, ang5, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang6, SegmentRole.Inner, code4, quantity);
+                seg2 = new Component(len2, ang5, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang6, Fit.Inner, code4, quantity);
                 // The Center piece has the same angle at both ends. Slot 4 ends with that angle
                 // and slot 2 starts with it.
-                seg5 = new Component(len5, ang6, ang5, SegmentRole.Center, code5, quantity);
+                seg5 = new Component(len5, ang6, ang5, Fit.Center, code5, quantity);
             }
             else if (shapeType == 5)
             {
@@ -200,10 +200,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Here the single slope angle is measured at p7, between p4 and p8.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                seg6 = new Component(len6, ang5, ang6, SegmentRole.Center, code6, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                seg6 = new Component(len6, ang5, ang6, Fit.Center, code6, quantity);
             }
             else if (shapeType == 6)
             {
@@ -233,11 +233,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang8 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pT6);
                 // ang9 starts slot 1 at p6, where slot 1 leaves the sloped side.
                 float ang9 = GeometryMeasure.AngleAtVertexRounded(pT6, p6, p2);
-                seg1 = new Component(len1, ang9, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang7, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang7, ang8, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang9, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang7, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang7, ang8, Fit.Center, code5, quantity);
             }
             else if (shapeType == 7)
             {
@@ -270,11 +270,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang9 = GeometryMeasure.AngleAtVertexRounded(p8, pt4, pT7);
                 // The pieces here are built in a different order from their slots. That does not
                 // affect the output, because the result is always assembled in slot order 1 to 8.
-                seg1 = new Component(len1, ang2, ang7, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang8, ang9, SegmentRole.Center, code6, quantity);
-                seg2 = new Component(len2, ang9, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang7, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang8, ang9, Fit.Center, code6, quantity);
+                seg2 = new Component(len2, ang9, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
             }
             // Shape 8 is a three-piece frame with one slope. It has slots 2, 3 and 5 only.
             if (shapeType == 8)
@@ -293,11 +293,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // p5 and ang4 is at p6, both toward p3, so each corner has its own cut.
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                 float ang4 = GeometryMeasure.AngleAtVertexRounded(p5, p6, p3);
-                seg2 = new Component(len2, ang4, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
+                seg2 = new Component(len2, ang4, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
                 // The Center piece runs the full p5 to p6 distance. Its start matches slot 3's end
                 // and its end matches slot 2's start.
-                seg5 = new Component(len5, ang3, ang4, SegmentRole.Center, code5, quantity);
+                seg5 = new Component(len5, ang3, ang4, Fit.Center, code5, quantity);
             }
             // Shape 9 mirrors shape 8 on the p7 to p8 side, using slots 3, 4 and 6.
             if (shapeType == 9)
@@ -314,9 +314,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // neighbouring straight piece.
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);
                 float ang4 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
-                seg3 = new Component(len3, ang4, ang1, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Inner, code4, quantity);
-                seg6 = new Component(len6, ang3, ang4, SegmentRole.Center, code6, quantity);
+                seg3 = new Component(len3, ang4, ang1, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Inner, code4, quantity);
+                seg6 = new Component(len6, ang3, ang4, Fit.Center, code6, quantity);
             }
             else if (shapeType == 10)
             {
@@ -339,12 +339,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // and for the neighbouring ends of slots 2 and 4.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang4, ang5, SegmentRole.Inner, code2, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang4, ang5, Fit.Inner, code2, quantity);
                 // Slot 8 is built before slot 4 here, but the result is still listed in slot
                 // order.
-                seg8 = new Component(len8, ang5, ang6, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                seg8 = new Component(len8, ang5, ang6, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 11)
             {
@@ -366,10 +366,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // The single slope angle here is at p10, between p9 and p1.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang4, ang6, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang6, ang5, SegmentRole.Center, code7, quantity);
-                seg4 = new Component(len4, ang5, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang4, ang6, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang6, ang5, Fit.Center, code7, quantity);
+                seg4 = new Component(len4, ang5, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 12)
             {
@@ -401,11 +401,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // ang9 is measured at pt4, on the pT outline. It ends the Center piece and starts
                 // slot 4.
                 float ang9 = GeometryMeasure.AngleAtVertexRounded(p12, pt4, pT11);
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang4, ang5, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang6, ang7, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang8, ang9, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang9, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang4, ang5, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang6, ang7, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang8, ang9, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang9, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 13)
             {
@@ -433,11 +433,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang7 = GeometryMeasure.AngleAtVertexRounded(p9, pt4, pT10);
                 float ang8 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pT10);
                 float ang9 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pT10);
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang4, ang7, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang7, ang8, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang9, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang4, ang7, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang7, ang8, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang9, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 14)
             {
@@ -454,9 +454,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // straight piece on its side.
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float ang4 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-                seg1 = new Component(len1, ang4, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg8 = new Component(len8, ang3, ang4, SegmentRole.Center, code8, quantity);
+                seg1 = new Component(len1, ang4, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg8 = new Component(len8, ang3, ang4, Fit.Center, code8, quantity);
             }
             else if (shapeType == 15)
             {
@@ -470,9 +470,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang2 = 90;
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                 float ang4 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg7 = new Component(len7, ang3, ang4, SegmentRole.Center, code7, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg7 = new Component(len7, ang3, ang4, Fit.Center, code7, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 16)
             {
@@ -498,10 +498,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Center piece, the start of slot 1 and the end of slot 3.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang6, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang5, ang6, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang6, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang5, ang6, Fit.Center, code5, quantity);
             }
             else if (shapeType == 17)
             {
@@ -524,12 +524,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // pT1, not at an outline corner.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p7, pt4, pT1);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang2, ang6, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang6, ang5, SegmentRole.Center, code6, quantity);
+                seg1 = new Component(len1, ang2, ang6, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang6, ang5, Fit.Center, code6, quantity);
                 // Slot 3 starts with the slope angle where it meets the Center piece, and it gets
                 // half the allowance.
-                seg3 = new Component(len3, ang5, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg3 = new Component(len3, ang5, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 18)
             {
@@ -568,12 +568,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang10 = GeometryMeasure.AngleAtVertexRounded(p8, pt7, pT7);
                 // The joints at the two apex corners are the ends of slot 1. The joints at pt5 and
                 // pt7 are where the Center pieces meet slots 4 and 2.
-                seg1 = new Component(len1, ang7, ang8, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang9, ang10, SegmentRole.Center, code6, quantity);
-                seg2 = new Component(len2, ang10, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang5, ang6, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang7, ang8, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang9, ang10, Fit.Center, code6, quantity);
+                seg2 = new Component(len2, ang10, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang5, ang6, Fit.Center, code5, quantity);
             }
             else if (shapeType == 19)
             {
@@ -597,10 +597,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 // Slot 1 runs from the slope point at pT6 to the one at pT7, so both of its ends
                 // are on sloped sides.
-                seg1 = new Component(len1, ang2, ang4, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang4, ang3, SegmentRole.Center, code6, quantity);
-                seg3 = new Component(len3, ang3, ang1, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang1, ang2, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang2, ang4, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang4, ang3, Fit.Center, code6, quantity);
+                seg3 = new Component(len3, ang3, ang1, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang1, ang2, Fit.Center, code5, quantity);
             }
             else if (shapeType == 20)
             {
@@ -635,12 +635,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang10 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
                 // Slot 1 ends square but starts with ang7, where it meets the p5 to p6 Center
                 // piece.
-                seg1 = new Component(len1, ang7, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang8, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang8, ang9, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang10, ang5, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang6, ang7, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang7, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang8, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang8, ang9, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang10, ang5, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang6, ang7, Fit.Center, code5, quantity);
             }
             else if (shapeType == 21)
             {
@@ -673,12 +673,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang8 = GeometryMeasure.AngleAtVertexRounded(p8, p9, pT9);
                 float ang9 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10);
                 float ang10 = GeometryMeasure.AngleAtVertexRounded(p10, pt7, pT9);
-                seg1 = new Component(len1, ang2, ang5, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang5, ang6, SegmentRole.Center, code6, quantity);
-                seg2 = new Component(len2, ang7, ang8, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang9, ang10, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang10, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang5, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang5, ang6, Fit.Center, code6, quantity);
+                seg2 = new Component(len2, ang7, ang8, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang9, ang10, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang10, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 22)
             {
@@ -702,10 +702,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // slot 3's end, and both ends of slot 8.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang6, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang5, ang6, SegmentRole.Center, code8, quantity);
+                seg1 = new Component(len1, ang6, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang5, ang6, Fit.Center, code8, quantity);
             }
             else if (shapeType == 23)
             {
@@ -727,10 +727,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Here the shared slope angle is at p9, between p1 and p10.
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                 float ang6 = ang5;
-                seg1 = new Component(len1, ang2, ang5, SegmentRole.Outer, code1, quantity);
-                seg7 = new Component(len7, ang5, ang6, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang6, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang5, Fit.Outer, code1, quantity);
+                seg7 = new Component(len7, ang5, ang6, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang6, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 24)
             {
@@ -764,12 +764,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang10 = GeometryMeasure.AngleAtVertexRounded(p12, pt7, pT11);
                 // Slot 1 is square at both ends, measured between pK1 and pK2 with the full
                 // allowance.
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang4, ang5, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang5, ang6, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang7, ang8, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang9, ang10, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang10, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang4, ang5, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang5, ang6, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang7, ang8, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang9, ang10, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang10, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 25)
             {
@@ -792,10 +792,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang2 = ang1;
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p9);
                 float ang4 = ang3;
-                seg1 = new Component(len1, ang3, ang1, SegmentRole.Outer, code1, quantity);
-                seg7 = new Component(len7, ang1, ang2, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang2, ang4, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang4, ang3, SegmentRole.Center, code8, quantity);
+                seg1 = new Component(len1, ang3, ang1, Fit.Outer, code1, quantity);
+                seg7 = new Component(len7, ang1, ang2, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang2, ang4, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang4, ang3, Fit.Center, code8, quantity);
             }
             else if (shapeType == 26)
             {
@@ -827,12 +827,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p6, p7, pT7);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8);
                 float ang7 = GeometryMeasure.AngleAtVertexRounded(p8, pt8, pT7);
-                seg1 = new Component(len1, ang4, ang5, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang6, ang7, SegmentRole.Center, code6, quantity);
-                seg2 = new Component(len2, ang7, ang1, SegmentRole.Inner, code2, quantity);
+                seg1 = new Component(len1, ang4, ang5, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang6, ang7, Fit.Center, code6, quantity);
+                seg2 = new Component(len2, ang7, ang1, Fit.Inner, code2, quantity);
                 // Slot 3 is given code4 here.
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code4, quantity);
-                seg5 = new Component(len5, ang3, ang4, SegmentRole.Center, code5, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code4, quantity);
+                seg5 = new Component(len5, ang3, ang4, Fit.Center, code5, quantity);
             }
             else if (shapeType == 27)
             {
@@ -861,11 +861,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p7, p6, pT6);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
                 float ang7 = ang6;
-                seg1 = new Component(len1, ang5, ang7, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang7, ang6, SegmentRole.Center, code6, quantity);
-                seg3 = new Component(len3, ang6, ang1, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang3, ang4, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang5, ang7, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang7, ang6, Fit.Center, code6, quantity);
+                seg3 = new Component(len3, ang6, ang1, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang3, ang4, Fit.Center, code5, quantity);
             }
             else if (shapeType == 28)
             {
@@ -887,10 +887,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
                 float ang4 = ang3;
                 // Slot 2 is given code1 here.
-                seg2 = new Component(len2, ang1, ang3, SegmentRole.Inner, code1, quantity);
-                seg8 = new Component(len8, ang3, ang4, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang4, ang2, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang2, ang1, SegmentRole.Center, code5, quantity);
+                seg2 = new Component(len2, ang1, ang3, Fit.Inner, code1, quantity);
+                seg8 = new Component(len8, ang3, ang4, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang4, ang2, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang2, ang1, Fit.Center, code5, quantity);
             }
             else if (shapeType == 29)
             {
@@ -912,10 +912,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang2 = ang1;
                 float ang3 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p7);
                 float ang4 = ang3;
-                seg2 = new Component(len2, ang2, ang4, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang4, ang3, SegmentRole.Center, code7, quantity);
-                seg4 = new Component(len4, ang3, ang1, SegmentRole.Inner, code4, quantity);
-                seg6 = new Component(len6, ang1, ang2, SegmentRole.Center, code6, quantity);
+                seg2 = new Component(len2, ang2, ang4, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang4, ang3, Fit.Center, code7, quantity);
+                seg4 = new Component(len4, ang3, ang1, Fit.Inner, code4, quantity);
+                seg6 = new Component(len6, ang1, ang2, Fit.Center, code6, quantity);
             }
             else if (shapeType == 30)
             {
@@ -945,11 +945,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p6, pt6, pT5);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float ang7 = ang6;
-                seg1 = new Component(len1, ang5, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang6, SegmentRole.Inner, code2, quantity);
-                seg8 = new Component(len8, ang6, ang7, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang7, ang3, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Center, code5, quantity);
+                seg1 = new Component(len1, ang5, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang6, Fit.Inner, code2, quantity);
+                seg8 = new Component(len8, ang6, ang7, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang7, ang3, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Center, code5, quantity);
             }
             else if (shapeType == 31)
             {
@@ -979,11 +979,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(pT8, p8, p9);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
                 float ang7 = ang6;
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang3, ang4, SegmentRole.Center, code6, quantity);
-                seg2 = new Component(len2, ang5, ang7, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang7, ang6, SegmentRole.Center, code7, quantity);
-                seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang3, ang4, Fit.Center, code6, quantity);
+                seg2 = new Component(len2, ang5, ang7, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang7, ang6, Fit.Center, code7, quantity);
+                seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 32)
             {
@@ -1011,11 +1011,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p11, pt7, pT12);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pT12);
                 float ang7 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
-                seg2 = new Component(len2, ang3, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang5, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang5, ang6, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang7, ang4, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang3, SegmentRole.Center, code5, quantity);
+                seg2 = new Component(len2, ang3, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang5, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang5, ang6, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang7, ang4, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang4, ang3, Fit.Center, code5, quantity);
             }
             else if (shapeType == 33)
             {
@@ -1043,11 +1043,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p8, p9, pT9);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10);
                 float ang7 = GeometryMeasure.AngleAtVertexRounded(p10, pt7, pT9);
-                seg2 = new Component(len2, ang4, ang5, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang6, ang7, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang7, ang1, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Inner, code4, quantity);
-                seg6 = new Component(len6, ang3, ang4, SegmentRole.Center, code6, quantity);
+                seg2 = new Component(len2, ang4, ang5, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang6, ang7, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang7, ang1, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Inner, code4, quantity);
+                seg6 = new Component(len6, ang3, ang4, Fit.Center, code6, quantity);
             }
             else if (shapeType == 34)
             {
@@ -1076,11 +1076,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pT11);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(pT11, p11, p12);
                 float ang7 = GeometryMeasure.AngleAtVertexRounded(p12, pt8, pT11);
-                seg1 = new Component(len1, ang2, ang3, SegmentRole.Outer, code1, quantity);
-                seg7 = new Component(len7, ang3, ang4, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang6, ang7, SegmentRole.Center, code8, quantity);
-                seg4 = new Component(len4, ang7, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang3, Fit.Outer, code1, quantity);
+                seg7 = new Component(len7, ang3, ang4, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang6, ang7, Fit.Center, code8, quantity);
+                seg4 = new Component(len4, ang7, ang1, Fit.Inner, code4, quantity);
             }
             else if (shapeType == 35)
             {
@@ -1109,11 +1109,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang5 = GeometryMeasure.AngleAtVertexRounded(pT10, p10, p11);
                 float ang6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
                 float ang7 = ang6;
-                seg1 = new Component(len1, ang6, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg7 = new Component(len7, ang3, ang4, SegmentRole.Center, code7, quantity);
-                seg3 = new Component(len3, ang5, ang7, SegmentRole.Outer, code3, quantity);
-                seg8 = new Component(len8, ang7, ang6, SegmentRole.Center, code8, quantity);
+                seg1 = new Component(len1, ang6, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg7 = new Component(len7, ang3, ang4, Fit.Center, code7, quantity);
+                seg3 = new Component(len3, ang5, ang7, Fit.Outer, code3, quantity);
+                seg8 = new Component(len8, ang7, ang6, Fit.Center, code8, quantity);
             }
             // Shapes 50 to 53 are four-piece frames with square cuts, and each one draws on a
             // different set of outline corners.
@@ -1134,10 +1134,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg1 = new Component(len1, ang2, ang5, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang6, ang7, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang8, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang5, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang6, ang7, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang8, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             // Shape 51 computes two angles at p2, on either side of pK2. They are the end of slot
             // 1 and the start of slot 2.
@@ -1159,10 +1159,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg1 = new Component(len1, ang6, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang7, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang8, ang5, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang6, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang7, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang8, ang5, Fit.Inner, code4, quantity);
             }
             if (shapeType == 52)
             {
@@ -1180,10 +1180,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg1 = new Component(len1, ang8, ang5, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang7, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang8, ang5, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang7, Fit.Inner, code4, quantity);
             }
             if (shapeType == 53)
             {
@@ -1201,10 +1201,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg1 = new Component(len1, ang6, ang7, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang8, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang6, ang7, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang8, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
             }
             // Codes 61 and 62 share one branch and one single arc. The arc piece uses role Far,
             // and slot 3 is the straight base.
@@ -1212,8 +1212,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 // The straight base ends where the circle of radius RK meets p5 and p8. The arc
                 // piece itself is measured on radius R.
-                PointF pt1 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pt1 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt2);
                 // The arc length is measured on radius R from p5 to p8, rounded by
                 // ArcLengthRounded.
@@ -1224,8 +1224,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang2 = ang1;
                 float ang3 = ang1;
                 float ang4 = ang1;
-                seg3 = new Component(len3, ang4, ang1, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang2, ang3, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang4, ang1, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang2, ang3, Fit.Far, code5, quantity);
             }
             // Shape 63 switches between two methods, depending on whether the pT outline sits
             // level with the arc's end points.
@@ -1253,10 +1253,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang6 = ang5;
                     float ang7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, p8);
                     float ang8 = ang7;
-                    seg2 = new Component(len2, ang8, ang1, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang6, ang7, SegmentRole.Far, code5, quantity);
+                    seg2 = new Component(len2, ang8, ang1, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang6, ang7, Fit.Far, code5, quantity);
                 }
                 else
                 {
@@ -1264,10 +1264,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     // through pT5 and pT8.
                     PointF pt1 = PointCalculator.ProjectToXAgain(p3, pT3);
                     PointF pt2 = PointCalculator.ProjectToXAgain(p4, pT4);
-                    PointF pt3 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
-                    PointF pt4 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
-                    PointF pt5 = PointCalculator.CircleIntersectAtXOfPointBy(p5, ptam, RK, BendSide.eBentren);
-                    PointF pt6 = PointCalculator.CircleIntersectAtXOfPointBy(p8, ptam, RK, BendSide.eBentren);
+                    PointF pt3 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
+                    PointF pt4 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
+                    PointF pt5 = PointCalculator.CircleIntersectAtXOfPointBy(p5, ptam, RK, Anchor.eBentren);
+                    PointF pt6 = PointCalculator.CircleIntersectAtXOfPointBy(p8, ptam, RK, Anchor.eBentren);
                     len2 = MathUtil.DistanceRoundedAlt(pt4, pt1);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
                     len4 = MathUtil.DistanceRoundedAlt(pt2, pt3);
@@ -1282,10 +1282,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang6 = ang5;
                     float ang7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pt6);
                     float ang8 = ang7;
-                    seg2 = new Component(len2, ang8, ang1, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang6, ang7, SegmentRole.Far, code5, quantity);
+                    seg2 = new Component(len2, ang8, ang1, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang6, ang7, Fit.Far, code5, quantity);
                 }
             }
             // Shape 64 always uses the level formulas from shape 63, without the Epsilon test.
@@ -1303,20 +1303,20 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = ang5;
                 float ang7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, p8);
                 float ang8 = ang7;
-                seg2 = new Component(len2, ang8, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang6, ang7, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang8, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang6, ang7, Fit.Far, code5, quantity);
             }
             // Shape 65 splits the arc into two equal Far pieces, slots 5 and 6, with straight
             // slots 1 and 3.
             if (shapeType == 65)
             {
-                PointF pt1 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                PointF pt3 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
-                PointF pt4 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pt5 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
+                PointF pt1 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
+                PointF pt4 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pt5 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
                 len1 = MathUtil.DistanceRoundedAlt(pt1, pt2);
                 len3 = MathUtil.DistanceRoundedAlt(pt4, pt5);
                 // The arc is measured from p5 to the point where the R circle meets pK6's Y. Slot
@@ -1333,10 +1333,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = ang3;
                 float ang7 = ang1;
                 float ang8 = ang2;
-                seg1 = new Component(len1, ang5, ang4, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang7, ang6, SegmentRole.Far, code6, quantity);
-                seg3 = new Component(len3, ang1, ang8, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang3, ang2, SegmentRole.Far, code5, quantity);
+                seg1 = new Component(len1, ang5, ang4, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang7, ang6, Fit.Far, code6, quantity);
+                seg3 = new Component(len3, ang1, ang8, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang3, ang2, Fit.Far, code5, quantity);
             }
             // Shape 66 uses the same level test as shape 63, and adds a top straight piece between
             // the two arc halves.
@@ -1344,10 +1344,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon || p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
                 {
-                    PointF pt1 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                    PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+                    PointF pt1 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                    PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
                     len1 = MathUtil.DistanceRoundedAlt(pt1, pt2);
                     len2 = MathUtil.DistanceRoundedAlt(p8, p3);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1370,23 +1370,23 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang10 = ang9;
                     float ang11 = ang9;
                     float ang12 = ang10;
-                    seg1 = new Component(len1, ang6, ang7, SegmentRole.Outer, code1, quantity);
-                    seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                    seg2 = new Component(len2, ang10, ang1, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang4, ang11, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang12, ang5, SegmentRole.Far, code5, quantity);
+                    seg1 = new Component(len1, ang6, ang7, Fit.Outer, code1, quantity);
+                    seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                    seg2 = new Component(len2, ang10, ang1, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang4, ang11, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang12, ang5, Fit.Far, code5, quantity);
                 }
                 else
                 {
                     PointF pt1 = PointCalculator.ProjectToXAgain(p3, pT3);
                     PointF pt2 = PointCalculator.ProjectToXCopy(p4, pT4);
-                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                    PointF pt5 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-                    PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
-                    PointF pt7 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
-                    PointF pt8 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                    PointF pt5 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+                    PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
+                    PointF pt7 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
+                    PointF pt8 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
                     len1 = MathUtil.DistanceRoundedAlt(pt3, pt4);
                     len2 = MathUtil.DistanceRoundedAlt(pt8, pt1);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1407,21 +1407,21 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang10 = ang9;
                     float ang11 = ang9;
                     float ang12 = ang10;
-                    seg1 = new Component(len1, ang6, ang7, SegmentRole.Outer, code1, quantity);
-                    seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                    seg2 = new Component(len2, ang10, ang1, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang4, ang11, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang12, ang5, SegmentRole.Far, code5, quantity);
+                    seg1 = new Component(len1, ang6, ang7, Fit.Outer, code1, quantity);
+                    seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                    seg2 = new Component(len2, ang10, ang1, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang4, ang11, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang12, ang5, Fit.Far, code5, quantity);
                 }
             }
             // Shape 67 has an arc from p5 to p6 on one side, with straight slots 2 and 3.
             if (shapeType == 67)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 // Slot 2 starts where the RK circle meets p6's X and runs to p3.
-                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren), p3);
+                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren), p3);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt2);
                 len5 = CircleArcs.ArcLengthRounded(R, p5, p6);
                 float ang1 = 90;
@@ -1430,17 +1430,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shape 68 mirrors shape 67 with the arc from p7 to p8. Slot 3 is Inner and slot 4 is
             // Outer here.
             if (shapeType == 68)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
-                PointF pt3 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam, RK, BendSide.eBentren);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
+                PointF pt3 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam, RK, Anchor.eBentren);
                 len3 = MathUtil.DistanceRoundedAlt(pt2, pt1);
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt3);
                 len6 = CircleArcs.ArcLengthRounded(R, p7, p8);
@@ -1450,9 +1450,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float ang6 = ang5;
-                seg3 = new Component(len3, ang6, ang1, SegmentRole.Inner, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Outer, code4, quantity);
-                seg6 = new Component(len6, ang4, ang5, SegmentRole.Far, code6, quantity);
+                seg3 = new Component(len3, ang6, ang1, Fit.Inner, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Outer, code4, quantity);
+                seg6 = new Component(len6, ang4, ang5, Fit.Far, code6, quantity);
             }
             // Shape 69 runs the level test on pT5 only, because its arc is only on the p5 side.
             if (shapeType == 69)
@@ -1461,8 +1461,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 {
                     PointF pt1 = PointCalculator.ProjectToYAlt(p2, pT2);
                     PointF pt2 = PointCalculator.ProjectToYCopy(p2, pK2);
-                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
+                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
                     len1 = MathUtil.DistanceRoundedAlt(pt3, pt1) + pCongpd / 2;
                     len2 = MathUtil.DistanceRoundedAlt(pt2, p3);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1481,20 +1481,20 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     // sides of that joint.
                     float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
                     float ang10 = ang9;
-                    seg1 = new Component(len1, ang10, ang1, SegmentRole.Outer, code1, quantity);
-                    seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang6, ang7, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang8, ang9, SegmentRole.Far, code5, quantity);
+                    seg1 = new Component(len1, ang10, ang1, Fit.Outer, code1, quantity);
+                    seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang6, ang7, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang8, ang9, Fit.Far, code5, quantity);
                 }
                 else
                 {
                     PointF pt1 = PointCalculator.ProjectToYAlt(p2, pT2);
                     PointF pt2 = PointCalculator.ProjectToYCopy(p2, pK2);
                     PointF pt3 = PointCalculator.ProjectToXCopy(p4, pT4);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                    PointF pt5 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-                    PointF pt6 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                    PointF pt5 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+                    PointF pt6 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
                     len1 = MathUtil.DistanceRoundedAlt(pt4, pt1) + pCongpd / 2;
                     len2 = MathUtil.DistanceRoundedAlt(pt2, p3);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1510,11 +1510,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang8 = ang7;
                     float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
                     float ang10 = ang9;
-                    seg1 = new Component(len1, ang10, ang1, SegmentRole.Outer, code1, quantity);
-                    seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang6, ang7, SegmentRole.Inner, code4, quantity);
-                    seg5 = new Component(len5, ang8, ang9, SegmentRole.Far, code5, quantity);
+                    seg1 = new Component(len1, ang10, ang1, Fit.Outer, code1, quantity);
+                    seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang6, ang7, Fit.Inner, code4, quantity);
+                    seg5 = new Component(len5, ang8, ang9, Fit.Far, code5, quantity);
                 }
             }
             // Shape 70 mirrors shape 69, running the level test on pT8 and with its arc on the p8
@@ -1525,8 +1525,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 {
                     PointF pt1 = PointCalculator.ProjectToYAlt(p1, pT1);
                     PointF pt2 = PointCalculator.ProjectToYCopy(p1, pK1);
-                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+                    PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
                     len1 = MathUtil.DistanceRoundedAlt(pt1, pt3) + pCongpd / 2;
                     len2 = MathUtil.DistanceRoundedAlt(p8, p3);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1542,11 +1542,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang8 = ang7;
                     float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                     float ang10 = ang9;
-                    seg1 = new Component(len1, ang2, ang7, SegmentRole.Outer, code1, quantity);
-                    seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                    seg2 = new Component(len2, ang10, ang3, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                    seg1 = new Component(len1, ang2, ang7, Fit.Outer, code1, quantity);
+                    seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                    seg2 = new Component(len2, ang10, ang3, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
                 }
                 else
                 {
@@ -1554,9 +1554,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     PointF pt2 = PointCalculator.ProjectToYAlt(p1, pT1);
                     PointF pt3 = PointCalculator.ProjectToYCopy(p1, pK1);
                     // This call's result is not kept.
-                    PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
-                    PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+                    PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                    PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
+                    PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
                     len1 = MathUtil.DistanceRoundedAlt(pt2, pt4) + pCongpd / 2;
                     len2 = MathUtil.DistanceRoundedAlt(pt5, pt1);
                     len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
@@ -1572,11 +1572,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     float ang8 = ang7;
                     float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p3);
                     float ang10 = ang9;
-                    seg1 = new Component(len1, ang2, ang7, SegmentRole.Outer, code1, quantity);
-                    seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                    seg2 = new Component(len2, ang10, ang3, SegmentRole.Inner, code2, quantity);
-                    seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                    seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
+                    seg1 = new Component(len1, ang2, ang7, Fit.Outer, code1, quantity);
+                    seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                    seg2 = new Component(len2, ang10, ang3, Fit.Inner, code2, quantity);
+                    seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                    seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
                 }
             }
             // Shape 71 has an arc on the p5 side, with slots 1, 2, 3 and 5. Slot 1 starts at a
@@ -1585,12 +1585,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
                 PointF pt2 = PointCalculator.ProjectToYCopy(p2, pK2);
-                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
                 // pt4 is where the R circle meets pT6's Y. It goes through ProjectToX together
                 // with p6, and slot 1 is measured from the result to p2.
                 PointF pt5 = PointCalculator.ProjectToX(p6, pt4);
-                PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
+                PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
                 len1 = MathUtil.DistanceRoundedAlt(pt5, p2);
                 len2 = MathUtil.DistanceRoundedAlt(pt2, p3) + pCongpd / 2;
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt3) + pCongpd / 2;
@@ -1603,21 +1603,21 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = ang5;
                 float ang7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
                 float ang8 = ang7;
-                seg1 = new Component(len1, ang8, ang1, SegmentRole.Outer, code1, quantity);
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang6, ang7, SegmentRole.Far, code5, quantity);
+                seg1 = new Component(len1, ang8, ang1, Fit.Outer, code1, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang6, ang7, Fit.Far, code5, quantity);
             }
             // Shape 72 mirrors shape 71. Slot 1 ends at pt4, which has pt3's X and p7's Y.
             if (shapeType == 72)
             {
                 PointF pt1 = PointCalculator.ProjectToYCopy(p1, pK1);
                 PointF pt2 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
                 // This point has pt3's X and p7's Y, so slot 1 stays at p7's height.
                 PointF pt4 = new PointF(pt3.X, p7.Y);
-                PointF pt5 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
-                PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+                PointF pt5 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
+                PointF pt6 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
                 len1 = MathUtil.DistanceRoundedAlt(p1, pt4);
                 len3 = MathUtil.DistanceRoundedAlt(pt5, pt2) + pCongpd / 2;
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt1);
@@ -1630,10 +1630,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = ang5;
                 float ang7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float ang8 = ang7;
-                seg1 = new Component(len1, ang2, ang5, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang6, ang7, SegmentRole.Far, code6, quantity);
-                seg3 = new Component(len3, ang8, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
+                seg1 = new Component(len1, ang2, ang5, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang6, ang7, Fit.Far, code6, quantity);
+                seg3 = new Component(len3, ang8, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
             }
             // Shape 73 has two arc pieces, p5 to pt7 and pt8 to p8, with a straight top slot 1
             // between them.
@@ -1642,14 +1642,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
                 // This call's result is not kept.
                 PointCalculator.ProjectToXAgain(p3, pT3);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                PointF pt4 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
                 // This point has p8's X and pt5's Y.
                 PointF pt6 = new PointF(p8.X, pt5.Y);
-                PointF pt7 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
-                PointF pt8 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+                PointF pt7 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
+                PointF pt8 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
                 len1 = MathUtil.DistanceRoundedAlt(pt3, pt4);
                 len2 = MathUtil.DistanceRoundedAlt(pt6, p3);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt2) + pCongpd / 2;
@@ -1667,25 +1667,25 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang8 = ang6;
                 float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p3);
                 float ang10 = ang9;
-                seg1 = new Component(len1, ang6, ang7, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                seg2 = new Component(len2, ang10, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg1 = new Component(len1, ang6, ang7, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                seg2 = new Component(len2, ang10, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shape 74 mirrors shape 73, and slot 4 ends at a point with p5's X.
             if (shapeType == 74)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-                PointF pt4 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, BendSide.eBenphai);
-                PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+                PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+                PointF pt4 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam, RK, Anchor.eBenphai);
+                PointF pt5 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
                 PointF pt6 = new PointF(p5.X, pt5.Y);
                 // This call's result is not kept.
-                PointCalculator.CircleIntersectAtXBy(ptam, R, pK5, BendSide.eBentren);
-                PointF pt7 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
-                PointF pt8 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+                PointCalculator.CircleIntersectAtXBy(ptam, R, pK5, Anchor.eBentren);
+                PointF pt7 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
+                PointF pt8 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
                 len1 = MathUtil.DistanceRoundedAlt(pt2, pt3);
                 len3 = MathUtil.DistanceRoundedAlt(pt4, pt1) + pCongpd / 2;
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt6);
@@ -1701,18 +1701,18 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang8 = ang6;
                 float ang9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float ang10 = ang9;
-                seg1 = new Component(len1, ang6, ang7, SegmentRole.Outer, code1, quantity);
-                seg6 = new Component(len6, ang8, ang9, SegmentRole.Far, code6, quantity);
-                seg3 = new Component(len3, ang10, ang1, SegmentRole.Inner, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Outer, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg1 = new Component(len1, ang6, ang7, Fit.Outer, code1, quantity);
+                seg6 = new Component(len6, ang8, ang9, Fit.Far, code6, quantity);
+                seg3 = new Component(len3, ang10, ang1, Fit.Inner, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Outer, code4, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shapes 81 to 87 add a second arc, around ptam2 with radii R2 and R2K. The Far piece
             // can then combine arc, straight and arc.
             if (shapeType == 81)
             {
-                PointF pt1 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                len3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai), pt1);
+                PointF pt1 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                len3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai), pt1);
                 // The Far length is the sum of three pieces that are rounded separately. For
                 // example, parts of 500.4, 200.4 and 500.4 add up to 1201.2, which can differ from
                 // rounding the whole span once.
@@ -1726,16 +1726,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang2 = ang1;
                 float ang3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p5);
                 float ang4 = ang3;
-                seg3 = new Component(len3, ang4, ang1, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang2, ang3, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang4, ang1, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang2, ang3, Fit.Far, code5, quantity);
             }
             // Shape 82 uses both arcs. Slot 2 starts where the R2K circle meets pT8's X.
             if (shapeType == 82)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
                 PointF pt2 = PointCalculator.ProjectToXAgain(p3, pT3);
-                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtX(ptam2, R2K, pT8, BendSide.eBentren), pt2);
+                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtX(ptam2, R2K, pT8, Anchor.eBentren), pt2);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt3) + pCongpd / 2;
                 float part1 = CircleArcs.ArcLengthRounded(R, p5, p6);
                 float part2 = MathUtil.DistanceRoundedAlt(p6, p7);
@@ -1747,9 +1747,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p3);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shape 83 has one arc followed by a straight run from p6 to p2, all in a single Far
             // piece.
@@ -1757,7 +1757,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
                 PointF pt2 = PointCalculator.ProjectToYCopy(p2, pK2);
-                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+                PointF pt3 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
                 len2 = MathUtil.DistanceRoundedAlt(pt2, p3);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt3) + pCongpd / 2;
                 float part1 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1769,18 +1769,18 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = 90;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, p3);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
                 // Only the p5 end of the Far piece has a computed angle. Its p2 end is square.
-                seg5 = new Component(len5, ang6, ang1, SegmentRole.Far, code5, quantity);
+                seg5 = new Component(len5, ang6, ang1, Fit.Far, code5, quantity);
             }
             // Shape 84 uses both arcs. Slot 4 ends where the RK circle meets pT5's X.
             if (shapeType == 84)
             {
                 PointF pt1 = PointCalculator.ProjectToXAgain(p4, pT4);
                 PointF pt2 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt3 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
-                len3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai), pt2) + pCongpd / 2;
+                PointF pt3 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
+                len3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai), pt2) + pCongpd / 2;
                 len4 = MathUtil.DistanceRoundedAlt(pt1, pt3);
                 float part1 = CircleArcs.ArcLengthRounded(R, p5, p6);
                 float part2 = MathUtil.DistanceRoundedAlt(p6, p7);
@@ -1792,16 +1792,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float ang6 = ang5;
-                seg3 = new Component(len3, ang6, ang1, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang6, ang1, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shape 85 has a straight run from p1 to p7, then the second arc to p8, in one Far
             // piece.
             if (shapeType == 85)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
                 PointF pt3 = PointCalculator.ProjectToYCopy(p1, pK1);
                 len3 = MathUtil.DistanceRoundedAlt(pt2, pt1) + pCongpd / 2;
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt3);
@@ -1814,16 +1814,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = 90;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float ang6 = ang5;
-                seg3 = new Component(len3, ang6, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang1, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang2, ang5, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang6, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang1, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang2, ang5, Fit.Far, code5, quantity);
             }
             // Shape 86 has only the first arc, from p5 to p6.
             if (shapeType == 86)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p3, pK3);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
-                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren), p3);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
+                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren), p3);
                 len3 = MathUtil.DistanceRoundedAlt(pt1, pt2) + pCongpd / 2;
                 len5 = CircleArcs.ArcLengthRounded(R, p5, p6);
                 float ang1 = 90;
@@ -1832,16 +1832,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shape 87 has only the second arc, from p7 to p8, on ptam2.
             if (shapeType == 87)
             {
                 PointF pt1 = PointCalculator.ProjectToXCopy(p4, pK4);
-                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, BendSide.eBenphai);
-                PointF pt3 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, BendSide.eBentren);
+                PointF pt2 = PointCalculator.CircleIntersectAtYOfPointBy(p8, ptam2, R2K, Anchor.eBenphai);
+                PointF pt3 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, Anchor.eBentren);
                 len3 = MathUtil.DistanceRoundedAlt(pt2, pt1) + pCongpd / 2;
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt3);
                 len5 = CircleArcs.ArcLengthRounded(R2, p7, p8);
@@ -1851,9 +1851,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = ang3;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float ang6 = ang5;
-                seg3 = new Component(len3, ang6, ang1, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang2, ang3, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang6, ang1, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang2, ang3, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             // Shapes 91 to 95 are square-cut variants. Their Far piece includes arc and straight
             // runs, and the ends are square except where an angle is computed.
@@ -1874,10 +1874,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg2 = new Component(len2, ang8, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang6, ang7, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang8, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang6, ang7, Fit.Far, code5, quantity);
             }
             if (shapeType == 92)
             {
@@ -1897,10 +1897,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg2 = new Component(len2, ang2, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang7, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang8, ang1, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang2, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang7, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang8, ang1, Fit.Far, code5, quantity);
             }
             if (shapeType == 93)
             {
@@ -1919,16 +1919,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang6 = 90;
                 float ang7 = 90;
                 float ang8 = 90;
-                seg2 = new Component(len2, ang8, ang3, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang4, ang5, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang6, ang1, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang2, ang7, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang8, ang3, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang4, ang5, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang6, ang1, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang2, ang7, Fit.Far, code5, quantity);
             }
             if (shapeType == 94)
             {
                 // Shape 94 has the straight run from p4 to p5 joined with the first arc in the Far
                 // piece. Slot 4 is not used.
-                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren), p3);
+                len2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren), p3);
                 len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
                 float part1 = MathUtil.DistanceRoundedAlt(p4, p5);
                 float part2 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1939,15 +1939,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = 90;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
                 float ang6 = ang5;
-                seg2 = new Component(len2, ang6, ang1, SegmentRole.Inner, code2, quantity);
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg5 = new Component(len5, ang4, ang5, SegmentRole.Far, code5, quantity);
+                seg2 = new Component(len2, ang6, ang1, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg5 = new Component(len5, ang4, ang5, Fit.Far, code5, quantity);
             }
             if (shapeType == 95)
             {
                 // Shape 95 has the straight run from p8 to p3 joined with the second arc in the
                 // Far piece. Slot 2 is not used.
-                PointF pt1 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, BendSide.eBentren);
+                PointF pt1 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, Anchor.eBentren);
                 len3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + pCongpd;
                 len4 = MathUtil.DistanceRoundedAlt(p4, pt1);
                 float part1 = MathUtil.DistanceRoundedAlt(p8, p3);
@@ -1959,9 +1959,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang4 = 90;
                 float ang5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, p4);
                 float ang6 = ang5;
-                seg3 = new Component(len3, ang2, ang3, SegmentRole.Outer, code3, quantity);
-                seg4 = new Component(len4, ang4, ang5, SegmentRole.Inner, code4, quantity);
-                seg5 = new Component(len5, ang6, ang1, SegmentRole.Far, code5, quantity);
+                seg3 = new Component(len3, ang2, ang3, Fit.Outer, code3, quantity);
+                seg4 = new Component(len4, ang4, ang5, Fit.Inner, code4, quantity);
+                seg5 = new Component(len5, ang6, ang1, Fit.Far, code5, quantity);
             }
             // This runs after every shape branch, so slot 3 is dropped for any shape code. Setting
             // the length to zero is what keeps it out; clearing the piece alone would not.

@@ -43,10 +43,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             float wsn2 = MathUtil.DistanceRoundedAlt(y2, y3);
             float wsn3 = MathUtil.DistanceRoundedAlt(x3, x4);
             float wsn4 = MathUtil.DistanceRoundedAlt(y4, y1);
-            Component _dt_a = new Component(wsn1, 45, 45, SegmentRole.Outer, topCode, quantity);
-            Component _dt_b = new Component(wsn2, 45, 45, SegmentRole.Inner, rightCode, quantity);
-            Component _dt_c = new Component(wsn3, 45, 45, SegmentRole.Outer, bottomCode, quantity);
-            Component _dt_d = new Component(wsn4, 45, 45, SegmentRole.Inner, leftCode, quantity);
+            Component _dt_a = new Component(wsn1, 45, 45, Fit.Outer, topCode, quantity);
+            Component _dt_b = new Component(wsn2, 45, 45, Fit.Inner, rightCode, quantity);
+            Component _dt_c = new Component(wsn3, 45, 45, Fit.Outer, bottomCode, quantity);
+            Component _dt_d = new Component(wsn4, 45, 45, Fit.Inner, leftCode, quantity);
             // Zeroing the length keeps the null bottom piece out of the list through the length
             // check below.
             if (noBottom)

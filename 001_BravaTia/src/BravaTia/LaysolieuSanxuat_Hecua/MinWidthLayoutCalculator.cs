@@ -41,10 +41,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             float wsn2 = MathUtil.DistanceRoundedAlt(p_i2, p_i3);
             float wsn3 = MathUtil.DistanceRoundedAlt(x3, x4);
             float wsn4 = MathUtil.DistanceRoundedAlt(p_i4, p_i1);            
-            Component _dt_a = new Component(wsn1, 45, 45, SegmentRole.Outer, topCode, quantity);
-            Component _dt_b = new Component(wsn2, 45, 45, SegmentRole.Inner, rightCode, quantity);
-            Component _dt_c = new Component(wsn3, 45, 45, SegmentRole.Outer, bottomCode, quantity);
-            Component _dt_d = new Component(wsn4, 45, 45, SegmentRole.Inner, leftCode, quantity);
+            Component _dt_a = new Component(wsn1, 45, 45, Fit.Outer, topCode, quantity);
+            Component _dt_b = new Component(wsn2, 45, 45, Fit.Inner, rightCode, quantity);
+            Component _dt_c = new Component(wsn3, 45, 45, Fit.Outer, bottomCode, quantity);
+            Component _dt_d = new Component(wsn4, 45, 45, Fit.Inner, leftCode, quantity);
             // The bottom length is zeroed as well as the piece nulled, so the length check below
             // drops it and no null enters the list.
             if (noBottom)

@@ -55,12 +55,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Arguments follow the pattern length, angle at the first end, angle at the second
                 // end, role, profile code, count. Sides run p1→p2→p3→p4, so each piece takes the
                 // outgoing angle of its first corner and the incoming angle of its second.
-                line1 = new Component(L1, a11, a12, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a13, a14, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a15, a16, SegmentRole.Outer, pma3, pcount);
+                line1 = new Component(L1, a11, a12, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a13, a14, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a15, a16, Fit.Outer, pma3, pcount);
                 // Side 4 closes the loop back to p1, so its second-end angle is the one measured
                 // against p4 at corner p1 (a11m), not a11.
-                line4 = new Component(L4, a17, a11m, SegmentRole.Inner, pma4, pcount);
+                line4 = new Component(L4, a17, a11m, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 2)
@@ -94,13 +94,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float z12 = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
                 float z13 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
 
-                line1 = new Component(L1, a11, a12, SegmentRole.Outer, pma1, pcount);
+                line1 = new Component(L1, a11, a12, Fit.Outer, pma1, pcount);
                 // Sides 7 and 8 use profile codes pma5 and pma6, not pma7 and pma8.
-                line7 = new Component(L7, k12, z12, SegmentRole.Outer, pma5, pcount);
-                line8 = new Component(L8, z13, k13, SegmentRole.Inner, pma6, pcount);
-                line2 = new Component(L2, a13, a14, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a15, a16, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17, a11m, SegmentRole.Inner, pma4, pcount);
+                line7 = new Component(L7, k12, z12, Fit.Outer, pma5, pcount);
+                line8 = new Component(L8, z13, k13, Fit.Inner, pma6, pcount);
+                line2 = new Component(L2, a13, a14, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a15, a16, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17, a11m, Fit.Inner, pma4, pcount);
             }
             if (pmahinhdang == 3)
             {
@@ -131,12 +131,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                 // Side 1 here runs p6→p2, so its first-end angle is taken at p6 (k13) rather than
                 // at p1.
-                line1 = new Component(L1, k13, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a15, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16, a17, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a18, z12, SegmentRole.Outer, pma5, pcount);
-                line6 = new Component(L6, z13, k12, SegmentRole.Inner, pma6, pcount);
+                line1 = new Component(L1, k13, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a15, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16, a17, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a18, z12, Fit.Outer, pma5, pcount);
+                line6 = new Component(L6, z13, k12, Fit.Inner, pma6, pcount);
             }
 
             if (pmahinhdang == 4)
@@ -157,10 +157,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
-                line2 = new Component(L2, a18, a11, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a12, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16, a17, SegmentRole.Center, pma5, pcount);
+                line2 = new Component(L2, a18, a11, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a12, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16, a17, Fit.Center, pma5, pcount);
             }
             if (pmahinhdang == 5)
             {
@@ -180,10 +180,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                line2 = new Component(L2, a18, a11, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a12, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a15, SegmentRole.Inner, pma4, pcount);
-                line6 = new Component(L6, a16, a17, SegmentRole.Center, pma6, pcount);
+                line2 = new Component(L2, a18, a11, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a12, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a15, Fit.Inner, pma4, pcount);
+                line6 = new Component(L6, a16, a17, Fit.Center, pma6, pcount);
             }
             if (pmahinhdang == 6)
             {
@@ -205,11 +205,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a19 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float a20 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
 
-                line1 = new Component(L1, a20, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a15, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16, a17, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a18, a19, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a20, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a15, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16, a17, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a18, a19, Fit.Center, pma5, pcount);
 
             }
             if (pmahinhdang == 7)
@@ -237,11 +237,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
 
-                line1 = new Component(L1, a17, a18, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a18m, a13mm, SegmentRole.Center, pma6, pcount);
-                line2 = new Component(L2, a15, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a13m, a14, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17mm, a17m, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a18, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a18m, a13mm, Fit.Center, pma6, pcount);
+                line2 = new Component(L2, a15, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a13m, a14, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17mm, a17m, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 8)
@@ -259,9 +259,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
 
-                line2 = new Component(L2, a16, a11, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a12, a13, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a14, a15, SegmentRole.Center, pma5, pcount);
+                line2 = new Component(L2, a16, a11, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a12, a13, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a14, a15, Fit.Center, pma5, pcount);
             }
             if (pmahinhdang == 9)
             {
@@ -277,9 +277,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4);
 
-                line3 = new Component(L3, a18, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a15, SegmentRole.Inner, pma4, pcount);
-                line6 = new Component(L6, a16, a17, SegmentRole.Center, pma6, pcount);
+                line3 = new Component(L3, a18, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a15, Fit.Inner, pma4, pcount);
+                line6 = new Component(L6, a16, a17, Fit.Center, pma6, pcount);
             }
             if (pmahinhdang == 10)
             {
@@ -299,10 +299,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16m = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
 
-                line1 = new Component(L1, a17, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a12m, SegmentRole.Inner, pma2, pcount);
-                line8 = new Component(L8, a13, a15, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a16m, a16, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a12m, Fit.Inner, pma2, pcount);
+                line8 = new Component(L8, a13, a15, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a16m, a16, Fit.Inner, pma4, pcount);
 
             }
             if (pmahinhdang == 11)
@@ -326,10 +326,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a16m = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
 
-                line1 = new Component(L1, a17, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a12mm, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a13, a15m, SegmentRole.Center, pma7, pcount);
-                line4 = new Component(L4, a16m, a16, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a12mm, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a13, a15m, Fit.Center, pma7, pcount);
+                line4 = new Component(L4, a16m, a16, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 12)
@@ -358,11 +358,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14m = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p1, p12, pK12);
 
-                line1 = new Component(L1, a12, a13, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a14, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a16mm, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a16m3, a14m, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a17, a11, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a12, a13, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a14, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a16mm, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a16m3, a14m, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a17, a11, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 13)
@@ -387,11 +387,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
 
-                line1 = new Component(L1, a17, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a12m, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a12mm, a15m, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a16, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a13m, a18, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a12m, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a12mm, a15m, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a16, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a13m, a18, Fit.Inner, pma4, pcount);
             }
             if (pmahinhdang == 14)
             {
@@ -407,9 +407,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
 
-                line1 = new Component(L1, a15, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a12m, SegmentRole.Inner, pma2, pcount);
-                line8 = new Component(L8, a13, a14, SegmentRole.Center, pma8, pcount);
+                line1 = new Component(L1, a15, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a12m, Fit.Inner, pma2, pcount);
+                line8 = new Component(L8, a13, a14, Fit.Center, pma8, pcount);
             }
             if (pmahinhdang == 15)
             {
@@ -425,9 +425,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
 
-                line1 = new Component(L1, a17, a17m, SegmentRole.Outer, pma1, pcount);
-                line7 = new Component(L7, a12m, a15, SegmentRole.Center, pma7, pcount);
-                line4 = new Component(L4, a16, a18, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a17m, Fit.Outer, pma1, pcount);
+                line7 = new Component(L7, a12m, a15, Fit.Center, pma7, pcount);
+                line4 = new Component(L4, a16, a18, Fit.Inner, pma4, pcount);
             }
             if (pmahinhdang == 16)
             {
@@ -446,10 +446,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                line1 = new Component(L1, a18, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a15, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a16m2, a16, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a18, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a15, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a16m2, a16, Fit.Center, pma5, pcount);
             }
             if (pmahinhdang == 17)
             {
@@ -469,10 +469,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a14m2 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 
-                line1 = new Component(L1, a18, a18m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a13m2, a13m, SegmentRole.Center, pma6, pcount);
-                line3 = new Component(L3, a14m2, a14, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17m, a17, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a18, a18m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a13m2, a13m, Fit.Center, pma6, pcount);
+                line3 = new Component(L3, a14m2, a14, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17m, a17, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 18)
@@ -500,12 +500,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a13m3 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                line1 = new Component(L1, a18, a11, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a11m, a13m2, SegmentRole.Center, pma6, pcount);
-                line2 = new Component(L2, a13m3, a13m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a15, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16, a17, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16m2, a16m, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a18, a11, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a11m, a13m2, Fit.Center, pma6, pcount);
+                line2 = new Component(L2, a13m3, a13m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a15, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16, a17, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16m2, a16m, Fit.Center, pma5, pcount);
             }
 
             if (pmahinhdang == 19)
@@ -527,10 +527,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
 
 
-                line3 = new Component(L3, a13m2, a13, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a16m, a16, SegmentRole.Center, pma5, pcount);
-                line1 = new Component(L1, a12, a11, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a11m, a13m, SegmentRole.Center, pma6, pcount);
+                line3 = new Component(L3, a13m2, a13, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a16m, a16, Fit.Center, pma5, pcount);
+                line1 = new Component(L1, a12, a11, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a11m, a13m, Fit.Center, pma6, pcount);
             }
 
             if (pmahinhdang == 20)
@@ -556,12 +556,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14m2 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p5, p12, pK12);
 
-                line1 = new Component(L1, a18, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a12m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14m, a14m2, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a17, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16m2, a16, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a18, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a12m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14m, a14m2, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a17, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16m2, a16, Fit.Center, pma5, pcount);
             }
 
             if (pmahinhdang == 21)
@@ -588,12 +588,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
 
-                line1 = new Component(L1, a18, a18m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a13m2, a13m, SegmentRole.Center, pma6, pcount);
-                line2 = new Component(L2, a12, a12m, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a12mm, a15, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a15m, a14, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17m, a17, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a18, a18m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a13m2, a13m, Fit.Center, pma6, pcount);
+                line2 = new Component(L2, a12, a12m, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a12mm, a15, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a15m, a14, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17m, a17, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 22)
@@ -613,10 +613,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
 
-                line1 = new Component(L1, a16, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a14m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14m2, a15, SegmentRole.Center, pma8, pcount);
+                line1 = new Component(L1, a16, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a14m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14m2, a15, Fit.Center, pma8, pcount);
             }
             if (pmahinhdang == 23)
             {
@@ -635,10 +635,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a12 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
 
-                line1 = new Component(L1, a17, a17m, SegmentRole.Outer, pma1, pcount);
-                line7 = new Component(L7, a12m2, a12, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a15, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16m, a16, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a17m, Fit.Outer, pma1, pcount);
+                line7 = new Component(L7, a12m2, a12, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a15, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16m, a16, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 24)
@@ -667,12 +667,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p1, p12, pK12);
 
-                line1 = new Component(L1, a17, a11, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a12m, a12m2, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a12m3, a12m23, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a15, a13m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14, a15m, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a16, a12, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a11, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a12m, a12m2, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a12m3, a12m23, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a15, a13m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14, a15m, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a16, a12, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 25)
@@ -691,10 +691,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14 = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p9, p12, pK12);
-                line1 = new Component(L1, a16, a12, SegmentRole.Outer, pma1, pcount);
-                line7 = new Component(L7, a12m, a12m2, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a12m3, a13, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14, a15, SegmentRole.Center, pma8, pcount);
+                line1 = new Component(L1, a16, a12, Fit.Outer, pma1, pcount);
+                line7 = new Component(L7, a12m, a12m2, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a12m3, a13, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14, a15, Fit.Center, pma8, pcount);
             }
 
             if (pmahinhdang == 26)
@@ -717,12 +717,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                line1 = new Component(L1, a11, a11m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a11m2, a13m, SegmentRole.Center, pma6, pcount);
-                line2 = new Component(L2, a13m2, a13, SegmentRole.Inner, pma2, pcount);
+                line1 = new Component(L1, a11, a11m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a11m2, a13m, Fit.Center, pma6, pcount);
+                line2 = new Component(L2, a13m2, a13, Fit.Inner, pma2, pcount);
                 // Side 3 here is tagged with profile code pma4.
-                line3 = new Component(L3, a16m, a16mm, SegmentRole.Outer, pma4, pcount);
-                line5 = new Component(L5, a16m2, a16, SegmentRole.Center, pma5, pcount);
+                line3 = new Component(L3, a16m, a16mm, Fit.Outer, pma4, pcount);
+                line5 = new Component(L5, a16m2, a16, Fit.Center, pma5, pcount);
             }
             if (pmahinhdang == 27)
             {
@@ -744,11 +744,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 
-                line1 = new Component(L1, a11, a11m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a11m2, a13m, SegmentRole.Center, pma6, pcount);
-                line3 = new Component(L3, a13m2, a14, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14m, a14m2, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a14m3, a12, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a11, a11m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a11m2, a13m, Fit.Center, pma6, pcount);
+                line3 = new Component(L3, a13m2, a14, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14m, a14m2, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a14m3, a12, Fit.Center, pma5, pcount);
 
             }
             if (pmahinhdang == 28)
@@ -770,10 +770,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
 
                 // Side 2 here is tagged with profile code pma1.
-                line2 = new Component(L2, a17, a17m, SegmentRole.Inner, pma1, pcount);
-                line8 = new Component(L8, a14, a14m, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a15m, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16m, a16, SegmentRole.Center, pma5, pcount);
+                line2 = new Component(L2, a17, a17m, Fit.Inner, pma1, pcount);
+                line8 = new Component(L8, a14, a14m, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a15m, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16m, a16, Fit.Center, pma5, pcount);
             }
 
             if (pmahinhdang == 29)
@@ -794,10 +794,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16m2 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(p7, p10, pK10);
 
-                line2 = new Component(L2, a17, a17mm, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a16m, a16m2, SegmentRole.Center, pma7, pcount);
-                line4 = new Component(L4, a18, a15, SegmentRole.Inner, pma4, pcount);
-                line6 = new Component(L6, a14, a16, SegmentRole.Center, pma6, pcount);
+                line2 = new Component(L2, a17, a17mm, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a16m, a16m2, Fit.Center, pma7, pcount);
+                line4 = new Component(L4, a18, a15, Fit.Inner, pma4, pcount);
+                line6 = new Component(L6, a14, a16, Fit.Center, pma6, pcount);
             }
             if (pmahinhdang == 30)
             {
@@ -819,11 +819,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14m = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a17m = GeometryMeasure.AngleAtVertexRounded(p5, p12, pK12);
 
-                line1 = new Component(L1, a18m, a18, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a13, a12, SegmentRole.Inner, pma2, pcount);
-                line8 = new Component(L8, a14, a14m, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a17m, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16, a17, SegmentRole.Center, pma5, pcount);
+                line1 = new Component(L1, a18m, a18, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a13, a12, Fit.Inner, pma2, pcount);
+                line8 = new Component(L8, a14, a14m, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a17m, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16, a17, Fit.Center, pma5, pcount);
 
             }
 
@@ -847,11 +847,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
 
-                line1 = new Component(L1, a17, a18m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a13m2, a13m, SegmentRole.Center, pma6, pcount);
-                line2 = new Component(L2, a12, a12m, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a12m2, a15, SegmentRole.Center, pma7, pcount);
-                line4 = new Component(L4, a15m, a18, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a18m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a13m2, a13m, Fit.Center, pma6, pcount);
+                line2 = new Component(L2, a12, a12m, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a12m2, a15, Fit.Center, pma7, pcount);
+                line4 = new Component(L4, a15m, a18, Fit.Inner, pma4, pcount);
 
             }
 
@@ -876,11 +876,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a17m = GeometryMeasure.AngleAtVertexRounded(p5, p12, pK12);
 
 
-                line2 = new Component(L2, a16m, a16mm, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a13, a12m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14m, a14, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a17m, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16, a17, SegmentRole.Center, pma5, pcount);
+                line2 = new Component(L2, a16m, a16mm, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a13, a12m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14m, a14, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a17m, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16, a17, Fit.Center, pma5, pcount);
             }
 
             if (pmahinhdang == 33)
@@ -903,11 +903,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a12 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
 
-                line2 = new Component(L2, a18, a13m, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a12m, a12, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a17, a17mm, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17m, a15, SegmentRole.Inner, pma4, pcount);
-                line6 = new Component(L6, a14, a16, SegmentRole.Center, pma6, pcount);
+                line2 = new Component(L2, a18, a13m, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a12m, a12, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a17, a17mm, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17m, a15, Fit.Inner, pma4, pcount);
+                line6 = new Component(L6, a14, a16, Fit.Center, pma6, pcount);
 
             }
             if (pmahinhdang == 34)
@@ -930,11 +930,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p1, p12, pK12);
 
-                line1 = new Component(L1, a17, a17m, SegmentRole.Outer, pma1, pcount);
-                line7 = new Component(L7, a12m2, a12, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a13, a12m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14, a15, SegmentRole.Center, pma8, pcount);
-                line4 = new Component(L4, a16, a18, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a17m, Fit.Outer, pma1, pcount);
+                line7 = new Component(L7, a12m2, a12, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a13, a12m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14, a15, Fit.Center, pma8, pcount);
+                line4 = new Component(L4, a16, a18, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 35)
@@ -957,11 +957,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14m = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p2, p12, pK12);
 
-                line1 = new Component(L1, a16, a18, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a17m, a17, SegmentRole.Inner, pma2, pcount);
-                line7 = new Component(L7, a13, a15, SegmentRole.Center, pma7, pcount);
-                line3 = new Component(L3, a13m, a12m, SegmentRole.Outer, pma3, pcount);
-                line8 = new Component(L8, a14, a14m, SegmentRole.Center, pma8, pcount);
+                line1 = new Component(L1, a16, a18, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a17m, a17, Fit.Inner, pma2, pcount);
+                line7 = new Component(L7, a13, a15, Fit.Center, pma7, pcount);
+                line3 = new Component(L3, a13m, a12m, Fit.Outer, pma3, pcount);
+                line8 = new Component(L8, a14, a14m, Fit.Center, pma8, pcount);
             }
 
             if (pmahinhdang == 50)
@@ -982,10 +982,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
                 float a12m = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p4);
 
-                line1 = new Component(L1, a18, a18m, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a13m, a13m2, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a12m, a12, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17, a17m, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a18, a18m, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a13m, a13m2, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a12m, a12, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17, a17m, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 51)
@@ -1005,10 +1005,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16m = GeometryMeasure.AngleAtVertexRounded(p3, p7, pK7);
                 float a16mm = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
 
-                line1 = new Component(L1, a14m, a14, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a15, a16, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a17, a16m, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16mm, a17m, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a14m, a14, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a15, a16, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a17, a16m, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16mm, a17m, Fit.Inner, pma4, pcount);
 
             }
 
@@ -1029,10 +1029,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a18m = GeometryMeasure.AngleAtVertexRounded(p4, p9, pK9);
                 float a17m = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
 
-                line1 = new Component(L1, a17m, a15m, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a14m, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a18m, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17m, a15m, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a14m, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a18m, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 53)
@@ -1053,10 +1053,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p3);
 
 
-                line1 = new Component(L1, a14m, a14, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a13m2, a15m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a15, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a14m, a14, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a13m2, a15m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a15, Fit.Inner, pma4, pcount);
 
             }
 
@@ -1078,10 +1078,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13mm = (GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8));
                 float a13m = (GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8));
 
-                line3 = new Component(L3, a13m, a15mm, SegmentRole.Outer, pma3, pcount);
+                line3 = new Component(L3, a13m, a15mm, Fit.Outer, pma3, pcount);
                 // Arc pieces carry the Far role. In the shapes shown, Far is used only for curved
                 // or partly curved sides.
-                line5 = new Component(L5, a15m, a13mm, SegmentRole.Far, pma5, pcount);
+                line5 = new Component(L5, a15m, a13mm, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 63 || pmahinhdang == 64)
@@ -1102,10 +1102,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16mm = (GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8));
                 float a13m = (GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8));
 
-                line2 = new Component(L2, a13m, a15m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a18, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16m, a16mm, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a13m, a15m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a18, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16m, a16mm, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 65)
@@ -1128,10 +1128,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a13m = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
 
-                line1 = new Component(L1, a14m, a15, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a15m, a13m2, SegmentRole.Far, pma6, pcount);
-                line3 = new Component(L3, a13m, a18, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a17, a14, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a14m, a15, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a15m, a13m2, Fit.Far, pma6, pcount);
+                line3 = new Component(L3, a13m, a18, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a17, a14, Fit.Far, pma5, pcount);
 
             }
 
@@ -1158,12 +1158,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a12m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a11m = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                line1 = new Component(L1, a14, a14m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a14m2, a12m, SegmentRole.Far, pma6, pcount);
-                line2 = new Component(L2, a11m, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a13, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a11, a13m, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a14, a14m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a14m2, a12m, Fit.Far, pma6, pcount);
+                line2 = new Component(L2, a11m, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a13, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a11, a13m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 67)
@@ -1180,9 +1180,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a11m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float a12 = GeometryMeasure.AngleAtVertexRounded(p3, p6, pK6);
 
-                line2 = new Component(L2, a12, a12mm, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a12m, a13, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a11, a11m, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a12, a12mm, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a12m, a13, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a11, a11m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 68)
@@ -1199,9 +1199,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a11m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a11 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 
-                line3 = new Component(L3, a11, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a13m, a14, SegmentRole.Inner, pma4, pcount);
-                line6 = new Component(L6, a14m, a11m, SegmentRole.Far, pma6, pcount);
+                line3 = new Component(L3, a11, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a13m, a14, Fit.Inner, pma4, pcount);
+                line6 = new Component(L6, a14m, a11m, Fit.Far, pma6, pcount);
             }
 
             if (pmahinhdang == 69)
@@ -1225,11 +1225,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                 float a12m = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                line1 = new Component(L1, a12m, a13, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a14, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a11, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a11m, a12, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a12m, a13, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a14, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a11, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a11m, a12, Fit.Far, pma5, pcount);
 
             }
 
@@ -1253,11 +1253,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a12 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a15m = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
 
-                line1 = new Component(L1, a13, a14, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a14m, a12, SegmentRole.Far, pma6, pcount);
-                line2 = new Component(L2, a15m, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a12m, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a13, a14, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a14m, a12, Fit.Far, pma6, pcount);
+                line2 = new Component(L2, a15m, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a12m, Fit.Inner, pma4, pcount);
             }
 
             if (pmahinhdang == 71)
@@ -1277,10 +1277,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float a14 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
 
-                line1 = new Component(L1, a14, a15, SegmentRole.Outer, pma1, pcount);
-                line2 = new Component(L2, a16, a17, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a18, a18m, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a17m, a13, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a14, a15, Fit.Outer, pma1, pcount);
+                line2 = new Component(L2, a16, a17, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a18, a18m, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a17m, a13, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 72)
@@ -1300,10 +1300,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a14m = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 
-                line1 = new Component(L1, a17, a16m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a13m2, a13m, SegmentRole.Far, pma6, pcount);
-                line3 = new Component(L3, a14m, a18, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a15, a16, SegmentRole.Inner, pma4, pcount);
+                line1 = new Component(L1, a17, a16m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a13m2, a13m, Fit.Far, pma6, pcount);
+                line3 = new Component(L3, a14m, a18, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a15, a16, Fit.Inner, pma4, pcount);
 
             }
 
@@ -1328,11 +1328,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a15 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 
-                line1 = new Component(L1, a13, a14, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a14m, a13m2, SegmentRole.Far, pma6, pcount);
-                line2 = new Component(L2, a15, a17m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a18, a11, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a12m, a12, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a13, a14, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a14m, a13m2, Fit.Far, pma6, pcount);
+                line2 = new Component(L2, a15, a17m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a18, a11, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a12m, a12, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 74)
@@ -1356,11 +1356,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m2 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 
-                line1 = new Component(L1, a17m, a14m, SegmentRole.Outer, pma1, pcount);
-                line6 = new Component(L6, a15m, a13m2, SegmentRole.Far, pma6, pcount);
-                line3 = new Component(L3, a18, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16, a17, SegmentRole.Far, pma5, pcount);
+                line1 = new Component(L1, a17m, a14m, Fit.Outer, pma1, pcount);
+                line6 = new Component(L6, a15m, a13m2, Fit.Far, pma6, pcount);
+                line3 = new Component(L3, a18, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16, a17, Fit.Far, pma5, pcount);
             }
 
             // From shape 81 onward, side 5 can be a single compound piece. It sums an arc of
@@ -1382,8 +1382,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = (GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8));
                 float a15mm = (GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8));
 
-                line3 = new Component(L3, a15mm, a13, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a15m, a13m, SegmentRole.Far, pma5, pcount);
+                line3 = new Component(L3, a15mm, a13, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a15m, a13m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 82)
@@ -1404,9 +1404,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = (GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8));
                 float a18 = (GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3));
 
-                line2 = new Component(L2, a18, a14m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a15, a16, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a18m, a13m, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a18, a14m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a15, a16, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a18m, a13m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 83)
@@ -1426,9 +1426,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p3, p5, pK5);
                 float a16m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
 
-                line2 = new Component(L2, a14, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a16m, a13, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a14, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a16m, a13, Fit.Far, pma5, pcount);
 
             }
             if (pmahinhdang == 84)
@@ -1449,9 +1449,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = (GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8));
                 float a18 = (GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4));
 
-                line3 = new Component(L3, a18, a14, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a15, a16, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a13, a13m, SegmentRole.Far, pma5, pcount);
+                line3 = new Component(L3, a18, a14, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a15, a16, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a13, a13m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 85)
@@ -1472,9 +1472,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a13m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8);
                 float a18m = (GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4));
 
-                line3 = new Component(L3, a18m, a16, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a13, a14, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a15, a13m, SegmentRole.Far, pma5, pcount);
+                line3 = new Component(L3, a18m, a16, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a13, a14, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a15, a13m, Fit.Far, pma5, pcount);
 
             }
 
@@ -1492,9 +1492,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a11 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float a11m = (GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3));
 
-                line2 = new Component(L2, a11m, a12m, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a13, a14, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a15, a11, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a11m, a12m, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a13, a14, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a15, a11, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 87)
@@ -1514,9 +1514,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a15m = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, pK8);
                 float a12m = (GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4));
 
-                line3 = new Component(L3, a12m, a13, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a18m, a15m, SegmentRole.Far, pma5, pcount);
+                line3 = new Component(L3, a12m, a13, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a18m, a15m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 91)
@@ -1542,10 +1542,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a18 = 90;
                 float a17m = 90;
 
-                line2 = new Component(L2, a17m, a13, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a14, a15, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a16, a17, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a18m, a18, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a17m, a13, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a14, a15, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a16, a17, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a18m, a18, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 92)
@@ -1568,10 +1568,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a11 = 90;
                 float a13m = 90;
 
-                line2 = new Component(L2, a14, a15, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a16, a17, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a18, a11, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a13m, a13, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a14, a15, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a16, a17, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a18, a11, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a13m, a13, Fit.Far, pma5, pcount);
 
             }
             if (pmahinhdang == 93)
@@ -1594,10 +1594,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16 = GeometryMeasure.AngleAtVertexRounded(p3, p4, pK4);
                 float a17m = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p1);
 
-                line2 = new Component(L2, a14m, a14, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a15, a16, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a17m, a17, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a18, a13m, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a14m, a14, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a15, a16, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a17m, a17, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a18, a13m, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 94)
@@ -1618,9 +1618,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
 
-                line2 = new Component(L2, a17, a18, SegmentRole.Inner, pma2, pcount);
-                line3 = new Component(L3, a13, a14, SegmentRole.Outer, pma3, pcount);
-                line5 = new Component(L5, a15, a16, SegmentRole.Far, pma5, pcount);
+                line2 = new Component(L2, a17, a18, Fit.Inner, pma2, pcount);
+                line3 = new Component(L3, a13, a14, Fit.Outer, pma3, pcount);
+                line5 = new Component(L5, a15, a16, Fit.Far, pma5, pcount);
             }
 
             if (pmahinhdang == 95)
@@ -1640,9 +1640,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a14m = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p1);
                 float a15 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
                 float a16 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
-                line3 = new Component(L3, a13, a13m, SegmentRole.Outer, pma3, pcount);
-                line4 = new Component(L4, a14m, a15, SegmentRole.Inner, pma4, pcount);
-                line5 = new Component(L5, a16, a14, SegmentRole.Far, pma5, pcount);
+                line3 = new Component(L3, a13, a13m, Fit.Outer, pma3, pcount);
+                line4 = new Component(L4, a14m, a15, Fit.Inner, pma4, pcount);
+                line5 = new Component(L5, a16, a14, Fit.Far, pma5, pcount);
             }
             // This runs after every shape block, so it overrides whatever side 3 the chosen shape
             // produced. Zeroing L3 is what actually drops the piece, because the list below

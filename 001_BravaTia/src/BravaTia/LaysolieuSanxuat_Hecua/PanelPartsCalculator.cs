@@ -45,10 +45,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				num2 = MathUtil.DistanceRoundedAlt(pK2, pK3) + pCongpd;
 				num3 = MathUtil.DistanceRoundedAlt(p3, p4);
 				num4 = MathUtil.DistanceRoundedAlt(pK4, pK1) + pCongpd;
-				el = new Component(num, 90f, 90f, SegmentRole.Outer, name1, count);
-				el2 = new Component(num2, 90f, 90f, SegmentRole.Inner, name2, count);
-				el3 = new Component(num3, 90f, 90f, SegmentRole.Outer, name3, count);
-				el4 = new Component(num4, 90f, 90f, SegmentRole.Inner, name4, count);
+				el = new Component(num, 90f, 90f, Fit.Outer, name1, count);
+				el2 = new Component(num2, 90f, 90f, Fit.Inner, name2, count);
+				el3 = new Component(num3, 90f, 90f, Fit.Outer, name3, count);
+				el4 = new Component(num4, 90f, 90f, Fit.Inner, name4, count);
 			}
 			else
 			{
@@ -84,12 +84,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// (num19) and bar 3 (num20), so each bar gets its own side of the joint.
 					float num19 = GeometryMeasure.AngleAtVertexRounded(pT7, pT9, p9);
 					float num20 = GeometryMeasure.AngleAtVertexRounded(p9, pT9, pT8);
-					el = new Component(num, num10, num16, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num13, num19, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num20, num17, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num18, num11, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num12, num14, SegmentRole.Outer, name5, count);
-					el6 = new Component(num6, num15, num9, SegmentRole.Inner, name6, count);
+					el = new Component(num, num10, num16, Fit.Outer, name1, count);
+					el2 = new Component(num2, num13, num19, Fit.Inner, name2, count);
+					el3 = new Component(num3, num20, num17, Fit.Outer, name3, count);
+					el4 = new Component(num4, num18, num11, Fit.Inner, name4, count);
+					el5 = new Component(num5, num12, num14, Fit.Outer, name5, count);
+					el6 = new Component(num6, num15, num9, Fit.Inner, name6, count);
 				}
 				if (shapeType == 3)
 				{
@@ -115,12 +115,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// of it, for bar 5 and bar 6.
 					float num31 = GeometryMeasure.AngleAtVertexRounded(pT5, pT7, p7);
 					float num32 = GeometryMeasure.AngleAtVertexRounded(p7, pT7, pT6);
-					el = new Component(num, num30, num21, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num22, num23, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num24, num25, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num26, num27, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num28, num31, SegmentRole.Outer, name5, count);
-					el6 = new Component(num6, num32, num29, SegmentRole.Inner, name6, count);
+					el = new Component(num, num30, num21, Fit.Outer, name1, count);
+					el2 = new Component(num2, num22, num23, Fit.Inner, name2, count);
+					el3 = new Component(num3, num24, num25, Fit.Outer, name3, count);
+					el4 = new Component(num4, num26, num27, Fit.Inner, name4, count);
+					el5 = new Component(num5, num28, num31, Fit.Outer, name5, count);
+					el6 = new Component(num6, num32, num29, Fit.Inner, name6, count);
 				}
 				if (shapeType == 4)
 				{
@@ -147,10 +147,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// This is a copy, not a second measurement. The two ends of the sloped bar are
 					// treated as parallel cuts.
 					float num38 = num37;
-					el2 = new Component(num2, num37, num33, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num34, num35, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num36, num38, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num38, num37, SegmentRole.Center, name5, count);
+					el2 = new Component(num2, num37, num33, Fit.Inner, name2, count);
+					el3 = new Component(num3, num34, num35, Fit.Outer, name3, count);
+					el4 = new Component(num4, num36, num38, Fit.Inner, name4, count);
+					el5 = new Component(num5, num38, num37, Fit.Center, name5, count);
 				}
 				if (shapeType == 5)
 				{
@@ -172,10 +172,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num42 = 90f;
 					float num43 = GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);
 					float num44 = num43;
-					el2 = new Component(num2, num43, num39, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num40, num41, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num42, num43, SegmentRole.Inner, name4, count);
-					el6 = new Component(num6, num43, num44, SegmentRole.Center, name6, count);
+					el2 = new Component(num2, num43, num39, Fit.Inner, name2, count);
+					el3 = new Component(num3, num40, num41, Fit.Outer, name3, count);
+					el4 = new Component(num4, num42, num43, Fit.Inner, name4, count);
+					el6 = new Component(num6, num43, num44, Fit.Center, name6, count);
 				}
 				// With two open-angle joints on the slope, three separate angles are measured.
 				// num51 is shared by bar 4 and the sloped bar, and num53 belongs to bar 1.
@@ -202,11 +202,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num51 = GeometryMeasure.AngleAtVertexRounded(p5, pt12, pT6);
 					float num52 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pT6);
 					float num53 = GeometryMeasure.AngleAtVertexRounded(pT6, p6, p2);
-					el = new Component(num, num53, num45, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num46, num47, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num48, num49, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num50, num51, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num51, num52, SegmentRole.Center, name5, count);
+					el = new Component(num, num53, num45, Fit.Outer, name1, count);
+					el2 = new Component(num2, num46, num47, Fit.Inner, name2, count);
+					el3 = new Component(num3, num48, num49, Fit.Outer, name3, count);
+					el4 = new Component(num4, num50, num51, Fit.Inner, name4, count);
+					el5 = new Component(num5, num51, num52, Fit.Center, name5, count);
 				}
 				// Only the results that are assigned are used below. Bar 6 takes num61 at p7 and
 				// num62 at pt15, and num62 is also the start angle of bar 2.
@@ -235,11 +235,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num60 = GeometryMeasure.AngleAtVertexRounded(p1, p7, pT7);
 					float num61 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8);
 					float num62 = GeometryMeasure.AngleAtVertexRounded(p8, pt15, pT7);
-					el = new Component(num, num55, num60, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num61, num62, SegmentRole.Center, name6, count);
-					el2 = new Component(num2, num62, num56, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num57, num58, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num59, num54, SegmentRole.Inner, name4, count);
+					el = new Component(num, num55, num60, Fit.Outer, name1, count);
+					el6 = new Component(num6, num61, num62, Fit.Center, name6, count);
+					el2 = new Component(num2, num62, num56, Fit.Inner, name2, count);
+					el3 = new Component(num3, num57, num58, Fit.Outer, name3, count);
+					el4 = new Component(num4, num59, num54, Fit.Inner, name4, count);
 				}
 				// This is a triangle-like shape with three bars. Each corner angle is used by the
 				// two bars that meet there (num65, num66).
@@ -255,9 +255,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num64 = 90f;
 					float num65 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
 					float num66 = GeometryMeasure.AngleAtVertexRounded(p5, p6, p3);
-					el2 = new Component(num2, num66, num63, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num64, num65, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num65, num66, SegmentRole.Center, name5, count);
+					el2 = new Component(num2, num66, num63, Fit.Inner, name2, count);
+					el3 = new Component(num3, num64, num65, Fit.Outer, name3, count);
+					el5 = new Component(num5, num65, num66, Fit.Center, name5, count);
 				}
 				// This mirrors shape 8 on the p7–p8 side.
 				if (shapeType == 9)
@@ -272,9 +272,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num68 = 90f;
 					float num69 = GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);
 					float num70 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
-					el3 = new Component(num3, num70, num67, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num68, num69, SegmentRole.Inner, name4, count);
-					el6 = new Component(num6, num69, num70, SegmentRole.Center, name6, count);
+					el3 = new Component(num3, num70, num67, Fit.Outer, name3, count);
+					el4 = new Component(num4, num68, num69, Fit.Inner, name4, count);
+					el6 = new Component(num6, num69, num70, Fit.Center, name6, count);
 				}
 				// Shapes 10 to 15 use the p9–p12 slopes. The sloped bars here are bar 7 (named
 				// with name8) and bar 8 (named with name7), and bar 7 is listed after bar 8 in the
@@ -297,12 +297,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num74 = 90f;
 					float num75 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
 					float num76 = num75;
-					el = new Component(num, num72, num73, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num74, num75, SegmentRole.Inner, name2, count);
+					el = new Component(num, num72, num73, Fit.Outer, name1, count);
+					el2 = new Component(num2, num74, num75, Fit.Inner, name2, count);
 					// Bar 7 takes name8. The label pairing follows the order of the arguments as
 					// written.
-					el7 = new Component(num7, num75, num76, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num76, num71, SegmentRole.Inner, name4, count);
+					el7 = new Component(num7, num75, num76, Fit.Center, name8, count);
+					el4 = new Component(num4, num76, num71, Fit.Inner, name4, count);
 				}
 				if (shapeType == 11)
 				{
@@ -322,11 +322,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num80 = 90f;
 					float num81 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
 					float num82 = num81;
-					el = new Component(num, num78, num79, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num80, num82, SegmentRole.Inner, name2, count);
+					el = new Component(num, num78, num79, Fit.Outer, name1, count);
+					el2 = new Component(num2, num80, num82, Fit.Inner, name2, count);
 					// Bar 8 takes name7.
-					el8 = new Component(num8, num82, num81, SegmentRole.Center, name7, count);
-					el4 = new Component(num4, num81, num77, SegmentRole.Inner, name4, count);
+					el8 = new Component(num8, num82, num81, Fit.Center, name7, count);
+					el4 = new Component(num4, num81, num77, Fit.Inner, name4, count);
 				}
 				// This is like shape 6, but on the p11–p12 slope. num89, num90 and num91 are the
 				// angles at p11 and at the intersection pt29.
@@ -351,11 +351,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num89 = GeometryMeasure.AngleAtVertexRounded(p3, p11, pT11);
 					float num90 = GeometryMeasure.AngleAtVertexRounded(p12, p11, pT11);
 					float num91 = GeometryMeasure.AngleAtVertexRounded(p12, pt29, pT11);
-					el = new Component(num, num84, num85, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num86, num87, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num88, num89, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num90, num91, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num91, num83, SegmentRole.Inner, name4, count);
+					el = new Component(num, num84, num85, Fit.Outer, name1, count);
+					el2 = new Component(num2, num86, num87, Fit.Inner, name2, count);
+					el3 = new Component(num3, num88, num89, Fit.Outer, name3, count);
+					el7 = new Component(num7, num90, num91, Fit.Center, name8, count);
+					el4 = new Component(num4, num91, num83, Fit.Inner, name4, count);
 				}
 				if (shapeType == 13)
 				{
@@ -378,11 +378,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num98 = GeometryMeasure.AngleAtVertexRounded(p9, pt32, pT10);
 					float num99 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pT10);
 					float num100 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pT10);
-					el = new Component(num, num93, num94, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num95, num98, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num98, num99, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num100, num96, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num97, num92, SegmentRole.Inner, name4, count);
+					el = new Component(num, num93, num94, Fit.Outer, name1, count);
+					el2 = new Component(num2, num95, num98, Fit.Inner, name2, count);
+					el8 = new Component(num8, num98, num99, Fit.Center, name7, count);
+					el3 = new Component(num3, num100, num96, Fit.Outer, name3, count);
+					el4 = new Component(num4, num97, num92, Fit.Inner, name4, count);
 				}
 				// This is a triangle case on the p11–p12 slope. Each angle is shared by the two
 				// bars that meet at that corner.
@@ -398,9 +398,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num102 = 90f;
 					float num103 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
 					float num104 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-					el = new Component(num, num104, num101, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num102, num103, SegmentRole.Inner, name2, count);
-					el7 = new Component(num7, num103, num104, SegmentRole.Center, name8, count);
+					el = new Component(num, num104, num101, Fit.Outer, name1, count);
+					el2 = new Component(num2, num102, num103, Fit.Inner, name2, count);
+					el7 = new Component(num7, num103, num104, Fit.Center, name8, count);
 				}
 				// This is a triangle case on the p9–p10 slope.
 				if (shapeType == 15)
@@ -415,9 +415,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num106 = 90f;
 					float num107 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
 					float num108 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
-					el = new Component(num, num106, num107, SegmentRole.Outer, name1, count);
-					el8 = new Component(num8, num107, num108, SegmentRole.Center, name7, count);
-					el4 = new Component(num4, num108, num105, SegmentRole.Inner, name4, count);
+					el = new Component(num, num106, num107, Fit.Outer, name1, count);
+					el8 = new Component(num8, num107, num108, Fit.Center, name7, count);
+					el4 = new Component(num4, num108, num105, Fit.Inner, name4, count);
 				}
 				// Shapes 16 and 17 find ends with Y-based intersections on the slope, unlike the
 				// X-based ones used in shapes 4 to 15.
@@ -439,10 +439,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num112 = 90f;
 					float num113 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
 					float num114 = num113;
-					el = new Component(num, num114, num109, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num110, num111, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num112, num113, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num113, num114, SegmentRole.Center, name5, count);
+					el = new Component(num, num114, num109, Fit.Outer, name1, count);
+					el2 = new Component(num2, num110, num111, Fit.Inner, name2, count);
+					el3 = new Component(num3, num112, num113, Fit.Outer, name3, count);
+					el5 = new Component(num5, num113, num114, Fit.Center, name5, count);
 				}
 				if (shapeType == 17)
 				{
@@ -461,10 +461,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num118 = 90f;
 					float num119 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 					float num120 = num119;
-					el = new Component(num, num116, num120, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num120, num119, SegmentRole.Center, name6, count);
-					el3 = new Component(num3, num119, num117, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num118, num115, SegmentRole.Inner, name4, count);
+					el = new Component(num, num116, num120, Fit.Outer, name1, count);
+					el6 = new Component(num6, num120, num119, Fit.Center, name6, count);
+					el3 = new Component(num3, num119, num117, Fit.Outer, name3, count);
+					el4 = new Component(num4, num118, num115, Fit.Inner, name4, count);
 				}
 				// Two slopes (p5–p6 and p7–p8) give six bars. Bar 1 runs between the two slope
 				// tops, and its end angles come from both sides (num127, num128).
@@ -496,12 +496,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num128 = GeometryMeasure.AngleAtVertexRounded(p6, p7, pT7);
 					float num129 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8);
 					float num130 = GeometryMeasure.AngleAtVertexRounded(p8, pt50, pT7);
-					el = new Component(num, num127, num128, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num129, num130, SegmentRole.Center, name6, count);
-					el2 = new Component(num2, num130, num121, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num122, num123, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num124, num125, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num125, num126, SegmentRole.Center, name5, count);
+					el = new Component(num, num127, num128, Fit.Outer, name1, count);
+					el6 = new Component(num6, num129, num130, Fit.Center, name6, count);
+					el2 = new Component(num2, num130, num121, Fit.Inner, name2, count);
+					el3 = new Component(num3, num122, num123, Fit.Outer, name3, count);
+					el4 = new Component(num4, num124, num125, Fit.Inner, name4, count);
+					el5 = new Component(num5, num125, num126, Fit.Center, name5, count);
 				}
 				// This shape has two slopes and no straight inner bars. Two angles cover all four
 				// bars, each copied for the pair of bars that meet at that corner.
@@ -525,10 +525,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num131 = num130;
 					float num132 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p5);
 					float num133 = num132;
-					el = new Component(num, num131, num133, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num133, num132, SegmentRole.Center, name6, count);
-					el3 = new Component(num3, num132, num130, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num130, num131, SegmentRole.Center, name5, count);
+					el = new Component(num, num131, num133, Fit.Outer, name1, count);
+					el6 = new Component(num6, num133, num132, Fit.Center, name6, count);
+					el3 = new Component(num3, num132, num130, Fit.Outer, name3, count);
+					el5 = new Component(num5, num130, num131, Fit.Center, name5, count);
 				}
 				// This shape has slopes on the p5–p6 and p11–p12 sides. Here bar 1 and bar 3 are
 				// the ones that take the half allowance.
@@ -560,12 +560,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num141 = GeometryMeasure.AngleAtVertexRounded(p11, pt58, pT12);
 					float num142 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pT12);
 					float num143 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
-					el = new Component(num, num140, num134, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num135, num136, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num137, num141, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num141, num142, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num143, num138, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num139, num140, SegmentRole.Center, name5, count);
+					el = new Component(num, num140, num134, Fit.Outer, name1, count);
+					el2 = new Component(num2, num135, num136, Fit.Inner, name2, count);
+					el3 = new Component(num3, num137, num141, Fit.Outer, name3, count);
+					el7 = new Component(num7, num141, num142, Fit.Center, name8, count);
+					el4 = new Component(num4, num143, num138, Fit.Inner, name4, count);
+					el5 = new Component(num5, num139, num140, Fit.Center, name5, count);
 				}
 				// This shape has slopes on the p7–p8 and p9–p10 sides, which are the same as shape
 				// 20's left and right.
@@ -597,12 +597,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num151 = GeometryMeasure.AngleAtVertexRounded(p8, p9, pT9);
 					float num152 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10);
 					float num153 = GeometryMeasure.AngleAtVertexRounded(p10, pt64, pT9);
-					el = new Component(num, num145, num148, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num148, num149, SegmentRole.Center, name6, count);
-					el2 = new Component(num2, num150, num151, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num152, num153, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num153, num146, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num147, num144, SegmentRole.Inner, name4, count);
+					el = new Component(num, num145, num148, Fit.Outer, name1, count);
+					el6 = new Component(num6, num148, num149, Fit.Center, name6, count);
+					el2 = new Component(num2, num150, num151, Fit.Inner, name2, count);
+					el8 = new Component(num8, num152, num153, Fit.Center, name7, count);
+					el3 = new Component(num3, num153, num146, Fit.Outer, name3, count);
+					el4 = new Component(num4, num147, num144, Fit.Inner, name4, count);
 				}
 				if (shapeType == 22)
 				{
@@ -623,10 +623,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num158 = 90f;
 					float num159 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
 					float num160 = num159;
-					el = new Component(num, num160, num155, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num156, num157, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num158, num159, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num159, num160, SegmentRole.Center, name8, count);
+					el = new Component(num, num160, num155, Fit.Outer, name1, count);
+					el2 = new Component(num2, num156, num157, Fit.Inner, name2, count);
+					el3 = new Component(num3, num158, num159, Fit.Outer, name3, count);
+					el7 = new Component(num7, num159, num160, Fit.Center, name8, count);
 				}
 				if (shapeType == 23)
 				{
@@ -648,10 +648,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num164 = 90f;
 					float num165 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
 					float num166 = num165;
-					el = new Component(num, num162, num165, SegmentRole.Outer, name1, count);
-					el8 = new Component(num8, num165, num166, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num166, num163, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num164, num161, SegmentRole.Inner, name4, count);
+					el = new Component(num, num162, num165, Fit.Outer, name1, count);
+					el8 = new Component(num8, num165, num166, Fit.Center, name7, count);
+					el3 = new Component(num3, num166, num163, Fit.Outer, name3, count);
+					el4 = new Component(num4, num164, num161, Fit.Inner, name4, count);
 				}
 				if (shapeType == 24)
 				{
@@ -681,12 +681,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num174 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pT11);
 					float num175 = GeometryMeasure.AngleAtVertexRounded(pT11, p11, p12);
 					float num176 = GeometryMeasure.AngleAtVertexRounded(p12, pt72, pT11);
-					el = new Component(num, num168, num169, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num170, num171, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num171, num172, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num173, num174, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num175, num176, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num176, num167, SegmentRole.Inner, name4, count);
+					el = new Component(num, num168, num169, Fit.Outer, name1, count);
+					el2 = new Component(num2, num170, num171, Fit.Inner, name2, count);
+					el8 = new Component(num8, num171, num172, Fit.Center, name7, count);
+					el3 = new Component(num3, num173, num174, Fit.Outer, name3, count);
+					el7 = new Component(num7, num175, num176, Fit.Center, name8, count);
+					el4 = new Component(num4, num176, num167, Fit.Inner, name4, count);
 				}
 				// Two slopes meet bar 1 directly. Both angles are copied to the bars on each side,
 				// so each joint gets the same cut on both bars.
@@ -708,10 +708,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num178 = num177;
 					float num179 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p9);
 					float num180 = num179;
-					el = new Component(num, num179, num177, SegmentRole.Outer, name1, count);
-					el8 = new Component(num8, num177, num178, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num178, num180, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num180, num179, SegmentRole.Center, name8, count);
+					el = new Component(num, num179, num177, Fit.Outer, name1, count);
+					el8 = new Component(num8, num177, num178, Fit.Center, name7, count);
+					el3 = new Component(num3, num178, num180, Fit.Outer, name3, count);
+					el7 = new Component(num7, num180, num179, Fit.Center, name8, count);
 				}
 				if (shapeType == 26)
 				{
@@ -737,11 +737,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num185 = GeometryMeasure.AngleAtVertexRounded(p6, p7, pT7);
 					float num186 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8);
 					float num187 = GeometryMeasure.AngleAtVertexRounded(p8, pt77, pT7);
-					el = new Component(num, num184, num185, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num186, num187, SegmentRole.Center, name6, count);
-					el2 = new Component(num2, num187, num181, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num182, num183, SegmentRole.Outer, name4, count);
-					el5 = new Component(num5, num183, num184, SegmentRole.Center, name5, count);
+					el = new Component(num, num184, num185, Fit.Outer, name1, count);
+					el6 = new Component(num6, num186, num187, Fit.Center, name6, count);
+					el2 = new Component(num2, num187, num181, Fit.Inner, name2, count);
+					el3 = new Component(num3, num182, num183, Fit.Outer, name4, count);
+					el5 = new Component(num5, num183, num184, Fit.Center, name5, count);
 				}
 				if (shapeType == 27)
 				{
@@ -767,11 +767,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num192 = GeometryMeasure.AngleAtVertexRounded(p7, p6, pT6);
 					float num193 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 					float num194 = num193;
-					el = new Component(num, num192, num194, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num194, num193, SegmentRole.Center, name6, count);
-					el3 = new Component(num3, num193, num188, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num189, num190, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num190, num191, SegmentRole.Center, name5, count);
+					el = new Component(num, num192, num194, Fit.Outer, name1, count);
+					el6 = new Component(num6, num194, num193, Fit.Center, name6, count);
+					el3 = new Component(num3, num193, num188, Fit.Outer, name3, count);
+					el4 = new Component(num4, num189, num190, Fit.Inner, name4, count);
+					el5 = new Component(num5, num190, num191, Fit.Center, name5, count);
 				}
 				// Shapes 28 to 35 combine two slopes with the inner bars. In this shape no bar
 				// gets an allowance.
@@ -794,10 +794,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num197 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
 					float num198 = num197;
 					// Bar 2 carries name1 here. Labels are passed exactly as given for this shape.
-					el2 = new Component(num2, num195, num197, SegmentRole.Inner, name1, count);
-					el7 = new Component(num7, num197, num198, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num198, num196, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num196, num195, SegmentRole.Center, name5, count);
+					el2 = new Component(num2, num195, num197, Fit.Inner, name1, count);
+					el7 = new Component(num7, num197, num198, Fit.Center, name8, count);
+					el4 = new Component(num4, num198, num196, Fit.Inner, name4, count);
+					el5 = new Component(num5, num196, num195, Fit.Center, name5, count);
 				}
 				if (shapeType == 29)
 				{
@@ -817,10 +817,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num200 = num199;
 					float num201 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p7);
 					float num202 = num201;
-					el2 = new Component(num2, num199, num201, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num201, num202, SegmentRole.Center, name7, count);
-					el4 = new Component(num4, num202, num200, SegmentRole.Inner, name4, count);
-					el6 = new Component(num6, num200, num199, SegmentRole.Center, name6, count);
+					el2 = new Component(num2, num199, num201, Fit.Inner, name2, count);
+					el8 = new Component(num8, num201, num202, Fit.Center, name7, count);
+					el4 = new Component(num4, num202, num200, Fit.Inner, name4, count);
+					el6 = new Component(num6, num200, num199, Fit.Center, name6, count);
 				}
 				// This shape has one slope on each side, with bar 4 ending at p5.
 				if (shapeType == 30)
@@ -848,11 +848,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num207 = GeometryMeasure.AngleAtVertexRounded(p6, pt94, pT5);
 					float num208 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
 					float num209 = num208;
-					el = new Component(num, num207, num203, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num204, num208, SegmentRole.Inner, name2, count);
-					el7 = new Component(num7, num208, num209, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num209, num205, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num206, num207, SegmentRole.Center, name5, count);
+					el = new Component(num, num207, num203, Fit.Outer, name1, count);
+					el2 = new Component(num2, num204, num208, Fit.Inner, name2, count);
+					el7 = new Component(num7, num208, num209, Fit.Center, name8, count);
+					el4 = new Component(num4, num209, num205, Fit.Inner, name4, count);
+					el5 = new Component(num5, num206, num207, Fit.Center, name5, count);
 				}
 				if (shapeType == 31)
 				{
@@ -877,11 +877,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num214 = GeometryMeasure.AngleAtVertexRounded(pT8, p8, p9);
 					float num215 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
 					float num216 = num215;
-					el = new Component(num, num211, num212, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num212, num213, SegmentRole.Center, name6, count);
-					el2 = new Component(num2, num214, num216, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num216, num215, SegmentRole.Center, name7, count);
-					el4 = new Component(num4, num215, num210, SegmentRole.Inner, name4, count);
+					el = new Component(num, num211, num212, Fit.Outer, name1, count);
+					el6 = new Component(num6, num212, num213, Fit.Center, name6, count);
+					el2 = new Component(num2, num214, num216, Fit.Inner, name2, count);
+					el8 = new Component(num8, num216, num215, Fit.Center, name7, count);
+					el4 = new Component(num4, num215, num210, Fit.Inner, name4, count);
 				}
 				if (shapeType == 32)
 				{
@@ -910,11 +910,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num221 = GeometryMeasure.AngleAtVertexRounded(p11, pt105, pT12);
 					float num222 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pT12);
 					float num223 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
-					el2 = new Component(num2, num219, num217, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num218, num221, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num221, num222, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num223, num220, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num220, num219, SegmentRole.Center, name5, count);
+					el2 = new Component(num2, num219, num217, Fit.Inner, name2, count);
+					el3 = new Component(num3, num218, num221, Fit.Outer, name3, count);
+					el7 = new Component(num7, num221, num222, Fit.Center, name8, count);
+					el4 = new Component(num4, num223, num220, Fit.Inner, name4, count);
+					el5 = new Component(num5, num220, num219, Fit.Center, name5, count);
 				}
 				if (shapeType == 33)
 				{
@@ -939,11 +939,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num228 = GeometryMeasure.AngleAtVertexRounded(p8, p9, pT9);
 					float num229 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10);
 					float num230 = GeometryMeasure.AngleAtVertexRounded(p10, pt110, pT9);
-					el2 = new Component(num2, num227, num228, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num229, num230, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num230, num224, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num225, num226, SegmentRole.Inner, name4, count);
-					el6 = new Component(num6, num226, num227, SegmentRole.Center, name6, count);
+					el2 = new Component(num2, num227, num228, Fit.Inner, name2, count);
+					el8 = new Component(num8, num229, num230, Fit.Center, name7, count);
+					el3 = new Component(num3, num230, num224, Fit.Outer, name3, count);
+					el4 = new Component(num4, num225, num226, Fit.Inner, name4, count);
+					el6 = new Component(num6, num226, num227, Fit.Center, name6, count);
 				}
 				if (shapeType == 34)
 				{
@@ -969,11 +969,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num235 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pT11);
 					float num236 = GeometryMeasure.AngleAtVertexRounded(pT11, p11, p12);
 					float num237 = GeometryMeasure.AngleAtVertexRounded(p12, pt115, pT11);
-					el = new Component(num, num232, num233, SegmentRole.Outer, name1, count);
-					el8 = new Component(num8, num233, num234, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num234, num235, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num236, num237, SegmentRole.Center, name8, count);
-					el4 = new Component(num4, num237, num231, SegmentRole.Inner, name4, count);
+					el = new Component(num, num232, num233, Fit.Outer, name1, count);
+					el8 = new Component(num8, num233, num234, Fit.Center, name7, count);
+					el3 = new Component(num3, num234, num235, Fit.Outer, name3, count);
+					el7 = new Component(num7, num236, num237, Fit.Center, name8, count);
+					el4 = new Component(num4, num237, num231, Fit.Inner, name4, count);
 				}
 				if (shapeType == 35)
 				{
@@ -999,11 +999,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num242 = GeometryMeasure.AngleAtVertexRounded(pT10, p10, p11);
 					float num243 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
 					float num244 = num243;
-					el = new Component(num, num243, num238, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num239, num240, SegmentRole.Inner, name2, count);
-					el8 = new Component(num8, num240, num241, SegmentRole.Center, name7, count);
-					el3 = new Component(num3, num242, num244, SegmentRole.Outer, name3, count);
-					el7 = new Component(num7, num244, num243, SegmentRole.Center, name8, count);
+					el = new Component(num, num243, num238, Fit.Outer, name1, count);
+					el2 = new Component(num2, num239, num240, Fit.Inner, name2, count);
+					el8 = new Component(num8, num240, num241, Fit.Center, name7, count);
+					el3 = new Component(num3, num242, num244, Fit.Outer, name3, count);
+					el7 = new Component(num7, num244, num243, Fit.Center, name8, count);
 				}
 				if (shapeType == 50)
 				{
@@ -1019,10 +1019,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num250 = 90f;
 					float num251 = 90f;
 					float num252 = 90f;
-					el = new Component(num, num246, num249, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num250, num251, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num252, num247, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num248, num245, SegmentRole.Inner, name4, count);
+					el = new Component(num, num246, num249, Fit.Outer, name1, count);
+					el2 = new Component(num2, num250, num251, Fit.Inner, name2, count);
+					el3 = new Component(num3, num252, num247, Fit.Outer, name3, count);
+					el4 = new Component(num4, num248, num245, Fit.Inner, name4, count);
 				}
 				if (shapeType == 51)
 				{
@@ -1038,10 +1038,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num258 = 90f;
 					float num259 = 90f;
 					float num260 = 90f;
-					el = new Component(num, num258, num253, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num254, num255, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num256, num259, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num260, num257, SegmentRole.Inner, name4, count);
+					el = new Component(num, num258, num253, Fit.Outer, name1, count);
+					el2 = new Component(num2, num254, num255, Fit.Inner, name2, count);
+					el3 = new Component(num3, num256, num259, Fit.Outer, name3, count);
+					el4 = new Component(num4, num260, num257, Fit.Inner, name4, count);
 				}
 				if (shapeType == 52)
 				{
@@ -1057,10 +1057,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num266 = 90f;
 					float num267 = 90f;
 					float num268 = 90f;
-					el = new Component(num, num268, num265, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num266, num261, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num262, num263, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num264, num267, SegmentRole.Inner, name4, count);
+					el = new Component(num, num268, num265, Fit.Outer, name1, count);
+					el2 = new Component(num2, num266, num261, Fit.Inner, name2, count);
+					el3 = new Component(num3, num262, num263, Fit.Outer, name3, count);
+					el4 = new Component(num4, num264, num267, Fit.Inner, name4, count);
 				}
 				if (shapeType == 53)
 				{
@@ -1076,20 +1076,20 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num274 = 90f;
 					float num275 = 90f;
 					float num276 = 90f;
-					el = new Component(num, num274, num275, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num276, num269, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num270, num271, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num272, num273, SegmentRole.Inner, name4, count);
+					el = new Component(num, num274, num275, Fit.Outer, name1, count);
+					el2 = new Component(num2, num276, num269, Fit.Inner, name2, count);
+					el3 = new Component(num3, num270, num271, Fit.Outer, name3, count);
+					el4 = new Component(num4, num272, num273, Fit.Inner, name4, count);
 				}
 				// Arched shapes start here. Bar 5 is the arc, and its length comes from
 				// CircleArcs.ArcLengthRounded on radius R between two points on the circle, not
 				// from a straight distance. Types 61 and 62 are computed the same way.
 				if (shapeType == 61 || shapeType == 62)
 				{
-					// The BendSide value picks which of the two circle intersections to use, left
+					// The Anchor value picks which of the two circle intersections to use, left
 					// or right, so that the arc runs between the correct ends.
-					PointF point27 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					PointF point28 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, BendSide.eBenphai);
+					PointF point27 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					PointF point28 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, Anchor.eBenphai);
 					num3 = MathUtil.DistanceRoundedAlt(p5, p8);
 					num5 = CircleArcs.ArcLengthRounded(R, point27, point28);
 					// For arched ends one value from
@@ -1099,8 +1099,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num278 = num277;
 					float num279 = num277;
 					float num280 = num277;
-					el3 = new Component(num3, num280, num277, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num278, num279, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num280, num277, Fit.Outer, name3, count);
+					el5 = new Component(num5, num278, num279, Fit.Far, name5, count);
 				}
 				if (shapeType == 63)
 				{
@@ -1125,10 +1125,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num286 = num285;
 						float num287 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, p8);
 						float num288 = num287;
-						el2 = new Component(num2, num288, num281, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num282, num283, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num284, num285, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num286, num287, SegmentRole.Far, name5, count);
+						el2 = new Component(num2, num288, num281, Fit.Inner, name2, count);
+						el3 = new Component(num3, num282, num283, Fit.Outer, name3, count);
+						el4 = new Component(num4, num284, num285, Fit.Inner, name4, count);
+						el5 = new Component(num5, num286, num287, Fit.Far, name5, count);
 					}
 					else
 					{
@@ -1136,13 +1136,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						PointF point32 = PointCalculator.TakeYFrom(p4, pK4);
 						// The inner radius RK is used here, not R. A bar ends where it meets the
 						// inner edge of the arc.
-						PointF point33 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+						PointF point33 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
 						// This takes X from p5 and Y from the circle point, so bar 4 stays
 						// vertical along p5's line.
 						PointF point34 = new PointF(p5.X, point33.Y);
-						PointF point35 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
-						PointF point36 = PointCalculator.CircleIntersectAtXOfPointBy(p5, ptam, RK, BendSide.eBentren);
-						PointF point37 = PointCalculator.CircleIntersectAtXOfPointBy(p8, ptam, RK, BendSide.eBentren);
+						PointF point35 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
+						PointF point36 = PointCalculator.CircleIntersectAtXOfPointBy(p5, ptam, RK, Anchor.eBentren);
+						PointF point37 = PointCalculator.CircleIntersectAtXOfPointBy(p8, ptam, RK, Anchor.eBentren);
 						num2 = MathUtil.DistanceRoundedAlt(point35, point31) + pCongpd / 2f;
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
 						num4 = MathUtil.DistanceRoundedAlt(point32, point34) + pCongpd / 2f;
@@ -1155,10 +1155,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num294 = num293;
 						float num295 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, point37);
 						float num296 = num295;
-						el2 = new Component(num2, num296, num289, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num290, num291, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num292, num293, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num294, num295, SegmentRole.Far, name5, count);
+						el2 = new Component(num2, num296, num289, Fit.Inner, name2, count);
+						el3 = new Component(num3, num290, num291, Fit.Outer, name3, count);
+						el4 = new Component(num4, num292, num293, Fit.Inner, name4, count);
+						el5 = new Component(num5, num294, num295, Fit.Far, name5, count);
 					}
 				}
 				if (shapeType == 64)
@@ -1177,19 +1177,19 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num302 = num301;
 					float num303 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, p8);
 					float num304 = num303;
-					el2 = new Component(num2, num304, num297, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num298, num299, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num300, num301, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num302, num303, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num304, num297, Fit.Inner, name2, count);
+					el3 = new Component(num3, num298, num299, Fit.Outer, name3, count);
+					el4 = new Component(num4, num300, num301, Fit.Inner, name4, count);
+					el5 = new Component(num5, num302, num303, Fit.Far, name5, count);
 				}
 				// This shape has two arcs of equal length. Bar 6 copies bar 5's arc length rather
 				// than measuring its own.
 				if (shapeType == 65)
 				{
-					PointF point40 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-					PointF point41 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-					PointF point42 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					PointF point43 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
+					PointF point40 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+					PointF point41 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+					PointF point42 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					PointF point43 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
 					num = MathUtil.DistanceRoundedAlt(point40, point41);
 					num3 = MathUtil.DistanceRoundedAlt(p5, p8);
 					num5 = CircleArcs.ArcLengthRounded(R, point42, point43);
@@ -1202,10 +1202,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num310 = num307;
 					float num311 = num305;
 					float num312 = num306;
-					el = new Component(num, num309, num308, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num311, num310, SegmentRole.Far, name6, count);
-					el3 = new Component(num3, num305, num312, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num307, num306, SegmentRole.Far, name5, count);
+					el = new Component(num, num309, num308, Fit.Outer, name1, count);
+					el6 = new Component(num6, num311, num310, Fit.Far, name6, count);
+					el3 = new Component(num3, num305, num312, Fit.Outer, name3, count);
+					el5 = new Component(num5, num307, num306, Fit.Far, name5, count);
 				}
 				// This has the same Epsilon test as shape 63, but the arc is split into bar 5 and
 				// bar 6, with a straight top bar 1 between pT6 and pT7.
@@ -1215,10 +1215,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					{
 						PointF point44 = PointCalculator.TakeYFrom(p3, pK3);
 						PointF point45 = PointCalculator.TakeYFrom(p4, pK4);
-						PointF point46 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-						PointF point47 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-						PointF point48 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-						PointF point49 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+						PointF point46 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+						PointF point47 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+						PointF point48 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+						PointF point49 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
 						num = MathUtil.DistanceRoundedAlt(point46, point47);
 						num2 = MathUtil.DistanceRoundedAlt(p8, point44) + pCongpd / 2f;
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
@@ -1237,24 +1237,24 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num322 = num321;
 						float num323 = num321;
 						float num324 = num322;
-						el = new Component(num, num318, num319, SegmentRole.Outer, name1, count);
-						el6 = new Component(num6, num320, num321, SegmentRole.Far, name6, count);
-						el2 = new Component(num2, num322, num313, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num314, num315, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num316, num323, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num324, num317, SegmentRole.Far, name5, count);
+						el = new Component(num, num318, num319, Fit.Outer, name1, count);
+						el6 = new Component(num6, num320, num321, Fit.Far, name6, count);
+						el2 = new Component(num2, num322, num313, Fit.Inner, name2, count);
+						el3 = new Component(num3, num314, num315, Fit.Outer, name3, count);
+						el4 = new Component(num4, num316, num323, Fit.Inner, name4, count);
+						el5 = new Component(num5, num324, num317, Fit.Far, name5, count);
 					}
 					else
 					{
 						PointF point50 = PointCalculator.TakeYFrom(p3, pK3);
 						PointF point51 = PointCalculator.TakeYFrom(p4, pK4);
-						PointF point52 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-						PointF point53 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-						PointF point54 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
-						PointF point55 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+						PointF point52 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+						PointF point53 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+						PointF point54 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
+						PointF point55 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
 						PointF point56 = new PointF(p8.X, point55.Y);
-						PointF point57 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-						PointF point58 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+						PointF point57 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+						PointF point58 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
 						num = MathUtil.DistanceRoundedAlt(point52, point53);
 						num2 = MathUtil.DistanceRoundedAlt(point56, point50) + pCongpd / 2f;
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
@@ -1273,19 +1273,19 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num334 = num333;
 						float num335 = num333;
 						float num336 = num334;
-						el = new Component(num, num330, num331, SegmentRole.Outer, name1, count);
-						el6 = new Component(num6, num332, num333, SegmentRole.Far, name6, count);
-						el2 = new Component(num2, num334, num325, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num326, num327, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num328, num335, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num336, num329, SegmentRole.Far, name5, count);
+						el = new Component(num, num330, num331, Fit.Outer, name1, count);
+						el6 = new Component(num6, num332, num333, Fit.Far, name6, count);
+						el2 = new Component(num2, num334, num325, Fit.Inner, name2, count);
+						el3 = new Component(num3, num326, num327, Fit.Outer, name3, count);
+						el4 = new Component(num4, num328, num335, Fit.Inner, name4, count);
+						el5 = new Component(num5, num336, num329, Fit.Far, name5, count);
 					}
 				}
 				if (shapeType == 67)
 				{
 					PointF point59 = PointCalculator.TakeYFrom(p3, pK3);
-					PointF point60 = PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren);
-					PointF point61 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
+					PointF point60 = PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren);
+					PointF point61 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
 					num2 = MathUtil.DistanceRoundedAlt(point60, point59) + pCongpd / 2f;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p5);
 					num5 = CircleArcs.ArcLengthRounded(R, point61, p6);
@@ -1295,15 +1295,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num340 = num339;
 					float num341 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
 					float num342 = num341;
-					el2 = new Component(num2, num342, num337, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num338, num339, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num340, num341, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num342, num337, Fit.Inner, name2, count);
+					el3 = new Component(num3, num338, num339, Fit.Outer, name3, count);
+					el5 = new Component(num5, num340, num341, Fit.Far, name5, count);
 				}
 				if (shapeType == 68)
 				{
 					PointF point62 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point63 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam, RK, BendSide.eBentren);
-					PointF point64 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, BendSide.eBenphai);
+					PointF point63 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam, RK, Anchor.eBentren);
+					PointF point64 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, Anchor.eBenphai);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4);
 					num4 = MathUtil.DistanceRoundedAlt(point62, point63) + pCongpd / 2f;
 					num6 = CircleArcs.ArcLengthRounded(R, p7, point64);
@@ -1314,9 +1314,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num347 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
 					float num348 = num347;
 					// Here bar 3 carries the Inner role and bar 4 the Outer role, as written.
-					el3 = new Component(num3, num348, num343, SegmentRole.Inner, name3, count);
-					el4 = new Component(num4, num344, num345, SegmentRole.Outer, name4, count);
-					el6 = new Component(num6, num346, num347, SegmentRole.Far, name6, count);
+					el3 = new Component(num3, num348, num343, Fit.Inner, name3, count);
+					el4 = new Component(num4, num344, num345, Fit.Outer, name4, count);
+					el6 = new Component(num6, num346, num347, Fit.Far, name6, count);
 				}
 				if (shapeType == 69)
 				{
@@ -1328,8 +1328,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// only.
 					if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon)
 					{
-						PointF point69 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-						PointF point70 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
+						PointF point69 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+						PointF point70 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
 						num = MathUtil.DistanceRoundedAlt(point69, point65);
 						num2 = MathUtil.DistanceRoundedAlt(point66, point67);
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
@@ -1345,17 +1345,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num356 = num355;
 						float num357 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
 						float num358 = num357;
-						el = new Component(num, num358, num349, SegmentRole.Outer, name1, count);
-						el2 = new Component(num2, num350, num351, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num352, num353, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num354, num355, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num356, num357, SegmentRole.Far, name5, count);
+						el = new Component(num, num358, num349, Fit.Outer, name1, count);
+						el2 = new Component(num2, num350, num351, Fit.Inner, name2, count);
+						el3 = new Component(num3, num352, num353, Fit.Outer, name3, count);
+						el4 = new Component(num4, num354, num355, Fit.Inner, name4, count);
+						el5 = new Component(num5, num356, num357, Fit.Far, name5, count);
 					}
 					else
 					{
-						PointF point71 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-						PointF point72 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
-						PointF point73 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+						PointF point71 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+						PointF point72 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
+						PointF point73 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
 						PointF point74 = new PointF(p5.X, point73.Y);
 						num = MathUtil.DistanceRoundedAlt(point71, point65);
 						// In this branch bar 2 adds the full allowance, but the matching bar in
@@ -1374,11 +1374,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num366 = num365;
 						float num367 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
 						float num368 = num367;
-						el = new Component(num, num368, num359, SegmentRole.Outer, name1, count);
-						el2 = new Component(num2, num360, num361, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num362, num363, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num364, num365, SegmentRole.Inner, name4, count);
-						el5 = new Component(num5, num366, num367, SegmentRole.Far, name5, count);
+						el = new Component(num, num368, num359, Fit.Outer, name1, count);
+						el2 = new Component(num2, num360, num361, Fit.Inner, name2, count);
+						el3 = new Component(num3, num362, num363, Fit.Outer, name3, count);
+						el4 = new Component(num4, num364, num365, Fit.Inner, name4, count);
+						el5 = new Component(num5, num366, num367, Fit.Far, name5, count);
 					}
 				}
 				if (shapeType == 70)
@@ -1390,8 +1390,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// This mirrors shape 69, testing only the p8 side.
 					if (p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
 					{
-						PointF point79 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-						PointF point80 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+						PointF point79 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+						PointF point80 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
 						num = MathUtil.DistanceRoundedAlt(point75, point79);
 						num2 = MathUtil.DistanceRoundedAlt(p8, point77) + pCongpd / 2f;
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
@@ -1407,17 +1407,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num376 = num375;
 						float num377 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 						float num378 = num377;
-						el = new Component(num, num370, num375, SegmentRole.Outer, name1, count);
-						el6 = new Component(num6, num376, num377, SegmentRole.Far, name6, count);
-						el2 = new Component(num2, num378, num369, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num371, num372, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num373, num374, SegmentRole.Inner, name4, count);
+						el = new Component(num, num370, num375, Fit.Outer, name1, count);
+						el6 = new Component(num6, num376, num377, Fit.Far, name6, count);
+						el2 = new Component(num2, num378, num369, Fit.Inner, name2, count);
+						el3 = new Component(num3, num371, num372, Fit.Outer, name3, count);
+						el4 = new Component(num4, num373, num374, Fit.Inner, name4, count);
 					}
 					else
 					{
-						PointF point81 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-						PointF point82 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
-						PointF point83 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+						PointF point81 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+						PointF point82 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
+						PointF point83 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
 						PointF point84 = new PointF(p8.X, point83.Y);
 						num = MathUtil.DistanceRoundedAlt(point75, point81);
 						num2 = MathUtil.DistanceRoundedAlt(point84, point77) + pCongpd / 2f;
@@ -1434,21 +1434,21 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						float num386 = num385;
 						float num387 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p3);
 						float num388 = num387;
-						el = new Component(num, num380, num385, SegmentRole.Outer, name1, count);
-						el6 = new Component(num6, num386, num387, SegmentRole.Far, name6, count);
-						el2 = new Component(num2, num388, num379, SegmentRole.Inner, name2, count);
-						el3 = new Component(num3, num381, num382, SegmentRole.Outer, name3, count);
-						el4 = new Component(num4, num383, num384, SegmentRole.Inner, name4, count);
+						el = new Component(num, num380, num385, Fit.Outer, name1, count);
+						el6 = new Component(num6, num386, num387, Fit.Far, name6, count);
+						el2 = new Component(num2, num388, num379, Fit.Inner, name2, count);
+						el3 = new Component(num3, num381, num382, Fit.Outer, name3, count);
+						el4 = new Component(num4, num383, num384, Fit.Inner, name4, count);
 					}
 				}
 				if (shapeType == 71)
 				{
 					PointF point85 = PointCalculator.ProjectToYCopy(p2, pK2);
 					PointF point86 = PointCalculator.TakeYFrom(p3, pK3);
-					PointF point87 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
+					PointF point87 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
 					PointF point88 = PointCalculator.ProjectToX(p6, point87);
-					PointF point89 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					PointF point90 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, BendSide.eBentrai);
+					PointF point89 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					PointF point90 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
 					num = MathUtil.DistanceRoundedAlt(point88, p2);
 					num2 = MathUtil.DistanceRoundedAlt(point85, point86) + pCongpd;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p5);
@@ -1461,19 +1461,19 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num394 = num393;
 					float num395 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2);
 					float num396 = num395;
-					el = new Component(num, num396, num389, SegmentRole.Outer, name1, count);
-					el2 = new Component(num2, num390, num391, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num392, num393, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num394, num395, SegmentRole.Far, name5, count);
+					el = new Component(num, num396, num389, Fit.Outer, name1, count);
+					el2 = new Component(num2, num390, num391, Fit.Inner, name2, count);
+					el3 = new Component(num3, num392, num393, Fit.Outer, name3, count);
+					el5 = new Component(num5, num394, num395, Fit.Far, name5, count);
 				}
 				if (shapeType == 72)
 				{
 					PointF point91 = PointCalculator.ProjectToYCopy(p1, pK1);
 					PointF point92 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point93 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
+					PointF point93 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
 					PointF point94 = new PointF(point93.X, p7.Y);
-					PointF point95 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
-					PointF point96 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, BendSide.eBenphai);
+					PointF point95 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
+					PointF point96 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, Anchor.eBenphai);
 					num = MathUtil.DistanceRoundedAlt(p1, point94);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4);
 					num4 = MathUtil.DistanceRoundedAlt(point92, point91);
@@ -1486,21 +1486,21 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num402 = num401;
 					float num403 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
 					float num404 = num403;
-					el = new Component(num, num398, num401, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num402, num403, SegmentRole.Far, name6, count);
-					el3 = new Component(num3, num404, num399, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num400, num397, SegmentRole.Inner, name4, count);
+					el = new Component(num, num398, num401, Fit.Outer, name1, count);
+					el6 = new Component(num6, num402, num403, Fit.Far, name6, count);
+					el3 = new Component(num3, num404, num399, Fit.Outer, name3, count);
+					el4 = new Component(num4, num400, num397, Fit.Inner, name4, count);
 				}
 				if (shapeType == 73)
 				{
 					PointF point97 = PointCalculator.TakeYFrom(p3, pK3);
-					PointF point98 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-					PointF point99 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-					PointF point100 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, BendSide.eBentren);
+					PointF point98 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+					PointF point99 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+					PointF point100 = PointCalculator.CircleIntersectAtX(ptam, RK, pT8, Anchor.eBentren);
 					PointF point101 = new PointF(p8.X, point100.Y);
-					PointF point102 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					PointF point103 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
-					PointF point104 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
+					PointF point102 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					PointF point103 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
+					PointF point104 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
 					num = MathUtil.DistanceRoundedAlt(point98, point99);
 					num2 = MathUtil.DistanceRoundedAlt(point101, point97) + pCongpd / 2f;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p5);
@@ -1516,22 +1516,22 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num412 = num410;
 					float num413 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p3);
 					float num414 = num413;
-					el = new Component(num, num410, num411, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num412, num413, SegmentRole.Far, name6, count);
-					el2 = new Component(num2, num414, num405, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num406, num407, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num408, num409, SegmentRole.Far, name5, count);
+					el = new Component(num, num410, num411, Fit.Outer, name1, count);
+					el6 = new Component(num6, num412, num413, Fit.Far, name6, count);
+					el2 = new Component(num2, num414, num405, Fit.Inner, name2, count);
+					el3 = new Component(num3, num406, num407, Fit.Outer, name3, count);
+					el5 = new Component(num5, num408, num409, Fit.Far, name5, count);
 				}
 				if (shapeType == 74)
 				{
 					PointF point105 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point106 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, BendSide.eBentrai);
-					PointF point107 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, BendSide.eBenphai);
-					PointF point108 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+					PointF point106 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
+					PointF point107 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
+					PointF point108 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
 					PointF point109 = new PointF(p5.X, point108.Y);
-					PointF point110 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, BendSide.eBentrai);
-					PointF point111 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, BendSide.eBenphai);
-					PointF point112 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, BendSide.eBenphai);
+					PointF point110 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK6, Anchor.eBentrai);
+					PointF point111 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);
+					PointF point112 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK8, Anchor.eBenphai);
 					num = MathUtil.DistanceRoundedAlt(point106, point107);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4);
 					num4 = MathUtil.DistanceRoundedAlt(point105, point109);
@@ -1547,19 +1547,19 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num422 = num420;
 					float num423 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
 					float num424 = num423;
-					el = new Component(num, num420, num421, SegmentRole.Outer, name1, count);
-					el6 = new Component(num6, num422, num423, SegmentRole.Far, name6, count);
-					el3 = new Component(num3, num424, num415, SegmentRole.Inner, name3, count);
-					el4 = new Component(num4, num416, num417, SegmentRole.Outer, name4, count);
-					el5 = new Component(num5, num418, num419, SegmentRole.Far, name5, count);
+					el = new Component(num, num420, num421, Fit.Outer, name1, count);
+					el6 = new Component(num6, num422, num423, Fit.Far, name6, count);
+					el3 = new Component(num3, num424, num415, Fit.Inner, name3, count);
+					el4 = new Component(num4, num416, num417, Fit.Outer, name4, count);
+					el5 = new Component(num5, num418, num419, Fit.Far, name5, count);
 				}
 				// Double-arch shapes (81 and up) use the second circle (ptam2, R2) for the right
 				// arc. Bar 5 is one piece that runs arc, then straight, then arc. For example, an
 				// arc of 400 plus a straight span of 200 plus an arc of 400 gives num5 = 1000.
 				if (shapeType == 81)
 				{
-					PointF point113 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					PointF point114 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, BendSide.eBenphai);
+					PointF point113 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					PointF point114 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, Anchor.eBenphai);
 					num3 = MathUtil.DistanceRoundedAlt(p5, p8);
 					float num425 = CircleArcs.ArcLengthRounded(R, point113, p6);
 					float num426 = MathUtil.DistanceRoundedAlt(p6, p7);
@@ -1571,17 +1571,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num429 = num428;
 					float num430 = num428;
 					float num431 = num429;
-					el3 = new Component(num3, num431, num428, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num429, num430, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num431, num428, Fit.Outer, name3, count);
+					el5 = new Component(num5, num429, num430, Fit.Far, name5, count);
 				}
 				if (shapeType == 82)
 				{
 					PointF point115 = PointCalculator.TakeYFrom(p3, pK3);
 					// R2K is the inner radius of the second arc and goes with ptam2. Mixing it
 					// with ptam would place the point on the wrong circle.
-					PointF point116 = PointCalculator.CircleIntersectAtX(ptam2, R2K, pT8, BendSide.eBentren);
+					PointF point116 = PointCalculator.CircleIntersectAtX(ptam2, R2K, pT8, Anchor.eBentren);
 					PointF point117 = new PointF(p8.X, point116.Y);
-					PointF point118 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
+					PointF point118 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
 					num2 = MathUtil.DistanceRoundedAlt(point117, point115) + pCongpd / 2f;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p5);
 					float num432 = CircleArcs.ArcLengthRounded(R, point118, p6);
@@ -1594,15 +1594,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num438 = num437;
 					float num439 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p3);
 					float num440 = num439;
-					el2 = new Component(num2, num440, num435, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num436, num437, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num438, num439, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num440, num435, Fit.Inner, name2, count);
+					el3 = new Component(num3, num436, num437, Fit.Outer, name3, count);
+					el5 = new Component(num5, num438, num439, Fit.Far, name5, count);
 				}
 				if (shapeType == 83)
 				{
 					PointF point119 = PointCalculator.TakeYFrom(p3, pK3);
 					PointF point120 = PointCalculator.ProjectToYCopy(p2, pK2);
-					PointF point121 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
+					PointF point121 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
 					// Here bar 5 is an arc followed by a straight run to p2. Only the left end
 					// lies on a circle.
 					num2 = MathUtil.DistanceRoundedAlt(point120, point119) + pCongpd;
@@ -1616,18 +1616,18 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num446 = 90f;
 					float num447 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, p3);
 					float num448 = num447;
-					el2 = new Component(num2, num444, num445, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num446, num447, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num448, num443, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num444, num445, Fit.Inner, name2, count);
+					el3 = new Component(num3, num446, num447, Fit.Outer, name3, count);
+					el5 = new Component(num5, num448, num443, Fit.Far, name5, count);
 				}
 				if (shapeType == 84)
 				{
 					PointCalculator.ProjectToXAgain(p4, pT4);
 					PointCalculator.ProjectToXCopy(p4, pK4);
 					PointF point122 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point123 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, BendSide.eBentren);
+					PointF point123 = PointCalculator.CircleIntersectAtX(ptam, RK, pT5, Anchor.eBentren);
 					PointF point124 = new PointF(p5.X, point123.Y);
-					PointF point125 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, BendSide.eBenphai);
+					PointF point125 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, Anchor.eBenphai);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4);
 					num4 = MathUtil.DistanceRoundedAlt(point122, point124) + pCongpd / 2f;
 					float num449 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1640,15 +1640,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num455 = num454;
 					float num456 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 					float num457 = num456;
-					el3 = new Component(num3, num457, num452, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num453, num454, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num455, num456, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num457, num452, Fit.Outer, name3, count);
+					el4 = new Component(num4, num453, num454, Fit.Inner, name4, count);
+					el5 = new Component(num5, num455, num456, Fit.Far, name5, count);
 				}
 				if (shapeType == 85)
 				{
 					PointF point126 = PointCalculator.ProjectToYCopy(p1, pK1);
 					PointF point127 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point128 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, BendSide.eBenphai);
+					PointF point128 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, Anchor.eBenphai);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4);
 					num4 = MathUtil.DistanceRoundedAlt(point127, point126) + pCongpd / 2f;
 					float num458 = MathUtil.DistanceRoundedAlt(p1, p7);
@@ -1660,15 +1660,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num463 = 90f;
 					float num464 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 					float num465 = num464;
-					el3 = new Component(num3, num465, num462, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num463, num460, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num461, num464, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num465, num462, Fit.Outer, name3, count);
+					el4 = new Component(num4, num463, num460, Fit.Inner, name4, count);
+					el5 = new Component(num5, num461, num464, Fit.Far, name5, count);
 				}
 				if (shapeType == 86)
 				{
 					PointF point129 = PointCalculator.TakeYFrom(p3, pK3);
-					PointF point130 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, BendSide.eBentrai);
-					num2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren), point129) + pCongpd / 2f;
+					PointF point130 = PointCalculator.CircleIntersectAtYBy(ptam, R, pK5, Anchor.eBentrai);
+					num2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren), point129) + pCongpd / 2f;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p5);
 					num5 = CircleArcs.ArcLengthRounded(R, point130, p6);
 					float num466 = 90f;
@@ -1677,15 +1677,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num469 = num468;
 					float num470 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
 					float num471 = num470;
-					el2 = new Component(num2, num471, num466, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num467, num468, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num469, num470, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num471, num466, Fit.Inner, name2, count);
+					el3 = new Component(num3, num467, num468, Fit.Outer, name3, count);
+					el5 = new Component(num5, num469, num470, Fit.Far, name5, count);
 				}
 				if (shapeType == 87)
 				{
 					PointF point131 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point132 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, BendSide.eBenphai);
-					PointF point133 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, BendSide.eBentren);
+					PointF point132 = PointCalculator.CircleIntersectAtYBy(ptam2, R2, pK8, Anchor.eBenphai);
+					PointF point133 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, Anchor.eBentren);
 					num3 = MathUtil.DistanceRoundedAlt(p8, p4) + pCongpd / 2f;
 					num4 = MathUtil.DistanceRoundedAlt(point131, point133);
 					num5 = CircleArcs.ArcLengthRounded(R2, p7, point132);
@@ -1695,9 +1695,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num475 = num474;
 					float num476 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
 					float num477 = num476;
-					el3 = new Component(num3, num477, num472, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num473, num474, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num475, num476, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num477, num472, Fit.Outer, name3, count);
+					el4 = new Component(num4, num473, num474, Fit.Inner, name4, count);
+					el5 = new Component(num5, num475, num476, Fit.Far, name5, count);
 				}
 				// Shapes 91 to 95 cut every bar square (90°), even where a bar meets the arcs.
 				// Only the lengths depend on the curve.
@@ -1722,10 +1722,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num484 = 90f;
 					float num485 = 90f;
 					float num486 = 90f;
-					el2 = new Component(num2, num486, num479, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num480, num481, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num482, num483, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num484, num485, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num486, num479, Fit.Inner, name2, count);
+					el3 = new Component(num3, num480, num481, Fit.Outer, name3, count);
+					el4 = new Component(num4, num482, num483, Fit.Inner, name4, count);
+					el5 = new Component(num5, num484, num485, Fit.Far, name5, count);
 				}
 				if (shapeType == 92)
 				{
@@ -1746,10 +1746,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num493 = 90f;
 					float num494 = 90f;
 					float num495 = 90f;
-					el2 = new Component(num2, num489, num490, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num491, num492, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num493, num494, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num495, num488, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num489, num490, Fit.Inner, name2, count);
+					el3 = new Component(num3, num491, num492, Fit.Outer, name3, count);
+					el4 = new Component(num4, num493, num494, Fit.Inner, name4, count);
+					el5 = new Component(num5, num495, num488, Fit.Far, name5, count);
 				}
 				if (shapeType == 93)
 				{
@@ -1770,17 +1770,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num503 = 90f;
 					float num504 = 90f;
 					float num505 = 90f;
-					el2 = new Component(num2, num505, num500, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num501, num502, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num503, num498, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num499, num504, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num505, num500, Fit.Inner, name2, count);
+					el3 = new Component(num3, num501, num502, Fit.Outer, name3, count);
+					el4 = new Component(num4, num503, num498, Fit.Inner, name4, count);
+					el5 = new Component(num5, num499, num504, Fit.Far, name5, count);
 				}
 				if (shapeType == 94)
 				{
 					PointF point142 = PointCalculator.TakeYFrom(p3, pK3);
 					PointF point143 = PointCalculator.TakeYFrom(p4, pK4);
 					// Bar 2 ends where the vertical through p6 meets the inner circle RK.
-					num2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, BendSide.eBentren), point142) + pCongpd / 2f;
+					num2 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtXOfPointBy(p6, ptam, RK, Anchor.eBentren), point142) + pCongpd / 2f;
 					num3 = MathUtil.DistanceRoundedAlt(p3, p4);
 					// Here the straight lower run is added to the arc to make bar 5, so bar 4 is
 					// never set and stays out of the result.
@@ -1793,15 +1793,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num511 = 90f;
 					float num512 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
 					float num513 = num512;
-					el2 = new Component(num2, num513, num508, SegmentRole.Inner, name2, count);
-					el3 = new Component(num3, num509, num510, SegmentRole.Outer, name3, count);
-					el5 = new Component(num5, num511, num512, SegmentRole.Far, name5, count);
+					el2 = new Component(num2, num513, num508, Fit.Inner, name2, count);
+					el3 = new Component(num3, num509, num510, Fit.Outer, name3, count);
+					el5 = new Component(num5, num511, num512, Fit.Far, name5, count);
 				}
 				if (shapeType == 95)
 				{
 					PointF point144 = PointCalculator.TakeYFrom(p3, pK3);
 					PointF point145 = PointCalculator.TakeYFrom(p4, pK4);
-					PointF point146 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, BendSide.eBentren);
+					PointF point146 = PointCalculator.CircleIntersectAtXOfPointBy(p7, ptam2, R2K, Anchor.eBentren);
 					num3 = MathUtil.DistanceRoundedAlt(p3, p4) + pCongpd / 2f;
 					num4 = MathUtil.DistanceRoundedAlt(point145, point146);
 					float num514 = MathUtil.DistanceRoundedAlt(p8, point144);
@@ -1813,9 +1813,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					float num519 = 90f;
 					float num520 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, p4);
 					float num521 = num520;
-					el3 = new Component(num3, num517, num518, SegmentRole.Outer, name3, count);
-					el4 = new Component(num4, num519, num520, SegmentRole.Inner, name4, count);
-					el5 = new Component(num5, num521, num516, SegmentRole.Far, name5, count);
+					el3 = new Component(num3, num517, num518, Fit.Outer, name3, count);
+					el4 = new Component(num4, num519, num520, Fit.Inner, name4, count);
+					el5 = new Component(num5, num521, num516, Fit.Far, name5, count);
 				}
 			}
 			// This runs after every shape branch, so it drops bar 3 whatever shape was chosen.

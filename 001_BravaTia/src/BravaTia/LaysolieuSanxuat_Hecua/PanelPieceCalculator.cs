@@ -65,10 +65,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = 90f;
 				// Each piece is its edge length plus its start and end angles, taken in the order
 				// the edge is walked around the shape.
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle6, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle8, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle6, angle7, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle8, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			else if (shapeType == 2)
 			{
@@ -95,13 +95,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(p8, p3, pK3);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK3, p3, p4);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle6, angle9, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle10, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle8, angle11, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle6, angle9, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle10, angle7, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle8, angle11, Fit.Inner, pieceName4, quantity);
 				// Piece 5 gets the split corner at p3 at one end and a square end at the transom.
-				piece5 = new Component(length5, angle12, angle3, SegmentRole.Outer, pieceName5, quantity);
-				piece6 = new Component(length6, angle4, angle1, SegmentRole.Inner, pieceName6, quantity);
+				piece5 = new Component(length5, angle12, angle3, Fit.Outer, pieceName5, quantity);
+				piece6 = new Component(length6, angle4, angle1, Fit.Inner, pieceName6, quantity);
 			}
 			if (shapeType == 3)
 			{
@@ -130,12 +130,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				// the angle between that neighbour and pK7, not one half of a single split.
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p5);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
-				piece1 = new Component(length1, angle10, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle7, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle8, angle11, SegmentRole.Outer, pieceName5, quantity);
-				piece6 = new Component(length6, angle12, angle9, SegmentRole.Inner, pieceName6, quantity);
+				piece1 = new Component(length1, angle10, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle7, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle8, angle11, Fit.Outer, pieceName5, quantity);
+				piece6 = new Component(length6, angle12, angle9, Fit.Inner, pieceName6, quantity);
 			}
 			if (shapeType == 4)
 			{
@@ -152,11 +152,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p6);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-				piece2 = new Component(length2, angle8, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
+				piece2 = new Component(length2, angle8, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
 				// The edge between p5 and p6 is a Center piece, not a frame side.
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Center, pieceName5, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 5)
 			{
@@ -173,10 +173,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-				piece2 = new Component(length2, angle8, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece6 = new Component(length6, angle6, angle7, SegmentRole.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle8, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece6 = new Component(length6, angle6, angle7, Fit.Center, pieceName6, quantity);
 			}
 			if (shapeType == 6)
 			{
@@ -196,11 +196,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p6);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
-				piece1 = new Component(length1, angle10, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle7, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle8, angle9, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle10, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle7, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle8, angle9, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 7)
 			{
@@ -220,11 +220,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p8, p7, pK7);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-				piece1 = new Component(length1, angle2, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle8, angle9, SegmentRole.Center, pieceName6, quantity);
-				piece2 = new Component(length2, angle10, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle7, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle8, angle9, Fit.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle10, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 8)
 			{
@@ -242,10 +242,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle3 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-				piece2 = new Component(length2, angle5, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
+				piece2 = new Component(length2, angle5, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
 				// Piece 5 starts with angle3, shared with piece 3's end.
-				piece5 = new Component(length5, angle3, angle4, SegmentRole.Center, pieceName5, quantity);
+				piece5 = new Component(length5, angle3, angle4, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 9)
 			{
@@ -259,9 +259,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4);
-				piece3 = new Component(length3, angle6, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece6 = new Component(length6, angle4, angle5, SegmentRole.Center, pieceName6, quantity);
+				piece3 = new Component(length3, angle6, angle1, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Inner, pieceName4, quantity);
+				piece6 = new Component(length6, angle4, angle5, Fit.Center, pieceName6, quantity);
 			}
 			if (shapeType == 10)
 			{
@@ -279,10 +279,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName2, quantity);
-				piece8 = new Component(length8, angle6, angle7, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle8, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
+				piece8 = new Component(length8, angle6, angle7, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle8, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 11)
 			{
@@ -298,10 +298,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p1);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle6, angle7, SegmentRole.Center, pieceName7, quantity);
-				piece4 = new Component(length4, angle8, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle6, angle7, Fit.Center, pieceName7, quantity);
+				piece4 = new Component(length4, angle8, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 12)
 			{
@@ -320,11 +320,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle6, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle8, angle9, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle10, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle6, angle7, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle8, angle9, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle10, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 13)
 			{
@@ -343,11 +343,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pK10);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle7, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle8, angle9, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle10, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle7, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle8, angle9, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle10, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 14)
 			{
@@ -362,9 +362,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
 				// The full corner at p12 is shared, so piece 1 and piece 8 both use angle5.
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-				piece1 = new Component(length1, angle5, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece8 = new Component(length8, angle4, angle5, SegmentRole.Center, pieceName8, quantity);
+				piece1 = new Component(length1, angle5, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece8 = new Component(length8, angle4, angle5, Fit.Center, pieceName8, quantity);
 			}
 			if (shapeType == 15)
 			{
@@ -380,9 +380,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece7 = new Component(length7, angle4, angle5, SegmentRole.Center, pieceName7, quantity);
-				piece4 = new Component(length4, angle6, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece7 = new Component(length7, angle4, angle5, Fit.Center, pieceName7, quantity);
+				piece4 = new Component(length4, angle6, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 16)
 			{
@@ -398,10 +398,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pK6);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-				piece1 = new Component(length1, angle7, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle5, angle6, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle7, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle5, angle6, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 17)
 			{
@@ -419,10 +419,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p8, p7, pK7);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle6, angle7, SegmentRole.Center, pieceName6, quantity);
-				piece3 = new Component(length3, angle8, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle6, angle7, Fit.Center, pieceName6, quantity);
+				piece3 = new Component(length3, angle8, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 18)
 			{
@@ -445,12 +445,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-				piece1 = new Component(length1, angle8, angle9, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle10, angle11, SegmentRole.Center, pieceName6, quantity);
-				piece2 = new Component(length2, angle12, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle8, angle9, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle10, angle11, Fit.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle12, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 19)
 			{
@@ -466,10 +466,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
-				piece1 = new Component(length1, angle3, angle4, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle5, angle6, SegmentRole.Center, pieceName6, quantity);
-				piece3 = new Component(length3, angle7, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle1, angle2, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle3, angle4, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle5, angle6, Fit.Center, pieceName6, quantity);
+				piece3 = new Component(length3, angle7, angle1, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle1, angle2, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 20)
 			{
@@ -494,12 +494,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-				piece1 = new Component(length1, angle8, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle9, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle10, angle11, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle12, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle8, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle9, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle10, angle11, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle12, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 21)
 			{
@@ -522,12 +522,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle6, angle7, SegmentRole.Center, pieceName6, quantity);
-				piece2 = new Component(length2, angle8, angle9, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle10, angle11, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle12, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle6, angle7, Fit.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle8, angle9, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle10, angle11, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle12, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 22)
 			{
@@ -542,10 +542,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p3, p11, pK11);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-				piece1 = new Component(length1, angle7, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle6, angle7, SegmentRole.Center, pieceName8, quantity);
+				piece1 = new Component(length1, angle7, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle6, angle7, Fit.Center, pieceName8, quantity);
 			}
 			if (shapeType == 23)
 			{
@@ -561,10 +561,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece7 = new Component(length7, angle6, angle7, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle8, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece7 = new Component(length7, angle6, angle7, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle8, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 24)
 			{
@@ -586,12 +586,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle11 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle6, angle7, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle8, angle9, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle10, angle11, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle12, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle6, angle7, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle8, angle9, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle10, angle11, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle12, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 25)
 			{
@@ -606,10 +606,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pK11);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p9);
-				piece1 = new Component(length1, angle7, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece7 = new Component(length7, angle2, angle3, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle6, angle7, SegmentRole.Center, pieceName8, quantity);
+				piece1 = new Component(length1, angle7, angle1, Fit.Outer, pieceName1, quantity);
+				piece7 = new Component(length7, angle2, angle3, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle6, angle7, Fit.Center, pieceName8, quantity);
 			}
 			if (shapeType == 26)
 			{
@@ -628,11 +628,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-				piece1 = new Component(length1, angle5, angle6, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle7, angle8, SegmentRole.Center, pieceName6, quantity);
-				piece2 = new Component(length2, angle9, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName4, quantity);
-				piece5 = new Component(length5, angle3, angle4, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle5, angle6, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle7, angle8, Fit.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle9, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName4, quantity);
+				piece5 = new Component(length5, angle3, angle4, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 27)
 			{
@@ -652,11 +652,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p8);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p7, p8, pK8);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
-				piece1 = new Component(length1, angle6, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle8, angle9, SegmentRole.Center, pieceName6, quantity);
-				piece3 = new Component(length3, angle10, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle6, angle7, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle8, angle9, Fit.Center, pieceName6, quantity);
+				piece3 = new Component(length3, angle10, angle1, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 28)
 			{
@@ -674,10 +674,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-				piece2 = new Component(length2, angle4, angle5, SegmentRole.Inner, pieceName1, quantity);
-				piece8 = new Component(length8, angle5, angle6, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle7, angle1, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle2, angle3, SegmentRole.Center, pieceName5, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName1, quantity);
+				piece8 = new Component(length8, angle5, angle6, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle7, angle1, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle2, angle3, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 29)
 			{
@@ -693,10 +693,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p10, pK10);
-				piece2 = new Component(length2, angle3, angle4, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle5, angle6, SegmentRole.Center, pieceName7, quantity);
-				piece4 = new Component(length4, angle7, angle1, SegmentRole.Inner, pieceName4, quantity);
-				piece6 = new Component(length6, angle1, angle2, SegmentRole.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle3, angle4, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle5, angle6, Fit.Center, pieceName7, quantity);
+				piece4 = new Component(length4, angle7, angle1, Fit.Inner, pieceName4, quantity);
+				piece6 = new Component(length6, angle1, angle2, Fit.Center, pieceName6, quantity);
 			}
 			if (shapeType == 30)
 			{
@@ -715,11 +715,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-				piece1 = new Component(length1, angle6, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle7, SegmentRole.Inner, pieceName2, quantity);
-				piece8 = new Component(length8, angle7, angle8, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle9, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Center, pieceName5, quantity);
+				piece1 = new Component(length1, angle6, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle7, Fit.Inner, pieceName2, quantity);
+				piece8 = new Component(length8, angle7, angle8, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle9, angle3, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 31)
 			{
@@ -739,11 +739,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p1, p10, pK10);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle4, angle5, SegmentRole.Center, pieceName6, quantity);
-				piece2 = new Component(length2, angle6, angle7, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle8, angle9, SegmentRole.Center, pieceName7, quantity);
-				piece4 = new Component(length4, angle10, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle4, angle5, Fit.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle6, angle7, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle8, angle9, Fit.Center, pieceName7, quantity);
+				piece4 = new Component(length4, angle10, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 32)
 			{
@@ -763,11 +763,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle8, angle9, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle10, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Center, pieceName5, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle7, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle8, angle9, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle10, angle3, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 33)
 			{
@@ -786,11 +786,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p10);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p4);
-				piece2 = new Component(length2, angle5, angle6, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle7, angle8, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle9, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece6 = new Component(length6, angle3, angle4, SegmentRole.Center, pieceName6, quantity);
+				piece2 = new Component(length2, angle5, angle6, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle7, angle8, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle9, angle1, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Inner, pieceName4, quantity);
+				piece6 = new Component(length6, angle3, angle4, Fit.Center, pieceName6, quantity);
 			}
 			if (shapeType == 34)
 			{
@@ -809,11 +809,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p1);
-				piece1 = new Component(length1, angle2, angle3, SegmentRole.Outer, pieceName1, quantity);
-				piece7 = new Component(length7, angle4, angle5, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle6, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle8, angle9, SegmentRole.Center, pieceName8, quantity);
-				piece4 = new Component(length4, angle10, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle3, Fit.Outer, pieceName1, quantity);
+				piece7 = new Component(length7, angle4, angle5, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle6, angle7, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle8, angle9, Fit.Center, pieceName8, quantity);
+				piece4 = new Component(length4, angle10, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 35)
 			{
@@ -831,11 +831,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p10, p11, pK11);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK11, p11, p12);
 				float angle9 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
-				piece1 = new Component(length1, angle9, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece7 = new Component(length7, angle4, angle5, SegmentRole.Center, pieceName7, quantity);
-				piece3 = new Component(length3, angle6, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece8 = new Component(length8, angle8, angle9, SegmentRole.Center, pieceName8, quantity);
+				piece1 = new Component(length1, angle9, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece7 = new Component(length7, angle4, angle5, Fit.Center, pieceName7, quantity);
+				piece3 = new Component(length3, angle6, angle7, Fit.Outer, pieceName3, quantity);
+				piece8 = new Component(length8, angle8, angle9, Fit.Center, pieceName8, quantity);
 			}
 			if (shapeType == 50)
 			{
@@ -852,10 +852,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p9);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p4);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle6, angle7, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle8, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle6, angle7, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle8, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 51)
 			{
@@ -872,10 +872,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
 				float angle7 = 90f;
 				float angle8 = 90f;
-				piece1 = new Component(length1, angle6, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle7, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle8, angle5, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle6, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle7, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle8, angle5, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 52)
 			{
@@ -892,10 +892,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p4, p9, pK9);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
-				piece1 = new Component(length1, angle8, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle7, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle8, angle5, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle7, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 53)
 			{
@@ -912,10 +912,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p7);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p5, p7, pK7);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p3);
-				piece1 = new Component(length1, angle6, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle8, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle6, angle7, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle8, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
 			}
 			// Arched shapes. The arc pieces use the Far role, and their length is measured along
 			// the circle of radius R around ptam, not as a chord.
@@ -923,7 +923,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 			{
 				// The straight piece runs from p8 to the point where the circle of radius RK
 				// around ptam meets the Y of p5, on the eBentrai side.
-				length3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai), p8);
+				length3 = MathUtil.DistanceRoundedAlt(PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai), p8);
 				// The arc length follows the circle, so it is longer than the chord. For example,
 				// a half circle of radius 500 gives about 1571 rather than 1000.
 				length5 = CircleArcs.ArcLengthRounded(R, p5, p8);
@@ -933,8 +933,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle2 = angle1;
 				float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
-				piece3 = new Component(length3, angle4, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle2, angle3, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle4, angle1, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle2, angle3, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 63 || shapeType == 64)
 			{
@@ -954,14 +954,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
 				float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-				piece2 = new Component(length2, angle8, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle8, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 65)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length1 = MathUtil.DistanceRoundedAlt(p6, p7);
 				length3 = MathUtil.DistanceRoundedAlt(arcPoint, p8);
 				length5 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -974,10 +974,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
-				piece1 = new Component(length1, angle5, angle4, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle7, angle6, SegmentRole.Far, pieceName6, quantity);
-				piece3 = new Component(length3, angle1, angle8, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle3, angle2, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle5, angle4, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle7, angle6, Fit.Far, pieceName6, quantity);
+				piece3 = new Component(length3, angle1, angle8, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle3, angle2, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 66)
 			{
@@ -999,16 +999,16 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle10 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle11 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle12 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-				piece1 = new Component(length1, angle8, angle9, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle10, angle11, SegmentRole.Far, pieceName6, quantity);
-				piece2 = new Component(length2, angle12, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle8, angle9, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle10, angle11, Fit.Far, pieceName6, quantity);
+				piece2 = new Component(length2, angle12, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 67)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length2 = MathUtil.DistanceRoundedAlt(p6, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint);
 				length5 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1018,9 +1018,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = angle3;
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p3, p6, pK6);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 68)
 			{
@@ -1034,9 +1034,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
-				piece3 = new Component(length3, angle6, angle1, SegmentRole.Inner, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Outer, pieceName4, quantity);
-				piece6 = new Component(length6, angle4, angle5, SegmentRole.Far, pieceName6, quantity);
+				piece3 = new Component(length3, angle6, angle1, Fit.Inner, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Outer, pieceName4, quantity);
+				piece6 = new Component(length6, angle4, angle5, Fit.Far, pieceName6, quantity);
 			}
 			if (shapeType == 69)
 			{
@@ -1055,11 +1055,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
 				float angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-				piece1 = new Component(length1, angle10, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle7, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle8, angle9, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle10, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle7, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle8, angle9, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 70)
 			{
@@ -1078,15 +1078,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-				piece1 = new Component(length1, angle2, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle8, angle9, SegmentRole.Far, pieceName6, quantity);
-				piece2 = new Component(length2, angle10, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle7, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle8, angle9, Fit.Far, pieceName6, quantity);
+				piece2 = new Component(length2, angle10, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 71)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length1 = MathUtil.DistanceRoundedAlt(p6, p2);
 				length2 = MathUtil.DistanceRoundedAlt(p2, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint);
@@ -1099,10 +1099,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = angle5;
 				float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-				piece1 = new Component(length1, angle8, angle1, SegmentRole.Outer, pieceName1, quantity);
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle8, angle1, Fit.Outer, pieceName1, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 72)
 			{
@@ -1119,14 +1119,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
-				piece1 = new Component(length1, angle2, angle5, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle6, angle7, SegmentRole.Far, pieceName6, quantity);
-				piece3 = new Component(length3, angle8, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
+				piece1 = new Component(length1, angle2, angle5, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle6, angle7, Fit.Far, pieceName6, quantity);
+				piece3 = new Component(length3, angle8, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
 			}
 			if (shapeType == 73)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length1 = MathUtil.DistanceRoundedAlt(p6, p7);
 				length2 = MathUtil.DistanceRoundedAlt(p8, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint) + pCongpd / 2f;
@@ -1142,11 +1142,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle10 = GeometryMeasure.AngleAtVertexRounded(p3, p8, pK8);
-				piece1 = new Component(length1, angle6, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle8, angle9, SegmentRole.Far, pieceName6, quantity);
-				piece2 = new Component(length2, angle10, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle6, angle7, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle8, angle9, Fit.Far, pieceName6, quantity);
+				piece2 = new Component(length2, angle10, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 74)
 			{
@@ -1167,15 +1167,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				// The end of piece 3 reuses the arc-end value at p8 instead of a vertex angle.
 				float angle10 = angle9;
-				piece1 = new Component(length1, angle6, angle7, SegmentRole.Outer, pieceName1, quantity);
-				piece6 = new Component(length6, angle8, angle9, SegmentRole.Far, pieceName6, quantity);
-				piece3 = new Component(length3, angle10, angle1, SegmentRole.Inner, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Outer, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece1 = new Component(length1, angle6, angle7, Fit.Outer, pieceName1, quantity);
+				piece6 = new Component(length6, angle8, angle9, Fit.Far, pieceName6, quantity);
+				piece3 = new Component(length3, angle10, angle1, Fit.Inner, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Outer, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 81)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length3 = MathUtil.DistanceRoundedAlt(p8, arcPoint);
 				// One Far piece is made up of an arc of radius R, a straight run, and a second arc
 				// of radius R2 about center2, summed after each part is rounded. For example, 300
@@ -1191,12 +1191,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				// The second arc's end cut uses center2 and R2, not ptam and R.
 				float angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p8, pK8);
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p5, p8, pK8);
-				piece3 = new Component(length3, angle4, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle2, angle3, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle4, angle1, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle2, angle3, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 82)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length2 = MathUtil.DistanceRoundedAlt(p8, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint);
 				float firstArc = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1209,13 +1209,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = angle3;
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p3);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 83)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length2 = MathUtil.DistanceRoundedAlt(p2, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint);
 				float firstArc = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1228,9 +1228,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(pK3, p3, p5);
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, arcPoint);
 				float angle6 = angle5;
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle6, angle1, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle6, angle1, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 84)
 			{
@@ -1247,9 +1247,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, pK5);
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4);
-				piece3 = new Component(length3, angle6, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle6, angle1, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 85)
 			{
@@ -1267,13 +1267,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = 90f;
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4);
-				piece3 = new Component(length3, angle6, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle1, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle2, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle6, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle1, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle2, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 86)
 			{
-				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, BendSide.eBentrai);
+				PointF arcPoint = PointCalculator.CircleIntersectAtYOfPointBy(p5, ptam, RK, Anchor.eBentrai);
 				length2 = MathUtil.DistanceRoundedAlt(p6, p3);
 				length3 = MathUtil.DistanceRoundedAlt(p3, arcPoint);
 				length5 = CircleArcs.ArcLengthRounded(R, p5, p6);
@@ -1283,9 +1283,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, arcPoint);
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 87)
 			{
@@ -1299,9 +1299,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p7, pK7);
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p8, pK8);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK8, p8, p4);
-				piece3 = new Component(length3, angle6, angle1, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle2, angle3, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle6, angle1, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle2, angle3, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 91)
 			{
@@ -1323,10 +1323,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = 90f;
 				float angle7 = 90f;
 				float angle8 = 90f;
-				piece2 = new Component(length2, angle8, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle7, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle8, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle7, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 92)
 			{
@@ -1345,10 +1345,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = 90f;
 				float angle7 = 90f;
 				float angle8 = 90f;
-				piece2 = new Component(length2, angle2, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle7, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle8, angle1, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle2, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle7, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle8, angle1, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 93)
 			{
@@ -1367,10 +1367,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle6 = 90f;
 				float angle7 = 90f;
 				float angle8 = 90f;
-				piece2 = new Component(length2, angle8, angle3, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle4, angle5, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle6, angle1, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle2, angle7, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle8, angle3, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle4, angle5, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle6, angle1, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle2, angle7, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 94)
 			{
@@ -1388,9 +1388,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = 90f;
 				float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p3);
-				piece2 = new Component(length2, angle6, angle1, SegmentRole.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece5 = new Component(length5, angle4, angle5, SegmentRole.Far, pieceName5, quantity);
+				piece2 = new Component(length2, angle6, angle1, Fit.Inner, pieceName2, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece5 = new Component(length5, angle4, angle5, Fit.Far, pieceName5, quantity);
 			}
 			if (shapeType == 95)
 			{
@@ -1407,9 +1407,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle4 = 90f;
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
 				float angle6 = GeometryMeasure.IntersectionTriangleAreaRounded(center2, R2, p7, pK7);
-				piece3 = new Component(length3, angle2, angle3, SegmentRole.Outer, pieceName3, quantity);
-				piece4 = new Component(length4, angle4, angle5, SegmentRole.Inner, pieceName4, quantity);
-				piece5 = new Component(length5, angle6, angle1, SegmentRole.Far, pieceName5, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+				piece4 = new Component(length4, angle4, angle5, Fit.Inner, pieceName4, quantity);
+				piece5 = new Component(length5, angle6, angle1, Fit.Far, pieceName5, quantity);
 			}
 			// Runs after every shape branch, so it overrides whatever piece 3 a shape produced.
 			// Zeroing length3 is what actually keeps the piece out of the list, because the list

@@ -893,10 +893,10 @@ namespace BravaTia.Sql_Bll
                         new PointF((float)table.Rows[row]["pXB"],
                             (float)table.Rows[row]["pYB"]);
                     float d1Vitri = (float)table.Rows[row]["R"];
-                    DimensionType kieuKtra =
-                        (DimensionType)Enum.Parse(typeof(DimensionType), (string)table.Rows[row]["kieukt"]);
-                    BendSide vitriKtra =
-                        (BendSide)Enum.Parse(typeof(BendSide), (string)table.Rows[row]["vitri"]);
+                    Dimension kieuKtra =
+                        (Dimension)Enum.Parse(typeof(Dimension), (string)table.Rows[row]["kieukt"]);
+                    Anchor vitriKtra =
+                        (Anchor)Enum.Parse(typeof(Anchor), (string)table.Rows[row]["vitri"]);
                     DoorType thuocVe =
                         (DoorType)Enum.Parse(typeof(DoorType), (string)table.Rows[row]["thuove"]);
                     float exLineScale =
@@ -931,8 +931,8 @@ namespace BravaTia.Sql_Bll
                     PointF pxy =
                         new PointF((float)table.Rows[row]["pXstart"],
                             (float)table.Rows[row]["pYstart"]);
-                    BendSide vitriKtra =
-                        (BendSide)Enum.Parse(typeof(BendSide), (string)table.Rows[row]["vitri"]);
+                    Anchor vitriKtra =
+                        (Anchor)Enum.Parse(typeof(Anchor), (string)table.Rows[row]["vitri"]);
                     var accessoryId =
                         Convert.ToInt32(table.Rows[row]["maphukien"]);
                     float bosung =
@@ -1457,8 +1457,8 @@ namespace BravaTia.Sql_Bll
                         var profileDepth = ProfileLookup.GetProfileDimensions(profileCode).Depth;
                         // The hinge side defaults to right and flips to left only for eMqPhai.
                         // Every other motion, including the sliding ones, keeps the right side.
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeA == SashMotion.eMqPhai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeA == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(
                             poCc.Frame, poCc.SubFrameA.Point1, poCc.SubFrameA.Point2,
@@ -1477,10 +1477,10 @@ namespace BravaTia.Sql_Bll
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
 
-                        var chieuBua = BendSide.eBenphai;
+                        var chieuBua = Anchor.eBenphai;
                         // This part flips on eTruotphai instead of eMqPhai, so the two parts can
                         // face different sides on the same sash.
-                        if (poCc.SideTypeA == SashMotion.eTruotphai) chieuBua = BendSide.eBentrai;
+                        if (poCc.SideTypeA == SashMotion.eTruotphai) chieuBua = Anchor.eBentrai;
 
                         pLvBuaDuoi = DoorPartBuilder.BuildFrameOutline(
                             poCc.Frame, poCc.SubFrameA, chieuBua,
@@ -1518,8 +1518,8 @@ namespace BravaTia.Sql_Bll
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
                         var profileDepth = ProfileLookup.GetProfileDimensions(profileCode).Depth;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeB == SashMotion.eMqPhai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeB == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
                             poCc.SubFrameB.Point1, poCc.SubFrameB.Point2,
@@ -1538,8 +1538,8 @@ namespace BravaTia.Sql_Bll
                     {
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeB == SashMotion.eTruotphai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeB == SashMotion.eTruotphai) chieuBua = Anchor.eBentrai;
 
                         pLvBuaDuoi = DoorPartBuilder.BuildFrameOutline(poCc.Frame,
                             poCc.SubFrameB, chieuBua,
@@ -1574,8 +1574,8 @@ namespace BravaTia.Sql_Bll
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
                         var profileDepth = ProfileLookup.GetProfileDimensions(profileCode).Depth;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeC == SashMotion.eMqPhai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeC == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
                             poCc.SubFrameC.Point1, poCc.SubFrameC.Point2,
@@ -1592,8 +1592,8 @@ namespace BravaTia.Sql_Bll
                     {
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeC == SashMotion.eTruotphai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeC == SashMotion.eTruotphai) chieuBua = Anchor.eBentrai;
 
                         pLvBuaDuoi = DoorPartBuilder.BuildFrameOutline(poCc.Frame,
                             poCc.SubFrameC, chieuBua,
@@ -1628,8 +1628,8 @@ namespace BravaTia.Sql_Bll
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
                         var profileDepth = ProfileLookup.GetProfileDimensions(profileCode).Depth;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeD == SashMotion.eMqPhai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeD == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
                             poCc.SubFrameD.Point1, poCc.SubFrameD.Point2,
@@ -1646,8 +1646,8 @@ namespace BravaTia.Sql_Bll
                     {
                         var profileCode = (string)optionTable.Rows[0]["maProfile"];
                         var profileThickness = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
-                        var chieuBua = BendSide.eBenphai;
-                        if (poCc.SideTypeD == SashMotion.eTruotphai) chieuBua = BendSide.eBentrai;
+                        var chieuBua = Anchor.eBenphai;
+                        if (poCc.SideTypeD == SashMotion.eTruotphai) chieuBua = Anchor.eBentrai;
 
                         pLvBuaDuoi = DoorPartBuilder.BuildFrameOutline(poCc.Frame,
                             poCc.SubFrameD, chieuBua,

@@ -90,23 +90,23 @@ namespace BravaTia.SulyBanve
                         // this to the right. Layout 65 uses CornerB instead of CornerA.
                         if (trangthai_tp == 2 || trangthai_tp == 61)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 3)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 4)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                            LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBenphai);
+                            LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBenphai);
                             arrayBanve.AddRange(second.Joints);
                             _arrayBanveKichthuoc.AddRange(second.Segments);
                         }
@@ -114,17 +114,17 @@ namespace BravaTia.SulyBanve
                         // Layout 4 alone pairs A with B.
                         if (trangthai_tp == 5 || trangthai_tp == 62 || trangthai_tp == 63 || trangthai_tp == 66)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                            LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBenphai);
+                            LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBenphai);
                             arrayBanve.AddRange(second.Joints);
                             _arrayBanveKichthuoc.AddRange(second.Segments);
                         }
                         if (trangthai_tp == 65)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
@@ -143,11 +143,11 @@ namespace BravaTia.SulyBanve
                             offsetX = 0f;
                         }
 
-                        LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBentrai);
+                        LayoutResult result = DrawingBuilder.BuildSegmentMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBentrai);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                        LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, soLuong / 2, BendSide.eBenphai);
+                        LayoutResult second = DrawingBuilder.BuildSegmentMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, soLuong / 2, Anchor.eBenphai);
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
                     }
@@ -163,19 +163,19 @@ namespace BravaTia.SulyBanve
                         float offset = 0f;
                         if (trangthai_tp == 21 || trangthai_tp == 55)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
 
                             // A second marker on SubFrameD is added only for a quantity of exactly
                             // 2. Quantities of 3 or more still draw just one.
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBentrai);
                                 arrayBanve.AddRange(extra.Joints);
                             }
                         }
@@ -188,26 +188,26 @@ namespace BravaTia.SulyBanve
                         float offset = 31f;
                         if (trangthai_tp == 21 || trangthai_tp == 55)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 25)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBenphai);
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
                             }
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
@@ -224,7 +224,7 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 2)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, soLuong, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, soLuong, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 9)
@@ -233,7 +233,7 @@ namespace BravaTia.SulyBanve
                             // gives 2, 5 gives 1, and 2 gives 0. A quantity of 0 or 1 yields −1,
                             // which is passed through unchanged.
                             int handleCount = -1 + soLuong / 2;
-                            LayoutResult result = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameB, poCc.ModelCode, maPhukien, handleCount, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameB, poCc.ModelCode, maPhukien, handleCount, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 11)
@@ -243,31 +243,31 @@ namespace BravaTia.SulyBanve
                             // two less, so 6 gives 1 and 3 gives 0.
                             int segmentCount = (soLuong + 3) / 3;
                             int handleCount = segmentCount - 2;
-                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, segmentCount, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, segmentCount, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
 
-                            LayoutResult second = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameC, poCc.ModelCode, maPhukien, handleCount, BendSide.eBentrai);
+                            LayoutResult second = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameC, poCc.ModelCode, maPhukien, handleCount, Anchor.eBentrai);
                             arrayBanve.AddRange(second.Joints);
                         }
                         if (trangthai_tp == 3)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, soLuong, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerA, maPhukien, soLuong, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 10)
                         {
                             int handleCount = -1 + soLuong / 2;
-                            LayoutResult result = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameA, poCc.ModelCode, maPhukien, handleCount, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameA, poCc.ModelCode, maPhukien, handleCount, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 12)
                         {
                             int segmentCount = (soLuong + 3) / 3;
                             int handleCount = segmentCount - 2;
-                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerC, maPhukien, segmentCount, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDefaultSegmentMarkers(poCc.CornerC, maPhukien, segmentCount, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
 
-                            LayoutResult second = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameA, poCc.ModelCode, maPhukien, handleCount, BendSide.eBenphai);
+                            LayoutResult second = DrawingBuilder.BuildHandleMarkers(poCc.Depth, poCc.SubFrameA, poCc.ModelCode, maPhukien, handleCount, Anchor.eBenphai);
                             arrayBanve.AddRange(second.Joints);
                         }
                     }
@@ -278,19 +278,19 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 9)
                         {
-                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerB, maPhukien, soLuong, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerB, maPhukien, soLuong, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 11)
                         {
-                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerC, maPhukien, soLuong, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerC, maPhukien, soLuong, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 10 || trangthai_tp == 12)
                         {
-                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerA, maPhukien, soLuong, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildWidthMarkers(poCc.Depth, poCc.CornerA, maPhukien, soLuong, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
@@ -305,38 +305,38 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 2)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 9)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 11)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
                             arrayBanve.AddRange(result.Joints);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBenphai);
                                 arrayBanve.AddRange(extra.Joints);
                             }
                         }
                         if (trangthai_tp == 3 || trangthai_tp == 10)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
                         }
                         if (trangthai_tp == 12)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
                             arrayBanve.AddRange(result.Joints);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
                                 arrayBanve.AddRange(extra.Joints);
                             }
                         }
@@ -353,18 +353,18 @@ namespace BravaTia.SulyBanve
                             // The latch symbol sits 10 units past the sub-frame's bottom corner on
                             // the opening side. Layout 4 puts one on each leaf: the left one on
                             // SubFrameA and the right one on SubFrameB.
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X, poCc.SubFrameA.BottomLeft.Y + 10f), BendSide.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X, poCc.SubFrameA.BottomLeft.Y + 10f), Anchor.eBentrai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 3)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X, poCc.SubFrameA.BottomRight.Y + 10f), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X, poCc.SubFrameA.BottomRight.Y + 10f), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 4)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X, poCc.SubFrameA.BottomLeft.Y + 10f), BendSide.eBentrai, maPhukien, symbolWidth);
-                            DoorSymbol second = new DoorSymbol(new PointF(poCc.SubFrameB.BottomRight.X, poCc.SubFrameB.BottomRight.Y + 10f), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X, poCc.SubFrameA.BottomLeft.Y + 10f), Anchor.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(new PointF(poCc.SubFrameB.BottomRight.X, poCc.SubFrameB.BottomRight.Y + 10f), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             arrayBanve.Add(second);
                         }
@@ -380,18 +380,18 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 2)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X - offsetX, poCc.SubFrameA.BottomRight.Y - offsetY), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X - offsetX, poCc.SubFrameA.BottomRight.Y - offsetY), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 3)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X + offsetX, poCc.SubFrameA.BottomLeft.Y - offsetY), BendSide.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameA.BottomLeft.X + offsetX, poCc.SubFrameA.BottomLeft.Y - offsetY), Anchor.eBentrai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 4)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameB.BottomLeft.X + offsetX, poCc.SubFrameB.BottomLeft.Y - offsetY), BendSide.eBentrai, maPhukien, symbolWidth);
-                            DoorSymbol second = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X - offsetX, poCc.SubFrameA.BottomRight.Y - offsetY), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(poCc.SubFrameB.BottomLeft.X + offsetX, poCc.SubFrameB.BottomLeft.Y - offsetY), Anchor.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(new PointF(poCc.SubFrameA.BottomRight.X - offsetX, poCc.SubFrameA.BottomRight.Y - offsetY), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             arrayBanve.Add(second);
                         }
@@ -404,23 +404,23 @@ namespace BravaTia.SulyBanve
                             // hphay and both key points are passed so the lower-frame markers can
                             // be measured against the host's top edge and the opening's key
                             // points.
-                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, BendSide.eBentrai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
+                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, Anchor.eBentrai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 3)
                         {
-                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, BendSide.eBenphai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
+                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, Anchor.eBenphai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 4)
                         {
-                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, BendSide.eBentrai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
+                            LayoutResult result = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameA, maPhukien, Anchor.eBentrai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                            LayoutResult second = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameB, maPhukien, BendSide.eBenphai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
+                            LayoutResult second = DrawingBuilder.BuildLowerFrameMarkers(poCc.SubFrameB, maPhukien, Anchor.eBenphai, hphay, poCc.KeyPoint1, poCc.KeyPoint2);
                             arrayBanve.AddRange(second.Joints);
                             _arrayBanveKichthuoc.AddRange(second.Segments);
                         }
@@ -437,19 +437,19 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 2)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopLeft.X, shapeA.TopLeft.Y - gap), BendSide.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopLeft.X, shapeA.TopLeft.Y - gap), Anchor.eBentrai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 3)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopRight.X, shapeA.TopRight.Y - gap), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopRight.X, shapeA.TopRight.Y - gap), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                         if (trangthai_tp == 4)
                         {
-                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopLeft.X, shapeA.TopLeft.Y - gap), BendSide.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(shapeA.TopLeft.X, shapeA.TopLeft.Y - gap), Anchor.eBentrai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
-                            DoorSymbol second = new DoorSymbol(new PointF(shapeB.TopRight.X, shapeB.TopRight.Y - gap), BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(new PointF(shapeB.TopRight.X, shapeB.TopRight.Y - gap), Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(second);
                         }
                     }
@@ -458,16 +458,16 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 2)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.TopLeft, BendSide.eBentrai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.TopLeft, Anchor.eBentrai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 3)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.TopRight, BendSide.eBenphai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.TopRight, Anchor.eBenphai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 4)
                         {
-                            DoorSymbol symbol = new DoorSymbol(shapeA.TopLeft, BendSide.eBentrai, maPhukien, symbolWidth);
-                            DoorSymbol second = new DoorSymbol(shapeB.TopRight, BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(shapeA.TopLeft, Anchor.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(shapeB.TopRight, Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             arrayBanve.Add(second);
                         }
@@ -477,16 +477,16 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 2)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.BottomLeft, BendSide.eBentrai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.BottomLeft, Anchor.eBentrai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 3)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.BottomRight, BendSide.eBenphai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.BottomRight, Anchor.eBenphai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 4)
                         {
-                            DoorSymbol symbol = new DoorSymbol(shapeA.BottomLeft, BendSide.eBentrai, maPhukien, symbolWidth);
-                            DoorSymbol second = new DoorSymbol(shapeB.BottomRight, BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(shapeA.BottomLeft, Anchor.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(shapeB.BottomRight, Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             arrayBanve.Add(second);
                         }
@@ -496,18 +496,18 @@ namespace BravaTia.SulyBanve
                     {
                         if (trangthai_tp == 2)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.BottomRight, BendSide.eBenphai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.BottomRight, Anchor.eBenphai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 3)
                         {
-                            arrayBanve.Add(new DoorSymbol(shapeA.BottomLeft, BendSide.eBentrai, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(shapeA.BottomLeft, Anchor.eBentrai, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 4)
                         {
                             // In layout 4, 5101 uses shapeB's left corner and shapeA's right
                             // corner. This is the reverse of the 5021, 5061 and 5081 pairing.
-                            DoorSymbol symbol = new DoorSymbol(shapeB.BottomLeft, BendSide.eBentrai, maPhukien, symbolWidth);
-                            DoorSymbol second = new DoorSymbol(shapeA.BottomRight, BendSide.eBenphai, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(shapeB.BottomLeft, Anchor.eBentrai, maPhukien, symbolWidth);
+                            DoorSymbol second = new DoorSymbol(shapeA.BottomRight, Anchor.eBenphai, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             arrayBanve.Add(second);
                         }
@@ -568,7 +568,7 @@ namespace BravaTia.SulyBanve
                             }
                         }
 
-                        DoorSymbol rail = new DoorSymbol(anchor, BendSide.eGiuatam, maPhukien, symbolWidth);
+                        DoorSymbol rail = new DoorSymbol(anchor, Anchor.eGiuatam, maPhukien, symbolWidth);
                         arrayBanve.Add(rail);
 
                         // Rail end points are read back from the created symbol's body rather than
@@ -587,15 +587,15 @@ namespace BravaTia.SulyBanve
                             // left edge. The right stop sits 37 inside the right edge.
                             PointF leftStop = new PointF(shapeA.TopLeft.X - (shapeA.Width - 150f) + 38f, railBottomLeft.Y);
                             PointF rightStop = new PointF(shapeA.TopRight.X - 37f, railBottomLeft.Y);
-                            arrayBanve.Add(new DoorSymbol(leftStop, BendSide.eBentrai, stopCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(rightStop, BendSide.eBenphai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(leftStop, Anchor.eBentrai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(rightStop, Anchor.eBenphai, stopCode, symbolWidth));
                         }
                         if (trangthai_tp == 41)
                         {
                             PointF leftStop = new PointF(shapeA.TopLeft.X + 37f, railBottomLeft.Y);
                             PointF rightStop = new PointF(shapeA.TopRight.X + (shapeA.Width - 150f) - 38f, railBottomLeft.Y);
-                            arrayBanve.Add(new DoorSymbol(leftStop, BendSide.eBentrai, stopCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(rightStop, BendSide.eBenphai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(leftStop, Anchor.eBentrai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(rightStop, Anchor.eBenphai, stopCode, symbolWidth));
                         }
                         // Layout 51 places two pairs of stops, one per sash. Sash A uses the
                         // layout-31 formula and sash B the layout-41 formula.
@@ -605,10 +605,10 @@ namespace BravaTia.SulyBanve
                             PointF rightStopA = new PointF(shapeA.TopRight.X - 37f, railBottomLeft.Y);
                             PointF leftStopB = new PointF(shapeB.TopLeft.X + 37f, railBottomLeft.Y);
                             PointF rightStopB = new PointF(shapeB.TopRight.X + (shapeB.Width - 150f) - 38f, railBottomLeft.Y);
-                            arrayBanve.Add(new DoorSymbol(leftStopA, BendSide.eBentrai, stopCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(rightStopA, BendSide.eBenphai, stopCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(leftStopB, BendSide.eBentrai, stopCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(rightStopB, BendSide.eBenphai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(leftStopA, Anchor.eBentrai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(rightStopA, Anchor.eBenphai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(leftStopB, Anchor.eBentrai, stopCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(rightStopB, Anchor.eBenphai, stopCode, symbolWidth));
                         }
 
                         // When the hardware is visible, fixing points come from
@@ -633,20 +633,20 @@ namespace BravaTia.SulyBanve
                                 if (poCc.Hardware.ScaleFactor > 0f)
                                 {
                                     PointF endPoint = new PointF(railRight.X - endInset, lineY);
-                                    arrayBanve.Add(new DoorSymbol(endPoint, BendSide.eBenphai, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(endPoint, Anchor.eBenphai, railCode, symbolWidth));
 
                                     ArcSegment startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + edgeGap, lineY), endPoint, 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     // If that end point falls inside the host outline, the first
                                     // dimension starts 3 past KeyPoint2 instead of 6. This keeps
                                     // the dimension consistent with where the frame actually is.
                                     if (poCc.Host.Path.IsVisible(endPoint))
                                     {
                                         startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + gap, lineY), endPoint, 0f,
-                                            DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                            Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     }
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(railRight.X, lineY), 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                                     _arrayBanveKichthuoc.Add(startDim);
                                     _arrayBanveKichthuoc.Add(endDim);
@@ -665,19 +665,19 @@ namespace BravaTia.SulyBanve
                                 if (poCc.Hardware.RotationZ > 0f)
                                 {
                                     PointF endPoint = new PointF(railLeft.X + endInset, lineY);
-                                    arrayBanve.Add(new DoorSymbol(endPoint, BendSide.eGiuatam, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(endPoint, Anchor.eGiuatam, railCode, symbolWidth));
 
                                     ArcSegment startDim = new ArcSegment(new PointF(railLeft.X, lineY), endPoint, 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     // The second dimension normally ends 6 left of the host's left
                                     // edge. If the end point lies inside the host outline, it ends
                                     // 3 left of KeyPoint1 instead.
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(dbtrai - edgeGap, lineY), 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     if (poCc.Host.Path.IsVisible(endPoint))
                                     {
                                         endDim = new ArcSegment(endPoint, new PointF(poCc.KeyPoint1.X - gap, lineY), 0f,
-                                            DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                            Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     }
 
                                     _arrayBanveKichthuoc.Add(startDim);
@@ -707,8 +707,8 @@ namespace BravaTia.SulyBanve
                         {
                             PointF firstPoint = new PointF(railLeft.X + innerInset, lineY);
                             PointF lastPoint = new PointF(railRight.X - innerInset, lineY);
-                            arrayBanve.Add(new DoorSymbol(firstPoint, BendSide.eGiuatam, railCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(lastPoint, BendSide.eGiuatam, railCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(firstPoint, Anchor.eGiuatam, railCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(lastPoint, Anchor.eGiuatam, railCode, symbolWidth));
 
                             // soDiem is the distance divided by the limit, truncated. A span of
                             // 2000 with a limit of 600 gives 3 inner points, spaced 2000 / 4 = 500
@@ -720,7 +720,7 @@ namespace BravaTia.SulyBanve
                                 float step = MathUtil.Distance(firstPoint, lastPoint) / (soDiem + 1);
                                 for (int i = 0; i < soDiem; i++)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(firstPoint.X + (i + 1) * step, lineY), BendSide.eGiuatam, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(firstPoint.X + (i + 1) * step, lineY), Anchor.eGiuatam, railCode, symbolWidth));
                                 }
                             }
 
@@ -732,12 +732,12 @@ namespace BravaTia.SulyBanve
                             // right edge. After it come the chained dimensions between each
                             // neighbouring pair.
                             _arrayBanveKichthuoc.Add(new ArcSegment(rails.Last().Origin, new PointF(dbphai, lineY), 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
+                                Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
 
                             for (int i = 0; i < rails.Count - 1; i++)
                             {
                                 _arrayBanveKichthuoc.Add(new ArcSegment(rails[i].Origin, rails[i + 1].Origin, 0f,
-                                    DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
+                                    Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
                             }
                         }
 
@@ -776,7 +776,7 @@ namespace BravaTia.SulyBanve
                             // host. They sit 116 and 15 below the top edge respectively. The width
                             // also becomes symbolWidth for every later item in this call.
                             symbolWidth = poCc.Host.Width - 24f;
-                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay + 116f), BendSide.eGiuatam, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay + 116f), Anchor.eGiuatam, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                     }
@@ -786,7 +786,7 @@ namespace BravaTia.SulyBanve
                         if (trangthai_tp == 31 || trangthai_tp == 41)
                         {
                             symbolWidth = poCc.Host.Width - 24f;
-                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay + 15f), BendSide.eGiuatam, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay + 15f), Anchor.eGiuatam, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                         }
                     }
@@ -798,7 +798,7 @@ namespace BravaTia.SulyBanve
                             // 5301 also sets the shared width. It fixes RotationY at 45 and
                             // overwrites any overhang stored earlier by a rail item.
                             symbolWidth = poCc.Host.Width - 24f;
-                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay - 23f), BendSide.eGiuatam, maPhukien, symbolWidth);
+                            DoorSymbol symbol = new DoorSymbol(new PointF(dbtrai + poCc.Host.Width / 2f, hphay - 23f), Anchor.eGiuatam, maPhukien, symbolWidth);
                             arrayBanve.Add(symbol);
                             ModelState.RotationY = 45f;
                         }
@@ -843,7 +843,7 @@ namespace BravaTia.SulyBanve
                             }
                         }
 
-                        DoorSymbol rail = new DoorSymbol(anchor, BendSide.eGiuatam, maPhukien, symbolWidth);
+                        DoorSymbol rail = new DoorSymbol(anchor, Anchor.eGiuatam, maPhukien, symbolWidth);
                         arrayBanve.Add(rail);
 
                         PointF railLeft = rail.Body.TopLeft;
@@ -868,17 +868,17 @@ namespace BravaTia.SulyBanve
                                 if (poCc.Hardware.ScaleFactor > 0f)
                                 {
                                     PointF endPoint = new PointF(railRight.X - endInset, lineY);
-                                    arrayBanve.Add(new DoorSymbol(endPoint, BendSide.eBenphai, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(endPoint, Anchor.eBenphai, railCode, symbolWidth));
 
                                     ArcSegment startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + edgeGap, lineY), endPoint, 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     if (poCc.Host.Path.IsVisible(endPoint))
                                     {
                                         startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + gap, lineY), endPoint, 0f,
-                                            DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                            Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     }
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(railRight.X, lineY), 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                                     _arrayBanveKichthuoc.Add(startDim);
                                     _arrayBanveKichthuoc.Add(endDim);
@@ -897,16 +897,16 @@ namespace BravaTia.SulyBanve
                                 if (poCc.Hardware.RotationZ > 0f)
                                 {
                                     PointF endPoint = new PointF(railLeft.X + endInset, lineY);
-                                    arrayBanve.Add(new DoorSymbol(endPoint, BendSide.eGiuatam, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(endPoint, Anchor.eGiuatam, railCode, symbolWidth));
 
                                     ArcSegment startDim = new ArcSegment(new PointF(railLeft.X, lineY), endPoint, 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(dbtrai - edgeGap, lineY), 0f,
-                                        DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                        Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     if (poCc.Host.Path.IsVisible(endPoint))
                                     {
                                         endDim = new ArcSegment(endPoint, new PointF(poCc.KeyPoint1.X - gap, lineY), 0f,
-                                            DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                            Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     }
 
                                     _arrayBanveKichthuoc.Add(startDim);
@@ -933,8 +933,8 @@ namespace BravaTia.SulyBanve
                         {
                             PointF firstPoint = new PointF(railLeft.X + innerInset, lineY);
                             PointF lastPoint = new PointF(railRight.X - innerInset, lineY);
-                            arrayBanve.Add(new DoorSymbol(firstPoint, BendSide.eGiuatam, railCode, symbolWidth));
-                            arrayBanve.Add(new DoorSymbol(lastPoint, BendSide.eGiuatam, railCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(firstPoint, Anchor.eGiuatam, railCode, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(lastPoint, Anchor.eGiuatam, railCode, symbolWidth));
 
                             int soDiem = (int)(MathUtil.Distance(firstPoint, lastPoint) / poCc.Hardware.DefaultHeightLimit);
                             if (soDiem >= 1)
@@ -942,7 +942,7 @@ namespace BravaTia.SulyBanve
                                 float step = MathUtil.Distance(firstPoint, lastPoint) / (soDiem + 1);
                                 for (int i = 0; i < soDiem; i++)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(firstPoint.X + (i + 1) * step, lineY), BendSide.eGiuatam, railCode, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(firstPoint.X + (i + 1) * step, lineY), Anchor.eGiuatam, railCode, symbolWidth));
                                 }
                             }
 
@@ -952,12 +952,12 @@ namespace BravaTia.SulyBanve
                             // not empty.
                             List<DoorSymbol> rails = arrayBanve.OrderBy(o => o.Origin.X).Where(s => s.Origin.Y == lineY).ToList();
                             _arrayBanveKichthuoc.Add(new ArcSegment(rails.Last().Origin, new PointF(dbphai, lineY), 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
+                                Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
 
                             for (int i = 0; i < rails.Count - 1; i++)
                             {
                                 _arrayBanveKichthuoc.Add(new ArcSegment(rails[i].Origin, rails[i + 1].Origin, 0f,
-                                    DimensionType.eKichthuocNgang, BendSide.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
+                                    Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1));
                             }
                         }
 
@@ -1001,49 +1001,49 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 2)
                         {
-                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
 
                             if (soLuong == 2)
                             {
                                 if (gridX == 153)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                                 else
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                             }
                             if (soLuong == 4)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                             }
                         }
                         if (trangthai_tp == 3)
                         {
-                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint1.X - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
 
                             if (soLuong == 2)
                             {
                                 if (gridX == 153)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                                 else
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                             }
                             if (soLuong == 4)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint2.X + offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 // Only this third placement is pulled in by frameOffset (3) as
                                 // well as offsetX. The layout-2 counterpart at the same edge is
                                 // not.
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - frameOffset - offsetX, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - frameOffset - offsetX, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                             }
                         }
                     }
@@ -1057,11 +1057,11 @@ namespace BravaTia.SulyBanve
                             // A single 5521 fitting goes midway between the key point and the sash
                             // edge on the same side. For example, 400 and 200 give X = 300. It
                             // sits 23 above the top edge.
-                            arrayBanve.Add(new DoorSymbol(new PointF((poCc.KeyPoint1.X + shapeA.TopLeft.X) / 2f, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF((poCc.KeyPoint1.X + shapeA.TopLeft.X) / 2f, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                         }
                         if (trangthai_tp == 3)
                         {
-                            arrayBanve.Add(new DoorSymbol(new PointF((poCc.KeyPoint2.X + shapeA.TopRight.X) / 2f, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF((poCc.KeyPoint2.X + shapeA.TopRight.X) / 2f, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                         }
                         // A quantity of 2 adds a fitting measured from the sash. Layout 2 uses
                         // RightGap in from the sash's right edge. Layout 3 uses InnerWidth in from
@@ -1070,11 +1070,11 @@ namespace BravaTia.SulyBanve
                         {
                             if (trangthai_tp == 2)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(shapeA.TopRight.X - poCc.RightGap, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(shapeA.TopRight.X - poCc.RightGap, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                             }
                             if (trangthai_tp == 3)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(shapeA.TopLeft.X + poCc.InnerWidth, hphay - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(shapeA.TopLeft.X + poCc.InnerWidth, hphay - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                             }
                         }
                     }
@@ -1123,20 +1123,20 @@ namespace BravaTia.SulyBanve
                             // + 120) and 120 left of KeyPoint1. Layout 41 mirrors this between
                             // KeyPoint2 and the right frame edge.
                             PointF leftPoint = new PointF(dbtrai + frameOffset + offsetX, hphay + offsetY);
-                            DoorSymbol leftSymbol = new DoorSymbol(leftPoint, BendSide.eGiuatam, lockCode, symbolWidth);
+                            DoorSymbol leftSymbol = new DoorSymbol(leftPoint, Anchor.eGiuatam, lockCode, symbolWidth);
                             PointF rightPoint = new PointF(poCc.KeyPoint1.X - offsetX, hphay + offsetY);
-                            DoorSymbol rightSymbol = new DoorSymbol(rightPoint, BendSide.eGiuatam, lockCode, symbolWidth);
+                            DoorSymbol rightSymbol = new DoorSymbol(rightPoint, Anchor.eGiuatam, lockCode, symbolWidth);
                             arrayBanve.Add(leftSymbol);
                             arrayBanve.Add(rightSymbol);
 
                             ArcSegment kt1 = new ArcSegment(new PointF(leftPoint.X, hphay), leftPoint, 0f,
-                                DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt2 = new ArcSegment(new PointF(rightPoint.X, hphay), rightPoint, 0f,
-                                DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt3 = new ArcSegment(leftPoint, rightPoint, 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt4 = new ArcSegment(rightPoint, new PointF(poCc.KeyPoint1.X, rightPoint.Y), 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                             _arrayBanveKichthuoc.Add(kt1);
                             _arrayBanveKichthuoc.Add(kt2);
@@ -1150,20 +1150,20 @@ namespace BravaTia.SulyBanve
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             PointF leftPoint = new PointF(poCc.KeyPoint2.X + offsetX, hphay + offsetY);
-                            DoorSymbol leftSymbol = new DoorSymbol(leftPoint, BendSide.eGiuatam, lockCode, symbolWidth);
+                            DoorSymbol leftSymbol = new DoorSymbol(leftPoint, Anchor.eGiuatam, lockCode, symbolWidth);
                             PointF rightPoint = new PointF(dbphai - frameOffset - offsetX, hphay + offsetY);
-                            DoorSymbol rightSymbol = new DoorSymbol(rightPoint, BendSide.eGiuatam, lockCode, symbolWidth);
+                            DoorSymbol rightSymbol = new DoorSymbol(rightPoint, Anchor.eGiuatam, lockCode, symbolWidth);
                             arrayBanve.Add(leftSymbol);
                             arrayBanve.Add(rightSymbol);
 
                             ArcSegment kt1 = new ArcSegment(new PointF(leftPoint.X, hphay), leftPoint, 0f,
-                                DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt2 = new ArcSegment(new PointF(rightPoint.X, hphay), rightPoint, 0f,
-                                DimensionType.eKichthuocDung, BendSide.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocDung, Anchor.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt3 = new ArcSegment(leftPoint, rightPoint, 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                             ArcSegment kt4 = new ArcSegment(rightPoint, new PointF(dbphai - frameOffset, hphay + offsetY), 0f,
-                                DimensionType.eKichthuocNgang, BendSide.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                                Dimension.eKichthuocNgang, Anchor.eBenduoi, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                             _arrayBanveKichthuoc.Add(kt1);
                             _arrayBanveKichthuoc.Add(kt2);
@@ -1220,46 +1220,46 @@ namespace BravaTia.SulyBanve
                         {
                             // The first fitting on this side is pulled in by frameOffset as well
                             // as offsetX, so it lands 123 inside KeyPoint4.
-                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint4.X - frameOffset - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint4.X - frameOffset - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
 
                             if (soLuong == 2)
                             {
                                 if (gridX == 153)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                                 else
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                             }
                             if (soLuong == 4)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - frameOffset - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbtrai + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - frameOffset - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                             }
                         }
                         if (trangthai_tp == 41 || trangthai_tp == 2)
                         {
-                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                            arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint3.X + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
 
                             if (soLuong == 2)
                             {
                                 if (gridX == 153)
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint4.X - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(poCc.KeyPoint4.X - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                                 else
                                 {
-                                    arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
+                                    arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
                                 }
                             }
                             if (soLuong == 4)
                             {
-                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth));
-                                DoorSymbol leftSymbol = new DoorSymbol(new PointF(dbtrai + frameOffset + offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth);
-                                DoorSymbol rightSymbol = new DoorSymbol(new PointF(poCc.KeyPoint4.X - offsetX, hphay_cuoi - offsetY), BendSide.eGiuatam, maPhukien, symbolWidth);
+                                arrayBanve.Add(new DoorSymbol(new PointF(dbphai - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth));
+                                DoorSymbol leftSymbol = new DoorSymbol(new PointF(dbtrai + frameOffset + offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth);
+                                DoorSymbol rightSymbol = new DoorSymbol(new PointF(poCc.KeyPoint4.X - offsetX, hphay_cuoi - offsetY), Anchor.eGiuatam, maPhukien, symbolWidth);
                                 arrayBanve.Add(leftSymbol);
                                 arrayBanve.Add(rightSymbol);
                             }
@@ -1288,7 +1288,7 @@ namespace BravaTia.SulyBanve
             {
                 DoorSymbol symbol =
                     new DoorSymbol(poCc.SubFrameA.Center,
-                        BendSide.eGiuatam, pmaPhukien, 0f);
+                        Anchor.eGiuatam, pmaPhukien, 0f);
                 arrayBanve.Add(symbol);
             }
             return arrayBanve;
@@ -1372,7 +1372,7 @@ namespace BravaTia.SulyBanve
                     {
                         #region
 
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1383,7 +1383,7 @@ namespace BravaTia.SulyBanve
                     {
                         #region
 
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1394,7 +1394,7 @@ namespace BravaTia.SulyBanve
                     {
                         #region
 
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1406,7 +1406,7 @@ namespace BravaTia.SulyBanve
                     {
                         #region
 
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1425,14 +1425,14 @@ namespace BravaTia.SulyBanve
                         {
                             if (poCc.Layout == GlassType.Option2)
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
                             }
                             else
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1442,14 +1442,14 @@ namespace BravaTia.SulyBanve
                         {
                             if (poCc.Layout == GlassType.Option2)
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
                             }
                             else
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1466,14 +1466,14 @@ namespace BravaTia.SulyBanve
                         {
                             if (poCc.Layout == GlassType.Option2)
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
                             }
                             else
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1483,14 +1483,14 @@ namespace BravaTia.SulyBanve
                         {
                             if (poCc.Layout == GlassType.Option2)
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
                             }
                             else
                             {
-                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(result.Joints);
                                 _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1520,14 +1520,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1535,14 +1535,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 25)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1550,14 +1550,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1572,14 +1572,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1587,14 +1587,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 25)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1602,14 +1602,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1639,14 +1639,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1660,14 +1660,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1696,14 +1696,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameB, offset, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameB, offset, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1711,14 +1711,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 25)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBenphai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBenphai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1726,19 +1726,19 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                            LayoutResult second = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult second = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(second.Joints);
                             _arrayBanveKichthuoc.AddRange(second.Segments);
 
                             if (soLuong == 3)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1754,14 +1754,14 @@ namespace BravaTia.SulyBanve
 
                         if (trangthai_tp == 21)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameB, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameB, offset, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1769,14 +1769,14 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 22 || trangthai_tp == 23 || trangthai_tp == 25)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
                             if (soLuong == 2)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1784,19 +1784,19 @@ namespace BravaTia.SulyBanve
                         }
                         if (trangthai_tp == 24)
                         {
-                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, BendSide.eBentrai);
+                            LayoutResult result = DrawingBuilder.BuildSideMarkers(poCc.SubFrameA, offset, maPhukien, Anchor.eBentrai);
 
                             arrayBanve.AddRange(result.Joints);
                             _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                            LayoutResult second = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, BendSide.eBenphai);
+                            LayoutResult second = DrawingBuilder.BuildSideMarkers(poCc.SubFrameD, offset, maPhukien, Anchor.eBenphai);
 
                             arrayBanve.AddRange(second.Joints);
                             _arrayBanveKichthuoc.AddRange(second.Segments);
 
                             if (soLuong == 3)
                             {
-                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, BendSide.eBentrai);
+                                LayoutResult extra = DrawingBuilder.BuildSideMarkers(poCc.SubFrameC, offset, maPhukien, Anchor.eBentrai);
 
                                 arrayBanve.AddRange(extra.Joints);
                                 _arrayBanveKichthuoc.AddRange(extra.Segments);
@@ -1830,7 +1830,7 @@ namespace BravaTia.SulyBanve
 
                         LayoutResult result =
                             DrawingBuilder.BuildCornerMarkers(poCc.SubFrameB, offsetX, offsetY, maPhukien,
-                                BendSide.eBenphai, 1f);
+                                Anchor.eBenphai, 1f);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1842,12 +1842,12 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameB,
-                            offsetX, offsetY, maPhukien, BendSide.eBenphai, 1f);
+                            offsetX, offsetY, maPhukien, Anchor.eBenphai, 1f);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameD,
-                            offsetX, offsetY, maPhukien, BendSide.eBentrai, 0);
+                            offsetX, offsetY, maPhukien, Anchor.eBentrai, 0);
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
 
@@ -1858,12 +1858,12 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameB,
-                            offsetX, offsetY, maPhukien, BendSide.eBenphai, 1f);
+                            offsetX, offsetY, maPhukien, Anchor.eBenphai, 1f);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameC,
-                            offsetX, offsetY, maPhukien, BendSide.eBentrai, 0);
+                            offsetX, offsetY, maPhukien, Anchor.eBentrai, 0);
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
 
@@ -1875,7 +1875,7 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameA, offsetX, offsetY,
-                            maPhukien, BendSide.eBentrai, 1f);
+                            maPhukien, Anchor.eBentrai, 1f);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1887,13 +1887,13 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult second = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameA, offsetX, offsetY,
-                            maPhukien, BendSide.eBenphai, 0);
+                            maPhukien, Anchor.eBenphai, 0);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
 
                         LayoutResult result = DrawingBuilder.BuildCornerMarkers(poCc.SubFrameB, offsetX, offsetY,
-                            maPhukien, BendSide.eBentrai, 1f);
+                            maPhukien, Anchor.eBentrai, 1f);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -1919,50 +1919,50 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 61)
                     {
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
                     }
                     if (trangthai_tp == 62)
                     {
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerD, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
                     }
                     if (trangthai_tp == 63)
                     {
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerC, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
                     }
                     if (trangthai_tp == 65)
                     {
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
                     }
                     if (trangthai_tp == 66)
                     {
-                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, BendSide.eBenphai);
+                        LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX, offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, BendSide.eBentrai);
+                        LayoutResult second = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB, offsetX, offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -1985,14 +1985,14 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 2) // cho trai vvaf canh phai
                     {
-                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eBanveTk);
+                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
                     }
                     if (trangthai_tp == 3) // cho phai canh trai
                     {
-                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eBanveTk);
+                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2000,12 +2000,12 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 4) // cho giua ket hop
                     {
-                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eBanveTk);
+                        LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameA, offsetX, offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
-                        LayoutResult second = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameB, offsetX, offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eBanveTk);
+                        LayoutResult second = DrawingBuilder.BuildCornerMarkersForView(poCc.SubFrameB, offsetX, offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -2030,11 +2030,11 @@ namespace BravaTia.SulyBanve
                     // top centre (eGiuatren).
                     if (trangthai_tp == 2) // cho phai
                     {
-                        BendSide _eBanve = BendSide.eBenphai;
+                        Anchor _eBanve = Anchor.eBenphai;
                         if (poCc.SideTypeA == SashMotion.eMqPhai)
-                            _eBanve = BendSide.eBentrai;
+                            _eBanve = Anchor.eBentrai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve = BendSide.eGiuatren;
+                            _eBanve = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA,
                             offsetX, offsetY, maPhukien, _eBanve);
@@ -2045,11 +2045,11 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 3) // cho trai
                     {
-                        BendSide _eBanve = BendSide.eBentrai;
+                        Anchor _eBanve = Anchor.eBentrai;
                         if (poCc.SideTypeA == SashMotion.eMqTrai)
-                            _eBanve = BendSide.eBenphai;
+                            _eBanve = Anchor.eBenphai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve = BendSide.eGiuatren;
+                            _eBanve = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA, offsetX,
                             offsetY, maPhukien, _eBanve);
@@ -2060,17 +2060,17 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 4) // cho phai va trai
                     {
-                        BendSide _eBanve_a = BendSide.eBenphai;
-                        BendSide _eBanve_b = BendSide.eBentrai;
+                        Anchor _eBanve_a = Anchor.eBenphai;
+                        Anchor _eBanve_b = Anchor.eBentrai;
                         if (poCc.SideTypeA == SashMotion.eMqPhai)
-                            _eBanve_a = BendSide.eBentrai;
+                            _eBanve_a = Anchor.eBentrai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve_a = BendSide.eGiuatren;
+                            _eBanve_a = Anchor.eGiuatren;
 
                         if (poCc.SideTypeB == SashMotion.eMqTrai)
-                            _eBanve_b = BendSide.eBenphai;
+                            _eBanve_b = Anchor.eBenphai;
                         else if (poCc.SideTypeB == SashMotion.eMorut)
-                            _eBanve_b = BendSide.eGiuatren;
+                            _eBanve_b = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA,
                             offsetX, offsetY, maPhukien, _eBanve_a);
@@ -2089,30 +2089,30 @@ namespace BravaTia.SulyBanve
                     // is then corrected by its own sash motion.
                     if (trangthai_tp == 5) // cho giua ket hop
                     {
-                        BendSide _eBanve_a = BendSide.eBenphai;
-                        BendSide _eBanve_b = BendSide.eBenphai;
-                        BendSide _eBanve_c = BendSide.eBentrai;
-                        BendSide _eBanve_d = BendSide.eBentrai;
+                        Anchor _eBanve_a = Anchor.eBenphai;
+                        Anchor _eBanve_b = Anchor.eBenphai;
+                        Anchor _eBanve_c = Anchor.eBentrai;
+                        Anchor _eBanve_d = Anchor.eBentrai;
 
                         if (poCc.SideTypeA == SashMotion.eMqPhai)
-                            _eBanve_a = BendSide.eBentrai;
+                            _eBanve_a = Anchor.eBentrai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve_a = BendSide.eGiuatren;
+                            _eBanve_a = Anchor.eGiuatren;
 
                         if (poCc.SideTypeB == SashMotion.eMqPhai)
-                            _eBanve_b = BendSide.eBentrai;
+                            _eBanve_b = Anchor.eBentrai;
                         else if (poCc.SideTypeB == SashMotion.eMorut)
-                            _eBanve_b = BendSide.eGiuatren;
+                            _eBanve_b = Anchor.eGiuatren;
 
                         if (poCc.SideTypeC == SashMotion.eMqTrai)
-                            _eBanve_c = BendSide.eBenphai;
+                            _eBanve_c = Anchor.eBenphai;
                         else if (poCc.SideTypeC == SashMotion.eMorut)
-                            _eBanve_c = BendSide.eGiuatren;
+                            _eBanve_c = Anchor.eGiuatren;
 
                         if (poCc.SideTypeD == SashMotion.eMqTrai)
-                            _eBanve_d = BendSide.eBenphai;
+                            _eBanve_d = Anchor.eBenphai;
                         else if (poCc.SideTypeD == SashMotion.eMorut)
-                            _eBanve_d = BendSide.eGiuatren;
+                            _eBanve_d = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA,
                             offsetX, offsetY, maPhukien, _eBanve_a);
@@ -2141,24 +2141,24 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 11) // cho giua ket hop
                     {
-                        BendSide _eBanve_a = BendSide.eBenphai;
-                        BendSide _eBanve_b = BendSide.eBenphai;
-                        BendSide _eBanve_c = BendSide.eBenphai;
+                        Anchor _eBanve_a = Anchor.eBenphai;
+                        Anchor _eBanve_b = Anchor.eBenphai;
+                        Anchor _eBanve_c = Anchor.eBenphai;
 
                         if (poCc.SideTypeA == SashMotion.eMqPhai)
-                            _eBanve_a = BendSide.eBentrai;
+                            _eBanve_a = Anchor.eBentrai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve_a = BendSide.eGiuatren;
+                            _eBanve_a = Anchor.eGiuatren;
 
                         if (poCc.SideTypeB == SashMotion.eMqPhai)
-                            _eBanve_b = BendSide.eBentrai;
+                            _eBanve_b = Anchor.eBentrai;
                         else if (poCc.SideTypeB == SashMotion.eMorut)
-                            _eBanve_b = BendSide.eGiuatren;
+                            _eBanve_b = Anchor.eGiuatren;
 
                         if (poCc.SideTypeC == SashMotion.eMqPhai)
-                            _eBanve_c = BendSide.eBentrai;
+                            _eBanve_c = Anchor.eBentrai;
                         else if (poCc.SideTypeC == SashMotion.eMorut)
-                            _eBanve_c = BendSide.eGiuatren;
+                            _eBanve_c = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA,
                             offsetX, offsetY, maPhukien, _eBanve_a);
@@ -2181,24 +2181,24 @@ namespace BravaTia.SulyBanve
 
                     if (trangthai_tp == 12) // cho giua ket hop
                     {
-                        BendSide _eBanve_a = BendSide.eBentrai;
-                        BendSide _eBanve_b = BendSide.eBentrai;
-                        BendSide _eBanve_c = BendSide.eBentrai;
+                        Anchor _eBanve_a = Anchor.eBentrai;
+                        Anchor _eBanve_b = Anchor.eBentrai;
+                        Anchor _eBanve_c = Anchor.eBentrai;
 
                         if (poCc.SideTypeA == SashMotion.eMqTrai)
-                            _eBanve_a = BendSide.eBenphai;
+                            _eBanve_a = Anchor.eBenphai;
                         else if (poCc.SideTypeA == SashMotion.eMorut)
-                            _eBanve_a = BendSide.eGiuatren;
+                            _eBanve_a = Anchor.eGiuatren;
 
                         if (poCc.SideTypeB == SashMotion.eMqTrai)
-                            _eBanve_b = BendSide.eBenphai;
+                            _eBanve_b = Anchor.eBenphai;
                         else if (poCc.SideTypeB == SashMotion.eMorut)
-                            _eBanve_b = BendSide.eGiuatren;
+                            _eBanve_b = Anchor.eGiuatren;
 
                         if (poCc.SideTypeC == SashMotion.eMqTrai)
-                            _eBanve_c = BendSide.eBenphai;
+                            _eBanve_c = Anchor.eBenphai;
                         else if (poCc.SideTypeC == SashMotion.eMorut)
-                            _eBanve_c = BendSide.eGiuatren;
+                            _eBanve_c = Anchor.eGiuatren;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerA,
                             offsetX, offsetY, maPhukien, _eBanve_a);
@@ -2228,7 +2228,7 @@ namespace BravaTia.SulyBanve
                         offsetY = 30f;
 
                         LayoutResult result = DrawingBuilder.BuildDoorSideMarkers(poCc.CornerB,
-                            offsetX, offsetY, maPhukien, BendSide.eGiuaduoi);
+                            offsetX, offsetY, maPhukien, Anchor.eGiuaduoi);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2258,7 +2258,7 @@ namespace BravaTia.SulyBanve
 
                         // NOTE: CHO TRÁI | CHEN TAM CANH TRAI
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai);
+                            offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2271,7 +2271,7 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2284,7 +2284,7 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeB, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2297,7 +2297,7 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeC, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2309,7 +2309,7 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeD, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2324,13 +2324,13 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildBottomCornerMarkers(shapeB, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai);
+                            offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -2343,13 +2343,13 @@ namespace BravaTia.SulyBanve
                         #region
 
                         LayoutResult result = DrawingBuilder.BuildBottomCornerMarkers(shapeB, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai);
+                            offsetY, maPhukien, Anchor.eBenphai);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildBottomCornerMarkers(shapeC, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai);
+                            offsetY, maPhukien, Anchor.eBentrai);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -2373,7 +2373,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 2) // cho trai vvaf canh phai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eBanveTk);
+                            offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2381,7 +2381,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 3) // cho phai canh trai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eBanveTk);
+                            offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2390,13 +2390,13 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 4) // cho giua ket hop
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA,
-                            offsetX, offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eBanveTk);
+                            offsetX, offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildCornerMarkersForView(shapeB,
-                            offsetX, offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eBanveTk);
+                            offsetX, offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eBanveTk);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -2416,7 +2416,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 31) // cho noi chan canh phai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eCahai_);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2424,7 +2424,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 41) // cho noi chan canh trai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eCahai_);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2442,14 +2442,14 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 31) // cho phai mo
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eCahai_);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
                     }
                     if (trangthai_tp == 41) // cho trai mo
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eCahai_);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
@@ -2467,13 +2467,13 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 51) // cho phai trai mo
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eCahai_);
 
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
                         LayoutResult second = DrawingBuilder.BuildCornerMarkersForView(shapeB, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eCahai_);
 
                         arrayBanve.AddRange(second.Joints);
                         _arrayBanveKichthuoc.AddRange(second.Segments);
@@ -2494,10 +2494,10 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 2)//cho trai
                     {
                         PointF _point1 = new PointF(dbtrai + offsetSide, hphay + offsetTop);
-                        DoorSymbol bv = new DoorSymbol(_point1, BendSide.eBentrai, maPhukien, symbolWidth);
+                        DoorSymbol bv = new DoorSymbol(_point1, Anchor.eBentrai, maPhukien, symbolWidth);
 
                         PointF _point2 = new PointF(dbtrai + offsetSide, hphay_cuoi - offsetBottom);
-                        DoorSymbol bv1 = new DoorSymbol(_point2, BendSide.eBentrai, maPhukien, symbolWidth);
+                        DoorSymbol bv1 = new DoorSymbol(_point2, Anchor.eBentrai, maPhukien, symbolWidth);
 
                         arrayBanve.Add(bv);
                         arrayBanve.Add(bv1);
@@ -2505,11 +2505,11 @@ namespace BravaTia.SulyBanve
                         ArcSegment _kt1 = new ArcSegment(
                                             new PointF(_point1.X, shapeA.TopLeft.Y),
                                             _point1, 0f,
-                                            DimensionType.eKichthuocDung, BendSide.eBenphai,
+                                            Dimension.eKichthuocDung, Anchor.eBenphai,
                                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
                         ArcSegment _kt2 = new ArcSegment(_point2,
                                             new PointF(_point2.X, shapeA.BottomLeft.Y), 0f,
-                                            DimensionType.eKichthuocDung, BendSide.eBenphai,
+                                            Dimension.eKichthuocDung, Anchor.eBenphai,
                                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         _arrayBanveKichthuoc.Add(_kt1);
@@ -2518,10 +2518,10 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 3)//cho phai
                     {
                         PointF _point1 = new PointF(dbphai - offsetSide, hphay + offsetTop);
-                        DoorSymbol bv = new DoorSymbol(_point1, BendSide.eBenphai, maPhukien, symbolWidth);
+                        DoorSymbol bv = new DoorSymbol(_point1, Anchor.eBenphai, maPhukien, symbolWidth);
 
                         PointF _point2 = new PointF(dbphai - offsetSide, hphay_cuoi - offsetBottom);
-                        DoorSymbol bv1 = new DoorSymbol(_point2, BendSide.eBenphai, maPhukien, symbolWidth);
+                        DoorSymbol bv1 = new DoorSymbol(_point2, Anchor.eBenphai, maPhukien, symbolWidth);
 
 
                         arrayBanve.Add(bv);
@@ -2530,11 +2530,11 @@ namespace BravaTia.SulyBanve
                         ArcSegment _kt1 = new ArcSegment(
                                new PointF(_point1.X, shapeA.TopRight.Y),
                                _point1, 0f,
-                               DimensionType.eKichthuocDung, BendSide.eBentrai,
+                               Dimension.eKichthuocDung, Anchor.eBentrai,
                                DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
                         ArcSegment _kt2 = new ArcSegment(_point2,
                                             new PointF(_point2.X, shapeA.BottomRight.Y), 0f,
-                                            DimensionType.eKichthuocDung, BendSide.eBentrai,
+                                            Dimension.eKichthuocDung, Anchor.eBentrai,
                                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         _arrayBanveKichthuoc.Add(_kt1);
@@ -2565,10 +2565,10 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 2)//cho trai
                     {
                         PointF _point1 = new PointF(shapeA.TopLeft.X + offsetSide, hphay + offsetTop);
-                        DoorSymbol bv = new DoorSymbol(_point1, BendSide.eBentrai, maPhukien, symbolWidth);
+                        DoorSymbol bv = new DoorSymbol(_point1, Anchor.eBentrai, maPhukien, symbolWidth);
 
                         PointF _point2 = new PointF(shapeA.TopLeft.X + offsetSide, hphay_cuoi - offsetBottom);
-                        DoorSymbol bv1 = new DoorSymbol(_point2, BendSide.eBentrai, maPhukien, symbolWidth);
+                        DoorSymbol bv1 = new DoorSymbol(_point2, Anchor.eBentrai, maPhukien, symbolWidth);
 
                         arrayBanve.Add(bv);
                         arrayBanve.Add(bv1);
@@ -2588,21 +2588,21 @@ namespace BravaTia.SulyBanve
                         ArcSegment _kt1 = new ArcSegment(
                             new PointF(_point1.X, shapeA.TopLeft.Y),
                             _point1, 0f,
-                            DimensionType.eKichthuocDung, BendSide.eBenphai,
+                            Dimension.eKichthuocDung, Anchor.eBenphai,
                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         ArcSegment _kt2 = new ArcSegment(_point2,
                             new PointF(_point2.X, shapeA.BottomLeft.Y), 0f,
-                            DimensionType.eKichthuocDung, BendSide.eBenphai,
+                            Dimension.eKichthuocDung, Anchor.eBenphai,
                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         ArcSegment _kt3 = new ArcSegment(
                             _pointa, _point3, 0f,
-                            DimensionType.eKichthuocDung, BendSide.eBentrai,
+                            Dimension.eKichthuocDung, Anchor.eBentrai,
                             DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                         ArcSegment _kt4 = new ArcSegment(_point4,
-                            _pointb, 0f, DimensionType.eKichthuocDung,
-                            BendSide.eBentrai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                            _pointb, 0f, Dimension.eKichthuocDung,
+                            Anchor.eBentrai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                         _arrayBanveKichthuoc.Add(_kt1);
                         _arrayBanveKichthuoc.Add(_kt2);
@@ -2613,10 +2613,10 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 3)//cho phai
                     {
                         PointF _point1 = new PointF(shapeA.TopRight.X - offsetSide, hphay + offsetTop);
-                        DoorSymbol bv = new DoorSymbol(_point1, BendSide.eBenphai, maPhukien, symbolWidth);
+                        DoorSymbol bv = new DoorSymbol(_point1, Anchor.eBenphai, maPhukien, symbolWidth);
 
                         PointF _point2 = new PointF(shapeA.TopRight.X - offsetSide, hphay_cuoi - offsetBottom);
-                        DoorSymbol bv1 = new DoorSymbol(_point2, BendSide.eBenphai, maPhukien, symbolWidth);
+                        DoorSymbol bv1 = new DoorSymbol(_point2, Anchor.eBenphai, maPhukien, symbolWidth);
 
                         arrayBanve.Add(bv);
                         arrayBanve.Add(bv1);
@@ -2633,21 +2633,21 @@ namespace BravaTia.SulyBanve
                         ArcSegment _kt1 = new ArcSegment(
                            new PointF(_point1.X, shapeA.TopRight.Y),
                            _point1, 0f,
-                           DimensionType.eKichthuocDung, BendSide.eBentrai,
+                           Dimension.eKichthuocDung, Anchor.eBentrai,
                            DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         ArcSegment _kt2 = new ArcSegment(_point2,
                             new PointF(_point2.X, shapeA.BottomRight.Y), 0f,
-                            DimensionType.eKichthuocDung, BendSide.eBentrai,
+                            Dimension.eKichthuocDung, Anchor.eBentrai,
                             DoorType.eCanhcuaN, scale, DrawingMode.eCahai_, 1);
 
                         ArcSegment _kt3 = new ArcSegment(
                             _pointa, _point3, 0f,
-                            DimensionType.eKichthuocDung, BendSide.eBenphai,
+                            Dimension.eKichthuocDung, Anchor.eBenphai,
                             DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                         ArcSegment _kt4 = new ArcSegment(_point4,
-                            _pointb, 0f, DimensionType.eKichthuocDung,
-                            BendSide.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
+                            _pointb, 0f, Dimension.eKichthuocDung,
+                            Anchor.eBenphai, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
 
                         _arrayBanveKichthuoc.Add(_kt1);
                         _arrayBanveKichthuoc.Add(_kt2);
@@ -2674,7 +2674,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 2 || trangthai_tp == 31) // cho phai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBenphai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBenphai, DrawingMode.eCahai_);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
 
@@ -2682,7 +2682,7 @@ namespace BravaTia.SulyBanve
                     if (trangthai_tp == 3 || trangthai_tp == 41) // cho trai
                     {
                         LayoutResult result = DrawingBuilder.BuildCornerMarkersForView(shapeA, offsetX,
-                            offsetY, maPhukien, BendSide.eBentrai, DrawingMode.eCahai_);
+                            offsetY, maPhukien, Anchor.eBentrai, DrawingMode.eCahai_);
                         arrayBanve.AddRange(result.Joints);
                         _arrayBanveKichthuoc.AddRange(result.Segments);
                     }
@@ -2730,11 +2730,11 @@ namespace BravaTia.SulyBanve
                             // lap nhieu cai thi phai ket hop voi logic do
                             DoorSymbol topSymbol = new DoorSymbol(
                                 new PointF(dbtrai + offsetSide, hphay + offsetTop),
-                                BendSide.eGiuatam, maPhukien, symbolWidth);
+                                Anchor.eGiuatam, maPhukien, symbolWidth);
 
                             DoorSymbol bottomSymbol = new DoorSymbol(
                                 new PointF(dbtrai + offsetSide, hphay_cuoi - offsetBottom),
-                                BendSide.eGiuatam, maPhukien, symbolWidth);
+                                Anchor.eGiuatam, maPhukien, symbolWidth);
 
                             arrayBanve.Add(topSymbol);
                             arrayBanve.Add(bottomSymbol);
@@ -2743,11 +2743,11 @@ namespace BravaTia.SulyBanve
                             {
                                 DoorSymbol topSymbol2 = new DoorSymbol(
                                     new PointF(dbphai - offsetSide, hphay + offsetTop),
-                                    BendSide.eGiuatam, maPhukien, symbolWidth);
+                                    Anchor.eGiuatam, maPhukien, symbolWidth);
 
                                 DoorSymbol bottomSymbol2 = new DoorSymbol(
                                     new PointF(dbphai - offsetSide, hphay_cuoi - offsetBottom),
-                                    BendSide.eGiuatam, maPhukien, symbolWidth);
+                                    Anchor.eGiuatam, maPhukien, symbolWidth);
 
                                 arrayBanve.Add(topSymbol2);
                                 arrayBanve.Add(bottomSymbol2);
@@ -2770,11 +2770,11 @@ namespace BravaTia.SulyBanve
                             // lap nhieu cai thi phai ket hop voi logic do
                             DoorSymbol topSymbol = new DoorSymbol(
                                 new PointF(dbphai - offsetSide, hphay + offsetTop),
-                                BendSide.eGiuatam, maPhukien, symbolWidth);
+                                Anchor.eGiuatam, maPhukien, symbolWidth);
 
                             DoorSymbol bottomSymbol = new DoorSymbol(
                                 new PointF(dbphai - offsetSide, hphay_cuoi - offsetBottom),
-                                BendSide.eGiuatam, maPhukien, symbolWidth);
+                                Anchor.eGiuatam, maPhukien, symbolWidth);
 
                             arrayBanve.Add(topSymbol);
                             arrayBanve.Add(bottomSymbol);
@@ -2782,11 +2782,11 @@ namespace BravaTia.SulyBanve
                             if (soLuong == 4)
                             {
                                 DoorSymbol topSymbol2 = new DoorSymbol(
-                                    new PointF(dbtrai + offsetSide, hphay + offsetTop), BendSide.eGiuatam, maPhukien, symbolWidth);
+                                    new PointF(dbtrai + offsetSide, hphay + offsetTop), Anchor.eGiuatam, maPhukien, symbolWidth);
 
                                 DoorSymbol bottomSymbol2 = new DoorSymbol(
                                     new PointF(dbtrai + offsetSide, hphay_cuoi - offsetBottom),
-                                    BendSide.eGiuatam, maPhukien, symbolWidth);
+                                    Anchor.eGiuatam, maPhukien, symbolWidth);
 
                                 arrayBanve.Add(topSymbol2);
                                 arrayBanve.Add(bottomSymbol2);

@@ -56,9 +56,9 @@ namespace BravaTia.SulyBanve
                 // location is the extra pixel shift that text helpers add on top of the anchor.
                 PointF location = ModelState.OriginPoint;
 
-                DrawDimension(g, dimensionPen, element.Point2, element.Point3, DimensionType.eKichthuocDung, BendSide.eBenphai, 
+                DrawDimension(g, dimensionPen, element.Point2, element.Point3, Dimension.eKichthuocDung, Anchor.eBenphai, 
                     offset, extension, ratio, anchor,location, fontSize);
-                DrawDimension(g, dimensionPen, element.Point4, element.Point3, DimensionType.eKichthuocNgang, BendSide.eBenduoi,
+                DrawDimension(g, dimensionPen, element.Point4, element.Point3, Dimension.eKichthuocNgang, Anchor.eBenduoi,
                     offset, extension, ratio, anchor, location, fontSize);
 
                 #region  matbang
@@ -85,7 +85,7 @@ namespace BravaTia.SulyBanve
                 {
                     foreach (ThanhphanBanve.ArcSegment segment in segments)
                     {
-                        if (segment.Kind == DimensionType.eKichthuocDung)
+                        if (segment.Kind == Dimension.eKichthuocDung)
                         {
                             if ((element.FrameKind == DoorType.eKhungbaoN_ & segment.Accessory == DoorType.eKhungbaoN_) ||
                                 (element.FrameKind == DoorType.eCanhcuaN & segment.Accessory == DoorType.eCanhcuaN))
@@ -132,7 +132,7 @@ namespace BravaTia.SulyBanve
                 {
                     foreach (ThanhphanBanve.ArcSegment segment in segments)
                     {
-                        if (segment.Kind == DimensionType.eKichthuocNgang)
+                        if (segment.Kind == Dimension.eKichthuocNgang)
                         {
                             if ((element.FrameKind == DoorType.eKhungbaoN_ & segment.Accessory == DoorType.eKhungbaoN_) ||
                               (element.FrameKind == DoorType.eCanhcuaN & segment.Accessory == DoorType.eCanhcuaN))
@@ -236,11 +236,11 @@ namespace BravaTia.SulyBanve
                         // Both built lines carry the eKhungbaoN_ accessory, so the drawing loop
                         // below shows them only when FrameKind is eKhungbaoN_.
                         ThanhphanBanve.ArcSegment heightDimension = DimensionBuilder.CreateDimensionLine(element, reference,
-                             DimensionType.eKichthuocDung,DoorType.eKhungbaoN_,scale, 1);
+                             Dimension.eKichthuocDung,DoorType.eKhungbaoN_,scale, 1);
                         segments.Add(heightDimension);
                         // holeCount becomes the "x n" multiplier in the diameter text.
                         ThanhphanBanve.ArcSegment diameterDimension = DimensionBuilder.CreateDimensionLine(element, reference,
-                            DimensionType.eKichthuocDuongkinh,DoorType.eKhungbaoN_, scale, holeCount);
+                            Dimension.eKichthuocDuongkinh,DoorType.eKhungbaoN_, scale, holeCount);
                         segments.Add(diameterDimension);
                     }
                 }
@@ -275,7 +275,7 @@ namespace BravaTia.SulyBanve
                         // view.
                         if (element.FrameKind==dimension.Accessory)
                         {
-                            if(dimension.Kind== DimensionType.eKichthuocDuongkinh)
+                            if(dimension.Kind== Dimension.eKichthuocDuongkinh)
                             {
                                 // dimension.Style is passed as the callout side, and
                                 // dimension.Weight as the leader spacing factor.
@@ -425,23 +425,23 @@ namespace BravaTia.SulyBanve
             float bottom = outline.BottomRight.Y;
             // Each array holds the break positions along an edge. Two points mean a single span;
             // more points mean a chain of spans.
-            PointF[] horizontalPoints = Sulythietke.DoorGeometry.BuildDimensionPoints(outlinePoints.XValues, bottom, DimensionType.eKichthuocNgang);
-            PointF[] verticalPoints = Sulythietke.DoorGeometry.BuildDimensionPoints(outlinePoints.YValues, right, DimensionType.eKichthuocDung);
+            PointF[] horizontalPoints = Sulythietke.DoorGeometry.BuildDimensionPoints(outlinePoints.XValues, bottom, Dimension.eKichthuocNgang);
+            PointF[] verticalPoints = Sulythietke.DoorGeometry.BuildDimensionPoints(outlinePoints.YValues, right, Dimension.eKichthuocDung);
             // A single span is drawn once, close to the edge, at innerOffset.
             if (horizontalPoints.Length ==2)
             {
-                DrawDimension(pGrs, AppPens.BluePen, outline.BottomLeft, outline.BottomRight, DimensionType.eKichthuocNgang, BendSide.eBenduoi,
+                DrawDimension(pGrs, AppPens.BluePen, outline.BottomLeft, outline.BottomRight, Dimension.eKichthuocNgang, Anchor.eBenduoi,
                     innerOffset, extension, ratio, origin, location,fontSize);
             }
             else if(horizontalPoints.Length>2)
             {
                 // With several spans, the overall size moves out to outerOffset so it clears the
                 // chain drawn at innerOffset.
-                DrawDimension(pGrs, AppPens.BluePen, outline.BottomLeft, outline.BottomRight, DimensionType.eKichthuocNgang, BendSide.eBenduoi,
+                DrawDimension(pGrs, AppPens.BluePen, outline.BottomLeft, outline.BottomRight, Dimension.eKichthuocNgang, Anchor.eBenduoi,
                     outerOffset, extension, ratio, origin, location, fontSize);
                 for (int iii=0;iii< horizontalPoints.Length-1;iii++)
                 {
-                    DrawDimension(pGrs, AppPens.BluePen, horizontalPoints[iii], horizontalPoints[iii+1], DimensionType.eKichthuocNgang, BendSide.eBenduoi,
+                    DrawDimension(pGrs, AppPens.BluePen, horizontalPoints[iii], horizontalPoints[iii+1], Dimension.eKichthuocNgang, Anchor.eBenduoi,
                             innerOffset, extension, ratio, origin, location, fontSize);
                 }
             }
@@ -449,16 +449,16 @@ namespace BravaTia.SulyBanve
 
             if (verticalPoints.Length == 2)
             {
-                DrawDimension(pGrs, AppPens.BluePen, outline.TopRight, outline.BottomRight, DimensionType.eKichthuocDung, BendSide.eBenphai,
+                DrawDimension(pGrs, AppPens.BluePen, outline.TopRight, outline.BottomRight, Dimension.eKichthuocDung, Anchor.eBenphai,
                     innerOffset, extension, ratio, origin, location, fontSize);
             }
             else if(verticalPoints.Length > 2)
             {
-                DrawDimension(pGrs, AppPens.BluePen, outline.TopRight, outline.BottomRight, DimensionType.eKichthuocDung, BendSide.eBenphai,
+                DrawDimension(pGrs, AppPens.BluePen, outline.TopRight, outline.BottomRight, Dimension.eKichthuocDung, Anchor.eBenphai,
                     outerOffset, extension, ratio, origin, location, fontSize);
                 for (int iii = 0; iii < verticalPoints.Length - 1; iii++)
                 {
-                    DrawDimension(pGrs, AppPens.BluePen, verticalPoints[iii], verticalPoints[iii+1], DimensionType.eKichthuocDung, BendSide.eBenphai,
+                    DrawDimension(pGrs, AppPens.BluePen, verticalPoints[iii], verticalPoints[iii+1], Dimension.eKichthuocDung, Anchor.eBenphai,
                             innerOffset, extension, ratio, origin, location, fontSize);
                 }
             }
@@ -481,7 +481,7 @@ namespace BravaTia.SulyBanve
         /// Lengths of 0.5 or less are skipped, so coincident points draw nothing. The label is the
         /// rounded distance.
         /// </summary>
-        public static void DrawDimension(Graphics pGrs, Pen pcolorPen, PointF pp1F, PointF pp2F, DimensionType dimensionType, BendSide side,
+        public static void DrawDimension(Graphics pGrs, Pen pcolorPen, PointF pp1F, PointF pp2F, Dimension dimensionType, Anchor side,
                float offset, float extension, float ratio, PointF anchor, PointF location, int fontSize)
         {
             float gttt = (float)BravaTia.SulyDuonghinhhoc.MathUtil.DistanceRounded(pp1F, pp2F);
@@ -498,16 +498,16 @@ namespace BravaTia.SulyBanve
         /// side. Other kinds of dimension draw nothing here.
         /// </summary>
         public static void DrawDimensionLine(Graphics pGrs, Pen pcolorPen,  PointF p1, PointF p2, string text,
-             DimensionType dimensionType, BendSide side, float offset,float extension, float ratio, PointF anchor, PointF location,int fontSize)
+             Dimension dimensionType, Anchor side, float offset,float extension, float ratio, PointF anchor, PointF location,int fontSize)
         {
             float signedOffset = offset;
             float signedExtension = extension;
-            if (side == BendSide.eBentrai || side == BendSide.eBentren)
+            if (side == Anchor.eBentrai || side == Anchor.eBentren)
             {
                 signedOffset = -offset;
                 signedExtension = -extension;
             }
-            if (dimensionType == DimensionType.eKichthuocNgang)
+            if (dimensionType == Dimension.eKichthuocNgang)
             {
                 // Extension lines run from the measured points to just past the dimension line, by
                 // offset plus extension.
@@ -519,7 +519,7 @@ namespace BravaTia.SulyBanve
                 PointF lineEnd = new PointF(p2.X, p2.Y + signedOffset);
                 DrawDimensionText(pGrs, pcolorPen, lineStart, lineEnd, text, dimensionType, ratio, anchor, location, fontSize);
             }
-            if (dimensionType == DimensionType.eKichthuocDung || dimensionType== DimensionType.eKichthuoc_duongtachkhung)
+            if (dimensionType == Dimension.eKichthuocDung || dimensionType== Dimension.eKichthuoc_duongtachkhung)
             {
                 PointF extensionEnd1 = new PointF(p1.X + signedOffset + signedExtension, p1.Y);
                 PointF extensionEnd2 = new PointF(p2.X + signedOffset + signedExtension, p2.Y);
@@ -533,7 +533,7 @@ namespace BravaTia.SulyBanve
         }
         #endregion
         #region DrawDimensionText
-        public static void DrawDimensionText(Graphics pGrs, Pen pcolorPen, PointF start, PointF end, string text, DimensionType dimensionType,
+        public static void DrawDimensionText(Graphics pGrs, Pen pcolorPen, PointF start, PointF end, string text, Dimension dimensionType,
             float ratio, PointF anchor, PointF location,int fontSize)
         {
            
@@ -550,7 +550,7 @@ namespace BravaTia.SulyBanve
             {
                 DrawHingeCaps(pGrs, brush, start, end, ly,lx, dimensionType, ratio);
             }
-            if(dimensionType==DimensionType.eKichthuocNgang)
+            if(dimensionType==Dimension.eKichthuocNgang)
             {
                 // Horizontal text is drawn under the world transform, so its font is scaled by
                 // ratio.
@@ -558,7 +558,7 @@ namespace BravaTia.SulyBanve
                 PointF midpoint = BravaTia.SulyToado.PointCalculator.Midpoint(start, end);
                 DrawCenteredText(pGrs, text, scaledFontSize, midpoint);
             }
-            if(dimensionType==DimensionType.eKichthuocDung || dimensionType == DimensionType.eKichthuoc_duongtachkhung)
+            if(dimensionType==Dimension.eKichthuocDung || dimensionType == Dimension.eKichthuoc_duongtachkhung)
             {
                 PointF midpoint = BravaTia.SulyToado.PointCalculator.Midpoint(start, end);
                
@@ -573,7 +573,7 @@ namespace BravaTia.SulyBanve
                 pGrs.TranslateTransform(location.X + anchor.X, location.Y + anchor.Y);
                 pGrs.ScaleTransform(1 / ratio, 1 / ratio);
             }
-            if (dimensionType == DimensionType.eKichthuocCheo)
+            if (dimensionType == Dimension.eKichthuocCheo)
             {
                 // The label is pushed off the slanted line by a small perpendicular offset so it
                 // does not sit on the line.
@@ -596,8 +596,8 @@ namespace BravaTia.SulyBanve
         /// Draws a 45° leader from the circle edge outward, with a label "ø" followed by the
         /// diameter, plus " xN" when count &gt; 1. For example, pR 5 and count 3 give "ø10 x3".
         /// </summary>
-        public static void DrawDiameterCallout(Graphics pGrs, Pen pcolorPen, PointF pptam, float pR, int count, DimensionType dimensionType,
-            BendSide side, float spacing, float ratio, PointF anchor, PointF location)
+        public static void DrawDiameterCallout(Graphics pGrs, Pen pcolorPen, PointF pptam, float pR, int count, Dimension dimensionType,
+            Anchor side, float spacing, float ratio, PointF anchor, PointF location)
         {
             int fontSize = 9;
             PointF lineEnd = ModelState.OriginPoint;
@@ -606,7 +606,7 @@ namespace BravaTia.SulyBanve
             float shift = 40f;
 
            string text = "ø"+ (2f * pR).ToString();
-            if(side== BendSide.eTraitren)
+            if(side== Anchor.eTraitren)
             {
 
                 // The leader ends where the 45° line through the centre meets y = centre.Y - pR -
@@ -625,7 +625,7 @@ namespace BravaTia.SulyBanve
                     text = "ø" + (2f * pR).ToString()+" x"+count.ToString();
                 }
             }
-            else if (side== BendSide.eTraiduoi)
+            else if (side== Anchor.eTraiduoi)
             {
                 DuongHinhhoc.Extent line = SulyDuonghinhhoc.SlopeLines.LineThroughPointWithSlope(pptam, -1f);
                 lineEnd = SulyDuonghinhhoc.SlopeLines.LineIntersector.IntersectLines(line.Width, line.Height, 0f, pptam.Y + pR + pR * spacing);
@@ -638,7 +638,7 @@ namespace BravaTia.SulyBanve
                 }
 
             }
-            else if(side== BendSide.ePhaitren)
+            else if(side== Anchor.ePhaitren)
             {
                 DuongHinhhoc.Extent line = SulyDuonghinhhoc.SlopeLines.LineThroughPointWithSlope(pptam, -1f);
                 lineEnd = SulyDuonghinhhoc.SlopeLines.LineIntersector.IntersectLines(line.Width, line.Height, 0f, pptam.Y - pR - pR * spacing);
@@ -650,7 +650,7 @@ namespace BravaTia.SulyBanve
                     textAnchor = new PointF(lineEnd.X - 40f, lineEnd.Y + 40f);
                 }
             }
-            else if(side== BendSide.ePhaiduoi)
+            else if(side== Anchor.ePhaiduoi)
             {
                 DuongHinhhoc.Extent line = SulyDuonghinhhoc.SlopeLines.LineThroughPointWithSlope(pptam, 1f);
                 lineEnd = SulyDuonghinhhoc.SlopeLines.LineIntersector.IntersectLines(line.Width, line.Height, 0f, pptam.Y + pR + pR * spacing);
@@ -668,7 +668,7 @@ namespace BravaTia.SulyBanve
 
             // Only diameter kinds are drawn. Text is placed in device pixels, and the world
             // transform is restored afterwards because DrawAngledText resets it.
-            if (dimensionType == DimensionType.eKichthuocDuongkinh)
+            if (dimensionType == Dimension.eKichthuocDuongkinh)
             {
                 PointF se1 = new PointF(textAnchor.X - 10f, textAnchor.Y - 10f);
                 float xx = (float)(se1.X / ratio + anchor.X + location.X);
@@ -761,26 +761,26 @@ namespace BravaTia.SulyBanve
         /// keep it clear of the line. The transform is reset on exit.
         /// </summary>
         public static void DrawAngledText(Graphics pGrs, string text, int fontSize,
-            PointF pVe, BendSide side)
+            PointF pVe, Anchor side)
         {
             pGrs.ResetTransform();
             Point origin = new Point(0, 0);
-            if(side== BendSide.eTraitren)
+            if(side== Anchor.eTraitren)
             {
                 pGrs.RotateTransform(45f, System.Drawing.Drawing2D.MatrixOrder.Append);
                 pGrs.TranslateTransform(pVe.X + 10, pVe.Y, System.Drawing.Drawing2D.MatrixOrder.Append);
             }
-            else if(side== BendSide.eTraiduoi)
+            else if(side== Anchor.eTraiduoi)
             {
                 pGrs.RotateTransform(-45f, System.Drawing.Drawing2D.MatrixOrder.Append);
                 pGrs.TranslateTransform(pVe.X - 17, pVe.Y + 17, System.Drawing.Drawing2D.MatrixOrder.Append);
             }
-            else if(side== BendSide.ePhaitren)
+            else if(side== Anchor.ePhaitren)
             {
                 pGrs.RotateTransform(-45f, System.Drawing.Drawing2D.MatrixOrder.Append);
                 pGrs.TranslateTransform(pVe.X, pVe.Y, System.Drawing.Drawing2D.MatrixOrder.Append);
             }
-            else if(side== BendSide.ePhaiduoi)
+            else if(side== Anchor.ePhaiduoi)
             {
                 pGrs.RotateTransform(45f, System.Drawing.Drawing2D.MatrixOrder.Append);
                 pGrs.TranslateTransform(pVe.X + 10, pVe.Y, System.Drawing.Drawing2D.MatrixOrder.Append);
@@ -922,18 +922,18 @@ namespace BravaTia.SulyBanve
         /// </summary>
         public static void DrawHingeCaps(Graphics pGrs,
             SolidBrush brush, PointF start, PointF end, float arrowLength, float arrowWidth,
-            DimensionType dimensionType,
+            Dimension dimensionType,
             float ratio)
         {
             if (BravaTia.SulyDuonghinhhoc.MathUtil.Distance(start, end) <= 3f * arrowLength)
             {
                 return;
             }
-            if (dimensionType == DimensionType.eKichthuocDung && Math.Abs(end.Y - start.Y) < 3f * arrowLength)
+            if (dimensionType == Dimension.eKichthuocDung && Math.Abs(end.Y - start.Y) < 3f * arrowLength)
             {
                 return;
             }
-            if (dimensionType == DimensionType.eKichthuocNgang && Math.Abs(end.X - start.X) < 3f * arrowLength)
+            if (dimensionType == Dimension.eKichthuocNgang && Math.Abs(end.X - start.X) < 3f * arrowLength)
             {
                 return;
             }

@@ -59,7 +59,7 @@ namespace BravaTia.SulyBanve
                                             // end keeps its Y but takes pt.X so the line stays
                                             // vertical. Only the start also matches on an exact
                                             // Origin hit.
-                                            if (ds.Kind == DimensionType.eKichthuocDung)
+                                            if (ds.Kind == Dimension.eKichthuocDung)
                                             {
                                                 if (SelectedSegment.MainPath.IsVisible(ds.PointA) || SelectedSegment.SecondPath.IsVisible(ds.PointA) || SelectedSegment.Origin == ds.PointA)
                                                 {
@@ -79,7 +79,7 @@ namespace BravaTia.SulyBanve
                                             // so the line stays horizontal. The end point is
                                             // tested first, so if both ends touch the marker only
                                             // the end moves.
-                                            if (ds.Kind == DimensionType.eKichthuocNgang)
+                                            if (ds.Kind == Dimension.eKichthuocNgang)
                                             {
                                                 if (SelectedSegment.MainPath.IsVisible(ds.PointB) || SelectedSegment.SecondPath.IsVisible(ds.PointB))
                                                 {
@@ -122,7 +122,7 @@ namespace BravaTia.SulyBanve
         /// Returns the side edge of a joint on the given side. Null input, or a style that is not
         /// listed for that side, gives null, so callers must check.
         /// </summary>
-        public static BravaTia.DuongHinhhoc.LineSegment GetConnectorSegment(BravaTia.ThanhphanHecua.DoorAssembly2 pCc, BendSide side)
+        public static BravaTia.DuongHinhhoc.LineSegment GetConnectorSegment(BravaTia.ThanhphanHecua.DoorAssembly2 pCc, Anchor side)
         {
             BravaTia.DuongHinhhoc.LineSegment segment = null;
             if (pCc != null)
@@ -130,7 +130,7 @@ namespace BravaTia.SulyBanve
                 int style = pCc.Style;
 
                 // A style listed for a side selects which pair of points forms that side's edge.
-                if (side == BendSide.eBentrai)
+                if (side == Anchor.eBentrai)
                 {
                     if (style == 1 || style == 2 || style == 7 || style == 13 || style == 17 || style == 21 || style == 23 || style == 50 || style == 70 || style == 72)
                         segment = new BravaTia.DuongHinhhoc.LineSegment(pCc.Point1, pCc.Point4);
@@ -160,7 +160,7 @@ namespace BravaTia.SulyBanve
                         segment = new BravaTia.DuongHinhhoc.LineSegment(pCc.Point9, pCc.Point4);
                 }
 
-                if (side == BendSide.eBenphai)
+                if (side == Anchor.eBenphai)
                 {
                     if (style == 1 || style == 3 || style == 6 || style == 12 || style == 16 || style == 20 || style == 22 || style == 51 || style == 69 || style == 71)
                         segment = new BravaTia.DuongHinhhoc.LineSegment(pCc.Point2, pCc.Point3);
@@ -192,10 +192,10 @@ namespace BravaTia.SulyBanve
 
                 // The top and bottom sides do not depend on style; they are always the
                 // Point1–Point2 and Point3–Point4 edges.
-                if (side == BendSide.eGiuatren)
+                if (side == Anchor.eGiuatren)
                     segment = new BravaTia.DuongHinhhoc.LineSegment(pCc.Point1, pCc.Point2);
 
-                if (side == BendSide.eGiuaduoi)
+                if (side == Anchor.eGiuaduoi)
                     segment = new BravaTia.DuongHinhhoc.LineSegment(pCc.Point3, pCc.Point4);
             }
             return segment;

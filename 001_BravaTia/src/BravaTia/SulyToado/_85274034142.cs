@@ -143,11 +143,11 @@ namespace BravaTia.SulyToado
                 PointF center = panel.OuterShape.pTam_;
                 float rr = panel.OuterShape.R;
                
-                PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, ArcSide.eBentrai);
-                PointF topRight = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, ArcSide.eBenphai);
+                PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBentrai);
+                PointF topRight = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBenphai);
 
-                PointF bottomLeft = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, ArcSide.eBentrai);
-                PointF bottomRight = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, ArcSide.eBenphai);
+                PointF bottomLeft = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBentrai);
+                PointF bottomRight = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBenphai);
                 p01 = topLeft;
                 p02 = topRight;
                 p03 = bottomRight;
@@ -200,8 +200,8 @@ namespace BravaTia.SulyToado
                 PointF center = panel.OuterShape.pTam_;
                 float rr = panel.OuterShape.R;
 
-                PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, ArcSide.eBentrai);
-                PointF bottomLeft = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, ArcSide.eBentrai);
+                PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBentrai);
+                PointF bottomLeft = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBentrai);
                 p01 = topLeft;
                 p02 = panel.TrimPoint8;
                 p03 = panel.Point8;
@@ -254,7 +254,7 @@ namespace BravaTia.SulyToado
                 PointF center = panel.OuterShape.pTam_;
                 float rr = panel.OuterShape.R;
 
-                PointF bottomRight = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, ArcSide.eBenphai);
+                PointF bottomRight = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBenphai);
                 p01 = panel.TrimPoint5;
                 p02 = panel.TrimPoint8;
                 p03 = bottomRight;

@@ -38,29 +38,29 @@ namespace BravaTia.Sulythietke
                 case PartCode.Option18:
                     // The kind checks are separate ifs, not else-if, so ArcPart must be non-null
                     // and at most one kind matches each time.
-                    if (ModelState.ArcPart.Kind == FrameKind.FrameThickness)
+                    if (ModelState.ArcPart.Kind == DoorType.FrameThickness)
                     {
                         PanelEditor.RemoveOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == FrameKind.eCanhcuaN)
+                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaN)
                     {
                         PanelEditor.RemoveSelectedOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == FrameKind.eCanhcuaT)
+                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaT)
                     {
                         SashSplitter.RemoveSelectedSegment(assembly);
                     }
                     break;
                 case PartCode.Option19:
-                    if (ModelState.ArcPart.Kind == FrameKind.FrameThickness)
+                    if (ModelState.ArcPart.Kind == DoorType.FrameThickness)
                     {
                         PanelEditor.RemoveOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == FrameKind.eCanhcuaN)
+                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaN)
                     {
                         PanelEditor.RemoveSelectedOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == FrameKind.eCanhcuaT)
+                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaT)
                     {
                         SashSplitter.RemoveSelectedSegment(assembly);
                     }
@@ -100,11 +100,11 @@ namespace BravaTia.Sulythietke
                 case PartCode.Option15:
                     // Only the eCanhcuaN and eCanhcuaT kinds are handled; any other PanelPart kind
                     // falls through doing nothing.
-                    if (ModelState.PanelPart.Kind == FrameKind.eCanhcuaN)
+                    if (ModelState.PanelPart.Kind == DoorType.eCanhcuaN)
                     {
                         SelectionEditor.RemoveItemFromSheet(assembly, ModelState.PanelPart);
                     }
-                    if (ModelState.PanelPart.Kind == FrameKind.eCanhcuaT)
+                    if (ModelState.PanelPart.Kind == DoorType.eCanhcuaT)
                     {
                         DoorDesignUpdater.RemoveComponent(assembly, ModelState.PanelPart);
                     }

@@ -100,21 +100,21 @@ namespace BravaTia.Sulythietke
 				// is passed on as the outline's data.
 				if (drawing.HasPartA && parameters.Note != null & parameters.Note != "")
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					// The side comparison differs per part. Panel outlines flip on eMqPhai, while
 					// hinge and handle outlines flip on eTruotphai.
 					if (drawing.SideTypeA == SashMotion.eMqPhai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameA.Point1, drawing.SubFrameA.Point2, drawing.SubFrameA.Point3, drawing.SubFrameA.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.HasHinge)
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					if (drawing.SideTypeA == SashMotion.eTruotphai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					fixedPanel = DoorPartBuilder.BuildFrameOutline(drawing.Frame, drawing.SubFrameA, side, parameters.Reference, parameters.Offset, drawing.Depth);
 				}
@@ -159,19 +159,19 @@ namespace BravaTia.Sulythietke
 				MaterialItem materialItem = null;
 				if (drawing.HasPartB && parameters.Note != null & parameters.Note != "")
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					if (drawing.SideTypeB == SashMotion.eMqPhai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameB.Point1, drawing.SubFrameB.Point2, drawing.SubFrameB.Point3, drawing.SubFrameB.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.HasHandle)
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					if (drawing.SideTypeB == SashMotion.eTruotphai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					fixedPanel = DoorPartBuilder.BuildFrameOutline(drawing.Frame, drawing.SubFrameB, side, parameters.Reference, parameters.Offset, drawing.Depth);
 				}
@@ -216,10 +216,10 @@ namespace BravaTia.Sulythietke
 				ShadedDoorPart shadedPart = null;
 				if (drawing.HasPartC && parameters.Note != null & parameters.Note != "")
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					if (drawing.SideTypeC == SashMotion.eMqPhai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameC.Point1, drawing.SubFrameC.Point2, drawing.SubFrameC.Point3, drawing.SubFrameC.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
@@ -273,10 +273,10 @@ namespace BravaTia.Sulythietke
 				ShadedDoorPart shadedPart = null;
 				if (drawing.HasPartD && parameters.Note != null & parameters.Note != "")
 				{
-					BendSide side = BendSide.eBenphai;
+					Anchor side = Anchor.eBenphai;
 					if (drawing.SideTypeD == SashMotion.eMqPhai)
 					{
-						side = BendSide.eBentrai;
+						side = Anchor.eBentrai;
 					}
 					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameD.Point1, drawing.SubFrameD.Point2, drawing.SubFrameD.Point3, drawing.SubFrameD.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}

@@ -19,7 +19,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 khoong in _cuaduong.Frames)
                 {
-                    if (khoong == DesignSelection.PostPart)
+                    if (khoong == ModelState.PostPart)
                     {
                         PointF p01 = khoong.CornerA;
                         PointF p02 = khoong.CornerB;
@@ -69,7 +69,7 @@ namespace BravaTia.Sulythietke
                         _cuaduong.Frames.Add(khoongnew);
                         // The selection must point at the new object, or later edits that match by
                         // reference will find nothing.
-                        DesignSelection.PostPart = khoongnew;
+                        ModelState.PostPart = khoongnew;
                         return;
 
                     }
@@ -86,10 +86,10 @@ namespace BravaTia.Sulythietke
         public static void DragSegmentVertically(float diemcanxetDoc, ResizeDirection _kieuhanhdong, DoorAssembly _doituong)
         {
             // A positive difference grows the panel and a negative one shrinks it.
-            float chenhlech = diemcanxetDoc - DesignSelection.PostPart.Height;
-            PointF diem = DesignSelection.OriginPoint;
+            float chenhlech = diemcanxetDoc - ModelState.PostPart.Height;
+            PointF diem = ModelState.OriginPoint;
             bool keoLeN = false;
-            if (GeometryHelper.IsYNear(DesignSelection.PostPart.CornerA, DesignSelection.ActiveFrame.Sash.TopLeft, SnapSettings.Step5))
+            if (GeometryHelper.IsYNear(ModelState.PostPart.CornerA, ModelState.ActiveFrame.Sash.TopLeft, StepValues.Step5))
             {
                 keoLeN = true;
             }
@@ -105,9 +105,9 @@ namespace BravaTia.Sulythietke
                             // The divider must start at the panel's bottom edge and span the
                             // panel's horizontal centre. The non-short-circuit & evaluates all
                             // three tests.
-                            if (GeometryHelper.IsYNear(DesignSelection.PostPart.CornerD, canh.StartPoint, SnapSettings.Step5) & canh.StartPoint.X <= DesignSelection.PostPart.Center.X & DesignSelection.PostPart.Center.X <= canh.EndPoint.X)
+                            if (GeometryHelper.IsYNear(ModelState.PostPart.CornerD, canh.StartPoint, StepValues.Step5) & canh.StartPoint.X <= ModelState.PostPart.Center.X & ModelState.PostPart.Center.X <= canh.EndPoint.X)
                             {
-                                DesignSelection.FramePartB = canh;
+                                ModelState.FramePartB = canh;
                                 diem = new PointF(canh.AnchorPoint.X, canh.AnchorPoint.Y + chenhlech);
                                 daTimThay = true;
                                 break;
@@ -115,9 +115,9 @@ namespace BravaTia.Sulythietke
                         }
                         else
                         {
-                            if (GeometryHelper.IsYNear(canh.StartPoint, DesignSelection.PostPart.CornerA, SnapSettings.Step5) & canh.StartPoint.X <= DesignSelection.PostPart.Center.X & DesignSelection.PostPart.Center.X <= canh.EndPoint.X)
+                            if (GeometryHelper.IsYNear(canh.StartPoint, ModelState.PostPart.CornerA, StepValues.Step5) & canh.StartPoint.X <= ModelState.PostPart.Center.X & ModelState.PostPart.Center.X <= canh.EndPoint.X)
                             {
-                                DesignSelection.FramePartB = canh;
+                                ModelState.FramePartB = canh;
                                 diem = new PointF(canh.AnchorPoint.X, canh.AnchorPoint.Y - chenhlech);
                                 daTimThay = true;
                                 break;
@@ -132,7 +132,7 @@ namespace BravaTia.Sulythietke
             }
             // The point left unchanged at OriginPoint is what signals that no adjacent divider was
             // found. In that case the user is warned and nothing is edited.
-            if (diem != DesignSelection.OriginPoint)
+            if (diem != ModelState.OriginPoint)
             {
                 PanelSplitter.PrepareSelectedPanel(diem, _doituong);
             }
@@ -152,20 +152,20 @@ namespace BravaTia.Sulythietke
                     
                     if (keoLeN)
                     {
-                        if ((GeometryHelper.IsNear(canh.CornerA, DesignSelection.PostPart.CornerA, SnapSettings.Step5) & GeometryHelper.IsNear(canh.CornerB, DesignSelection.PostPart.CornerB, SnapSettings.Step5)))
+                        if ((GeometryHelper.IsNear(canh.CornerA, ModelState.PostPart.CornerA, StepValues.Step5) & GeometryHelper.IsNear(canh.CornerB, ModelState.PostPart.CornerB, StepValues.Step5)))
                         {
                             canh.Highlighted = true;
-                            DesignSelection.PostPart = canh;
+                            ModelState.PostPart = canh;
                             daTimThay = true;
                             break;
                         }
                     }
                     else
                     {
-                        if ((GeometryHelper.IsNear(canh.CornerC, DesignSelection.PostPart.CornerC, SnapSettings.Step5) & GeometryHelper.IsNear(canh.CornerD, DesignSelection.PostPart.CornerD, SnapSettings.Step5)))
+                        if ((GeometryHelper.IsNear(canh.CornerC, ModelState.PostPart.CornerC, StepValues.Step5) & GeometryHelper.IsNear(canh.CornerD, ModelState.PostPart.CornerD, StepValues.Step5)))
                         {
                             canh.Highlighted = true;
-                            DesignSelection.PostPart = canh;
+                            ModelState.PostPart = canh;
                             daTimThay = true;
                             break;
                         }
@@ -179,7 +179,7 @@ namespace BravaTia.Sulythietke
             }
             // This clears the highlight on the divider that was moved. It only runs after a
             // divider has been found, because the not-found path returned earlier.
-            DesignSelection.FramePartB.IsHighlighted = false;
+            ModelState.FramePartB.IsHighlighted = false;
         }
 
         /// <summary>
@@ -190,10 +190,10 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static void DragSegmentHorizontally(float diemcanxetrongoc, ResizeDirection _kieuhanhdong, DoorAssembly _doituong)
         {
-            float chenhlech = diemcanxetrongoc - DesignSelection.PostPart.Width;
-            PointF diem = DesignSelection.OriginPoint;
+            float chenhlech = diemcanxetrongoc - ModelState.PostPart.Width;
+            PointF diem = ModelState.OriginPoint;
             bool keoLeN = false;
-            if (GeometryHelper.IsXNear(DesignSelection.PostPart.CornerB, DesignSelection.ActiveFrame.Sash.TopRight, SnapSettings.Step1))
+            if (GeometryHelper.IsXNear(ModelState.PostPart.CornerB, ModelState.ActiveFrame.Sash.TopRight, StepValues.Step1))
             {
                 keoLeN = true;
             }
@@ -206,9 +206,9 @@ namespace BravaTia.Sulythietke
                     {
                         if (keoLeN)
                         {
-                            if ((GeometryHelper.IsXNear(canh.StartPoint, DesignSelection.PostPart.CornerA, SnapSettings.Step1) & canh.StartPoint.Y <= DesignSelection.PostPart.Center.Y & DesignSelection.PostPart.Center.Y <= canh.EndPoint.Y))
+                            if ((GeometryHelper.IsXNear(canh.StartPoint, ModelState.PostPart.CornerA, StepValues.Step1) & canh.StartPoint.Y <= ModelState.PostPart.Center.Y & ModelState.PostPart.Center.Y <= canh.EndPoint.Y))
                             {
-                                DesignSelection.FramePartB = canh;
+                                ModelState.FramePartB = canh;
                                 diem = new PointF(canh.AnchorPoint.X - chenhlech, canh.AnchorPoint.Y);
                                 daTimThay = true;
                                 break;
@@ -216,9 +216,9 @@ namespace BravaTia.Sulythietke
                         }
                         else
                         {
-                            if ((GeometryHelper.IsXNear(DesignSelection.PostPart.CornerB, canh.StartPoint, SnapSettings.Step1) & canh.StartPoint.Y <= DesignSelection.PostPart.Center.Y & DesignSelection.PostPart.Center.Y <= canh.EndPoint.Y))
+                            if ((GeometryHelper.IsXNear(ModelState.PostPart.CornerB, canh.StartPoint, StepValues.Step1) & canh.StartPoint.Y <= ModelState.PostPart.Center.Y & ModelState.PostPart.Center.Y <= canh.EndPoint.Y))
                             {
-                                DesignSelection.FramePartB = canh;
+                                ModelState.FramePartB = canh;
                                 diem = new PointF(canh.AnchorPoint.X + chenhlech, canh.AnchorPoint.Y);
                                 daTimThay = true;
                                 break;
@@ -232,7 +232,7 @@ namespace BravaTia.Sulythietke
                     break;
                 }
             }
-            if (diem != DesignSelection.OriginPoint)
+            if (diem != ModelState.OriginPoint)
             {
                 PanelSplitter.PrepareSelectedPanel(diem, _doituong);
             }
@@ -250,20 +250,20 @@ namespace BravaTia.Sulythietke
                 {
                     if (keoLeN)
                     {
-                        if ((GeometryHelper.IsNear(canh.CornerB, DesignSelection.PostPart.CornerB, SnapSettings.Step5) & GeometryHelper.IsNear(canh.CornerC, DesignSelection.PostPart.CornerC, SnapSettings.Step5)))
+                        if ((GeometryHelper.IsNear(canh.CornerB, ModelState.PostPart.CornerB, StepValues.Step5) & GeometryHelper.IsNear(canh.CornerC, ModelState.PostPart.CornerC, StepValues.Step5)))
                         {
                             canh.Highlighted = true;
-                            DesignSelection.PostPart = canh;
+                            ModelState.PostPart = canh;
                             daTimThay = true;
                             break;
                         }
                     }
                     else
                     {
-                        if ((GeometryHelper.IsNear(canh.CornerA, DesignSelection.PostPart.CornerA, SnapSettings.Step5) & GeometryHelper.IsNear(canh.CornerD, DesignSelection.PostPart.CornerD, SnapSettings.Step5)))
+                        if ((GeometryHelper.IsNear(canh.CornerA, ModelState.PostPart.CornerA, StepValues.Step5) & GeometryHelper.IsNear(canh.CornerD, ModelState.PostPart.CornerD, StepValues.Step5)))
                         {
                             canh.Highlighted = true;
-                            DesignSelection.PostPart = canh;
+                            ModelState.PostPart = canh;
                             daTimThay = true;
                             break;
                         }
@@ -275,7 +275,7 @@ namespace BravaTia.Sulythietke
                     break;
                 }
             }
-            DesignSelection.FramePartB.IsHighlighted = false;
+            ModelState.FramePartB.IsHighlighted = false;
         }
         /// <summary>
         /// Replaces the selected panel with one built from the product preset masanpham and keeps
@@ -294,7 +294,7 @@ namespace BravaTia.Sulythietke
                 int i = 0;
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         // A flipped panel gets zero for its third width pair.
                         if (canh.Flipped)
@@ -340,7 +340,7 @@ namespace BravaTia.Sulythietke
                         // This reads the first existing joint so its ProfileCode carries over. The
                         // panel must therefore have at least one joint, or indexing throws.
                         DoorElement jointCu = canh.Joints[0];
-                        DoorElement jointMoi = new DoorElement(canhnew.InnerOuterShape, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.Spacing, FrameKind.FrameThickness, jointCu.ProfileCode, doituong.Remark, doituong.MinLength, doituong.MaxLength, doituong.Material, doituong.makhungdanKinh_, doituong.Sequence, doituong.Height, canhnew.State, DefaultSettings.Option0, doituongto);
+                        DoorElement jointMoi = new DoorElement(canhnew.InnerOuterShape, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.Spacing, DoorType.FrameThickness, jointCu.ProfileCode, doituong.Remark, doituong.MinLength, doituong.MaxLength, doituong.Material, doituong.makhungdanKinh_, doituong.Sequence, doituong.Height, canhnew.State, DefaultSettings.Option0, doituongto);
 
                         if (canh.Flipped)
                         {
@@ -354,9 +354,9 @@ namespace BravaTia.Sulythietke
                         canhnew.Joints = canhduongnew;
                         canhnew.Highlighted = true;
                         _cuaduong.Frames[i] = canhnew;
-                        DesignSelection.PostPart = canhnew;
+                        ModelState.PostPart = canhnew;
                         // ModelVersion follows the Tag of the new panel.
-                        DesignSelection.ModelVersion = DesignSelection.PostPart.Tag;
+                        ModelState.ModelVersion = ModelState.PostPart.Tag;
                         return;
                     }
                     i = i + 1;
@@ -384,7 +384,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         if (capnhatchokinhgiagoc == "false")
                         {
@@ -402,7 +402,7 @@ namespace BravaTia.Sulythietke
                         nn.Highlighted = true;
                         _cuaduong.Frames.Remove(canh);
                         _cuaduong.Frames.Add(nn);
-                        DesignSelection.PostPart = nn;
+                        ModelState.PostPart = nn;
                         return;
                     }
                 }
@@ -422,7 +422,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 khoong in _cuaduong.Frames)
                 {
-                    if (khoong == DesignSelection.PostPart)
+                    if (khoong == ModelState.PostPart)
                     {
                         khoong.Shape = doigoc;
                         khoong.BuildSegments();
@@ -451,7 +451,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         canh.Placement = phunguKinh;
                         canh.Highlighted = true;
@@ -473,11 +473,11 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         canh.Highlighted = true;
                         canh.Offset = _giatri;
-                        DesignSelection.PostPart = canh;
+                        ModelState.PostPart = canh;
                         return;
                     }
                 }
@@ -494,12 +494,12 @@ namespace BravaTia.Sulythietke
                 int i = 0;
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         DoorPanel5 canhnew = PanelFactory.CreatePanel(_doituong.OffsetX, _doituong.OffsetY, _giatri, canh);
 
                         _cuaduong.Frames[i] = canhnew;
-                        DesignSelection.PostPart = canhnew;
+                        ModelState.PostPart = canhnew;
                         FrameEditor.SetOpenState(_cuaduong, _giatri);
                         return;
                     }
@@ -516,11 +516,11 @@ namespace BravaTia.Sulythietke
                 int i = 0;
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         DoorPanel5 canhnew = PanelFactory.CreateAdjustedPanel(_giatri, canh);
                         _cuaduong.Frames[i] = canhnew;
-                        DesignSelection.PostPart = canhnew;
+                        ModelState.PostPart = canhnew;
                         return;
                     }
                     i++;
@@ -555,7 +555,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         if (vutri == 1)
                         {
@@ -631,7 +631,7 @@ namespace BravaTia.Sulythietke
 
         /// <summary>
         /// Removes only the first panel that matches the selection by reference.
-        /// DesignSelection.PostPart still refers to the removed panel afterwards.
+        /// ModelState.PostPart still refers to the removed panel afterwards.
         /// </summary>
         public static void RemoveSelectedSegment(DoorAssembly _doituong)
         {
@@ -639,7 +639,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 canh in _cuaduong.Frames)
                 {
-                    if (canh == DesignSelection.PostPart)
+                    if (canh == ModelState.PostPart)
                     {
                         _cuaduong.Frames.Remove(canh);
                         return;

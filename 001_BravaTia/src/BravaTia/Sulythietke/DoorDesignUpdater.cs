@@ -70,11 +70,11 @@ namespace BravaTia.Sulythietke
                                         // A pane is matched only under a corner whose bounds
                                         // contain its Point1; a pane listed under a corner that
                                         // does not contain that point is never reached.
-                                        if (drawing.CornerA.Bounds.Contains(DesignSelection.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerA.Hardware)
                                             {
-                                                if (obj == DesignSelection.SelectedGlass)
+                                                if (obj == ModelState.SelectedGlass)
                                                 {
                                                     // Unlike the other edits, this one does not return,
                                                     // so the walk continues and every place the selected
@@ -89,11 +89,11 @@ namespace BravaTia.Sulythietke
                                     // lies in both corners' bounds is handled in both.
                                     if (drawing.CornerB != null)
                                     {
-                                        if (drawing.CornerB.Bounds.Contains(DesignSelection.SelectedGlass.Point1))
+                                        if (drawing.CornerB.Bounds.Contains(ModelState.SelectedGlass.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerB.Hardware)
                                             {
-                                                if (obj == DesignSelection.SelectedGlass)
+                                                if (obj == ModelState.SelectedGlass)
                                                 {
                                                     FrameFactory.ApplyFrameType(frameType, profileCode, totalWidth, obj.Reveal, obj);
                                                 }
@@ -144,11 +144,11 @@ namespace BravaTia.Sulythietke
                                     var drawing = companion.Handle;
                                     if (drawing.CornerA != null)
                                     {
-                                        if (drawing.CornerA.Bounds.Contains(DesignSelection.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerA.Hardware)
                                             {
-                                                if (obj == DesignSelection.SelectedGlass)
+                                                if (obj == ModelState.SelectedGlass)
                                                 {
                                                     FrameFactory.AddGridBars(obj, gridCode, gridSize, columns, rows);
                                                     // Returns after the first match, so bars are added
@@ -161,11 +161,11 @@ namespace BravaTia.Sulythietke
                                     }
                                     if (drawing.CornerB != null)
                                     {
-                                        if (drawing.CornerB.Bounds.Contains(DesignSelection.SelectedGlass.Point1))
+                                        if (drawing.CornerB.Bounds.Contains(ModelState.SelectedGlass.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerB.Hardware)
                                             {
-                                                if (obj == DesignSelection.SelectedGlass)
+                                                if (obj == ModelState.SelectedGlass)
                                                 {
                                                     FrameFactory.AddGridBars(obj, gridCode, gridSize, columns, rows);
                                                     return;
@@ -216,7 +216,7 @@ namespace BravaTia.Sulythietke
                                     var drawing = companion.Handle;
                                     if (drawing.CornerA != null)
                                     {
-                                        if (drawing.CornerA.Bounds.Contains(DesignSelection.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
                                         {
                                             var corner = drawing.CornerA;
                                             // The index is tracked by hand so the matched slot can
@@ -228,7 +228,7 @@ namespace BravaTia.Sulythietke
                                             int index = 0;
                                             foreach (ThanhphanHecua.DoorElement obj in corner.Hardware)
                                             {
-                                                if (obj == DesignSelection.SelectedGlass)
+                                                if (obj == ModelState.SelectedGlass)
                                                 {
                                                     if (mode == 1)
                                                     {
@@ -260,7 +260,7 @@ namespace BravaTia.Sulythietke
         /// <summary>
         /// Locates the target by reference under the corner whose bounds contain target.Point1 and
         /// hands it, along with that corner, to ElementReplacer for removal. The target, not
-        /// DesignSelection, decides what is removed.
+        /// ModelState, decides what is removed.
         /// </summary>
         public static void RemoveComponent(ThanhphanHecua.DoorAssembly assembly, ThanhphanHecua.DoorElement target)
         {

@@ -913,7 +913,7 @@ namespace BravaTia.Sulythietke
                 {
                     foreach (DoorElement md in mb2.Joints)
                     {
-                        if (element.FrameKind == FrameKind.FrameThickness)
+                        if (element.FrameKind == DoorType.FrameThickness)
                         {
                             if (element == md)
                             {

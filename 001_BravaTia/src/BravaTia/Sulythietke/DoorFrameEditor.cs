@@ -115,7 +115,7 @@ namespace BravaTia.Sulythietke
                     // Only the first joint of the template is carried over. Each new frame gets
                     // exactly one joint, built on its own inner points, and no strokes.
                     DoorElement joint = template.Joints[0];
-                    DoorElement item = new DoorElement(panel.InnerOuterShape, panel.InnerPoint1, panel.InnerPoint2, panel.InnerPoint3, panel.InnerPoint4, panel.InnerPoint1, panel.InnerPoint2, panel.InnerPoint3, panel.InnerPoint4, joint.TopThickness, joint.RightThickness, joint.BottomThickness, joint.LeftThickness, joint.InnerTopOffset, joint.InnerRightOffset, joint.InnerBottomOffset, joint.InnerLeftOffset, joint.Reveal, FrameKind.FrameThickness, joint.ProfileCode, joint.ThicknessCode, joint.NepWidth, joint.FrameDepth, joint.Material, joint.DoorCode, joint.CountResult, joint.Height3, joint.PartType, MullionStyle.Option0, joint.IsVisible);
+                    DoorElement item = new DoorElement(panel.InnerOuterShape, panel.InnerPoint1, panel.InnerPoint2, panel.InnerPoint3, panel.InnerPoint4, panel.InnerPoint1, panel.InnerPoint2, panel.InnerPoint3, panel.InnerPoint4, joint.TopThickness, joint.RightThickness, joint.BottomThickness, joint.LeftThickness, joint.InnerTopOffset, joint.InnerRightOffset, joint.InnerBottomOffset, joint.InnerLeftOffset, joint.Reveal, DoorType.FrameThickness, joint.ProfileCode, joint.ThicknessCode, joint.NepWidth, joint.FrameDepth, joint.Material, joint.DoorCode, joint.CountResult, joint.Height3, joint.PartType, MullionStyle.Option0, joint.IsVisible);
                     List<DoorElement> list2 = new List<DoorElement>();
                     list2.Add(item);
                     panel.Joints = list2;

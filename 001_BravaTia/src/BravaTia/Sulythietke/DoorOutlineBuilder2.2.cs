@@ -361,10 +361,10 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 61)
                 {
                     // The segment runs from pT5 toward the circle around ptam with radius RT, at
-                    // the height p5.Y. The EdgeSide value picks the left side for pT5 and the
+                    // the height p5.Y. The Anchor value picks the left side for pT5 and the
                     // right side for pT8, so the two ends of the arc meet opposite sides.
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     segments = new List<dh> { ptam5, ptam8 };
 
                 }
@@ -377,10 +377,10 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 65)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     dh p6p6 = new dh(pT6, p6);
                     dh p7p7 = new dh(pT7, p7);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     segments = new List<dh> { ptam5, p6p6, p7p7, ptam8 };
                 }
                 if (pmahinhdang == 66)
@@ -394,14 +394,14 @@ namespace BravaTia.Sulythietke
 
                 if (pmahinhdang == 67)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     dh p6p6 = new dh(pT6, p6);
                     segments = new List<dh> { p3p9, ptam5, p6p6 };
                 }
                 if (pmahinhdang == 68)
                 {
                     dh p7p7 = new dh(pT7, p7);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     segments = new List<dh> { p4p10, p7p7, ptam8 };
                 }
                 if (pmahinhdang == 69)
@@ -418,7 +418,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 71)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     dh p6p6 = new dh(pT6, p6);
                     segments = new List<dh> { p3p9, ptam5, p6p6, p2p8 };
                 }
@@ -426,12 +426,12 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 72)
                 {
                     dh p7p7 = new dh(pT7, p7);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     segments = new List<dh> { p1p7, p7p7, ptam8, p4p10 };
                 }
                 if (pmahinhdang == 73)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     dh p6p6 = new dh(pT6, p6);
                     dh p7p7 = new dh(pT7, p7);
                     dh p8p8 = new dh(pT8, p8);
@@ -442,7 +442,7 @@ namespace BravaTia.Sulythietke
                     dh p5p5 = new dh(pT5, p5);
                     dh p6p6 = new dh(pT6, p6);
                     dh p7p7 = new dh(pT7, p7);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     segments = new List<dh> { p5p5, p6p6, p7p7, ptam8, p4p10 };
                 }
             }
@@ -454,14 +454,14 @@ namespace BravaTia.Sulythietke
             {
                 if (pmahinhdang == 81)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     segments = new List<dh> { ptam5, ptam8 };
 
                 }
                 if (pmahinhdang == 82)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     // In this code, the pT8 segment is straight to p8 and does not meet the
                     // circle, even though it is named ptam8.
                     dh ptam8 = new dh(pT8, p8);
@@ -469,13 +469,13 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 83)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     segments = new List<dh> { ptam5, p2p8, p3p9 };
 
                 }
                 if (pmahinhdang == 84)
                 {
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     // Despite its name, p8p8 joins pT5 to p5. The right end meets the ptam2
                     // circle.
                     dh p8p8 = new dh(pT5, p5);
@@ -485,20 +485,20 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 85)
                 {
 
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     segments = new List<dh> { p1p7, p4p10, ptam8 };
 
                 }
                 if (pmahinhdang == 86)
                 {
-                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    dh ptam5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     dh p6p6 = new dh(pT6, p6);
                     segments = new List<dh> { p3p9, ptam5, p6p6 };
 
                 }
                 if (pmahinhdang == 87)
                 {
-                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    dh ptam8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     dh p7p7 = new dh(pT7, p7);
                     segments = new List<dh> { p4p10, p7p7, ptam8 };
 

@@ -354,8 +354,8 @@ namespace BravaTia.Sulythietke
                     // From here on, pieces are clipped against an arc instead of a line. Calls
                     // with AtYRadius always use RT, and calls with AtX and eBentren always use R.
                     // The two radii must therefore refer to the same centre ptam.
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     // Code 61 gives only two pieces, one on each side of the arc (eBentrai for
                     // pT5, eBenphai for pT8).
                     result = new List<LineSegment>() { TL5, TL8 };
@@ -365,76 +365,76 @@ namespace BravaTia.Sulythietke
                 {
                     // Both pT5 and pT8 are clipped on the eBentren side of the same circle. T7 and
                     // T8 close the remaining edges.
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, TL5, TL8 };
                 }
                 if (pmahinhdang == 65)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     result = new List<LineSegment>() { TL5, TL6, TL7, TL8 };
                 }
                 if (pmahinhdang == 66)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, TL5, TL6, TL7, TL8 };
                 }
                 if (pmahinhdang == 67)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, TL5, TL6 };
                 }
                 if (pmahinhdang == 68)
                 {
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam, R, pT7.X, EdgeSide.eBentren);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam, R, pT7.X, Anchor.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     result = new List<LineSegment>() { T8, TL7, TL8 };
                 }
                 if (pmahinhdang == 69)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
                     result = new List<LineSegment>() { T6, T7, T8, TL5, TL6 };
                 }
                 if (pmahinhdang == 70)
                 {
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, T5, TL7, TL8 };
                 }
                 if (pmahinhdang == 71)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
                     result = new List<LineSegment>() { T6, T7, TL5, TL6 };
                 }
                 if (pmahinhdang == 72)
                 {
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     result = new List<LineSegment>() { T5, T8, TL7, TL8 };
                 }
                 if (pmahinhdang == 73)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam, R, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, TL5, TL6, TL7, TL8 };
                 }
                 if (pmahinhdang == 74)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, EdgeSide.eBenphai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtYRadius(pT6, p6.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtYRadius(pT7, p7.Y, ptam, RT, Anchor.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     result = new List<LineSegment>() { T8, TL5, TL6, TL7, TL8 };
                 }
             }
@@ -444,78 +444,78 @@ namespace BravaTia.Sulythietke
             {
                 if (pmahinhdang == 81)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     // The eBenphai piece uses the second centre here, unlike code 61, where both
                     // sides share ptam.
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     result = new List<LineSegment>() { TL5, TL8 };
                 }
                 if (pmahinhdang == 82)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { TL5, TL8, T7 };
                 }
                 if (pmahinhdang == 83)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     // Code 83 never reads ptam2, R2 or R2T. Code 92 likewise uses only the first
                     // arc, while codes 85, 93 and 95 use only the second.
                     result = new List<LineSegment>() { T6, T7, TL5 };
                 }
                 if (pmahinhdang == 84)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     result = new List<LineSegment>() { T8, TL5, TL8 };
                 }
                 if (pmahinhdang == 85)
                 {
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     result = new List<LineSegment>() { T5, TL8, T8 };
                 }
                 if (pmahinhdang == 86)
                 {
                     // This gives the same pieces as code 67, on the first arc only.
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    LineSegment TL6 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, TL5, TL6 };
                 }
                 if (pmahinhdang == 87)
                 {
                     // Both pieces clip against the second arc, so ptam is ignored for this code.
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam2, R2, pT7.X, EdgeSide.eBentren);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam2, R2, pT7.X, Anchor.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     result = new List<LineSegment>() { T8, TL7, TL8 };
                 }
                 if (pmahinhdang == 91)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, TL5, TL8 };
                 }
                 if (pmahinhdang == 92)
                 {
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT5, ptam, R, pT5.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T6, T7, T8, TL5 };
                 }
                 if (pmahinhdang == 93)
                 {
-                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, EdgeSide.eBentren);
+                    LineSegment TL8 = SegmentFactory.SegmentToCircleAtX(pT8, ptam2, R2, pT8.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T5, TL8, T7, T8 };
                 }
                 if (pmahinhdang == 94)
                 {
                     // The arc piece starts at pT6 and is clipped at pT6.X, even though the
                     // variable is named TL5.
-                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, EdgeSide.eBentren);
+                    LineSegment TL5 = SegmentFactory.SegmentToCircleAtX(pT6, ptam, R, pT6.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, TL5 };
                 }
                 if (pmahinhdang == 95)
                 {
                     // T7 is kept alongside the clipped piece from pT7, so two pieces start at that
                     // inner corner.
-                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam2, R2, pT7.X, EdgeSide.eBentren);
+                    LineSegment TL7 = SegmentFactory.SegmentToCircleAtX(pT7, ptam2, R2, pT7.X, Anchor.eBentren);
                     result = new List<LineSegment>() { T7, T8, TL7 };
                 }
             }

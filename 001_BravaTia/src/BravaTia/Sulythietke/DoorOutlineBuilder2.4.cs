@@ -352,8 +352,8 @@ namespace BravaTia.Sulythietke
                     // Edges 5 and 8 meet the RT circle at their corner's Y, on opposite sides
                     // (eBentrai and eBenphai), so the outline is made only of the two arc-bounded
                     // edges.
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { seg5, seg8 };
                 }
                 if (pmahinhdang == 63)
@@ -368,8 +368,8 @@ namespace BravaTia.Sulythietke
                     // they fall back to straight segments to their corners.
                     if (circleLeft < p5.X & p8.X < circleRight)
                     {
-                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                         pDHinhhoc = new List<LineSegment> { segXY3, segXY4, seg5, seg8 };
 
                     }
@@ -392,12 +392,12 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 65)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     // Edges 6 and 7 use R and stop at their own trim Y. Edges 5 and 8 use RT and
                     // stop at their corner's coordinate. Both radii share the centre ptam.
-                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { seg5, seg6, seg7, seg8 };
 
                 }
@@ -410,19 +410,19 @@ namespace BravaTia.Sulythietke
                     // both cases, and only edges 5 and 8 switch between arc and straight.
                     if (circleLeft < p5.X & p8.X < circleRight)
                     {
-                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
 
-                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                         pDHinhhoc = new List<LineSegment> { segXY3, segXY4, seg5, seg6, seg7, seg8 };
 
                     }
                     else
                     {
                         var seg5 = new LineSegment(pT5, p5);
-                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                         var seg8 = new LineSegment(pT8, p8);
                         pDHinhhoc = new List<LineSegment> { segXY3, segXY4, seg5, seg6, seg7, seg8 };
 
@@ -431,15 +431,15 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 67)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
                     pDHinhhoc = new List<LineSegment> { segXY3, seg5, seg6 };
 
                 }
                 if (pmahinhdang == 68)
                 {
-                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam, RT, EdgeSide.eBentren);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam, RT, Anchor.eBentren);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segXY4, seg7, seg8 };
 
                 }
@@ -449,15 +449,15 @@ namespace BravaTia.Sulythietke
                     // right.
                     if (ptam.X - RT < p5.X)
                     {
-                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                        var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
                         pDHinhhoc = new List<LineSegment> { segYX2, segXY3, segXY4, seg5, seg6 };
 
                     }
                     else
                     {
                         var seg5 = new LineSegment(pT5, p5);
-                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                        var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
                         pDHinhhoc = new List<LineSegment> { segYX2, segXY3, segXY4, seg5, seg6 };
 
                     }
@@ -470,13 +470,13 @@ namespace BravaTia.Sulythietke
                     // edge 5.
                     if (p8.X < circleRight)
                     {
-                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                        var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                         pDHinhhoc = new List<LineSegment> { segYX1, seg7, seg8, segXY3, segXY4 };
                     }
                     else
                     {
-                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                        var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                         var seg8 = new LineSegment(pT8, p8);
                         pDHinhhoc = new List<LineSegment> { segYX1, seg7, seg8, segXY3, segXY4 };
 
@@ -485,35 +485,35 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 71)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
                     pDHinhhoc = new List<LineSegment> { segYX2, segXY3, seg5, seg6 };
 
                 }
                 if (pmahinhdang == 72)
                 {
-                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segYX1, seg7, seg8, segXY4 };
 
                 }
                 if (pmahinhdang == 73)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                     // Edge 8 is cut at its X here, while edge 5 is cut at its Y. Code 74 is the
                     // mirror, so the pair cannot be swapped between the two codes.
-                    var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                    var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
 
                     pDHinhhoc = new List<LineSegment> { segXY3, seg5, seg6, seg7, seg8 };
                 }
                 if (pmahinhdang == 74)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                    var seg6 = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segXY4, seg5, seg6, seg7, seg8 };
                 }
             }
@@ -525,50 +525,50 @@ namespace BravaTia.Sulythietke
             {
                 if (pmahinhdang == 81)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     // Edges 5 and 8 are cut on different circles, so the two sides of the panel
                     // can have different centres and radii.
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { seg5, seg8 };
 
                 }
                 if (pmahinhdang == 82)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam2, R2T, EdgeSide.eBentren);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam2, R2T, Anchor.eBentren);
                     pDHinhhoc = new List<LineSegment> { seg5, seg8, segXY3 };
 
                 }
                 if (pmahinhdang == 83)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     pDHinhhoc = new List<LineSegment> { segYX2, segXY3, seg5 };
 
                 }
                 if (pmahinhdang == 84)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    var seg5 = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segXY4, seg5, seg8 };
 
                 }
                 if (pmahinhdang == 85)
                 {
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segYX1, seg8, segXY4 };
 
                 }
                 if (pmahinhdang == 86)
                 {
-                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
-                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    var seg5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
+                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
                     pDHinhhoc = new List<LineSegment> { segXY3, seg5, seg6 };
 
                 }
                 if (pmahinhdang == 87)
                 {
-                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, EdgeSide.eBentren);
-                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, Anchor.eBentren);
+                    var seg8 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     pDHinhhoc = new List<LineSegment> { segXY4, seg7, seg8 };
 
                 }
@@ -599,14 +599,14 @@ namespace BravaTia.Sulythietke
                 {
                     // Edge 6 alone is cut on the first circle at p6's X, and edge 7 in code 95 is
                     // cut on the second circle.
-                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    var seg6 = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
                     pDHinhhoc = new List<LineSegment> { segXY3, segXY4, seg6 };
 
                 }
                 if (pmahinhdang == 95)
                 {
 
-                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, EdgeSide.eBentren);
+                    var seg7 = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, Anchor.eBentren);
                     pDHinhhoc = new List<LineSegment> { segXY3, segXY4, seg7 };
                 }
 

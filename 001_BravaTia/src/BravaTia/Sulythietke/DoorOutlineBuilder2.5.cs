@@ -368,9 +368,9 @@ namespace BravaTia.Sulythietke
 
                 if (pmahinhdang == 61) //Mở trái 20 dạng thẳng
                 {
-                    LineSegment dtraimotrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimotrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
 
-                    LineSegment dtraimophai = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimophai = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { dtraimotrai, dtraimophai };
 
@@ -390,8 +390,8 @@ namespace BravaTia.Sulythietke
                     {
                         // Both edges are cut against the top side of the RT circle at their p X
                         // positions.
-                        LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                         lstdahinhhoc = new List<LineSegment>() { dtren, dduoi, dtraimo, dphaimo };
                     }
                     else
@@ -412,10 +412,10 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 65) //Mở 11 dang cong  0 đúng
                 {
-                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
-                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    LineSegment dphaimodo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
+                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    LineSegment dphaimodo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, Anchor.eBenphai);
                     lstdahinhhoc = new List<LineSegment>() { dtraimoden, dtraimodo, dphaimoden, dphaimodo };
                 }
 
@@ -429,17 +429,17 @@ namespace BravaTia.Sulythietke
                     // switch between arc and straight. Pairs 6 and 7 always stay on the R circle.
                     if (pmin_RT < p5.X && p8.X < pmax_RT)
                     {
-                        LineSegment dtraimden = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                        LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                        LineSegment dphaimodo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        LineSegment dtraimden = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                        LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                        LineSegment dphaimodo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                         lstdahinhhoc = new List<LineSegment>() { dtren, dduoi, dtraimden, dtraimodo, dphaimoden, dphaimodo };
                     }
                     else
                     {
                         LineSegment dtraimoden = new LineSegment(pT5, p5);
-                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                        LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                        LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                         LineSegment dphaimodo = new LineSegment(pT8, p8);
                         lstdahinhhoc = new List<LineSegment>() { dtren, dduoi, dtraimoden, dtraimodo, dphaimoden, dphaimodo };
                     }
@@ -448,16 +448,16 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 67) // 13 mo trai cung phai thang
                 {
 
-                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
-                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
+                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
 
                     lstdahinhhoc = new List<LineSegment>() { dtren, dtraimoden, dtraimodo };
 
                 }
                 if (pmahinhdang == 68) //Mở 13 dạng cong phải thẳng trái
                 {
-                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam, RT, EdgeSide.eBentren);
-                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam, RT, Anchor.eBentren);
+                    LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, Anchor.eBenphai);
                     lstdahinhhoc = new List<LineSegment>() { dduoi, dtraimoden, dtraimodo };
                 }
                 if (pmahinhdang == 69) // 14 mo trai cong phai thang
@@ -467,15 +467,15 @@ namespace BravaTia.Sulythietke
                     // circle in this shape.
                     if (pmin_RT < p5.X)
                     {
-                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
 
                         lstdahinhhoc = new List<LineSegment>() { dcuoi, dtren, dduoi, dtraimoden, dtraimodo };
                     }
                     else
                     {
                         LineSegment dtraimoden = new LineSegment(pT5, p5);
-                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
                         lstdahinhhoc = new List<LineSegment>() { dcuoi, dtren, dduoi, dtraimoden, dtraimodo };
                     }
 
@@ -489,14 +489,14 @@ namespace BravaTia.Sulythietke
                     // circle in this shape.
                     if (p8.X < pmax_RT)
                     {
-                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                        LineSegment dtraimodo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
 
                         lstdahinhhoc = new List<LineSegment>() { ddau, dtraimoden, dtraimodo, dtren, dduoi };
                     }
                     else
                     {
-                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                        LineSegment dtraimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                         LineSegment dtraimodo = new LineSegment(pT8, p8);
 
                         lstdahinhhoc = new List<LineSegment>() { ddau, dtraimoden, dtraimodo, dtren, dduoi };
@@ -505,16 +505,16 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 71) //Lùa trái hai mảnh cong qua 20thẳng
                 {
-                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
-                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
+                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
 
                     lstdahinhhoc = new List<LineSegment>() { dcuoi, dtren, dtraimodentrai, dtraimododen };
 
                 }
                 if (pmahinhdang == 72) //Lùa phải hai mảnh cong qua 20 thang
                 {
-                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { ddau, dduoi, dphaimoden, dphaimododo };
 
@@ -523,23 +523,23 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 73) //Lùa trái mở phải cong 20 mảnh
                 {
 
-                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
-                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
+                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
                     // Codes 73 and 74 use no span test. A p X outside the RT circle is passed to
                     // the cut unchanged.
-                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, EdgeSide.eBentren);
+                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam, RT, Anchor.eBentren);
                     lstdahinhhoc = new List<LineSegment>() { dtren, dtraimodentrai, dtraimododen, dphaimoden, dphaimododo };
                 }
                 if (pmahinhdang == 74) //Lùa trái mở phải cong 20 mảnh
                 {
 
-                    // This branch uses EdgeSide.eBentrai with an X-radius cut, while the other
+                    // This branch uses Anchor.eBentrai with an X-radius cut, while the other
                     // X-radius cuts in this method use eBentren.
-                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentrai);
-                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, EdgeSide.eBentrai);
-                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, EdgeSide.eBenphai);
-                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimodentrai = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentrai);
+                    LineSegment dtraimododen = SegmentFactory.SegmentToCircleAtY(pT6, ptam, R, pT6.Y, Anchor.eBentrai);
+                    LineSegment dphaimoden = SegmentFactory.SegmentToCircleAtY(pT7, ptam, R, pT7.Y, Anchor.eBenphai);
+                    LineSegment dphaimododo = SegmentFactory.SegmentToCircleAtY(pT8, ptam, R, pT8.Y, Anchor.eBenphai);
                     lstdahinhhoc = new List<LineSegment>() { dduoi, dtraimodentrai, dtraimododen, dphaimoden, dphaimododo };
                 }
             }
@@ -549,10 +549,10 @@ namespace BravaTia.Sulythietke
             {
                 if (pmahinhdang == 81) //20 dang cong
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
                     // The right edge cuts the second circle, not ptam, so the two sides can have
                     // different centres and radii.
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { dtraimo, dphaimo };
 
@@ -560,23 +560,23 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 82) //20 dang cong trai
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
                     // R2T is paired with ptam2 here, the same way RT is paired with ptam.
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam2, R2T, EdgeSide.eBentren);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT8, p8.X, ptam2, R2T, Anchor.eBentren);
 
                     lstdahinhhoc = new List<LineSegment>() { dtraimo, dphaimo, dtren };
 
                 }
                 if (pmahinhdang == 83)
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
                     lstdahinhhoc = new List<LineSegment>() { dcuoi, dtren, dtraimo };
 
                 }
                 if (pmahinhdang == 84)
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, EdgeSide.eBentren);
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT5, p5.X, ptam, RT, Anchor.eBentren);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { dduoi, dtraimo, dphaimo };
 
@@ -584,15 +584,15 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 85)
                 {
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { ddau, dphaimo, dduoi };
                 }
                 if (pmahinhdang == 86)
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, EdgeSide.eBentrai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtY(pT5, ptam, R, pT5.Y, Anchor.eBentrai);
                     // Code 86 cuts p6.X on the first circle with RT, not the second circle.
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
 
                     lstdahinhhoc = new List<LineSegment>() { dtren, dtraimo, dphaimo };
 
@@ -600,8 +600,8 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 87)
                 {
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, EdgeSide.eBentren);
-                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, EdgeSide.eBenphai);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, Anchor.eBentren);
+                    LineSegment dphaimo = SegmentFactory.SegmentToCircleAtY(pT8, ptam2, R2, pT8.Y, Anchor.eBenphai);
 
                     lstdahinhhoc = new List<LineSegment>() { dduoi, dtraimo, dphaimo };
 
@@ -642,7 +642,7 @@ namespace BravaTia.Sulythietke
 
                     // Codes 94 and 95 have a single arc edge: 94 uses the first circle at p6.X,
                     // and 95 uses the second circle at p7.X. Neither is span tested.
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, EdgeSide.eBentren);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT6, p6.X, ptam, RT, Anchor.eBentren);
 
                     lstdahinhhoc = new List<LineSegment>() { dtren, dduoi, dtraimo };
 
@@ -651,7 +651,7 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 95) //Mở trái 11 dạng thẳng
                 {
 
-                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, EdgeSide.eBentren);
+                    LineSegment dtraimo = SegmentFactory.SegmentToCircleAtXRadius(pT7, p7.X, ptam2, R2T, Anchor.eBentren);
 
                     lstdahinhhoc = new List<LineSegment>() { dtren, dduoi, dtraimo };
 

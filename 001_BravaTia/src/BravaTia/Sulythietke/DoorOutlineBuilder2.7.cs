@@ -278,9 +278,9 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 61) // nhom 6 cua doi
                 {
                     // The 5 side here comes from the circle around ptam with radius RT on the
-                    // EdgeSide.eBentrai side at height p5.Y. Only ptam and RT feed the arc codes
+                    // Anchor.eBentrai side at height p5.Y. Only ptam and RT feed the arc codes
                     // in this method.
-                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p801p8 = new LineSegment(pT8, p8);
+                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p801p8 = new LineSegment(pT8, p8);
                     kqht = new List<LineSegment>() { p5058p5, p801p8 };
                 }
                 // Codes 63 and 64 give identical lists, so a change here affects both.
@@ -291,7 +291,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 65) // nhom 6 cua doi
                 {
-                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p601p6 = new LineSegment(pT6, p6);
+                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p601p6 = new LineSegment(pT6, p6);
                     LineSegment p701p7 = new LineSegment(pT7, p7), p801p8 = new LineSegment(pT8, p8);
                     kqht = new List<LineSegment>() { p501p5, p601p6, p701p7, p801p8 };
                 }
@@ -302,7 +302,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 67) // nhom 6 cua doi
                 {
-                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p601p6 = new LineSegment(pT6, p6);
+                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p601p6 = new LineSegment(pT6, p6);
                     kqht = new List<LineSegment>() { p30p3, p501p5, p601p6 };
                 }
                 if (pmahinhdang == 68) // nhom 6 cua doi
@@ -322,7 +322,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 71) // nhom 6 cua doi
                 {
-                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p601p6 = new LineSegment(pT6, p6);
+                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p601p6 = new LineSegment(pT6, p6);
                     kqht = new List<LineSegment>() { p30p3, p501p5, p601p6, p20p2 };
                 }
                 if (pmahinhdang == 72) // nhom 6 cua doi
@@ -332,7 +332,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 73) // nhom 6 cua doi
                 {
-                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p601p6 = new LineSegment(pT6, p6),
+                    LineSegment p501p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p601p6 = new LineSegment(pT6, p6),
                         p701p7 = new LineSegment(pT7, p7), p801p8 = new LineSegment(pT8, p8);
                     kqht = new List<LineSegment>() { p30p3, p501p5, p601p6, p701p7, p801p8 };
                 }
@@ -350,17 +350,17 @@ namespace BravaTia.Sulythietke
                 // Code 81 builds the same two segments as code 61.
                 if (pmahinhdang == 81) // nhom 8 cua doi
                 {
-                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p801p8 = new LineSegment(pT8, p8);
+                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p801p8 = new LineSegment(pT8, p8);
                     kqht = new List<LineSegment>() { p5058p5, p801p8 };
                 }
                 if (pmahinhdang == 82) // nhom 8 cua doi
                 {
-                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p801p8 = new LineSegment(pT8, p8);
+                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p801p8 = new LineSegment(pT8, p8);
                     kqht = new List<LineSegment>() { p5058p5, p801p8, p30p3 };
                 }
                 if (pmahinhdang == 83) // nhom 8 cua doi
                 {
-                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai);
+                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai);
                     kqht = new List<LineSegment>() { p5058p5, p20p2, p30p3 };
                 }
                 if (pmahinhdang == 84) // nhom 8 cua doi
@@ -375,7 +375,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 86) // nhom 8 cua doi
                 {
-                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, EdgeSide.eBentrai), p601p6 = new LineSegment(pT6, p6);
+                    LineSegment p5058p5 = SegmentFactory.SegmentToCircleAtYRadius(pT5, p5.Y, ptam, RT, Anchor.eBentrai), p601p6 = new LineSegment(pT6, p6);
                     kqht = new List<LineSegment>() { p30p3, p5058p5, p601p6 };
                 }
                 if (pmahinhdang == 87) // nhom 8 cua doi

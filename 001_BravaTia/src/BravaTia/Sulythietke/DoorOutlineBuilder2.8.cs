@@ -365,7 +365,7 @@ namespace BravaTia.Sulythietke
                     LineSegment pDuongH5T = new LineSegment(pT5, p5);
                     // This segment ends at p8's Y on the arc of center ptam and relative radius
                     // RT, on the eBenphai side; R itself is not used anywhere in this method.
-                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH5T, pDuongH8Ta };
                 }
                 // Codes 63 and 64 give the same list; they differ only in what the caller draws
@@ -381,7 +381,7 @@ namespace BravaTia.Sulythietke
                     LineSegment pDuongH5T = new LineSegment(pT5, p5);
                     LineSegment pDuongH6T = new LineSegment(pT6, p6);
                     LineSegment pDuongH7T = new LineSegment(pT7, p7);
-                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH5T, pDuongH6T, pDuongH7T, pDuongH8Ta };
                 }
                 if (pmahinhdang == 66)
@@ -401,7 +401,7 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 68)
                 {
                     LineSegment pDuongH7T = new LineSegment(pT7, p7);
-                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH4T, pDuongH7T, pDuongH8Ta };
                 }
                 if (pmahinhdang == 69)
@@ -425,7 +425,7 @@ namespace BravaTia.Sulythietke
                 if (pmahinhdang == 72)
                 {
                     LineSegment pDuongH7T = new LineSegment(pT7, p7);
-                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH1T, pDuongH7T, pDuongH8Ta, pDuongH4T };
                 }
                 if (pmahinhdang == 73)
@@ -441,7 +441,7 @@ namespace BravaTia.Sulythietke
                     LineSegment pDuongH5T = new LineSegment(pT5, p5);
                     LineSegment pDuongH6T = new LineSegment(pT6, p6);
                     LineSegment pDuongH7T = new LineSegment(pT7, p7);
-                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam, RT, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH5T, pDuongH6T, pDuongH7T, pDuongH8Ta, pDuongH4T };
                 }
             }
@@ -454,7 +454,7 @@ namespace BravaTia.Sulythietke
                     LineSegment pDuongH5T = new LineSegment(pT5, p5);
                     // Same construction as for code 61 but on the second arc, so a change to one
                     // arc's parameters leaves the other family unchanged.
-                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH5T, pDuongH8Ta2 };
                 }
                 if (pmahinhdang == 82)
@@ -470,14 +470,14 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 84)
                 {
-                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
 
                     LineSegment pDuongH5T = new LineSegment(pT5, p5);
                     lstDuong = new List<LineSegment>() { pDuongH4T, pDuongH5T, pDuongH8Ta2 };
                 }
                 if (pmahinhdang == 85)
                 {
-                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     lstDuong = new List<LineSegment>() { pDuongH1T, pDuongH4T, pDuongH8Ta2 };
                 }
                 if (pmahinhdang == 86)
@@ -488,7 +488,7 @@ namespace BravaTia.Sulythietke
                 }
                 if (pmahinhdang == 87)
                 {
-                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, EdgeSide.eBenphai);
+                    LineSegment pDuongH8Ta2 = SegmentFactory.SegmentToCircleAtYRadius(pT8, p8.Y, ptam2, R2T, Anchor.eBenphai);
                     LineSegment pDuongH7T = new LineSegment(pT7, p7);
 
                     lstDuong = new List<LineSegment>() { pDuongH4T, pDuongH7T, pDuongH8Ta2 };

@@ -28,15 +28,15 @@ namespace BravaTia.Sulythietke
             {
                 kind = EdgeKind.XAxis;
             }
-            if (ModelState.PanelPart.FrameKind == FrameKind.FrameThickness)
+            if (ModelState.PanelPart.FrameKind == DoorType.FrameThickness)
             {
                 PanelEditor.InsertOpening(point, profileCode, pwD, pwdK, kind, assembly);
             }
-            if (ModelState.PanelPart.FrameKind == FrameKind.eCanhcuaN)
+            if (ModelState.PanelPart.FrameKind == DoorType.eCanhcuaN)
             {
                 PanelEditor.SelectOpeningAtPoint(point, profileCode, pwD, pwdK, kind, assembly);
             }
-            if (ModelState.PanelPart.FrameKind == FrameKind.eCanhcuaT)
+            if (ModelState.PanelPart.FrameKind == DoorType.eCanhcuaT)
             {
                 SashSplitter.SplitSashAt(point, profileCode, pwD, pwdK, kind, assembly);
             }
@@ -125,7 +125,7 @@ namespace BravaTia.Sulythietke
                             // For eCanhcuaT the sash is reached through the companion panel's
                             // first joint. That joint list must therefore be non-empty whenever a
                             // companion is set.
-                            if (ModelState.ArcPart.FrameKind == FrameKind.eCanhcuaT)
+                            if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaT)
                             {
                                 foreach (DoorElement element in panel.Joints)
                                 {
@@ -159,7 +159,7 @@ namespace BravaTia.Sulythietke
                                     }
                                 }
                             }
-                            if (ModelState.ArcPart.FrameKind == FrameKind.FrameThickness)
+                            if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
                             {
                                 // The index records where the old segment sat, so the moved copy
                                 // is put back in the same position and the stroke order does not
@@ -201,7 +201,7 @@ namespace BravaTia.Sulythietke
                                     index++;
                                 }
                             }
-                            if (ModelState.ArcPart.FrameKind == FrameKind.eCanhcuaN)
+                            if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaN)
                             {
                                 foreach (DoorElement element in panel.Joints)
                                 {
@@ -328,7 +328,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 panel in leafAssembly.Frames)
                 {
-                    if (ModelState.ArcPart.FrameKind == FrameKind.FrameThickness)
+                    if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
                     {
                         foreach (DoorLeaf segment in panel.Strokes)
                         {
@@ -350,7 +350,7 @@ namespace BravaTia.Sulythietke
                             }
                         }
                     }
-                    if (ModelState.ArcPart.FrameKind == FrameKind.eCanhcuaN)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaN)
                     {
                         foreach (DoorElement element in panel.Joints)
                         {
@@ -408,7 +408,7 @@ namespace BravaTia.Sulythietke
                             }
                         }
                     }
-                    if (ModelState.ArcPart.FrameKind == FrameKind.eCanhcuaT)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaT)
                     {
                         foreach (DoorElement element in panel.Joints)
                         {
@@ -584,7 +584,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorPanel5 panel in leafAssembly.Frames)
                 {
-                    if (ModelState.ArcPart.FrameKind == FrameKind.eCanhcuaT)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaT)
                     {
                         foreach (DoorElement element in panel.Joints)
                         {
@@ -650,15 +650,15 @@ namespace BravaTia.Sulythietke
     {
         public static void SelectSegmentAt(PointF point, DoorAssembly assembly)
         {
-            if (ModelState.ConnectorPart.Profile == FrameKind.FrameThickness)
+            if (ModelState.ConnectorPart.Profile == DoorType.FrameThickness)
             {
                 SelectFramePane(point, assembly);
             }
-            if (ModelState.ConnectorPart.Profile == FrameKind.eCanhcuaN)
+            if (ModelState.ConnectorPart.Profile == DoorType.eCanhcuaN)
             {
                 SelectSashPane(point, assembly);
             }
-            if (ModelState.ConnectorPart.Profile == FrameKind.eCanhcuaT)
+            if (ModelState.ConnectorPart.Profile == DoorType.eCanhcuaT)
             {
                 SelectAdjacentPane(point, assembly);
             }

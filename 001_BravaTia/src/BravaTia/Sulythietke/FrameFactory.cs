@@ -14,7 +14,7 @@ namespace BravaTia.Sulythietke
             float pn = width - widthAllowance;
             float dcai = height - heightAllowance;
 
-            PointF pt1 = DesignSelection.OriginPoint;
+            PointF pt1 = ModelState.OriginPoint;
             PointF pt2 = new PointF(pt1.X + pn, pt1.Y);
             PointF pt3 = new PointF(pt2.X, pt2.Y + dcai);
             PointF pt4 = new PointF(pt1.X, pt3.Y);
@@ -23,7 +23,7 @@ namespace BravaTia.Sulythietke
             PointF p02 = pt2;
             PointF p03 = pt3;
             PointF p04 = pt4;
-            PointF pRong = DesignSelection.OriginPoint;
+            PointF pRong = ModelState.OriginPoint;
 
             BravaTia.ThanhphanHecua.SashPanel innerSash = new BravaTia.ThanhphanHecua.SashPanel(pt1,pt2,pt3,pt4,p01,p02,p03,p04,pRong,pRong,pRong,pRong,pRong,pRong,pRong,pRong,1,0,pRong,0,pRong);
 
@@ -54,7 +54,7 @@ namespace BravaTia.Sulythietke
             BravaTia.ThanhphanHecua.DoorElement glassFrame = new BravaTia.ThanhphanHecua.DoorElement(panel.InnerOuterShape, panel.InnerPoint1, panel.InnerPoint2, panel.InnerPoint3, panel.InnerPoint4, panel.InnerPoint1, panel.InnerPoint2, 
                 panel.InnerPoint3, panel.InnerPoint4, pthongso.EdgeOffset, pthongso.Inset,
                 pthongso.Bevel, pthongso.Polish, pthongso.EdgeOffset, pthongso.Inset, pthongso.Bevel, pthongso.Polish,
-                pthongso.Spacing, FrameKind.FrameThickness, BravaTia.DrawStyles.StyleCodeB, pthongso.Remark, pthongso.MinLength,pthongso.MaxLength,pthongso.Material, pthongso.makhungdanKinh_,
+                pthongso.Spacing, DoorType.FrameThickness, BravaTia.DrawStyles.StyleCodeB, pthongso.Remark, pthongso.MinLength,pthongso.MaxLength,pthongso.Material, pthongso.makhungdanKinh_,
                 pthongso.Sequence, pthongso.Height , panel.State, DefaultSettings.Option0, true);
 
             System.Collections.Generic.List<BravaTia.ThanhphanHecua.DoorElement> khungdancoi = new System.Collections.Generic.List<BravaTia.ThanhphanHecua.DoorElement> ();
@@ -121,9 +121,9 @@ namespace BravaTia.Sulythietke
             element.BuildHardware();
             grid.SetSelected(true);
 
-            if (element.FrameKind == FrameKind.FrameThickness)
+            if (element.FrameKind == DoorType.FrameThickness)
             {
-                DesignSelection.SelectedGlass = element;
+                ModelState.SelectedGlass = element;
             }
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace BravaTia.Sulythietke
             element.IsHighlighted = true;
             element.ElementState = DefaultSettings.Option5;
 
-            DesignSelection.SelectedGlass = element;
+            ModelState.SelectedGlass = element;
         }
     }
 }

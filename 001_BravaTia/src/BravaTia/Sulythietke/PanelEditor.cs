@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BravaTia.ThanhphanHecua;
-using static BravaTia.Sulythietke.FrameKind;
+using static DoorType;
 using BravaTia.Sulythietke.getObji;
 using static BravaTia.SulyToado.ShapeOutlineBuilder;
 using static BravaTia.Sulythietke.DoorOutlineBuilder;

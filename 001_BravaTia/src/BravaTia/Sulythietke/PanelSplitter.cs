@@ -12,7 +12,7 @@ namespace BravaTia.Sulythietke
 {
     /// <summary>
     /// Static helpers that split a door leaf panel with a divider, move or restyle the selected
-    /// divider (DesignSelection.FramePartB), delete it, and look up the divider profile for a frame
+    /// divider (ModelState.FramePartB), delete it, and look up the divider profile for a frame
     /// design.
     /// </summary>
     public class PanelSplitter
@@ -295,7 +295,7 @@ namespace BravaTia.Sulythietke
                                 pq.Frames.Remove(q);
                                 pq.Frames.Add(t1_);
                                 pq.Frames.Add(t2_);
-                                DesignSelection.FramePartB = tgHongMr_;
+                                ModelState.FramePartB = tgHongMr_;
                                 return;
 
                             }
@@ -545,7 +545,7 @@ namespace BravaTia.Sulythietke
                                 leaf.Frames.Remove(panel);
                                 leaf.Frames.Add(topPanel);
                                 leaf.Frames.Add(bottomPanel);
-                                DesignSelection.FramePartB = divider;
+                                ModelState.FramePartB = divider;
                                 return;
 
 
@@ -656,13 +656,13 @@ namespace BravaTia.Sulythietke
 
                 // The leaf is found by the divider's anchor point against the sash bounds. If no
                 // leaf's bounds hold it, nothing changes.
-                if (sash.Bounds.Contains(DesignSelection.FramePartB.AnchorPoint))
+                if (sash.Bounds.Contains(ModelState.FramePartB.AnchorPoint))
                 {
                     foreach (SlidingLeaf divider in leaf.Panels)
                     {
 
 
-                        if (divider == DesignSelection.FramePartB)
+                        if (divider == ModelState.FramePartB)
                         {
                             // The moved divider replaces the old one in the list. The loop breaks
                             // straight after, because the list has just been changed inside a
@@ -681,15 +681,15 @@ namespace BravaTia.Sulythietke
                     // position from the new one. If the selection was not in this leaf, newDivider
                     // is null here, and the selection is cleared to null at the end.
                     List<SlidingLeaf> fg =
-                getObji.SegmentProcessor.ClipSegmentsAroundCut(sash, leaf.Panels, DesignSelection.FramePartB, newDivider);
+                getObji.SegmentProcessor.ClipSegmentsAroundCut(sash, leaf.Panels, ModelState.FramePartB, newDivider);
 
                     List<DoorPanel5> Td =
-                getObji.ElementTransformer.CutElementsBySegments(sash, leaf.Frames, DesignSelection.FramePartB, newDivider);
+                getObji.ElementTransformer.CutElementsBySegments(sash, leaf.Frames, ModelState.FramePartB, newDivider);
 
                     leaf.Frames = Td;
                     leaf.Panels = fg;
 
-                    DesignSelection.FramePartB = newDivider;
+                    ModelState.FramePartB = newDivider;
                     return;
                 }
 
@@ -750,9 +750,9 @@ namespace BravaTia.Sulythietke
             {
                 foreach (SlidingLeaf divider in GG.Panels)
                 {
-                    if (divider == DesignSelection.FramePartB)
+                    if (divider == ModelState.FramePartB)
                     {
-                        bool canRemove = SegmentValidator.IsHorizontalSpanFree(DesignSelection.FramePartB, GG.Panels);
+                        bool canRemove = SegmentValidator.IsHorizontalSpanFree(ModelState.FramePartB, GG.Panels);
 
                         if (!canRemove)
                         {
@@ -765,7 +765,7 @@ namespace BravaTia.Sulythietke
                         // merged using its old geometry.
                         GG.Panels.Remove(divider);
 
-                        WallEditor.MergeWallSegments(DesignSelection.FramePartB, GG.Frames);
+                        WallEditor.MergeWallSegments(ModelState.FramePartB, GG.Frames);
 
                         return;
                     }
@@ -801,11 +801,11 @@ namespace BravaTia.Sulythietke
             foreach (DoorAssembly3 leaf in assembly.Leaves)
             {
                 SashPanel sash = leaf.Sash;
-                if (sash.OutlinePath.IsVisible(DesignSelection.FramePartB.AnchorPoint))
+                if (sash.OutlinePath.IsVisible(ModelState.FramePartB.AnchorPoint))
                 {
                     foreach (SlidingLeaf divider in leaf.Panels)
                     {
-                        if (divider == DesignSelection.FramePartB)
+                        if (divider == ModelState.FramePartB)
                         {
                             newDivider = getObji.SegmentFactory.CloneWithThickness(sash, divider, profileCode);
                             newDivider.IsHighlighted = true; leaf.Panels.Remove(divider);
@@ -818,15 +818,15 @@ namespace BravaTia.Sulythietke
 
 
                     List<SlidingLeaf> fg =
-                getObji.SegmentProcessor.ClipSegmentsAroundCut(sash, leaf.Panels, DesignSelection.FramePartB, newDivider);
+                getObji.SegmentProcessor.ClipSegmentsAroundCut(sash, leaf.Panels, ModelState.FramePartB, newDivider);
                     List<DoorPanel5> Td =
-                getObji.ElementTransformer.CutElementsBySegments(sash, leaf.Frames, DesignSelection.FramePartB, newDivider);
+                getObji.ElementTransformer.CutElementsBySegments(sash, leaf.Frames, ModelState.FramePartB, newDivider);
 
                     leaf.Frames = Td;
                     leaf.Panels = fg;
 
 
-                    DesignSelection.FramePartB = newDivider;
+                    ModelState.FramePartB = newDivider;
                     return;
                 }
 
@@ -876,9 +876,9 @@ namespace BravaTia.Sulythietke
 
             // When snap is off, the current selection's model label and nudge offset are returned
             // instead of the database profile.
-            if (!DesignSelection.SnapEnabled)
+            if (!ModelState.SnapEnabled)
             {
-                return new Fitting(DesignSelection.ModelLabel, DesignSelection.NudgeOffset);
+                return new Fitting(ModelState.ModelLabel, ModelState.NudgeOffset);
             }
 
             return new Fitting(profileName, profileWidth);
@@ -905,12 +905,12 @@ namespace BravaTia.Sulythietke
 
             float margin = 140;
 
-            getObji.FloatRange span = getObji.SpanCalculator.SpanAroundSegment(assembly, DesignSelection.FramePartB);
+            getObji.FloatRange span = getObji.SpanCalculator.SpanAroundSegment(assembly, ModelState.FramePartB);
 
             if (span != null)
             {
 
-                if (DesignSelection.FramePartB.Orientation == EdgeKind.Option1)
+                if (ModelState.FramePartB.Orientation == EdgeKind.Option1)
                 {
                     if (span.End - margin < point.Y
                         || point.Y < span.Start + margin)
@@ -922,7 +922,7 @@ namespace BravaTia.Sulythietke
                 }
 
                 // An orientation that is neither Option1 nor Option2 passes with no margin check.
-                if (DesignSelection.FramePartB.Orientation == EdgeKind.Option2)
+                if (ModelState.FramePartB.Orientation == EdgeKind.Option2)
                 {
                     if (span.End - margin < point.X
                         || point.X < span.Start + margin)

@@ -18,7 +18,7 @@ namespace BravaTia.Sulythietke
                     {
                         // Matching is by reference against the selection, so a copied element with
                         // equal values will not match.
-                        if (khungcanh == DesignSelection.SelectedGlass)
+                        if (khungcanh == ModelState.SelectedGlass)
                         {
 
                             var sectionSegments = DoorGeometry.BuildSectionSegments(khungcanh.BuiltShape);
@@ -85,7 +85,7 @@ namespace BravaTia.Sulythietke
                         {
                             
                             // Matching is by reference against the selected polyline.
-                            if (bar == DesignSelection.SelectedPolyline)
+                            if (bar == ModelState.SelectedPolyline)
                             {
                                 var points = bar.Points;
                                 Dimension tttd = DoorEditor2.LoadFrameProfile(item1.Index);
@@ -246,7 +246,7 @@ namespace BravaTia.Sulythietke
                 {
                     // The merge applies only when the second segment's end lies within the snap
                     // tolerance of the line through the first segment.
-                    if (BravaTia.SulyDuonghinhhoc.HitTest.IsNearlyCollinear(dv1.Start,dv1.End,dv2.End,SnapSettings.Step1))
+                    if (BravaTia.SulyDuonghinhhoc.HitTest.IsNearlyCollinear(dv1.Start,dv1.End,dv2.End,StepValues.Step1))
                     {
                         var line = new BravaTia.DuongHinhhoc.Arc(dv1.Start, dv2.End);
                         merged.Add(line);

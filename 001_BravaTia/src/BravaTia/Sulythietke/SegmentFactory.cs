@@ -66,7 +66,7 @@ namespace BravaTia.Sulythietke
             LineSegment pT1 = new LineSegment(pT, pd);
             return pT1;
         }
-        public static LineSegment SegmentToCircleAtY(PointF pT, PointF ptam, float R, float pTY, EdgeSide pvitri)
+        public static LineSegment SegmentToCircleAtY(PointF pT, PointF ptam, float R, float pTY, Anchor pvitri)
         {
             float ptx = ptam.X;
             float pty = ptam.Y;
@@ -76,7 +76,7 @@ namespace BravaTia.Sulythietke
             // The first intersection is the default; index 1 is read without a count check, so a
             // line at pTY that misses or only touches the circle can throw here.
             PointF pTc = listp[0];
-            if (pvitri == EdgeSide.eBenphai)
+            if (pvitri == Anchor.eBenphai)
             {
                 pTc = listp[1];
             }
@@ -84,7 +84,7 @@ namespace BravaTia.Sulythietke
             LineSegment pT1 = new LineSegment(pT, pTc);
             return pT1;
         }
-        public static LineSegment SegmentToCircleAtYRadius(PointF pT, float pY, PointF ptam, float RT, EdgeSide pvitri)
+        public static LineSegment SegmentToCircleAtYRadius(PointF pT, float pY, PointF ptam, float RT, Anchor pvitri)
         {
             float ptx = ptam.X;
             float pty = ptam.Y;
@@ -92,7 +92,7 @@ namespace BravaTia.Sulythietke
             // Same selection as SegmentToCircleAtY, with the argument order swapped so the y
             // coordinate comes before the centre.
             PointF pTc = listp[0];
-            if (pvitri == EdgeSide.eBenphai)
+            if (pvitri == Anchor.eBenphai)
             {
                 pTc = listp[1];
             }
@@ -100,7 +100,7 @@ namespace BravaTia.Sulythietke
             LineSegment pT1 = new LineSegment(pT, pTc);
             return pT1;
         }
-        public static LineSegment SegmentToCircleAtX(PointF pT, PointF ptam, float R, float pTX, EdgeSide pvitri)
+        public static LineSegment SegmentToCircleAtX(PointF pT, PointF ptam, float R, float pTX, Anchor pvitri)
         {
             float ptx = ptam.X;
             float pty = ptam.Y;
@@ -113,7 +113,7 @@ namespace BravaTia.Sulythietke
                 return new LineSegment();
             }
             PointF pTc = listp[0];
-            if (pvitri == EdgeSide.eBenduoi)
+            if (pvitri == Anchor.eBenduoi)
             {
                 pTc = listp[1];
             }
@@ -121,7 +121,7 @@ namespace BravaTia.Sulythietke
             LineSegment pT1 = new LineSegment(pT, pTc);
             return pT1;
         }
-        public static LineSegment SegmentToCircleAtXRadius(PointF pT, float pX, PointF ptam, float RT, EdgeSide pvitri)
+        public static LineSegment SegmentToCircleAtXRadius(PointF pT, float pX, PointF ptam, float RT, Anchor pvitri)
         {
             float ptx = ptam.X;
             float pty = ptam.Y;
@@ -131,7 +131,7 @@ namespace BravaTia.Sulythietke
                 return new LineSegment();
             }
             PointF pTc = listp[0];
-            if (pvitri == EdgeSide.eBenduoi)
+            if (pvitri == Anchor.eBenduoi)
             {
                 pTc = listp[1];
             }

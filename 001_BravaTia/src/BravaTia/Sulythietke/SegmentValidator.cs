@@ -113,17 +113,17 @@ namespace BravaTia.Sulythietke
             PointF intersection = new PointF();
             // EmptyPoint serves as the "no intersection" sentinel for both line and segment
             // intersection results.
-            intersection = DesignSelection.EmptyPoint;
+            intersection = ModelState.EmptyPoint;
             foreach (ConnectorShape other in connectors)
             {
                 if (other != connector)
                 {
                     intersection = IntersectionCalculator.IntersectLines(other.AnchorStart, other.AnchorEnd, connector.AnchorStart, connector.AnchorEnd);
-                    if (intersection != DesignSelection.EmptyPoint)
+                    if (intersection != ModelState.EmptyPoint)
                     {
                         // The infinite-line intersection is kept only if it lies on this
                         // connector's anchor segment within the ss1 tolerance.
-                        if (HitTest.IsPointOnSegment(intersection, connector.AnchorStart, connector.AnchorEnd, SnapSettings.ss1))
+                        if (HitTest.IsPointOnSegment(intersection, connector.AnchorStart, connector.AnchorEnd, StepValues.ss1))
                         {
                             PointF crossA = new PointF();
                             crossA = IntersectionCalculator.IntersectSegments(other.SegmentAStart, other.SegmentAEnd, connector.SegmentAStart, connector.SegmentAEnd);
@@ -132,7 +132,7 @@ namespace BravaTia.Sulythietke
                             crossB = IntersectionCalculator.IntersectSegments(other.SegmentAStart, other.SegmentAEnd, connector.SegmentBStart, connector.SegmentBEnd);
                             // Only the other connector's A segment is tested against both of this
                             // connector's segments.
-                            if ((crossA != DesignSelection.EmptyPoint) || (crossB != DesignSelection.EmptyPoint))
+                            if ((crossA != ModelState.EmptyPoint) || (crossB != ModelState.EmptyPoint))
                             {
                                 return false;
                             }

@@ -56,10 +56,10 @@ namespace BravaTia.Sulythietke
                         {
                             foreach (DoorElement companionElement in element.Companion.Joints)
                             {
-                                // Only the glass that matches DesignSelection.SelectedGlass is
+                                // Only the glass that matches ModelState.SelectedGlass is
                                 // edited. The method returns after the first match, so at most one
                                 // handle changes.
-                                if (companionElement == DesignSelection.SelectedGlass && companionElement.Handle != null)
+                                if (companionElement == ModelState.SelectedGlass && companionElement.Handle != null)
                                 {
                                     DoorDrawing drawing = companionElement.Handle;
 
@@ -90,7 +90,7 @@ namespace BravaTia.Sulythietke
                                         // the current HandlePart, so the selection points at the
                                         // new object rather than the replaced one.
                                         companionElement.Handle.CornerA = cornerA;
-                                        DesignSelection.HandlePart = cornerA;
+                                        ModelState.HandlePart = cornerA;
                                         return;
 
                                     }
@@ -114,7 +114,7 @@ namespace BravaTia.Sulythietke
                                         }
 
                                         drawing.CornerB = cornerB;
-                                        DesignSelection.HandlePart = cornerB;
+                                        ModelState.HandlePart = cornerB;
                                     }
 
                                     return;
@@ -332,7 +332,7 @@ namespace BravaTia.Sulythietke
                                 PointF corner = new PointF(point.X, element.Point1.Y);
                                 PointF pivot = new PointF(point.X, element.Point4.Y);
                                 var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, EdgeKind.XAxis,
-                                    FrameKind.FrameThickness, frame.Gap);
+                                    DoorType.FrameThickness, frame.Gap);
                                 element.Fittings.Add(section);
                                 return;
                             }
@@ -344,7 +344,7 @@ namespace BravaTia.Sulythietke
                                 PointF corner = new PointF(element.Point1.X, point.Y);
                                 PointF pivot = new PointF(element.Point2.X, point.Y);
                                 var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, EdgeKind.YAxis,
-                                    FrameKind.FrameThickness, frame.Gap);
+                                    DoorType.FrameThickness, frame.Gap);
                                 element.Fittings.Add(section);
                                 return;
                             }
@@ -368,7 +368,7 @@ namespace BravaTia.Sulythietke
                             // the point still lies inside the element that holds it.
                             foreach (PanelComponent component in element.Fittings)
                             {
-                                if (DesignSelection.SashFramePart == component)
+                                if (ModelState.SashFramePart == component)
                                 {
                                     if (component.Orientation == EdgeKind.XAxis)
                                     {
@@ -377,7 +377,7 @@ namespace BravaTia.Sulythietke
                                         PointF corner = new PointF(point.X, element.Point1.Y);
                                         PointF pivot = new PointF(point.X, element.Point4.Y);
                                         var movedSection = new PanelComponent(element.ShapeSource, start, end, corner, pivot,
-                                            component.Name, component.LabelText, component.Thickness, component.Orientation, FrameKind.FrameThickness, frame.Gap);
+                                            component.Name, component.LabelText, component.Thickness, component.Orientation, DoorType.FrameThickness, frame.Gap);
                                         movedSection.IsHighlighted = true;
                                         // The section is rebuilt rather than changed in place. The
                                         // method returns straight after Remove and Add, so the
@@ -387,7 +387,7 @@ namespace BravaTia.Sulythietke
                                         element.Fittings.Add(movedSection);
                                         // The selection is moved to the replacement so that later
                                         // edits and removals can find it by reference.
-                                        DesignSelection.SashFramePart = movedSection;
+                                        ModelState.SashFramePart = movedSection;
                                         return;
                                     }
                                     if (component.Orientation == EdgeKind.YAxis)
@@ -397,11 +397,11 @@ namespace BravaTia.Sulythietke
                                         PointF corner = new PointF(element.Point1.X, point.Y);
                                         PointF pivot = new PointF(element.Point2.X, point.Y);
                                         var movedSection = new PanelComponent(element.ShapeSource, start, end, corner, pivot,
-                                            component.Name, component.LabelText, component.Thickness, component.Orientation, FrameKind.FrameThickness, frame.Gap);
+                                            component.Name, component.LabelText, component.Thickness, component.Orientation, DoorType.FrameThickness, frame.Gap);
                                         movedSection.IsHighlighted = true;
                                         element.Fittings.Remove(component);
                                         element.Fittings.Add(movedSection);
-                                        DesignSelection.SashFramePart = movedSection;
+                                        ModelState.SashFramePart = movedSection;
                                         return;
                                     }
                                 }
@@ -425,7 +425,7 @@ namespace BravaTia.Sulythietke
 
                             foreach (PanelComponent component in element.Fittings)
                             {
-                                if (component == DesignSelection.SashFramePart)
+                                if (component == ModelState.SashFramePart)
                                 {
                                     var dimensions = ProfileLookup.GetProfileDimensions(profileName);
                                     // Only the label and the thickness (taken from the profile's
@@ -436,7 +436,7 @@ namespace BravaTia.Sulythietke
                                     updatedSection.IsHighlighted = true;
                                     element.Fittings.Remove(component);
                                     element.Fittings.Add(updatedSection);
-                                    DesignSelection.SashFramePart = updatedSection;
+                                    ModelState.SashFramePart = updatedSection;
                                     return;
                                 }
                             }
@@ -449,7 +449,7 @@ namespace BravaTia.Sulythietke
         /// <summary>
         /// Removes the first fitting that is reference-equal to the current selection and returns
         /// at once, which keeps the modified collection from being enumerated again.
-        /// DesignSelection.SashFramePart is left pointing at the removed object.
+        /// ModelState.SashFramePart is left pointing at the removed object.
         /// </summary>
         public static void RemoveSelectedSection(DoorAssembly assembly)
         {
@@ -464,7 +464,7 @@ namespace BravaTia.Sulythietke
 
                             foreach (PanelComponent component in element.Fittings)
                             {
-                                if (component == DesignSelection.SashFramePart)
+                                if (component == ModelState.SashFramePart)
                                 {
                                     element.Fittings.Remove(component);
                                     return;

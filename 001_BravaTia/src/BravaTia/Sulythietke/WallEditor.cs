@@ -26,14 +26,14 @@ namespace BravaTia.Sulythietke
             DoorPanel5 mergedPanel = null;
             DoorPanel5 firstPanel = null;
             DoorOutline shapeSource = null;
-            PointF cornerA = DesignSelection.EmptyPoint;
-            PointF cornerB = DesignSelection.EmptyPoint;
-            PointF cornerC = DesignSelection.EmptyPoint;
-            PointF cornerD = DesignSelection.EmptyPoint;
-            PointF point1 = DesignSelection.EmptyPoint;
-            PointF point2 = DesignSelection.EmptyPoint;
-            PointF point3 = DesignSelection.EmptyPoint;
-            PointF point4 = DesignSelection.EmptyPoint;
+            PointF cornerA = ModelState.EmptyPoint;
+            PointF cornerB = ModelState.EmptyPoint;
+            PointF cornerC = ModelState.EmptyPoint;
+            PointF cornerD = ModelState.EmptyPoint;
+            PointF point1 = ModelState.EmptyPoint;
+            PointF point2 = ModelState.EmptyPoint;
+            PointF point3 = ModelState.EmptyPoint;
+            PointF point4 = ModelState.EmptyPoint;
             float width1 = 0;
             float width2 = 0;
             float width3 = 0;
@@ -87,7 +87,7 @@ namespace BravaTia.Sulythietke
                 {
                     // The panel above is the one whose bottom corners (C, D) match the divider's
                     // end and start within the ss5 tolerance. Only the first match is used.
-                    if ((GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, SnapSettings.ss5)) & GeometryHelper.IsNear(panel.CornerD, leaf.StartPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerD, leaf.StartPoint, StepValues.ss5))
                     {
                         firstPanel = panel;
                         shapeSource = panel.ShapeSource;
@@ -151,7 +151,7 @@ namespace BravaTia.Sulythietke
                 // Searched after the first removal, so the panel already taken cannot match again.
                 foreach (DoorPanel5 panel in panels)
                 {
-                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, SnapSettings.ss5)) & GeometryHelper.IsNear(panel.CornerB, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerB, leaf.EndPoint, StepValues.ss5))
                     {
                         cornerC = panel.CornerC;
                         cornerD = panel.CornerD;
@@ -198,7 +198,7 @@ namespace BravaTia.Sulythietke
                     mergedPanel.InnerPoint2, mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, mergedPanel.InnerPoint1, mergedPanel.InnerPoint2,
                     mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, topThickness, rightThickness, bottomThickness,
                     leftThickness, innerTopOffset, innerRightOffset, innerBottomOffset, innerLeftOffset,
-                    reveal, FrameKind.FrameThickness, firstPanel.Joints[0].ProfileCode,
+                    reveal, DoorType.FrameThickness, firstPanel.Joints[0].ProfileCode,
                     firstPanel.Joints[0].ThicknessCode, firstPanel.Joints[0].NepWidth,
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
@@ -214,7 +214,7 @@ namespace BravaTia.Sulythietke
                 {
                     // For a vertical divider, the left panel's right corners (B, C) sit on the
                     // divider.
-                    if ((GeometryHelper.IsNear(panel.CornerB, leaf.StartPoint, SnapSettings.ss5)) & GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerB, leaf.StartPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.ss5))
                     {
                         firstPanel = panel;
                         shapeSource = panel.ShapeSource;
@@ -269,8 +269,8 @@ namespace BravaTia.Sulythietke
                 }
                 foreach (DoorPanel5 panel in panels)
                 {
-                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, SnapSettings.ss5)) &
-                        GeometryHelper.IsNear(panel.CornerD, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.ss5)) &
+                        GeometryHelper.IsNear(panel.CornerD, leaf.EndPoint, StepValues.ss5))
                     {
                         cornerB = panel.CornerB;
                         cornerC = panel.CornerC;
@@ -313,7 +313,7 @@ namespace BravaTia.Sulythietke
                     mergedPanel.InnerPoint2, mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, mergedPanel.InnerPoint1, mergedPanel.InnerPoint2,
                     mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, topThickness, rightThickness, bottomThickness,
                     leftThickness, innerTopOffset, innerRightOffset, innerBottomOffset, innerLeftOffset,
-                    reveal, FrameKind.FrameThickness, firstPanel.Joints[0].ProfileCode,
+                    reveal, DoorType.FrameThickness, firstPanel.Joints[0].ProfileCode,
                     firstPanel.Joints[0].ThicknessCode, firstPanel.Joints[0].NepWidth,
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
@@ -325,7 +325,7 @@ namespace BravaTia.Sulythietke
             }
             // Resets the resize mode after either merge. It also runs when the divider is neither
             // horizontal nor vertical and nothing was merged.
-            DesignSelection.CurrentType = ResizeDirection.Option0;
+            ModelState.CurrentType = ResizeDirection.Option0;
         }
 
         /// <summary>
@@ -355,8 +355,8 @@ namespace BravaTia.Sulythietke
                     // immediately.
                     sections.Remove(section);
                     sections.Add(highlighted);
-                    DesignSelection.SelectedGlass = highlighted;
-                    DesignSelection.CurrentType = ResizeDirection.Option13;
+                    ModelState.SelectedGlass = highlighted;
+                    ModelState.CurrentType = ResizeDirection.Option13;
                     return;
                 }
             }
@@ -373,14 +373,14 @@ namespace BravaTia.Sulythietke
         {
             DoorElement mergedSection = null;
             DoorElement secondSection = null;
-            PointF cornerA = DesignSelection.EmptyPoint;
-            PointF cornerB = DesignSelection.EmptyPoint;
-            PointF cornerC = DesignSelection.EmptyPoint;
-            PointF cornerD = DesignSelection.EmptyPoint;
-            PointF point3 = DesignSelection.EmptyPoint;
-            PointF point1 = DesignSelection.EmptyPoint;
-            PointF point2 = DesignSelection.EmptyPoint;
-            PointF point4 = DesignSelection.EmptyPoint;
+            PointF cornerA = ModelState.EmptyPoint;
+            PointF cornerB = ModelState.EmptyPoint;
+            PointF cornerC = ModelState.EmptyPoint;
+            PointF cornerD = ModelState.EmptyPoint;
+            PointF point3 = ModelState.EmptyPoint;
+            PointF point1 = ModelState.EmptyPoint;
+            PointF point2 = ModelState.EmptyPoint;
+            PointF point4 = ModelState.EmptyPoint;
             float topThickness = 0;
             float leftThickness = 0;
             float rightThickness = 0;
@@ -390,13 +390,13 @@ namespace BravaTia.Sulythietke
             float innerLeftOffset = 0;
             float reveal = 0;
             float innerRightOffset = 0;
-            FrameKind frameKind = FrameKind.eNull;
+            DoorType frameKind = DoorType.eNull;
             int profileCode = 0;
             Joint partType = Joint.eNull;
             DefaultSettings elementState = DefaultSettings.Option0;
             // Reads sections[0], so an empty list throws. Option3 is only the default, and it is
             // replaced by the first matched section's state.
-            if (sections[0].FrameKind == FrameKind.eCanhcuaN)
+            if (sections[0].FrameKind == DoorType.eCanhcuaN)
             {
                 elementState = DefaultSettings.Option3;
             }
@@ -405,7 +405,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, SnapSettings.ss5)) & GeometryHelper.IsNear(ssss.CornerD, leaf.StartPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.ss5)) & GeometryHelper.IsNear(ssss.CornerD, leaf.StartPoint, StepValues.ss5))
                     {
                         cornerA = ssss.CornerA;
                         cornerB = ssss.CornerB;
@@ -432,8 +432,8 @@ namespace BravaTia.Sulythietke
 
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, SnapSettings.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerB, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.ss5)) &
+                        GeometryHelper.IsNear(ssss.CornerB, leaf.EndPoint, StepValues.ss5))
                     {
                         secondSection = ssss;
 
@@ -466,8 +466,8 @@ namespace BravaTia.Sulythietke
             {
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerB, leaf.StartPoint, SnapSettings.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerB, leaf.StartPoint, StepValues.ss5)) &
+                        GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.ss5))
                     {
                         cornerA = ssss.CornerA;
                         cornerD = ssss.CornerD;
@@ -493,8 +493,8 @@ namespace BravaTia.Sulythietke
 
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, SnapSettings.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerD, leaf.EndPoint, SnapSettings.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.ss5)) &
+                        GeometryHelper.IsNear(ssss.CornerD, leaf.EndPoint, StepValues.ss5))
                     {
                         secondSection = ssss;
 
@@ -528,7 +528,7 @@ namespace BravaTia.Sulythietke
                 sections.Add(mergedSection);
             }
 
-            DesignSelection.CurrentType = ResizeDirection.Option0;
+            ModelState.CurrentType = ResizeDirection.Option0;
         }
     }
 }

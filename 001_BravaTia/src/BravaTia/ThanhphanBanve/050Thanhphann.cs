@@ -147,9 +147,9 @@ public class LinearDimension
         public PointF ExtensionA;
         public PointF ExtensionB;
         public List<Arc> Segments;
-        public DimensionType Kind;
+        public Dimension Kind;
 
-        public AlignedDimension(PointF ppA, PointF ppB, PointF pAnchor, DimensionType pkieukichthuoc)
+        public AlignedDimension(PointF ppA, PointF ppB, PointF pAnchor, Dimension pkieukichthuoc)
         {
             PointA = ppA;
             PointB = ppB;
@@ -171,7 +171,7 @@ public class LinearDimension
             // the kind passed in: zones in the first group measure the X spacing with the
             // dimension line at the anchor's Y, and the rest measure the Y spacing at the anchor's
             // X.
-            if (pkieukichthuoc == DimensionType.eKichthuocDung || pkieukichthuoc == DimensionType.eKichthuocNgang)
+            if (pkieukichthuoc == Dimension.eKichthuocDung || pkieukichthuoc == Dimension.eKichthuocNgang)
             {
 
                 if (
@@ -185,7 +185,7 @@ public class LinearDimension
                 {
                     ExtensionA = new PointF(PointA.X, Anchor.Y);
                     ExtensionB = new PointF(PointB.X, Anchor.Y);
-                    Kind = DimensionType.eKichthuocNgang;
+                    Kind = Dimension.eKichthuocNgang;
                 }
                 else if (
                position == MeasureUnit.Option5
@@ -198,7 +198,7 @@ public class LinearDimension
                 {
                     ExtensionA = new PointF(Anchor.X, PointA.Y);
                     ExtensionB = new PointF(Anchor.X, PointB.Y);
-                    Kind = DimensionType.eKichthuocDung;
+                    Kind = Dimension.eKichthuocDung;
                 }
 
             }
@@ -206,7 +206,7 @@ public class LinearDimension
                 // For a slanted dimension the line AB is moved sideways, keeping its direction,
                 // until it passes through the anchor; the offset is the anchor minus its
                 // projection onto AB.
-                if (pkieukichthuoc == DimensionType.eKichthuocCheo)
+                if (pkieukichthuoc == Dimension.eKichthuocCheo)
                 {
 
                     LineEquation AB = LineMath.LineThrough(PointA, PointB);
@@ -218,7 +218,7 @@ public class LinearDimension
                     ExtensionA = new PointF(PointA.X + offset.X, PointA.Y + offset.Y);
                     ExtensionB = new PointF(PointB.X + offset.X, PointB.Y + offset.Y);
 
-                    Kind = DimensionType.eKichthuocCheo;
+                    Kind = Dimension.eKichthuocCheo;
                 }
 
                 Arc firstLine = new Arc(PointA, ExtensionA);
@@ -371,11 +371,11 @@ public class DrawnElement
     public Object Inner;
     public List<Arc> Segments;
 
-    public DimensionType Kind;
+    public Dimension Kind;
 
     public bool Selected = false;
 
-    public DrawnElement(PointF ppA, PointF ppB, PointF pAnchor, DimensionType pkieukichthuoc)
+    public DrawnElement(PointF ppA, PointF ppB, PointF pAnchor, Dimension pkieukichthuoc)
     {
         AlignedDimension aligned = new AlignedDimension(ppA, ppB, pAnchor, pkieukichthuoc);
         Inner = aligned;
@@ -385,7 +385,7 @@ public class DrawnElement
     }
 
 
-    public DrawnElement(Arc pFirstArc, Arc pSecondArc, PointF pCenter, PointF pAnchor, DimensionType pkieukichthuoc)
+    public DrawnElement(Arc pFirstArc, Arc pSecondArc, PointF pCenter, PointF pAnchor, Dimension pkieukichthuoc)
     {
         // This overload leaves Segments null, so callers that go through Segments must allow for
         // that.
@@ -394,7 +394,7 @@ public class DrawnElement
         Kind = pkieukichthuoc;
     }
 
-    public DrawnElement(Arc pArc, PointF pAnchor, DimensionType pkieukichthuoc)
+    public DrawnElement(Arc pArc, PointF pAnchor, Dimension pkieukichthuoc)
     {
         LinearDimension linear = new LinearDimension(pArc, pAnchor);
         Inner = linear;
@@ -407,7 +407,7 @@ public class DrawnElement
     /// pReference is not used; only the parameter count tells this overload apart from the linear
     /// one.
     /// </summary>
-    public DrawnElement(Arc pArc, PointF pAnchor, PointF pReference, DimensionType pkieukichthuoc)
+    public DrawnElement(Arc pArc, PointF pAnchor, PointF pReference, Dimension pkieukichthuoc)
     {
 
         ArcTangent tangent = new ArcTangent(pArc, pAnchor);
@@ -420,7 +420,7 @@ public class DrawnElement
     /// <summary>
     /// pReference and pExtra are not used; they only tell this overload apart from the others.
     /// </summary>
-    public DrawnElement(Arc pArc, PointF pAnchor, PointF pReference, PointF pExtra, DimensionType pkieukichthuoc)
+    public DrawnElement(Arc pArc, PointF pAnchor, PointF pReference, PointF pExtra, Dimension pkieukichthuoc)
     {
 
         DiameterArc diameter = new DiameterArc(pArc, pAnchor);
@@ -472,19 +472,19 @@ public class DrawnElement
 
 
             string text = "";
-            if (Kind == DimensionType.eKichthuocNgang)
+            if (Kind == Dimension.eKichthuocNgang)
             {
                 // The label shows the measured points' spacing rounded to one decimal, not the
                 // length of the drawn line; for a slanted dimension the two are equal.
                 text = Math.Round(Math.Abs(aligned.PointB.X - aligned.PointA.X), 1).ToString();
             }
 
-            if (Kind == DimensionType.eKichthuocDung)
+            if (Kind == Dimension.eKichthuocDung)
             {
                 text = Math.Round(Math.Abs(aligned.PointB.Y - aligned.PointA.Y), 1).ToString();
             }
 
-            if (Kind == DimensionType.eKichthuocCheo)
+            if (Kind == Dimension.eKichthuocCheo)
             {
                 text = MathUtil.DistanceRounded(aligned.PointA, aligned.PointB).ToString();
             }
@@ -599,13 +599,13 @@ public class SegmentBase
     public PointF PointB;
     public PointF Midpoint;
     public float Length;
-    public DimensionType Kind;
-    public BendSide Style;
+    public Dimension Kind;
+    public Anchor Style;
     public float Weight;
     public DrawingMode Layer;
     
 
-    public SegmentBase(PointF ppA, PointF ppB, DimensionType pKind, BendSide pStyle, float pWeight, DrawingMode pLayer)
+    public SegmentBase(PointF ppA, PointF ppB, Dimension pKind, Anchor pStyle, float pWeight, DrawingMode pLayer)
     {
        
 
@@ -631,7 +631,7 @@ public class ArcSegment : SegmentBase
     public DoorType Accessory;
     public int AccessoryCode;
     
-    public ArcSegment(PointF ppA, PointF ppB, float pR, DimensionType pKind, BendSide pStyle, DoorType pAccessory,
+    public ArcSegment(PointF ppA, PointF ppB, float pR, Dimension pKind, Anchor pStyle, DoorType pAccessory,
          float pWeight, DrawingMode pLayer, int pAccessoryCode)
         : base(ppA,ppB, pKind, pStyle,pWeight,pLayer)
     {

@@ -103,7 +103,7 @@ namespace BravaTia.ThanhphanHecua
         public void Draw( Graphics pGrs,  SolidBrush brush)
         {
             pGrs.FillPath(brush, Outline);
-            pGrs.DrawPath(Pens.BlackPen, Outline);
+            pGrs.DrawPath(AppPens.BlackPen, Outline);
 
             List<PointF> endpoints = BravaTia.SulyDuonghinhhoc.PathConverter.SortedEndpoints(SourcePoints);
             // A short line is drawn from each offset end to the nearest source endpoint, marking
@@ -112,7 +112,7 @@ namespace BravaTia.ThanhphanHecua
             {
                 PointF pDau = offsetArc.End;
                 PointF pCuoi = BravaTia.SulyDuonghinhhoc.PointTools.NearestPointInList(pDau, endpoints);
-                pGrs.DrawLine(Pens.BlackPen, pDau, pCuoi);
+                pGrs.DrawLine(AppPens.BlackPen, pDau, pCuoi);
             }
             
         }
@@ -164,7 +164,7 @@ namespace BravaTia.ThanhphanHecua
         public void Draw( Graphics pGrs,  SolidBrush brush)
         {
             pGrs.FillPath(brush, InnerOutline);
-            pGrs.DrawPath(Pens.BlackPen, InnerOutline);
+            pGrs.DrawPath(AppPens.BlackPen, InnerOutline);
 
 
             List<PointF> innerEndpoints = BravaTia.SulyDuonghinhhoc.PathConverter.SortedEndpoints(Shape.Segments);
@@ -172,19 +172,19 @@ namespace BravaTia.ThanhphanHecua
             {
                 PointF pDau = innerArc.End;
                 PointF pCuoi = BravaTia.SulyDuonghinhhoc.PointTools.NearestPointInList(pDau, innerEndpoints);
-                pGrs.DrawLine(Pens.BlackPen, pDau, pCuoi);
+                pGrs.DrawLine(AppPens.BlackPen, pDau, pCuoi);
             }
             if (Shape.Mode == OpeningMode.Option1)
             {
                 pGrs.FillPath(brush, OuterOutline);
-                pGrs.DrawPath(Pens.BlackPen, OuterOutline);
+                pGrs.DrawPath(AppPens.BlackPen, OuterOutline);
 
                 List<PointF> outerEndpoints = BravaTia.SulyDuonghinhhoc.PathConverter.SortedEndpoints(Shape.SecondarySegments);
                 foreach (BravaTia.DuongHinhhoc.Arc outerArc in OuterPoints)
                 {
                     PointF pDau = outerArc.End;
                     PointF pCuoi = BravaTia.SulyDuonghinhhoc.PointTools.NearestPointInList(pDau, outerEndpoints);
-                    pGrs.DrawLine(Pens.BlackPen, pDau, pCuoi);
+                    pGrs.DrawLine(AppPens.BlackPen, pDau, pCuoi);
                 }
 
             
@@ -275,7 +275,7 @@ namespace BravaTia.ThanhphanHecua
             {
                 
                 pGrs.FillPath(fillBrush, Region);
-                pGrs.DrawPath(Pens.BlackPen, Region);
+                pGrs.DrawPath(AppPens.BlackPen, Region);
             }
             // A highlight lasts for one paint only. It must be set again before each repaint, and
             // it is cleared even when nothing is filled.

@@ -108,7 +108,7 @@ namespace BravaTia.ThanhphanHecua
         }
 
         public void DrawBody(Graphics pGrs, System.Drawing.SolidBrush brush, Placement placement,
-                            GlassType glassType, FrameKind frameKind)
+                            GlassType glassType, Joint frameKind)
         {
             // The selection brush replaces the caller's brush for one draw only, and then the flag
             // is cleared.
@@ -127,7 +127,7 @@ namespace BravaTia.ThanhphanHecua
             if (Polyline != null
                 && Polyline.Length > 1)
             {
-                pGrs.DrawLines(Pens.RedPen, Polyline);
+                pGrs.DrawLines(AppPens.RedPen, Polyline);
                 if (Direction == SashMotion.eTruottrai
                     || Direction == SashMotion.eTruotphai)
                 {
@@ -135,7 +135,7 @@ namespace BravaTia.ThanhphanHecua
                 }
                 else
                 {
-                    pGrs.DrawLines(Pens.RedPen, Polyline);
+                    pGrs.DrawLines(AppPens.RedPen, Polyline);
                 }
 
             }
@@ -162,11 +162,11 @@ namespace BravaTia.ThanhphanHecua
                         }
                     }
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
                     // The frame path is outlined only when there is a nonzero edge width.
                     if (EdgeWidth > 0)
                     {
-                        pGrs.DrawPath(Pens.BlackPen, FramePath);
+                        pGrs.DrawPath(AppPens.BlackPen, FramePath);
                     }
                     if (Sashes.Count > 0)
                     {
@@ -201,8 +201,8 @@ namespace BravaTia.ThanhphanHecua
                 if (glassType == GlassType.Option1)
                 {
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, InnerPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, InnerPath);
                     foreach (LineSegment item in AltLines)
                     {
                         item.Draw(pGrs);
@@ -255,7 +255,7 @@ namespace BravaTia.ThanhphanHecua
                         }
                     }
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
                     foreach (LineSegment item in BaseLines)
                     {
                         item.Draw(pGrs);
@@ -268,11 +268,11 @@ namespace BravaTia.ThanhphanHecua
                 if (glassType == GlassType.Option2)
                 {
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, InnerPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, InnerPath);
                     if (EdgeWidth > 0)
                     {
-                        pGrs.DrawPath(Pens.BlackPen, FramePath);
+                        pGrs.DrawPath(AppPens.BlackPen, FramePath);
                     }
                     foreach (LineSegment item in AltLines)
                     {
@@ -319,7 +319,7 @@ namespace BravaTia.ThanhphanHecua
                     }
 
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
                     foreach (LineSegment item in BaseLines)
                     {
                         item.Draw(pGrs);
@@ -328,7 +328,7 @@ namespace BravaTia.ThanhphanHecua
                 if (glassType == GlassType.Option3)
                 {
                     pGrs.FillPath(brush, CombinedPath);
-                    pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+                    pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
                     foreach (LineSegment item in BaseLines)
                     {
                         item.Draw(pGrs);
@@ -361,14 +361,14 @@ namespace BravaTia.ThanhphanHecua
             {
                 RectangleShape tmp = new RectangleShape(Point4, Width, 24f, PolygonDefaults.Point1);
                 pGrs.FillPolygon(brush, tmp.Corners);
-                pGrs.DrawPolygon(Pens.BlackPen, tmp.Corners);
+                pGrs.DrawPolygon(AppPens.BlackPen, tmp.Corners);
             }
         }
         /// <summary>
         /// A sliding-right direction puts the arrowhead at the end of the polyline, and
         /// sliding-left puts it at the start. Other directions draw nothing here.
         /// </summary>
-        public void DrawArrows(Graphics pGrs, FrameKind frameKind)
+        public void DrawArrows(Graphics pGrs, Joint frameKind)
         {
             if (Polyline != null)
             {
@@ -408,7 +408,7 @@ namespace BravaTia.ThanhphanHecua
             if (Polyline != null
                 && Polyline.Length > 0)
             {
-                pGrs.DrawLines(Pens.RedPen, Polyline);
+                pGrs.DrawLines(AppPens.RedPen, Polyline);
             }
 
         }
@@ -421,10 +421,10 @@ namespace BravaTia.ThanhphanHecua
             if (glassType == GlassType.Option2)
             {
                 pGrs.FillPath(brush, CombinedPath);
-                pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+                pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
                 foreach (LineSegment item in BaseLines)
                 {
-                    pGrs.DrawLine(Pens.BlackPen, item.StartPoint, item.EndPoint);
+                    pGrs.DrawLine(AppPens.BlackPen, item.StartPoint, item.EndPoint);
                 }
                 if (Hardware.Count > 0)
                 {

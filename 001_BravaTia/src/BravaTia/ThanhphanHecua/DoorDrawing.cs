@@ -381,18 +381,18 @@ namespace BravaTia.ThanhphanHecua
             SolidBrush brush,
             SolidBrush secondBrush,
             Placement placement,
-            FrameKind frameKind,
+            Joint frameKind,
             int mode)
         {
-            if ((frameKind == FrameKind.Option1)
+            if ((frameKind == Joint.Option1)
                 |
-                (frameKind == FrameKind.Option2)
+                (frameKind == Joint.Option2)
                 |
-                (frameKind == FrameKind.Option3)
+                (frameKind == Joint.Option3)
                 |
-                (frameKind == FrameKind.Option16)
+                (frameKind == Joint.Option16)
                 |
-                (frameKind == FrameKind.Option15))
+                (frameKind == Joint.Option15))
             {
                 // Names starting with "Xoa" are not outlined. Substring(0, 3) throws if a name is
                 // shorter than three characters.
@@ -547,19 +547,19 @@ namespace BravaTia.ThanhphanHecua
             }
 
             // These kinds draw only CornerA, in its simplified form.
-            if ((frameKind == FrameKind.Option8)
+            if ((frameKind == Joint.Option8)
                 |
-                (frameKind == FrameKind.Option9)
+                (frameKind == Joint.Option9)
                 |
-                (frameKind == FrameKind.Option10)
+                (frameKind == Joint.Option10)
                 |
-                (frameKind == FrameKind.Option11))
+                (frameKind == Joint.Option11))
             {
                 CornerA?.
                     DrawSimple(pGrs, Layout, brush, secondBrush);
             }
 
-            if (frameKind == FrameKind.Option12)
+            if (frameKind == Joint.Option12)
             {
                 CornerA?.
                     DrawBody(pGrs, brush,
@@ -627,7 +627,7 @@ namespace BravaTia.ThanhphanHecua
                 }
             }
 
-            if (frameKind == FrameKind.Option13)
+            if (frameKind == Joint.Option13)
             {
                 // PanelCount 65 draws only layers A and B; otherwise B, C, A and D are drawn, so D
                 // ends up on top.
@@ -678,12 +678,12 @@ namespace BravaTia.ThanhphanHecua
         public void DrawSideLayer(
             Graphics pGrs, SolidBrush brush,
             HandleStyle handle,
-            FrameKind frameKind)
+            Joint frameKind)
         {
             Placement placement =
                 Placement.eTrong_;
 
-            if (frameKind == FrameKind.Option13)
+            if (frameKind == Joint.Option13)
             {
                 placement = Placement.eNgoai_;
             }

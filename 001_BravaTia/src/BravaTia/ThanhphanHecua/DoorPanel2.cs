@@ -503,19 +503,19 @@ namespace BravaTia.ThanhphanHecua
             if (mode == DrawMode.Outer)
             {
                 pGrs.FillPath(fillBrush, OuterPath);
-                pGrs.DrawPath(Pens.BlackPen, OuterPath);
+                pGrs.DrawPath(AppPens.BlackPen, OuterPath);
             }
             if (mode == DrawMode.Filled)
             {
                 pGrs.FillPath(fillBrush, InnerPath);
-                pGrs.DrawPath(Pens.BlackPen, InnerPath);
+                pGrs.DrawPath(AppPens.BlackPen, InnerPath);
             }
             // The border is skipped when ExtraWidth is zero or negative, even though BorderPath is
             // always built.
             if ((mode == DrawMode.Border) && ExtraWidth > 0)
             {
                 pGrs.FillPath(fillBrush, BorderPath);
-                pGrs.DrawPath(Pens.BlackPen, BorderPath);
+                pGrs.DrawPath(AppPens.BlackPen, BorderPath);
             }
             // The highlight lasts for a single paint. The caller must set IsHighlighted again
             // before each redraw to keep it.

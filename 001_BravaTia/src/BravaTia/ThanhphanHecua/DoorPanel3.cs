@@ -93,8 +93,8 @@ namespace BravaTia.ThanhphanHecua
             }
 
             pGrs.FillPath(fillBrush, Outline);
-            pGrs.DrawPath(Pens.BlackPen, OuterProfile.OutlinePath);
-            pGrs.DrawPath(Pens.BlackPen, InnerProfile.OutlinePath);
+            pGrs.DrawPath(AppPens.BlackPen, OuterProfile.OutlinePath);
+            pGrs.DrawPath(AppPens.BlackPen, InnerProfile.OutlinePath);
             if (Annotations.Count > 0)
             {
                 foreach (LineSegment item in Annotations)

@@ -27,7 +27,7 @@ namespace BravaTia.ThanhphanHecua
         public float Thickness3;
         public int Index;
         public int StateCode;
-        public FrameKind State;
+        public Joint State;
         public string Tag;
         public float Offset;
         public float Gap;
@@ -226,7 +226,7 @@ namespace BravaTia.ThanhphanHecua
         public void Draw(Graphics pGrs, SolidBrush brush)
 		{
 
-            if (this.State == FrameKind.Option1 || this.State == FrameKind.Option2 || this.State == FrameKind.Option3)
+            if (this.State == Joint.Option1 || this.State == Joint.Option2 || this.State == Joint.Option3)
             {
 
                 // Outside placement: the body goes first, then leaves and handles in three passes
@@ -320,7 +320,7 @@ namespace BravaTia.ThanhphanHecua
             // For Option4 and Option5, handles of Option1 joints are drawn in two halves around
             // the frame. Styles Option1 and Option2 go below the leaves and the frame, and Option0
             // and Option3 go above the frame. Joint bodies come last.
-            if (this.State == FrameKind.Option4 || this.State == FrameKind.Option5)
+            if (this.State == Joint.Option4 || this.State == Joint.Option5)
 			{
                 foreach (DoorElement element in this.Joints)
                 {
@@ -366,7 +366,7 @@ namespace BravaTia.ThanhphanHecua
 			// DrawFrame runs inside the joint loop, so the frame is painted once per joint and is
 			// painted over what the previous joint drew. With no joints the frame is not drawn at
 			// all.
-			if (this.State == FrameKind.Option6)
+			if (this.State == Joint.Option6)
 			{
 				foreach(DoorElement element in Joints)
 				{
@@ -385,7 +385,7 @@ namespace BravaTia.ThanhphanHecua
 			}
 			// Option7 splits the handle styles around the frame: Option2 and Option1 are drawn
 			// before the leaves and the frame, and Option0 after the frame.
-			if (this.State == FrameKind.Option7)
+			if (this.State == Joint.Option7)
 			{
 				foreach (DoorElement element in Joints)
                 {
@@ -418,7 +418,7 @@ namespace BravaTia.ThanhphanHecua
 					}
 				}
 			}
-			if (this.State == FrameKind.Option8)
+			if (this.State == Joint.Option8)
 			{
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -438,7 +438,7 @@ namespace BravaTia.ThanhphanHecua
 
             // This branch runs only for outside placement. With inside placement, State Option9
             // draws nothing.
-            if (this.State == FrameKind.Option9 && this.Placement == Placement.eNgoai_)
+            if (this.State == Joint.Option9 && this.Placement == Placement.eNgoai_)
 			{
                 foreach (DoorElement element in Joints)
                 {
@@ -458,7 +458,7 @@ namespace BravaTia.ThanhphanHecua
             }
 			// Option10 draws the frame first and the sashes last, so the sashes built for
 			// StateCode 23 sit on top of the leaves and joints.
-			if (State==FrameKind.Option10)
+			if (State==Joint.Option10)
 			{
 				DrawFrame(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -482,7 +482,7 @@ namespace BravaTia.ThanhphanHecua
 					}
 				}
 			}
-			if(State==FrameKind.Option11)
+			if(State==Joint.Option11)
 			{
 				DrawBody(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -501,7 +501,7 @@ namespace BravaTia.ThanhphanHecua
             }
 			// Runs only for inside placement. StateCode 31 always sets Placement to eTrong_, so
 			// this branch always applies for that code.
-			if(State==FrameKind.Option12 && Placement==Placement.eTrong_)
+			if(State==Joint.Option12 && Placement==Placement.eTrong_)
 			{
                 // For this profile tag, InnerPath is rebuilt on every paint from the unshifted
                 // InnerPoints, so the shift does not build up across repeated draws. It replaces
@@ -562,7 +562,7 @@ namespace BravaTia.ThanhphanHecua
 
 			// Runs only for outside placement. The Option0 pass runs over all leaves before the
 			// Filled pass, so no fill covers another leaf's first layer.
-			if(State==FrameKind.Option13 && Placement==Placement.eNgoai_)
+			if(State==Joint.Option13 && Placement==Placement.eNgoai_)
 			{
 				DrawBody(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -585,7 +585,7 @@ namespace BravaTia.ThanhphanHecua
 			}
 			// Runs only for outside placement. All four handle styles are drawn for each Option1
 			// joint, in the order 3, 2, 1, 0.
-			if(State==FrameKind.Option14 && Placement==Placement.eNgoai_)
+			if(State==Joint.Option14 && Placement==Placement.eNgoai_)
 			{
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -618,7 +618,7 @@ namespace BravaTia.ThanhphanHecua
 			}
 			// For Option15 the leaves are filled with FillLeaf instead of DrawLayer, and the frame
 			// is drawn last on top of everything.
-			if(this.State==FrameKind.Option15)
+			if(this.State==Joint.Option15)
 			{
                 foreach (DoorElement element in Joints)
                 {
@@ -645,7 +645,7 @@ namespace BravaTia.ThanhphanHecua
 
                 DrawFrame(pGrs, brush);
             }
-			if(State==FrameKind.Option16)
+			if(State==Joint.Option16)
 			{
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
@@ -688,15 +688,15 @@ namespace BravaTia.ThanhphanHecua
                 if (Thickness2>0)
 				{
 					pGrs.FillPath(fillBrush,this.CombinedPath);
-					pGrs.DrawPath(Pens.BlackPen,this.CombinedPath);
-					pGrs.DrawPath(Pens.BlackPen,this.Outline);
-					pGrs.DrawPath(Pens.BlackPen,this.InnerPath);
+					pGrs.DrawPath(AppPens.BlackPen,this.CombinedPath);
+					pGrs.DrawPath(AppPens.BlackPen,this.Outline);
+					pGrs.DrawPath(AppPens.BlackPen,this.InnerPath);
 				}
 				else
 				{
 					pGrs.FillPath(fillBrush,this.CombinedPath);
-					pGrs.DrawPath(Pens.BlackPen,this.CombinedPath);
-					pGrs.DrawPath(Pens.BlackPen,this.InnerPath);
+					pGrs.DrawPath(AppPens.BlackPen,this.CombinedPath);
+					pGrs.DrawPath(AppPens.BlackPen,this.InnerPath);
 				}
 				if(InnerSegments.Count>0)
 				{
@@ -731,7 +731,7 @@ namespace BravaTia.ThanhphanHecua
                     this.highlighted = false;
                 }
                 pGrs.FillPath(fillBrush,this.CombinedPath);
-				pGrs.DrawPath(Pens.BlackPen,this.CombinedPath);
+				pGrs.DrawPath(AppPens.BlackPen,this.CombinedPath);
 				if(OuterSegments.Count>0)
 				{
 					foreach(LineSegment segment in OuterSegments)
@@ -786,78 +786,78 @@ namespace BravaTia.ThanhphanHecua
         {
 			if (this.StateCode==1)
 			{
-        		this.State=FrameKind.Option1;
+        		this.State=Joint.Option1;
 			}
 			if(this.StateCode==2)
 			{
-        		this.State=FrameKind.Option2;
+        		this.State=Joint.Option2;
 			}
 			if(this.StateCode==3)
 			{
-        		this.State=FrameKind.Option3;
+        		this.State=Joint.Option3;
 			}
 			
 			if(this.StateCode==11)
 			{
-        		this.State=FrameKind.Option5;
+        		this.State=Joint.Option5;
         		this.Placement=Placement.eTrong_;
         		this.Spacing=10;
 			}
 			if(this.StateCode==12)
 			{
-        		this.State=FrameKind.Option4;
+        		this.State=Joint.Option4;
         		this.Placement=Placement.eTrong_;
 			}
 			if(this.StateCode==13)
 			{
-        		this.State=FrameKind.Option6;
+        		this.State=Joint.Option6;
         		this.Placement=Placement.eTrong_;
 			}
 			if(this.StateCode==14)
 			{
-        		this.State=FrameKind.Option7;
+        		this.State=Joint.Option7;
 			}
 			
 			if(this.StateCode==21)
 			{
-        		this.State=FrameKind.Option8;
+        		this.State=Joint.Option8;
 			}
 			if(this.StateCode==22)
 			{
-        		this.State=FrameKind.Option9;
+        		this.State=Joint.Option9;
 			}
 			if (this.StateCode == 23)
 			{
-				this.State = FrameKind.Option10;
+				this.State = Joint.Option10;
 				// The sashes are built only here, so changing StateCode later does not rebuild or
 				// remove them.
 				this.BuildSashes();
 			}
 			if(this.StateCode==24)
 			{
-        		this.State=FrameKind.Option11;
+        		this.State=Joint.Option11;
 			}
 			
 			if(this.StateCode==31)
 			{
-        		this.State=FrameKind.Option12;
+        		this.State=Joint.Option12;
         		this.Placement=Placement.eTrong_;
 			}
 			if(this.StateCode==36)
 			{
-        		this.State=FrameKind.Option13;
+        		this.State=Joint.Option13;
 			}
 			if(this.StateCode==41)
 			{
-        		this.State=FrameKind.Option14;
+        		this.State=Joint.Option14;
 			}
 			if(this.StateCode==45)
 			{
-        		this.State=FrameKind.Option15;
+        		this.State=Joint.Option15;
 			}
 			if(this.StateCode==50)
 			{
-        		this.State=FrameKind.Option16;
+        		this.State=Joint.Option16;
 			}
         }
 

@@ -116,7 +116,7 @@ namespace BravaTia.ThanhphanHecua
             {
                 pGrs.FillPath(brush, FramePath);
                 pGrs.DrawPath(
-                    Pens.BlackPen, FramePath);
+                    AppPens.BlackPen, FramePath);
             }
             else
             {
@@ -124,7 +124,7 @@ namespace BravaTia.ThanhphanHecua
                     ColorPalette.InactiveCaptionBrush,
                     FramePath);
                 pGrs.DrawPath(
-                    Pens.BlackPen, FramePath);
+                    AppPens.BlackPen, FramePath);
                 // The highlight lasts for one paint only; the next draw uses the normal brush
                 // unless the flag is set again.
                 IsHighlighted = false;

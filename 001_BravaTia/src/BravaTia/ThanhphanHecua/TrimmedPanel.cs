@@ -76,13 +76,13 @@ namespace BravaTia.ThanhphanHecua
         public void DrawFill(Graphics pGrs, SolidBrush brush)
         {
             pGrs.FillPath(brush, CombinedPath);
-            pGrs.DrawPath(Pens.BlackPen, CombinedPath);
+            pGrs.DrawPath(AppPens.BlackPen, CombinedPath);
             foreach (var segment in Segments)
             {
                 // Segments of 500 or more are skipped, so long construction lines are not drawn.
                 if (segment.Length < 500f)
                 {
-                    pGrs.DrawLine(Pens.BlackPen, segment.StartPoint, segment.EndPoint);
+                    pGrs.DrawLine(AppPens.BlackPen, segment.StartPoint, segment.EndPoint);
                 }
             }
         }

@@ -15,7 +15,7 @@ namespace BravaTia.Sulythietke.getObji
     {
         //Di chuyển dọc
         public static List<DoorElement> TransformComponents(DoorOutline outline,
-            List<DoorElement> elements, AxisKind axis,
+            List<DoorElement> elements, Mode axis,
             float ratio, PointF basePoint, float offset)
         {
             List<DoorElement> result = new List<DoorElement>(); //List kết quả
@@ -30,14 +30,14 @@ namespace BravaTia.Sulythietke.getObji
                 PointF temp_p7 = ModelState.OriginPoint;
                 // Only X is recomputed here, through ComputeXOnLine. The Vertical branch
                 // recomputes Y only.
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     temp_p0 = GeometryBuilder.ComputeXOnLine(ratio, basePoint, element.CornerA, offset);
                     temp_p3 = GeometryBuilder.ComputeXOnLine(ratio, basePoint, element.CornerB, offset);
                     temp_p4 = GeometryBuilder.ComputeXOnLine(ratio, basePoint, element.CornerC, offset);
                     temp_p7 = GeometryBuilder.ComputeXOnLine(ratio, basePoint, element.CornerD, offset);
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     temp_p0 = GeometryBuilder.ComputeYOnLine(ratio, basePoint, element.CornerA, offset);
                     temp_p3 = GeometryBuilder.ComputeYOnLine(ratio, basePoint, element.CornerB, offset);
@@ -46,7 +46,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
                 // With no axis the corners are kept exactly, and only the inner points and
                 // attached parts are rebuilt.
-                if (axis == AxisKind.None)
+                if (axis == Mode.None)
                 {
                     temp_p0 = element.CornerA;
                     temp_p3 = element.CornerB;
@@ -170,22 +170,22 @@ namespace BravaTia.Sulythietke.getObji
                             {
                                 // The attached parts are rebuilt with Horizontal2 because this
                                 // branch only moves X.
-                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, AxisKind.Horizontal2);
+                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, Mode.Horizontal2);
                                 newElement.Handle = detail;
                             }
                             if (element.ElementState == MullionStyle.Latch)
                             {
-                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, AxisKind.Horizontal2);
+                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, Mode.Horizontal2);
                                 newElement.Companion = companion;
                             }
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Fittings.Count > 0)
                             {
-                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, AxisKind.Horizontal2);
+                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, Mode.Horizontal2);
                             }
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Horizontal2);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Horizontal2);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -230,22 +230,22 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu góc cửa khác Null
                             if (element.Handle != null)
                             {
-                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, AxisKind.Horizontal2);
+                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, Mode.Horizontal2);
                                 newElement.Handle = detail;
                             }
                             if (element.ElementState == MullionStyle.Latch)
                             {
-                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, AxisKind.Horizontal2);
+                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, Mode.Horizontal2);
                                 newElement.Companion = companion;
                             }
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Fittings.Count > 0)
                             {
-                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, AxisKind.Horizontal2);
+                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, Mode.Horizontal2);
                             }
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Horizontal2);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Horizontal2);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -311,22 +311,22 @@ namespace BravaTia.Sulythietke.getObji
                             {
                                 // The attached parts are rebuilt with Vertical because this branch
                                 // only moves Y.
-                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, AxisKind.Vertical);
+                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, Mode.Vertical);
                                 newElement.Handle = detail;
                             }
                             if (element.ElementState == MullionStyle.Latch)
                             {
-                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, AxisKind.Vertical);
+                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, Mode.Vertical);
                                 newElement.Companion = companion;
                             }
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Fittings.Count > 0)
                             {
-                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, AxisKind.Vertical);
+                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, Mode.Vertical);
                             }
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Vertical);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Vertical);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -364,22 +364,22 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu góc cửa khác Null
                             if (element.Handle != null)
                             {
-                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, AxisKind.Vertical);
+                                DoorDrawing detail = DetailTransformer.CreateDetail(newElement, element, Mode.Vertical);
                                 newElement.Handle = detail;
                             }
                             if (element.ElementState == MullionStyle.Latch)
                             {
-                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, AxisKind.Vertical);
+                                DoorPanel5 companion = ElementEditor.ClipElement(newElement, element, Mode.Vertical);
                                 newElement.Companion = companion;
                             }
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Fittings.Count > 0)
                             {
-                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, AxisKind.Vertical);
+                                newElement.Fittings = ShapeTransformer.BuildTransformedEdges(element, newElement, Mode.Vertical);
                             }
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Vertical);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Vertical);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -447,7 +447,7 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Horizontal2);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Horizontal2);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -484,7 +484,7 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Horizontal2);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Horizontal2);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -534,7 +534,7 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Vertical);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Vertical);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
@@ -567,7 +567,7 @@ namespace BravaTia.Sulythietke.getObji
                             //Nếu OC của cánh khác Null, di chuyển hình vẽ OC
                             if (element.Grips.Count > 0)
                             {
-                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, AxisKind.Vertical);
+                                newElement.Grips = OutlineTransformer.BuildTransformedSegments(element, newElement, Mode.Vertical);
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);

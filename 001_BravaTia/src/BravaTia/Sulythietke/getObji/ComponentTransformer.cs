@@ -9,7 +9,7 @@ namespace BravaTia.Sulythietke.getObji
         /// frame, panel and header parts is rebuilt only when the source has one; otherwise it
         /// stays null.
         /// </summary>
-        public static ThanhphanHecua.DoorAssembly2 BuildComponent(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, DuongHinhhoc.RectangleShape outline, EdgeSide side, SashMotion motion)
+        public static ThanhphanHecua.DoorAssembly2 BuildComponent(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, DuongHinhhoc.RectangleShape outline, Anchor side, SashMotion motion)
         {
             ThanhphanHecua.ShadedDoorPart thongsongGEN = null;
             ThanhphanHecua.FixedPanel thanhngangGEN = null;
@@ -22,7 +22,7 @@ namespace BravaTia.Sulythietke.getObji
             if (source.PanelStyle != null)
             {
                 ThanhphanHecua.FixedPanel cCNgang = source.PanelStyle;
-                thanhngangGEN = DoorPartBuilder.BuildFrameOutline(drawing.Frame, outline, EdgeSide.eBenphai, cCNgang.Code, cCNgang.Inset, drawing.Depth);
+                thanhngangGEN = DoorPartBuilder.BuildFrameOutline(drawing.Frame, outline, Anchor.eBenphai, cCNgang.Code, cCNgang.Inset, drawing.Depth);
             }
             if (source.HandleStyle != null)
             {
@@ -42,7 +42,7 @@ namespace BravaTia.Sulythietke.getObji
         /// Rebuilds an assembly on a new outline and fits hardware and sashes to it by scaling
         /// along one axis.
         /// </summary>
-        public static ThanhphanHecua.DoorAssembly2 ScaleComponent(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, DuongHinhhoc.RectangleShape outline, AxisKind axis)
+        public static ThanhphanHecua.DoorAssembly2 ScaleComponent(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, DuongHinhhoc.RectangleShape outline, Mode axis)
         {
             ThanhphanHecua.ShadedDoorPart thongsongGEN = null;
             ThanhphanHecua.FixedPanel thanhngangGEN = null;
@@ -51,10 +51,10 @@ namespace BravaTia.Sulythietke.getObji
             {
                 // The frame part goes on the side opposite the opening direction. It defaults to
                 // the left, and a left-opening sash puts it on the right.
-                EdgeSide cHITru = EdgeSide.eBentrai;
+                Anchor cHITru = Anchor.eBentrai;
                 if (source.Direction == SashMotion.eMqTrai)
                 {
-                    cHITru = EdgeSide.eBenphai;
+                    cHITru = Anchor.eBenphai;
                 }
                 ThanhphanHecua.ShadedDoorPart cCPhai = source.Frame;
                 thongsongGEN = DoorPartBuilder.BuildPanelOutline(drawing.Frame, outline.TopLeft, outline.TopRight, outline.BottomRight, outline.BottomLeft, cHITru, drawing.IsOutward, cCPhai.FinishCode, cCPhai.ShadeOffset, cCPhai.ShadeWidth, drawing.Depth);
@@ -62,7 +62,7 @@ namespace BravaTia.Sulythietke.getObji
             if (source.PanelStyle != null)
             {
                 ThanhphanHecua.FixedPanel cCNgang = source.PanelStyle;
-                thanhngangGEN = DoorPartBuilder.BuildFrameOutline(drawing.Frame, outline, EdgeSide.eBenphai, cCNgang.Code, cCNgang.Inset, drawing.Depth);
+                thanhngangGEN = DoorPartBuilder.BuildFrameOutline(drawing.Frame, outline, Anchor.eBenphai, cCNgang.Code, cCNgang.Inset, drawing.Depth);
             }
             if (source.HandleStyle != null)
             {
@@ -71,8 +71,8 @@ namespace BravaTia.Sulythietke.getObji
             }
             ThanhphanHecua.DoorAssembly2 result = new ThanhphanHecua.DoorAssembly2(drawing.Frame, outline.TopLeft, outline.TopRight, outline.BottomRight, outline.BottomLeft, source.Width1, source.InnerWidth1, source.Width2, source.InnerWidth2, source.Width3, source.InnerWidth3, source.Width4, source.InnerWidth4, source.Width5, source.InnerWidth5, source.Width6, source.InnerWidth6, source.Width7, source.InnerWidth7, source.Width8, source.InnerWidth8, source.ProfileCode, source.FrameCode, source.SashCode, source.HandleCode, source.HingeCode, source.LockCode, source.GlassCode, source.TrimCode, source.Variant, source.Direction, source.Layout, thongsongGEN, thanhngangGEN, thanhdungGEN, source.Clearance, source.Reveal, source.PrimaryCount, source.SecondaryCount, source.Spacing, source.EdgeWidth);
             // The three axis checks are exclusive, so at most one block runs. For any other
-            // AxisKind value, Hardware and Sashes stay as the constructor left them.
-            if (axis == AxisKind.Horizontal2)
+            // Mode value, Hardware and Sashes stay as the constructor left them.
+            if (axis == Mode.Horizontal2)
             {
                 // Scale factor is the new inner width over the old one. For example, 1200 / 1000
                 // gives 1.2. A source inner width of zero makes the factor infinite or NaN.
@@ -84,7 +84,7 @@ namespace BravaTia.Sulythietke.getObji
                 result.Hardware = ComponentOperations.TransformComponents(result.InnerOuterShape, source.Hardware, axis, mq, pt, ut);
                 result.Sashes = SegmentListEditor.OffsetSegments(result.InnerOuterShape, result.InnerOuterShape, source.Sashes, axis, mq, pt, ut);
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 // Same as the horizontal case, but on the Y axis: new inner height over old inner
                 // height.
@@ -96,7 +96,7 @@ namespace BravaTia.Sulythietke.getObji
             }
             // With no axis the components keep their size and place: factor 1, anchor at the model
             // origin, no shift.
-            if (axis == AxisKind.None2)
+            if (axis == Mode.None2)
             {
                 result.Hardware = ComponentOperations.TransformComponents(result.InnerOuterShape, source.Hardware, axis, 1f, ModelState.OriginPoint, 0f);
                 result.Sashes = SegmentListEditor.OffsetSegments(result.InnerOuterShape, result.InnerOuterShape, source.Sashes, axis, 1f, ModelState.OriginPoint, 0f);
@@ -121,7 +121,7 @@ namespace BravaTia.Sulythietke.getObji
         /// </summary>
         public static ThanhphanHecua.DoorAssembly2 ApplyComponentEdit(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, ShapeType shapeType, HandleStyle handleStyle, string partKey, string newCode, float pwT, float pwK)
         {
-            AxisKind axis = AxisKind.None2;
+            Mode axis = Mode.None2;
             float width1 = source.Width1;
             float innerWidth1 = source.InnerWidth1;
             float width2 = source.Width2;
@@ -154,81 +154,81 @@ namespace BravaTia.Sulythietke.getObji
                 innerWidth1 = pwK;
                 // T1 and T3 change a dimension that is refitted vertically, and T2 and T4 one that
                 // is refitted horizontally. T5 to T8 leave the fittings unscaled.
-                axis = AxisKind.Vertical;
+                axis = Mode.Vertical;
             }
             if (partKey == "T2")
             {
                 frameCode = newCode;
                 width2 = pwT;
                 innerWidth2 = pwK;
-                axis = AxisKind.Horizontal2;
+                axis = Mode.Horizontal2;
             }
             if (partKey == "T3")
             {
                 sashCode = newCode;
                 width3 = pwT;
                 innerWidth3 = pwK;
-                axis = AxisKind.Vertical;
+                axis = Mode.Vertical;
             }
             if (partKey == "T4")
             {
                 handleCode = newCode;
                 width4 = pwT;
                 innerWidth4 = pwK;
-                axis = AxisKind.Horizontal2;
+                axis = Mode.Horizontal2;
             }
             if (partKey == "T5")
             {
                 hingeCode = newCode;
                 width5 = pwT;
                 innerWidth5 = pwK;
-                axis = AxisKind.None2;
+                axis = Mode.None2;
             }
             if (partKey == "T6")
             {
                 lockCode = newCode;
                 width6 = pwT;
                 innerWidth6 = pwK;
-                axis = AxisKind.None2;
+                axis = Mode.None2;
             }
             if (partKey == "T7")
             {
                 glassCode = newCode;
                 width7 = pwT;
                 innerWidth7 = pwK;
-                axis = AxisKind.None2;
+                axis = Mode.None2;
             }
             if (partKey == "T8")
             {
                 trimCode = newCode;
                 width8 = pwT;
                 innerWidth8 = pwK;
-                axis = AxisKind.None2;
+                axis = Mode.None2;
             }
 
             // This branch and the next one change the source object in place and return the same
             // instance, with no new assembly built and no refit of the fittings.
             if (partKey == "Dodong")
             {
-                EdgeSide side = EdgeSide.eBenphai;
+                Anchor side = Anchor.eBenphai;
                 // Every handle style starts on the right and moves to the left only when its own
                 // side is set to right opening. Since handleStyle holds one value, at most one of
                 // these checks matches.
                 if (handleStyle == HandleStyle.Option0 & drawing.SideTypeA == SashMotion.eMqPhai)
                 {
-                    side = EdgeSide.eBentrai;
+                    side = Anchor.eBentrai;
                 }
                 if (handleStyle == HandleStyle.Option1 & drawing.SideTypeB == SashMotion.eMqPhai)
                 {
-                    side = EdgeSide.eBentrai;
+                    side = Anchor.eBentrai;
                 }
                 if (handleStyle == HandleStyle.Option2 & drawing.SideTypeC == SashMotion.eMqPhai)
                 {
-                    side = EdgeSide.eBentrai;
+                    side = Anchor.eBentrai;
                 }
                 if (handleStyle == HandleStyle.Option3 & drawing.SideTypeD == SashMotion.eMqPhai)
                 {
-                    side = EdgeSide.eBentrai;
+                    side = Anchor.eBentrai;
                 }
                 // For this part, pwT is used as the shade offset and pwK as the shade width.
                 float shadeWidth = pwK;
@@ -239,7 +239,7 @@ namespace BravaTia.Sulythietke.getObji
             if (partKey == "Opdoidau")
             {
                  // Here only pwT is used, as the inset; pwK is ignored.
-                 ThanhphanHecua.FixedPanel  thanhngangMOI = DoorPartBuilder.BuildFrameOutline(source.ShapeSource, source.Bounds2, EdgeSide.eBenphai, newCode, pwT, drawing.Depth);
+                 ThanhphanHecua.FixedPanel  thanhngangMOI = DoorPartBuilder.BuildFrameOutline(source.ShapeSource, source.Bounds2, Anchor.eBenphai, newCode, pwT, drawing.Depth);
                 source.PanelStyle = thanhngangMOI;
                 return source;
             }
@@ -250,7 +250,7 @@ namespace BravaTia.Sulythietke.getObji
         /// refits the source hardware and sashes with the scale, anchor and shift for the given
         /// axis.
         /// </summary>
-        private static ThanhphanHecua.DoorAssembly2 CreateEditedAssembly(float width1, float innerWidth1, float width2, float innerWidth2, float width3, float innerWidth3, float width4, float innerWidth4, float width5, float innerWidth5, float width6, float innerWidth6, float width7, float innerWidth7, float width8, float innerWidth8, string profileCode, string frameCode, string sashCode, string handleCode, string hingeCode, string lockCode, string glassCode, string trimCode, AxisKind axis, ThanhphanHecua.DoorAssembly2 source, ShapeType newShapeType)
+        private static ThanhphanHecua.DoorAssembly2 CreateEditedAssembly(float width1, float innerWidth1, float width2, float innerWidth2, float width3, float innerWidth3, float width4, float innerWidth4, float width5, float innerWidth5, float width6, float innerWidth6, float width7, float innerWidth7, float width8, float innerWidth8, string profileCode, string frameCode, string sashCode, string handleCode, string hingeCode, string lockCode, string glassCode, string trimCode, Mode axis, ThanhphanHecua.DoorAssembly2 source, ShapeType newShapeType)
         {
             ThanhphanHecua.DoorAssembly2 result = new ThanhphanHecua.DoorAssembly2(source.ShapeSource, source.Point1, source.Point2, source.Point3, source.Point4, width1, innerWidth1, width2, innerWidth2, width3, innerWidth3, width4, innerWidth4, width5, innerWidth5, width6, innerWidth6, width7, innerWidth7, width8, innerWidth8, profileCode, frameCode, sashCode, handleCode, hingeCode, lockCode, glassCode, trimCode, source.Variant, source.Direction, newShapeType, source.Frame, source.PanelStyle, source.HandleStyle, source.Clearance, source.Reveal, source.PrimaryCount, source.SecondaryCount, source.Spacing, source.EdgeWidth);
             result.IsSelected = true;
@@ -260,19 +260,19 @@ namespace BravaTia.Sulythietke.getObji
             // an empty anchor point.
             System.Drawing.PointF pt = System.Drawing.PointF.Empty;
             float ut = 0f;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 mq = result.InnerTotalWidth / source.InnerTotalWidth;
                 pt = result.InnerPoint1;
                 ut = result.InnerPoint1.X - source.InnerPoint1.X;
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 mq = result.InnerTotalHeight / source.InnerTotalHeight;
                 pt = result.InnerPoint1;
                 ut = result.InnerPoint1.Y - source.InnerPoint1.Y;
             }
-            if (axis == AxisKind.None2)
+            if (axis == Mode.None2)
             {
                 mq = 1f;
                 pt = ModelState.OriginPoint;

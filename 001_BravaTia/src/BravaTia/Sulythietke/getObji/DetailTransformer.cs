@@ -7,7 +7,7 @@ namespace BravaTia.Sulythietke.getObji
         /// <summary>
         /// Returns null when the source has no Handle detail; callers must allow for that.
         /// </summary>
-        public static DoorDrawing CreateDetail(DoorElement target, DoorElement source, AxisKind axis)
+        public static DoorDrawing CreateDetail(DoorElement target, DoorElement source, Mode axis)
         {
             DoorDrawing detail = null;
             //nếu pt b co tay ghe tt
@@ -102,28 +102,28 @@ namespace BravaTia.Sulythietke.getObji
                 DoorAssembly2 sourceCornerA = source.CornerA;
                 // Every corner is built with the eBenphai side and that corner's own side type
                 // from the mirrored detail.
-                mirrored.CornerA = ComponentTransformer.BuildComponent(mirrored, sourceCornerA, mirrored.SubFrameA, EdgeSide.eBenphai,
+                mirrored.CornerA = ComponentTransformer.BuildComponent(mirrored, sourceCornerA, mirrored.SubFrameA, Anchor.eBenphai,
                                                                  mirrored.SideTypeA);
             }
             //pT A cc2 hao
             if (source.SubFrameB != null)
             {
                 DoorAssembly2 sourceCornerB = source.CornerB;
-                mirrored.CornerB = ComponentTransformer.BuildComponent(mirrored, sourceCornerB, mirrored.SubFrameB, EdgeSide.eBenphai,
+                mirrored.CornerB = ComponentTransformer.BuildComponent(mirrored, sourceCornerB, mirrored.SubFrameB, Anchor.eBenphai,
                                                                  mirrored.SideTypeB);
             }
             //pT A cc3 hao
             if (source.SubFrameC != null)
             {
                 DoorAssembly2 sourceCornerC = source.CornerC;
-                mirrored.CornerC = ComponentTransformer.BuildComponent(mirrored, sourceCornerC, mirrored.SubFrameC, EdgeSide.eBenphai,
+                mirrored.CornerC = ComponentTransformer.BuildComponent(mirrored, sourceCornerC, mirrored.SubFrameC, Anchor.eBenphai,
                                                                  mirrored.SideTypeC);
             }
             //pT A cc4 hao
             if (source.SubFrameD != null)
             {
                 DoorAssembly2 sourceCornerD = source.CornerD;
-                mirrored.CornerD = ComponentTransformer.BuildComponent(mirrored, sourceCornerD, mirrored.SubFrameD, EdgeSide.eBenphai,
+                mirrored.CornerD = ComponentTransformer.BuildComponent(mirrored, sourceCornerD, mirrored.SubFrameD, Anchor.eBenphai,
                                                                  mirrored.SideTypeD);
             }
             // Hardware and profile are assigned by reference even when null, replacing whatever

@@ -27,7 +27,7 @@ namespace BravaTia.Sulythietke.getObji
         /// Returns null when the source has no companion. The companion supplies every width, style
         /// and flag; the target supplies only the four corner points.
         /// </summary>
-        public static DoorPanel5 ClipElement(DoorElement target, DoorElement source, AxisKind axis)
+        public static DoorPanel5 ClipElement(DoorElement target, DoorElement source, Mode axis)
         {
             DoorPanel5 obj_ = null;
             if (source.Companion != null)
@@ -65,7 +65,7 @@ namespace BravaTia.Sulythietke.getObji
                     _003_base.Tag, _003_base.Shape, _003_base.Offset, _003_base.Gap,
                     _003_base.Segments, _003_base.Thickness2, _003_base.Inset);
 
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     // The scale is the ratio of the new inner width to the companion's. For
                     // example, 900 / 600 gives 1.5, and joints move by the shift of the first
@@ -77,7 +77,7 @@ namespace BravaTia.Sulythietke.getObji
                     List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
                     obj_.Joints = DsCuaSo;
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     float _WK_ti_le = obj_.InnerTotalHeight / _003_base.InnerTotalHeight;
                     PointF p1 = obj_.InnerPoint1;
@@ -96,12 +96,12 @@ namespace BravaTia.Sulythietke.getObji
                     obj_.Joints = DsCuaSo;
                 }
 
-                // Axis 0 copies the joints at scale 1 with no shift, using DesignSelection.p0 as
+                // Axis 0 copies the joints at scale 1 with no shift, using ModelState.p0 as
                 // the origin.
                 if (axis == 0)
                 {
                     float _WK_ti_le = 1;
-                    PointF p1 = DesignSelection.p0;
+                    PointF p1 = ModelState.p0;
                     float _kc_di_chuyen = 0;
 
                     List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);

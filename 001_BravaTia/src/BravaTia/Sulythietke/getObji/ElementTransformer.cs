@@ -15,13 +15,13 @@ namespace BravaTia.Sulythietke.getObji
         /// handled, so any other axis returns an empty list. Each output panel is new, and the
         /// source panels are only read.
         /// </summary>
-        public static List<DoorPanel5> SubdivideElements(DoorOutline outline, List<DoorPanel5> panels, AxisKind axis, float ratio, PointF anchor, float delta)
+        public static List<DoorPanel5> SubdivideElements(DoorOutline outline, List<DoorPanel5> panels, Mode axis, float ratio, PointF anchor, float delta)
         {
             List<DoorPanel5> result = new List<DoorPanel5>();
 
             DoorPanel5 panel = null;
             // Mở rộng chiều ngang của cửa theo 1 trong 2 chiều tồn tại
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
 
 
@@ -70,7 +70,7 @@ namespace BravaTia.Sulythietke.getObji
 
             }
             // Mở rộng chiều Dọc của cửa theo
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 foreach (DoorPanel5 source in panels)
                 {
@@ -190,10 +190,10 @@ namespace BravaTia.Sulythietke.getObji
                         float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                         PointF dxdy = panel.InnerPoint1;
                         float dx = panel.InnerPoint1.X - ra_lem.InnerPoint1.X;
-                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Horizontal2, xw, dxdy, dx);
+                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Horizontal2, xw, dxdy, dx);
                         // The cut paths use ShapeSource as the reference outline, unlike the
                         // resize path.
-                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Horizontal2, xw, dxdy, dx);
+                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Horizontal2, xw, dxdy, dx);
 
 
 
@@ -250,8 +250,8 @@ namespace BravaTia.Sulythietke.getObji
                         float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                         PointF dxdy = panel.InnerPoint1;
                         float dx = panel.InnerPoint1.X - ra_lem.InnerPoint1.X;
-                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Horizontal2, xw, dxdy, dx);
-                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Horizontal2, xw, dxdy, dx);
+                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Horizontal2, xw, dxdy, dx);
+                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Horizontal2, xw, dxdy, dx);
 
                         // Joints and strokes are set again after BuildPanels with the same lists,
                         // so setting them earlier has no effect on the result.
@@ -311,8 +311,8 @@ namespace BravaTia.Sulythietke.getObji
                         PointF dxdy = panel.InnerPoint1;
                         float dy = panel.InnerPoint1.Y - ra_lem.InnerPoint1.Y;
 
-                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Vertical, xw, dxdy, dy);
-                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Vertical, xw, dxdy, dy);
+                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Vertical, xw, dxdy, dy);
+                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Vertical, xw, dxdy, dy);
 
 
 
@@ -346,8 +346,8 @@ namespace BravaTia.Sulythietke.getObji
                         float xw = panel.InnerTotalHeight / ra_lem.InnerTotalHeight;
                         PointF dxdy = panel.InnerPoint1;
                         float dy = panel.InnerPoint1.Y - ra_lem.InnerPoint1.Y;
-                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Vertical, xw, dxdy, dy);
-                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Vertical, xw, dxdy, dy);
+                        List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Vertical, xw, dxdy, dy);
+                        List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Vertical, xw, dxdy, dy);
                         panel.Joints = sss;
                         panel.Strokes = tg_ss;
 
@@ -409,8 +409,8 @@ namespace BravaTia.Sulythietke.getObji
                     float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                     PointF dxdy = panel.InnerPoint1;
                     float dx = panel.InnerPoint1.X - ra_lem.InnerPoint1.X;
-                    List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Horizontal2, xw, dxdy, dx);
-                    List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Horizontal2, xw, dxdy, dx);
+                    List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Horizontal2, xw, dxdy, dx);
+                    List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Horizontal2, xw, dxdy, dx);
 
 
 
@@ -446,8 +446,8 @@ namespace BravaTia.Sulythietke.getObji
                     float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                     PointF dxdy = panel.InnerPoint1;
                     float dx = panel.InnerPoint1.X - ra_lem.InnerPoint1.X;
-                    List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, AxisKind.Horizontal2, xw, dxdy, dx);
-                    List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, AxisKind.Horizontal2, xw, dxdy, dx);
+                    List<DoorElement> sss = ComponentOperations.TransformComponents(panel.InnerOuterShape, ra_lem.Joints, Mode.Horizontal2, xw, dxdy, dx);
+                    List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Horizontal2, xw, dxdy, dx);
                     panel.Joints = sss;
                     panel.Strokes = tg_ss;
                     result.Add(panel);

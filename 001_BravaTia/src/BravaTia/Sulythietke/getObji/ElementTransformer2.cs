@@ -26,10 +26,10 @@ namespace BravaTia.Sulythietke.getObji
         /// Returns null when axis is neither Horizontal2 nor Vertical, so callers must handle a
         /// null panel for any other axis value.
         /// </summary>
-        public static DoorPanel5 TransformElement(DoorOutline outline, DoorPanel5 panel, AxisKind axis, float scale, PointF origin, float shift)
+        public static DoorPanel5 TransformElement(DoorOutline outline, DoorPanel5 panel, Mode axis, float scale, PointF origin, float shift)
         {
             DoorPanel5 obj_ = null;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 PointF p1 = GeometryBuilder.ComputeXOnLine(scale, origin, panel.CornerA, shift);
                 PointF p2 = GeometryBuilder.ComputeXOnLine(scale, origin, panel.CornerB, shift);
@@ -54,7 +54,7 @@ namespace BravaTia.Sulythietke.getObji
                     panel.Tag, panel.Shape, panel.Offset, panel.Gap,
                     panel.Segments, panel.Thickness2, panel.Inset);
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 // Same steps as the horizontal branch, but only Y coordinates are recomputed
                 // against the origin.

@@ -11,14 +11,14 @@ namespace BravaTia.Sulythietke.getObji
         /// Only Horizontal2 and Vertical produce output; any other axis returns an empty list.
         /// Output order matches input order, one assembly per input.
         /// </summary>
-        public static List<DoorAssembly3> TransformElements(List<DoorAssembly3> assemblies, float scale, AxisKind axis, PointF origin, float offset, List<OpeningItem> openings)
+        public static List<DoorAssembly3> TransformElements(List<DoorAssembly3> assemblies, float scale, Mode axis, PointF origin, float offset, List<OpeningItem> openings)
         {
 
             List<DoorAssembly3> result = new List<DoorAssembly3>();
             SashPanel sash = null;
             // This branch and the Vertical one run the same steps; they differ only in the axis
             // value passed on.
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 foreach (var assembly in assemblies)
                 {
@@ -48,7 +48,7 @@ namespace BravaTia.Sulythietke.getObji
                     result.Add(transformed);
                 }
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 foreach (var assembly in assemblies)
                 {

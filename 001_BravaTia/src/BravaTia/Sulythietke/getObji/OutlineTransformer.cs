@@ -12,18 +12,18 @@ namespace BravaTia.Sulythietke.getObji
         /// Does the same axis scaling as ShapeTransformer, but for grips and their two midpoints. A
         /// zero old width or height gives an infinite or NaN scale.
         /// </summary>
-        public static List<EdgePanelComponent> BuildTransformedSegments(DoorElement oldPane, DoorElement pKinhmoi, AxisKind axis)
+        public static List<EdgePanelComponent> BuildTransformedSegments(DoorElement oldPane, DoorElement pKinhmoi, Mode axis)
         {
             float scale = 1f;
             PointF origin = ModelState.OriginPoint;
             float shift = 0f;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 scale = pKinhmoi.Width / oldPane.Width;
                 origin = pKinhmoi.Point1;
                 shift = pKinhmoi.Point1.X - oldPane.Point1.X;
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 scale = pKinhmoi.Height / oldPane.Height;
                 origin = pKinhmoi.Point1;
@@ -35,20 +35,20 @@ namespace BravaTia.Sulythietke.getObji
             foreach (var milo in oldPane.Grips)
             {
                 PointF p3 = ModelState.OriginPoint, p4 = ModelState.OriginPoint;
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     //toado x
                     p3 = GeometryBuilder.ComputeXOnLine(scale, origin, milo.MidPointA, shift);
                     p4 = GeometryBuilder.ComputeXOnLine(scale, origin, milo.MidPointB, shift);
 
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     //toado y
                     p3 = GeometryBuilder.ComputeYOnLine(scale, origin, milo.MidPointA, shift);
                     p4 = GeometryBuilder.ComputeYOnLine(scale, origin, milo.MidPointB, shift);
                 }
-                if (axis == AxisKind.None2)
+                if (axis == Mode.None2)
                 {
                     p3 = milo.MidPointA;
                     p4 = milo.MidPointB;

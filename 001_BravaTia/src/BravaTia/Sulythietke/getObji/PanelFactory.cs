@@ -11,46 +11,46 @@ namespace BravaTia.Sulythietke.getObji
     {
         /// <summary>
         /// Copies the panel's eight slot widths and style keys, overrides only the chosen slot and
-        /// rebuilds; an unknown slot leaves every value as it was and uses AxisKind.None2.
+        /// rebuilds; an unknown slot leaves every value as it was and uses Mode.None2.
         /// </summary>
         public static DoorPanel5 SetTypeParameter(DoorPanel5 panel,string slot , string styleCode, float pwK, float pwT) {
 
-            AxisKind doiham_ = AxisKind.None2;
+            Mode doiham_ = Mode.None2;
             float wT1 = panel.Width1, wK1 = panel.InnerWidth1, wT2 = panel.Width2, wK2 = panel.InnerWidth2, wT3 = panel.Width3, wK3 = panel.InnerWidth3, wT4 = panel.Width4, wK4 = panel.InnerWidth4, wT5 = panel.Width5, wK5 = panel.InnerWidth5, wT6 = panel.Width6, wK6 = panel.InnerWidth6, wT7 = panel.Width7, wK7 = panel.InnerWidth7, wT8 = panel.Width8, wK8 = panel.InnerWidth8;
             string styleKey1 = panel.StyleKey1, styleKey2 = panel.StyleKey2, styleKey3 = panel.StyleKey3, styleKey4 = panel.StyleKey4, styleKey5 = panel.StyleKey5, styleKey6 = panel.StyleKey6, styleKey7 = panel.StyleKey7, styleKey8 = panel.StyleKey8;
             // Slots T1 and T3 pick the vertical axis and T2 and T4 the horizontal one, so the
             // children are stretched along the direction that slot changes.
-            if (slot == "T1") { styleKey1 = styleCode;wT1 = pwT;wK1 = pwK; doiham_ = AxisKind.Vertical;
+            if (slot == "T1") { styleKey1 = styleCode;wT1 = pwT;wK1 = pwK; doiham_ = Mode.Vertical;
             }
-            if (slot == "T2") { styleKey2 = styleCode; wT2 = pwT; wK2 = pwK; doiham_ = AxisKind.Horizontal2;
+            if (slot == "T2") { styleKey2 = styleCode; wT2 = pwT; wK2 = pwK; doiham_ = Mode.Horizontal2;
             }
-            if (slot == "T3") { styleKey3 = styleCode; wT3 = pwT; wK3 = pwK; doiham_ = AxisKind.Vertical;
+            if (slot == "T3") { styleKey3 = styleCode; wT3 = pwT; wK3 = pwK; doiham_ = Mode.Vertical;
             }
-            if (slot == "T4") { styleKey4 = styleCode; wT4 = pwT; wK4 = pwK; doiham_ = AxisKind.Horizontal2;
+            if (slot == "T4") { styleKey4 = styleCode; wT4 = pwT; wK4 = pwK; doiham_ = Mode.Horizontal2;
             }
-            if (slot == "T5") { styleKey5 = styleCode; wT5 = pwT; wK5 = pwK; doiham_ = AxisKind.None2;
+            if (slot == "T5") { styleKey5 = styleCode; wT5 = pwT; wK5 = pwK; doiham_ = Mode.None2;
             }
             if (slot == "T6")
-            {    styleKey6 = styleCode; wT6 = pwT; wK6 = pwK; doiham_ = AxisKind.None2;
+            {    styleKey6 = styleCode; wT6 = pwT; wK6 = pwK; doiham_ = Mode.None2;
                 //Chuyen S0
                 if(panel.Style == 68 || panel.Style == 72 || panel.Style == 74 || panel.Style == 66 || panel.Style == 70)
                 {
-                    styleKey5 = styleCode; wT5 = pwT; wK5 = pwK; doiham_ = AxisKind.None2;
+                    styleKey5 = styleCode; wT5 = pwT; wK5 = pwK; doiham_ = Mode.None2;
                 }
             }
             if (slot == "T7")
-            {    styleKey7 = styleCode; wT7 = pwT; wK7 = pwK; doiham_ = AxisKind.None2;
+            {    styleKey7 = styleCode; wT7 = pwT; wK7 = pwK; doiham_ = Mode.None2;
               
             }
             if (slot == "T8")
-            {    styleKey8 = styleCode; wT8 = pwT; wK8 = pwK; doiham_ = AxisKind.None2;
+            {    styleKey8 = styleCode; wT8 = pwT; wK8 = pwK; doiham_ = Mode.None2;
             
             }
             return RebuildPanel(wT1 , wK1, wT2 , wK2, wT3 , wK3, wT4 , wK4, wT5 , wK5, wT6 , wK6, wT7 , wK7, wT8 , wK8, styleKey1,  styleKey2, styleKey3, styleKey4, styleKey5, styleKey6, styleKey7, styleKey8, doiham_, panel);
 
         }
         //Phan Dan ban dau
-        private static DoorPanel5 RebuildPanel(float wT1, float wK1, float wT2, float wK2, float wT3, float wK3, float wT4, float wK4, float wT5, float wK5,float wT6, float wK6, float wT7, float wK7, float wT8, float wK8, string styleKey1, string styleKey2, string styleKey3, string styleKey4, string styleKey5, string styleKey6, string styleKey7, string styleKey8, AxisKind doiham_, DoorPanel5 panel)
+        private static DoorPanel5 RebuildPanel(float wT1, float wK1, float wT2, float wK2, float wT3, float wK3, float wT4, float wK4, float wT5, float wK5,float wT6, float wK6, float wT7, float wK7, float wT8, float wK8, string styleKey1, string styleKey2, string styleKey3, string styleKey4, string styleKey5, string styleKey6, string styleKey7, string styleKey8, Mode doiham_, DoorPanel5 panel)
         {
             //1. Dan toa do 0.0
             //1.1 Xac dinh toa do diem 
@@ -72,13 +72,13 @@ namespace BravaTia.Sulythietke.getObji
             // Scale is the new inner size over the old one along the chosen axis; an old inner
             // height of 50 and a new one of 40 gives 0.8 about InnerPoint1, plus the move of
             // InnerPoint1. A zero old inner size yields an infinite or NaN scale.
-            if (doiham_ == AxisKind.Vertical)
+            if (doiham_ == Mode.Vertical)
             {
                 scale = result.InnerTotalHeight / panel.InnerTotalHeight;
                 origin = result.InnerPoint1;
                 shift = result.InnerPoint1.Y - panel.InnerPoint1.Y;
             }
-            if (doiham_ == AxisKind.Horizontal2)
+            if (doiham_ == Mode.Horizontal2)
             {
                 scale = result.InnerTotalWidth / panel.InnerTotalWidth;
                 origin = result.InnerPoint1;
@@ -86,7 +86,7 @@ namespace BravaTia.Sulythietke.getObji
             }
             // With no axis the children keep their coordinates: scale 1, no shift, and
             // ModelState.OriginPoint as origin.
-            if (doiham_ == AxisKind.None2)
+            if (doiham_ == Mode.None2)
             {
                 scale = 1f;
                 origin = ModelState.OriginPoint;
@@ -160,9 +160,9 @@ namespace BravaTia.Sulythietke.getObji
                 //4. Dan hinh dang O kinh
                 float scale = result.InnerTotalHeight / (ikb.InnerTotalHeight - ikb.Thickness3);
                 PointF origin = result.InnerPoint1; float shift = result.InnerPoint1.Y - ikb.InnerPoint1.Y;
-                List<DoorElement> joints = ComponentOperations.TransformComponents(result.InnerOuterShape, ikb.Joints, AxisKind.Vertical, scale, origin, shift);
+                List<DoorElement> joints = ComponentOperations.TransformComponents(result.InnerOuterShape, ikb.Joints, Mode.Vertical, scale, origin, shift);
 
-                List<DoorLeaf> strokes = SegmentListEditor.OffsetSegments(result.ShapeSource, result.InnerOuterShape, ikb.Strokes, AxisKind.Vertical, scale, origin, shift);
+                List<DoorLeaf> strokes = SegmentListEditor.OffsetSegments(result.ShapeSource, result.InnerOuterShape, ikb.Strokes, Mode.Vertical, scale, origin, shift);
 
                 result.Strokes = strokes;// OC nam
                 result.Joints = joints;//Congkinh
@@ -206,9 +206,9 @@ namespace BravaTia.Sulythietke.getObji
             //3. Dan lai do dai O kinh
             float scale = (result.InnerTotalHeight - offset) / (ikb.InnerTotalHeight - ikb.Thickness3);
             PointF origin = result.InnerPoint1; float shift = result.InnerPoint1.Y - ikb.InnerPoint1.Y;
-            List<DoorElement> joints = ComponentOperations.TransformComponents(result.InnerOuterShape, ikb.Joints, AxisKind.Vertical, scale, origin, shift);
+            List<DoorElement> joints = ComponentOperations.TransformComponents(result.InnerOuterShape, ikb.Joints, Mode.Vertical, scale, origin, shift);
 
-            List<DoorLeaf> strokes = SegmentListEditor.OffsetSegments(result.ShapeSource, result.InnerOuterShape, ikb.Strokes, AxisKind.Vertical, scale, origin, shift);
+            List<DoorLeaf> strokes = SegmentListEditor.OffsetSegments(result.ShapeSource, result.InnerOuterShape, ikb.Strokes, Mode.Vertical, scale, origin, shift);
 
             result.Strokes = strokes;// OC nam
             result.Joints = joints;//Congkinh

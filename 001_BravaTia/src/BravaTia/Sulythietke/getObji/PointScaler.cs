@@ -24,11 +24,11 @@ namespace BravaTia.Sulythietke.getObji
         /// Height is never scaled. Any axis value other than Horizontal2 or Vertical gives an empty
         /// list.
         /// </summary>
-        public static List<DoorProfile> ScalePoints(List<DoorProfile> profiles, AxisKind axis, float scale)
+        public static List<DoorProfile> ScalePoints(List<DoorProfile> profiles, Mode axis, float scale)
         {
             List<DoorProfile> dsLePhong = new List<DoorProfile>();
             DoorProfile lePhongChiTietNew = null;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 foreach (DoorProfile lePhongChiTiet in profiles)
                 {
@@ -42,7 +42,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
 
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 foreach (DoorProfile lePhongChiTiet in profiles)
                 {

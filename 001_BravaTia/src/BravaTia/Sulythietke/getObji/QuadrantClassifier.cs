@@ -11,20 +11,20 @@ namespace BravaTia.Sulythietke.getObji
         /// Picks the quadrant of the element that holds the circle centre, with Y growing downward
         /// so "tren" is the smaller Y.
         /// </summary>
-        public static EdgeSide ClassifyQuadrant(DoorElement element, CircleShape circle)
+        public static Anchor ClassifyQuadrant(DoorElement element, CircleShape circle)
         {
-            EdgeSide side = EdgeSide.Unset;
+            Anchor side = Anchor.Unset;
             // Points on the centre line count as left or top, so a circle exactly at the centre is
             // eTraitren.
             if (circle.Center.X <= element.Center.X)
             {
-                if (circle.Center.Y <= element.Center.Y) side = EdgeSide.eTraitren;
-                if (circle.Center.Y > element.Center.Y) side = EdgeSide.eTraiduoi;
+                if (circle.Center.Y <= element.Center.Y) side = Anchor.eTraitren;
+                if (circle.Center.Y > element.Center.Y) side = Anchor.eTraiduoi;
             }
             else if (circle.Center.X > element.Center.X)
             {
-                if (circle.Center.Y <= element.Center.Y) side = EdgeSide.ePhaitren;
-                if (circle.Center.Y > element.Center.Y) side = EdgeSide.ePhaiduoi;
+                if (circle.Center.Y <= element.Center.Y) side = Anchor.ePhaitren;
+                if (circle.Center.Y > element.Center.Y) side = Anchor.ePhaiduoi;
             }
             return side;
         }

@@ -20,11 +20,11 @@ namespace BravaTia.Sulythietke.getObji
         /// <summary>
         /// Any axis value other than Horizontal2, Vertical or 0 gives an empty list.
         /// </summary>
-        public static List<DoorLeaf> OffsetSegments(DoorOutline rebatedOutline, DoorOutline outline, List<DoorLeaf> segments, AxisKind axis, float scale, PointF origin, float shift)
+        public static List<DoorLeaf> OffsetSegments(DoorOutline rebatedOutline, DoorOutline outline, List<DoorLeaf> segments, Mode axis, float scale, PointF origin, float shift)
         {
             List<DoorLeaf> dsLoCuaSo = new List<DoorLeaf>();
             DoorLeaf freeSpaceNew = null;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 foreach (DoorLeaf freeSpace in segments)
                 {
@@ -56,7 +56,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
 
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 foreach (DoorLeaf freeSpace in segments)
                 {
@@ -162,7 +162,7 @@ namespace BravaTia.Sulythietke.getObji
                             // hinge end is moved to the neighbour's first inner X. The end check
                             // comes first, so a segment whose two ends both meet the divider only
                             // takes this branch.
-                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, SnapSettings.ss1) == true)
+                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss1) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
@@ -180,7 +180,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_phai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, SnapSettings.ss1) == true)
+                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss1) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
@@ -215,7 +215,7 @@ namespace BravaTia.Sulythietke.getObji
                         {
                             // The horizontal-divider case uses tolerance ss5 on Y instead of ss1
                             // on X.
-                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, SnapSettings.ss5) == true)
+                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss5) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
@@ -233,7 +233,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_phai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, SnapSettings.ss5) == true)
+                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss5) == true)
                             {
 
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
@@ -282,7 +282,7 @@ namespace BravaTia.Sulythietke.getObji
                            _lo_cuaso_ngang.StartPoint.Y < divider.EndPoint.Y)
 
                         {
-                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, SnapSettings.ss1))
+                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss1))
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = new PointF(neighbour.StartPoint.X, _lo_cuaso_ngang.EndPoint.Y);
@@ -303,7 +303,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_trai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, SnapSettings.ss1))
+                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss1))
                             {
                                 PointF p1 = new PointF(neighbour.StartPoint.X, _lo_cuaso_ngang.StartPoint.Y);
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
@@ -344,7 +344,7 @@ namespace BravaTia.Sulythietke.getObji
                         if (divider.StartPoint.X < _lo_cuaso_ngang.ComputeCentroid().X &
                             _lo_cuaso_ngang.ComputeCentroid().X < divider.EndPoint.X)
                         {
-                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, SnapSettings.ss5))
+                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss5))
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = new PointF(_lo_cuaso_ngang.EndPoint.X, neighbour.StartPoint.Y);
@@ -362,7 +362,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_trai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, SnapSettings.ss5))
+                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss5))
                             {
                                 PointF p1 = new PointF(_lo_cuaso_ngang.StartPoint.X, neighbour.StartPoint.Y);
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;

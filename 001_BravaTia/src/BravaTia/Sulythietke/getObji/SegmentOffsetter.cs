@@ -12,7 +12,7 @@ namespace BravaTia.Sulythietke.getObji
         /// Projects each mullion's ends onto the line, then rebuilds its inner points from the
         /// stored LeadX and TrailX. Any other axis leaves the ends at ModelState.OriginPoint.
         /// </summary>
-        public static List<Mullion> OffsetSegments(List<Mullion> mullions, AxisKind axis, float lineAngle, PointF linePoint, float lineOffset)
+        public static List<Mullion> OffsetSegments(List<Mullion> mullions, Mode axis, float lineAngle, PointF linePoint, float lineOffset)
         {
             List<Mullion> result = new List<Mullion>();
             //xu ly p, new tu pt
@@ -21,12 +21,12 @@ namespace BravaTia.Sulythietke.getObji
                 PointF start = ModelState.OriginPoint;
                 PointF end = ModelState.OriginPoint;
 
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     start = GeometryBuilder.ComputeXOnLine(lineAngle, linePoint, mullion.Start, lineOffset);
                     end = GeometryBuilder.ComputeXOnLine(lineAngle, linePoint, mullion.End, lineOffset);
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     start = GeometryBuilder.ComputeYOnLine(lineAngle, linePoint, mullion.Start, lineOffset);
                     end = GeometryBuilder.ComputeYOnLine(lineAngle, linePoint, mullion.End, lineOffset);

@@ -16,7 +16,7 @@ namespace BravaTia.Sulythietke.getObji
         /// Returns one projected leaf per input leaf, in the same order; an empty input gives an
         /// empty list.
         /// </summary>
-        public static List<SlidingLeaf> ProjectSegments(DoorOutline outline, List<SlidingLeaf> leaves, AxisKind axis, float lineAngle, PointF linePoint, float lineOffset)
+        public static List<SlidingLeaf> ProjectSegments(DoorOutline outline, List<SlidingLeaf> leaves, Mode axis, float lineAngle, PointF linePoint, float lineOffset)
         {
             List<SlidingLeaf> result = new List<SlidingLeaf>();
             SlidingLeaf projected = null;
@@ -28,12 +28,12 @@ namespace BravaTia.Sulythietke.getObji
                 PointF start = ModelState.OriginPoint;
                 PointF end = ModelState.OriginPoint;
 
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     start = GeometryBuilder.ComputeXOnLine(lineAngle, linePoint, leaf.StartPoint, lineOffset);
                     end = GeometryBuilder.ComputeXOnLine(lineAngle, linePoint, leaf.EndPoint, lineOffset);
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     start = GeometryBuilder.ComputeYOnLine(lineAngle, linePoint, leaf.StartPoint, lineOffset);
                     end = GeometryBuilder.ComputeYOnLine(lineAngle, linePoint, leaf.EndPoint, lineOffset);

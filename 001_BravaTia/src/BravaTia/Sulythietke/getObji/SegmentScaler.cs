@@ -15,11 +15,11 @@ namespace BravaTia.Sulythietke.getObji
         /// gives an empty list. Example: scale 0.5 maps StartPoint (800, 200) on Horizontal2 to
         /// (400, 200).
         /// </summary>
-        public static List<SlidingLeaf> ScaleSegments(List<SlidingLeaf> leaves, AxisKind axis, float scale)
+        public static List<SlidingLeaf> ScaleSegments(List<SlidingLeaf> leaves, Mode axis, float scale)
         {
             List<SlidingLeaf> result = new List<SlidingLeaf>();
             SlidingLeaf scaled = null;
-            if (axis == AxisKind.Horizontal2)//ngang
+            if (axis == Mode.Horizontal2)//ngang
             {
                 foreach (SlidingLeaf leaf in leaves)
                 {
@@ -35,7 +35,7 @@ namespace BravaTia.Sulythietke.getObji
                     result.Add(scaled);
                 }
             }
-            if (axis == AxisKind.Vertical)//truc doc
+            if (axis == Mode.Vertical)//truc doc
             {
                 foreach (SlidingLeaf leaf in leaves)
                 {

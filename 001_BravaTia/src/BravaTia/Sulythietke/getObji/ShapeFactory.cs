@@ -22,7 +22,7 @@ namespace BravaTia.Sulythietke.getObji
     {
 
         //doi tuong khung
-        public static SashPanel BuildElement(SashPanel abu, AxisKind sl, List<OpeningItem> lSp)
+        public static SashPanel BuildElement(SashPanel abu, Mode sl, List<OpeningItem> lSp)
         {
 
             int dongTron = abu.ShapeType;

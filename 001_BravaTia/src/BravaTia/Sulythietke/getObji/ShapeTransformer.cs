@@ -11,18 +11,18 @@ namespace BravaTia.Sulythietke.getObji
         /// width or height to the old one, anchored at the new Point1. With None2 the points are
         /// kept as they are; any other axis value leaves both ends at the origin.
         /// </summary>
-        public static List<PanelComponent> BuildTransformedEdges(DoorElement oldPane, DoorElement pKinhmoi, AxisKind axis)
+        public static List<PanelComponent> BuildTransformedEdges(DoorElement oldPane, DoorElement pKinhmoi, Mode axis)
         {
             float scale = 1f;
             PointF origin = ModelState.OriginPoint;
             float shift = 0f;
-            if (axis == AxisKind.Horizontal2)
+            if (axis == Mode.Horizontal2)
             {
                 scale = pKinhmoi.Width / oldPane.Width;
                 origin = pKinhmoi.Point1;
                 shift = pKinhmoi.Point1.X - oldPane.Point1.X;
             }
-            if (axis == AxisKind.Vertical)
+            if (axis == Mode.Vertical)
             {
                 scale = pKinhmoi.Height / oldPane.Height;
                 origin = pKinhmoi.Point1;
@@ -33,20 +33,20 @@ namespace BravaTia.Sulythietke.getObji
             foreach (var milo in oldPane.Fittings)
             {
                 PointF start = ModelState.OriginPoint, end = ModelState.OriginPoint;
-                if (axis == AxisKind.Horizontal2)
+                if (axis == Mode.Horizontal2)
                 {
                     //toado x
                     start = GeometryBuilder.ComputeXOnLine(scale, origin, milo.StartPoint, shift);
                     end = GeometryBuilder.ComputeXOnLine(scale, origin, milo.EndPoint, shift);
                     
                 }
-                if (axis == AxisKind.Vertical)
+                if (axis == Mode.Vertical)
                 {
                     //toado y
                     start = GeometryBuilder.ComputeYOnLine(scale, origin, milo.StartPoint, shift);
                     end = GeometryBuilder.ComputeYOnLine(scale, origin, milo.EndPoint, shift);                
                 }
-                if (axis == AxisKind.None2)
+                if (axis == Mode.None2)
                 {
                     start = milo.StartPoint;
                     end = milo.EndPoint;

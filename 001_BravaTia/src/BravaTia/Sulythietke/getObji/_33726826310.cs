@@ -214,7 +214,7 @@ namespace BravaTia.Sulythietke.getObji
                                 // FrameThickness: the limits are the frame's inner edges. For
                                 // eCanhcuaN and eCanhcuaT, the limits come from the sashes at the
                                 // joint's corners.
-                                if (part.FrameKind == FrameKind.FrameThickness)
+                                if (part.FrameKind == DoorType.FrameThickness)
                                 {
                                     float first = frame.InnerPoint1.Y;
                                     float second = frame.InnerPoint4.Y;
@@ -230,7 +230,7 @@ namespace BravaTia.Sulythietke.getObji
 
                                     coords.AddRange(CollectBlockingCoords(part, frame.Strokes));
                                 }
-                                if (part.FrameKind == FrameKind.eCanhcuaN)
+                                if (part.FrameKind == DoorType.eCanhcuaN)
                                 {
                                     foreach (DoorElement joint in frame.Joints)
                                     {
@@ -302,7 +302,7 @@ namespace BravaTia.Sulythietke.getObji
 
                                 #region // nếu là cánh cửa thông thoáng
                                 
-                                if (part.FrameKind == FrameKind.eCanhcuaT)
+                                if (part.FrameKind == DoorType.eCanhcuaT)
                                 {
                                     foreach (DoorElement joint in frame.Joints)//là hội bao (có hội bao trong)
                                     {
@@ -369,7 +369,7 @@ namespace BravaTia.Sulythietke.getObji
                         {
                             if (frame.SecondaryPath.IsVisible(part.ComputeCentroid()))
                             {
-                                if (part.FrameKind == FrameKind.FrameThickness)
+                                if (part.FrameKind == DoorType.FrameThickness)
                                 {
                                     float first = frame.InnerPoint1.X;
                                     float second = frame.InnerPoint2.X;
@@ -379,7 +379,7 @@ namespace BravaTia.Sulythietke.getObji
 
                                     coords.AddRange(CollectBlockingCoords(part, frame.Strokes));
                                 }
-                                if (part.FrameKind == FrameKind.eCanhcuaN)
+                                if (part.FrameKind == DoorType.eCanhcuaN)
                                 {
                                     foreach (DoorElement joint in frame.Joints)
                                     {
@@ -443,7 +443,7 @@ namespace BravaTia.Sulythietke.getObji
                                         }
                                     }
                                 }
-                                if (part.FrameKind == FrameKind.eCanhcuaT)
+                                if (part.FrameKind == DoorType.eCanhcuaT)
                                 {
                                     foreach (DoorElement joint in frame.Joints)//là hội bao (có hội bao trong)
                                     {

@@ -1,0 +1,6 @@
+namespace BravaTia.ThanhphanHecua
+{
+    public class FlatPanel
+    {
+    }
+}
