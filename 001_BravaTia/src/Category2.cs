@@ -6,4 +6,8 @@ public enum Category2
     Option0,
     Option1,
     Option2,
+    Leaf = Option0,
+    Outer = Option0,
+    Filled = Option1,
+    Border = Option2
 }

@@ -10,5 +10,6 @@ public enum Dimension
     eKichthuoc_duongtachkhung,
     eKichthuocCungtron,
     eKichthuocBankinh,
-    eKichthuocDuongkinh
+    eKichthuocDuongkinh,
+    eChieurong = eKichthuocNgang
 }

@@ -14,5 +14,15 @@ public enum Fit
     Outer,
     Inner,
     Center,
-    Far
+    Far,
+    Vertical,
+    Horizontal,
+    XAxis,
+    YAxis,
+    Left2,
+    Right2,
+    Top2,
+    Horizontal2,
+    Top,
+    Bottom
 }

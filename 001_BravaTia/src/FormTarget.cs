@@ -4,5 +4,6 @@
 public enum FormTarget
 {
     Option0,
-    Option1
+    Option1,
+    Hien
 }

@@ -1,5 +1,5 @@
 /// <summary>
-/// Seven members numbered 0 to 6 in order.
+/// Option0 to Option6 are numbered 0 to 6 in order; Latch and eLA follow.
 /// </summary>
 public enum MullionStyle
 {
@@ -9,5 +9,7 @@ public enum MullionStyle
     Option3,
     Option4,
     Option5,
-    Option6
+    Option6,
+    Latch,
+    eLA
 }

@@ -1,5 +1,6 @@
 /// <summary>
-/// Six members, 0 to 5, and Option0 is any new field's value.
+/// Six values, 0 to 5, and Option0 is any new field's value; cuoiCung and banBanhXe name Option0
+/// and Option1.
 /// </summary>
 public enum Orientation
 {
@@ -8,5 +9,7 @@ public enum Orientation
     Option2,
     Option3,
     Option4,
-    Option5
+    Option5,
+    cuoiCung = Option0,
+    banBanhXe = Option1
 }

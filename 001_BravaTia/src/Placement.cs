@@ -1,8 +1,9 @@
 /// <summary>
-/// There is no null member, so a default Placement is eTrong_.
+/// eNull comes last, so a default Placement is eTrong_.
 /// </summary>
 public enum Placement
 {
     eTrong_,
-    eNgoai_
+    eNgoai_,
+    eNull
 }

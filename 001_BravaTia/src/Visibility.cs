@@ -4,5 +4,6 @@
 public enum Visibility
 {
     Option0,
-    Option1
+    Option1,
+    Excel = Option0
 }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 
 namespace BravaTia
@@ -83,10 +84,14 @@ namespace BravaTia
         /// The database paths are fixed to the executable folder, so the files must sit beside the
         /// program.
         /// </summary>
-        public static string ThongsoDbPath = Application.StartupPath + "\\thongtinDN.dbdo";  
-        public static string TordaToDbPath = Application.StartupPath + "\\TordaTo.dbdo"; 
-        public static string CommonDataDbPath = Application.StartupPath + "\\datadungchung.dbdo";  
-        public static string ColorDataDbPath = Application.StartupPath + "\\datamau.dbdo"; 
+        public static string ThongsoDbPath = Path.Combine(Application.StartupPath, "thongtinDN.dbdo");  
+        public static string TordaToDbPath = Path.Combine(Application.StartupPath, "TordaTo.dbdo"); 
+        public static string CommonDataDbPath = Path.Combine(Application.StartupPath, "datadungchung.dbdo");  
+        public static string ColorDataDbPath = Path.Combine(Application.StartupPath, "datamau.dbdo"); 
+        /// <summary>
+        /// The product database is the working file that CreateProductConnection opens.
+        /// </summary>
+        public static string ProductDbPath => TordaToDbPath;
          
 
     }

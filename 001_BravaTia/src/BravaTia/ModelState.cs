@@ -72,6 +72,7 @@ namespace BravaTia
         public static bool IsDrawing = false;
         public static bool IsDragging = false;
         public static bool IsDirty = false;
+        public static bool HasError = false;
 
         /// <summary>
         /// A zoom of 1 draws the model at 1:1.

@@ -35,7 +35,7 @@ namespace BravaTia
 
             // Must run before any window is created, otherwise the process is already scaled by
             // the system.
-            SetProcessDPIAware();
+            try { SetProcessDPIAware(); } catch (TypeLoadException) { } // Mono has no user32 entry for it
 
             // Both calls must come before the first form is created, as Windows Forms requires.
             Application.EnableVisualStyles();
@@ -48,11 +48,15 @@ namespace BravaTia
 
             // The key must be a valid AES key length in UTF-8, or startup throws before any form
             // appears.
+            try
+            {
             ProjectSettings.ProductCodeB = GeometryHelper.DecryptText(ProjectSettings.ApiKey, productCodeText);
 
             string settingText = "zz_Cn_Fo_4V_/+_F7_Km_iz_ie_0u_PI_m3_tq_W4_Sl_HJ_Uh_9Q_Qj_n5_ia_M=_";
 
             ProjectSettings.SettingTextB = GeometryHelper.DecryptText(ProjectSettings.ApiKey, settingText);
+            }
+            catch (System.Security.Cryptography.CryptographicException) { } // placeholder key: both fields keep their defaults
 
             Application.Run(new BravaTia.A_formchinh.HomeForm());
 

@@ -127,9 +127,9 @@ namespace BravaTia.A_formchinh
                 DrawStyles.OrangeBrush = ConversionHelpers.GetTransparentBrush(DrawStyles.StyleCodeC);
 
                 // ProfileIndex comes from the database info row read earlier, and the model
-                // version is taken from the result.
+                // version is the series code (mahe) that the result holds in Finish.
                 ProjectSettings.ThongsoInfo = ThongsoTable.ProfileLookup.GetDoorSetDetails(ProjectSettings.ProfileIndex);
-                ModelState.ModelVersion = ProjectSettings.ThongsoInfo.ModelVersion;
+                ModelState.ModelVersion = ProjectSettings.ThongsoInfo.Finish;
 
             }
         }

@@ -247,7 +247,7 @@ namespace BravaTia.A_formchinh
             ModelState.FormState = new MainFormHost();
             // The editor can hide or show this window and can trigger a thumbnail rebuild through
             // these two delegates.
-            ModelState.FormState._23093342781066 = new Hid_9859123408_FormDelegate(this.OnEditorVisibilityChanged);
+            ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
             ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate( this.RefreshProjectPictures);
             ModelState.FormState.ShowDialog();
 
@@ -673,7 +673,7 @@ namespace BravaTia.A_formchinh
                     if (ViewFlags.FlagF == false)
                     {
                         // The copy form runs before the working database is overwritten.
-                        B_TabCaidat.DataCopyForm formconfig = new B_TabCaidat.DataCopyForm();
+                        B_Admin.DataCopyForm formconfig = new B_Admin.DataCopyForm();
                         formconfig.ShowDialog();
 
                         if (File.Exists(DataTables.TordaToDbPath))
@@ -848,8 +848,8 @@ namespace BravaTia.A_formchinh
 
                 if (ViewFlags.FlagF == false)
                 {
-                    B_TabCaidat._81412023305 add_khungbaoFHAR = new B_TabCaidat._81412023305();
-                    add_khungbaoFHAR._30943299531936 = fileName;
+                    B_TabCaidat.FrameImportForm add_khungbaoFHAR = new B_TabCaidat.FrameImportForm();
+                    add_khungbaoFHAR.SourceConnectionString = fileName;
                     add_khungbaoFHAR.ShowDialog();
 
                     if (ViewFlags.FlagE == false)
@@ -874,8 +874,8 @@ namespace BravaTia.A_formchinh
 
                 if (ViewFlags.FlagF == false)
                 {
-                    B_TabCaidat._19523494243 add_canhcua = new B_TabCaidat._19523494243();
-                    add_canhcua._39828374385833 = fileName;
+                    B_TabCaidat.DoorSetImportForm add_canhcua = new B_TabCaidat.DoorSetImportForm();
+                    add_canhcua.SourceConnectionString = fileName;
                     add_canhcua.ShowDialog();
 
                     if (ViewFlags.FlagE == false)
@@ -1189,7 +1189,7 @@ namespace BravaTia.A_formchinh
             // The compacted copy goes to a random file in the same folder. The original is
             // overwritten only after CompactDatabase succeeds.
             string tempPath = Path.Combine(Path.GetDirectoryName(databasePath), Path.GetRandomFileName() + Path.GetExtension(databasePath));
-            JRO.JetEngine engine = (JRO.JetEngine)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("DE88C160-FF2C-11D1-BB6F-00C04FAE22DA")));
+            JRO.JetEngine engine = new JRO.JetEngine();
             try
             {
                 string source = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + databasePath + ";Jet OLEDB:Database Password=" + password;
@@ -1224,7 +1224,7 @@ namespace BravaTia.A_formchinh
                     this.Cursor = Cursors.WaitCursor;
                     currentMode = Flag.On;
                     ModelState.FormState = new MainFormHost();
-                    ModelState.FormState._23093342781066 = new Hid_9859123408_FormDelegate(this.OnEditorVisibilityChanged);
+                    ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
                     ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
                     ModelState.FormState.ShowDialog();
 
@@ -1294,7 +1294,7 @@ namespace BravaTia.A_formchinh
             // frame.
             currentMode = Flag.Off;
             ModelState.FormState = new MainFormHost();
-            ModelState.FormState._23093342781066 = new Hid_9859123408_FormDelegate(this.OnEditorVisibilityChanged);
+            ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
             ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
             ModelState.FormState.ShowDialog();
 

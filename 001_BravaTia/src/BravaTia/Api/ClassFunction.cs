@@ -104,10 +104,10 @@ namespace BravaTia.Api
         public QuadPoints Bottom;
         public QuadPoints Left;
         public QuadPoints Right;
-        public EdgeLine TopEdge;
-        public EdgeLine BottomEdge;
-        public EdgeLine LeftEdge;
-        public EdgeLine RightEdge;
+        public SashMotion TopEdge;
+        public SashMotion BottomEdge;
+        public SashMotion LeftEdge;
+        public SashMotion RightEdge;
         public bool HasTop;
         public bool HasBottom;
         public bool HasLeft;
@@ -130,7 +130,7 @@ namespace BravaTia.Api
         public float Weight;
         public float Depth;
         public float Thickness;
-        public DoorSpec Spec;
+        public Fit Spec;
         public string Name;
         public int Code;
     }
@@ -160,7 +160,7 @@ namespace BravaTia.Api
         /// pwcu and phcu are stored as FrameWidth and FrameHeight. The order of the parameters is
         /// x, width, y, height, so the two sizes are not next to each other.
         /// </summary>
-        public WindowGeometry(float x, float pwcu, float y, float phcu, PointF topLeft, PointF topRight, PointF bottomLeft, FrameSection frame, OpeningSpec opening)
+        public WindowGeometry(float x, float pwcu, float y, float phcu, PointF topLeft, PointF topRight, PointF bottomLeft, Mode frame, SubstrateKind opening)
         {
             X = x;
             FrameWidth = pwcu;
@@ -183,14 +183,14 @@ namespace BravaTia.Api
         public PointF TopLeft;
         public PointF TopRight;
         public PointF BottomLeft;
-        public FrameSection Frame;
-        public OpeningSpec Opening;
+        public Mode Frame;
+        public SubstrateKind Opening;
     }
     public class OpeningItem
     {
         public PointF Start;
         public PointF End;
-        public OpeningSpec Spec;
+        public SubstrateKind Spec;
     }
     public class DrainSettings
     {

@@ -729,7 +729,7 @@ namespace BravaTia.Api
 
         public static string CheckLicenseStatus(string userId, string code)
         {
-            var client = new RestClient("http://licensing.example/api/client/Test.php");
+            var client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["LicenseStatusUrl"]);
             var request = new RestRequest(Method.POST);
             var payload = new ConnectionInfo(userId, code);
             var json = JsonConvert.SerializeObject(payload);

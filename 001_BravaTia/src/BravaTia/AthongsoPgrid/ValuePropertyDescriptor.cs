@@ -12,6 +12,11 @@ namespace BravaTia.AthongsoPgrid
 		/// </summary>
 		private object propertyValue;
 
+		public ValuePropertyDescriptor(string name, object value) : base(name, null)
+		{
+			propertyValue = value;
+		}
+
 		public override bool IsReadOnly
 		{
 			get

@@ -49,7 +49,7 @@ namespace BravaTia.B_TabCaidat
 
         private void AccessoryPriceForm_Load(object sender, EventArgs e)
         {
-            DataTable dsTenKieu = AppState2.Table28;
+            DataTable dsTenKieu = DataTables.Table28;
             cbb_KieuPK.DisplayMember = "tenkieu";
             cbb_KieuPK.ValueMember = "makieuPk";
             cbb_KieuPK.DataSource = dsTenKieu;
@@ -67,7 +67,7 @@ namespace BravaTia.B_TabCaidat
         {
             // The accessory type key is put inside quotes in the Select filter. If the list has no
             // rows for the type, the grid keeps the rows of the type that was shown before.
-            DataRow[] rows = AppState2.Table33.DefaultView.ToTable(false, "madspk", "makieuPk", "kihieu", "tengoi", "mausac", "donvi", "giaPhukien1", "giaPhukien2", "giaPhukien3", "giaPhukien4").Select("makieuPk='" + _makieu + "'");
+            DataRow[] rows = DataTables.Table33.DefaultView.ToTable(false, "madspk", "makieuPk", "kihieu", "tengoi", "mausac", "donvi", "giaPhukien1", "giaPhukien2", "giaPhukien3", "giaPhukien4").Select("makieuPk='" + _makieu + "'");
             if (rows.Length > 0)
             {
                 DataTable tB_tam = rows.CopyToDataTable();
@@ -86,7 +86,7 @@ namespace BravaTia.B_TabCaidat
             dataTable.Columns["donvi"].ColumnName = "Đơn vị";
             // Frame counts 6500 and 6510 get other header and label texts. The columns underneath
             // are the same four price fields.
-            if (AppConfig.FrameCount == 6500 || AppConfig.FrameCount == 6510)
+            if (ProjectSettings.FrameCount == 6500 || ProjectSettings.FrameCount == 6510)
             {
                 dataTable.Columns["giaPhukien1"].ColumnName = "giapk(VPP)";
                 dataTable.Columns["giaPhukien2"].ColumnName = "giapk(Hafele)";
@@ -220,25 +220,25 @@ namespace BravaTia.B_TabCaidat
                     // Text fields have single quotes doubled so a quote in a name or code cannot
                     // end the SQL literal. Prices are appended as floats, so their text form
                     // follows the current culture, the same culture float.Parse used above.
-                    BravaTia.Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_dsphukien set Kihieu = '" + _kh.Replace("'", "''") + "',tengoi ='" + _tengoi.Replace("'", "''") + "',mausac ='" + _mausac.Replace("'", "''") + "',donvi ='" + _donvi.Replace("'", "''") + "',giaPhukien1 = " + _giapkNhomCNTD + ",giaPhukien2 = " + _giapkNhomCNTC + ",giaPhukien3 = " + _giapkNhomCNLT + ",giaPhukien4 = " + _giapkNhomCNK + " where madspk = " + _currMadspk + " ", AppState2.CommonDataDbPath);
+                    BravaTia.Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_dsphukien set Kihieu = '" + _kh.Replace("'", "''") + "',tengoi ='" + _tengoi.Replace("'", "''") + "',mausac ='" + _mausac.Replace("'", "''") + "',donvi ='" + _donvi.Replace("'", "''") + "',giaPhukien1 = " + _giapkNhomCNTD + ",giaPhukien2 = " + _giapkNhomCNTC + ",giaPhukien3 = " + _giapkNhomCNLT + ",giaPhukien4 = " + _giapkNhomCNK + " where madspk = " + _currMadspk + " ", DataTables.CommonDataDbPath);
                     // The state, row and scroll position are saved before the reload so that
                     // reloadDgvPhuKien can go back to the edited row.
                     _selectionState = SelectionState.Editing;
                     _selectdRow = _selectedKieuPk;
                     _positionScroll = dgv_giaPhuKienChuan.FirstDisplayedScrollingRowIndex;
                     // get lại data nguon!!
-                    AppState2.Table33 = Sql_Bll.TableQueries.LoadAccessoryList(TableNames.Option0, Sql_Dal.OleDbConnectionFactory.CreateLogConnection());
+                    DataTables.Table33 = Sql_Bll.TableQueries.LoadAccessoryList(Visibility.Option0, Sql_Dal.OleDbConnectionFactory.CreateLogConnection());
                     // hiện thị lại dgv
                     DsPhuKien_reLoadByMakieuPhukien(_PK);
                 }
                 else
                 {
-                    Messages.errorMsgg("Kí hiệu phụ kiện đã tồn tại không thể sửa phụ kiện. Bạn vui lòng kiểm tra lại.");
+                    MessageDialogs.errorMsgg("Kí hiệu phụ kiện đã tồn tại không thể sửa phụ kiện. Bạn vui lòng kiểm tra lại.");
                 }
             }
             else
             {
-                Messages.errorMsgg("Khí hiệu và tên gọi không được bỏ trống !");
+                MessageDialogs.errorMsgg("Khí hiệu và tên gọi không được bỏ trống !");
             }
             this.Cursor = Cursors.Default;
         }
@@ -249,10 +249,10 @@ namespace BravaTia.B_TabCaidat
             // the whole table and not only within one type. The current row is skipped by its key,
             // so saving an unchanged code passes. The string comparison is exact and
             // case-sensitive.
-            for (int i = 0; i < AppState2.Table33.Rows.Count; i++)
+            for (int i = 0; i < DataTables.Table33.Rows.Count; i++)
             {
-                int mapk_tamIndex = Convert.ToInt32(AppState2.Table33.Rows[i]["madspk"]);
-                string kihieu_tamIndex = (string)AppState2.Table33.Rows[i]["Kihieu"];
+                int mapk_tamIndex = Convert.ToInt32(DataTables.Table33.Rows[i]["madspk"]);
+                string kihieu_tamIndex = (string)DataTables.Table33.Rows[i]["Kihieu"];
                 if (mapk_tamIndex != _currMadspk && kihieu_tamIndex == _kihieu)
                 {
                     return false;
@@ -268,22 +268,22 @@ namespace BravaTia.B_TabCaidat
 
         private void txtGiaPhukienCN_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumericInput.FilterPositiveDecimalKey(e);
+            InputValidation.FilterPositiveDecimalKey(e);
         }
 
         private void txtGiaphukien_nhomRK_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumericInput.FilterPositiveDecimalKey(e);
+            InputValidation.FilterPositiveDecimalKey(e);
         }
 
         private void txtGiaphukien_nhomRC_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumericInput.FilterPositiveDecimalKey(e);
+            InputValidation.FilterPositiveDecimalKey(e);
         }
 
         private void txtGiaphukien_khac_KeyPress(object sender, KeyPressEventArgs e)
         {
-            NumericInput.FilterPositiveDecimalKey(e);
+            InputValidation.FilterPositiveDecimalKey(e);
         }
 
         private void btnXemthongtinGiapk_Click(object sender, EventArgs e)

@@ -217,7 +217,7 @@ namespace BravaTia.B_TabCaidat
                             int percent7 = (step * 100) / totalSteps;
                             progress.Report(percent7);
                             string sqlGroupItemBc = "SELECT [N_groupItemBc].* FROM N_groupItemBc;";
-                            DataTable dontGroupItemBc = DataTables.Table14.DefaultView.ToTable(false, "maGroupItem");
+                            DataTable dontGroupItemBc = DataTables.Table12.DefaultView.ToTable(false, "maGroupItem");
                             DataTable dataGroupItemBc = OleDbDataAccess.FillTable(sqlGroupItemBc, dbConnDataAll_1);
                             if (dataGroupItemBc.Rows.Count > 0)
                             {

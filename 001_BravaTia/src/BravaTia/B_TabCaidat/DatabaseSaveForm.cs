@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.Editors.IntegerInput;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using BravaTia.B_TabCaidat;

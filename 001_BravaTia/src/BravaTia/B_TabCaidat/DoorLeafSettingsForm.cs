@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BravaTia.Sql_Dal;
 using BravaTia.Sql_Bll;
-using dllStaticClass;
 namespace BravaTia.B_TabCaidat
 {
   public class DoorLeafSettingsForm : Form

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BravaTia.Sql_Bll;
 using BravaTia.Sql_Dal;
-using dllStaticClass;
 
 namespace BravaTia.B_TabCaidat
 {

@@ -128,7 +128,7 @@ namespace BravaTia.B_TabCaidat
         {
             // Reset at the start of each run, because RunWorkerCompleted decides between the
             // success and failure message from this shared flag alone.
-            AppState.HasError = false;
+            ModelState.HasError = false;
             // Groups run in the order they are added here, not in the order of the check boxes on
             // screen.
             List<SyncItem> list = new List<SyncItem>();
@@ -169,7 +169,7 @@ namespace BravaTia.B_TabCaidat
 
             // Disposing the connection at the end of the block closes it even when the catch has
             // handled an error.
-            using (OleDbConnection oleDbConnection = OleDbConnectionFactory.CreateConnection(DataTables.ProductDbPath))
+            using (OleDbConnection oleDbConnection = OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath))
             {
                 oleDbConnection.Open();
                 // Begun before any group is processed, so a failure in a later group also undoes
@@ -444,7 +444,7 @@ namespace BravaTia.B_TabCaidat
                                 }
                             }
 
-                            if (item == SyncItem.Accessory)
+                            if (item == SyncItem.AuxiliaryMaterial)
                             {
                                 currentStepTitle = "Đồng bộ - Vật tư phụ";
                                 string query = "SELECT N_vattuphu.*" + "FROM N_vattuphu;";
@@ -461,19 +461,15 @@ namespace BravaTia.B_TabCaidat
                                         if (mainId == sourceId)
                                         {
                                             string kihieu = (string)mainTable.Rows[j]["kihieu"];
-                                            string tengoi = (string)mainTable.Rows[j]["tengoi"];
-                                            string mausac = (string)mainTable.Rows[j]["mausac"];
+                                            string ten = (string)mainTable.Rows[j]["ten"];
+                                            float giavtp = (float)mainTable.Rows[j]["giavtp"];
                                             string donvi = (string)mainTable.Rows[j]["donvi"];
-                                            float phukienL1 = (float)mainTable.Rows[j]["phukienL1"];
-                                            float phukienL2 = (float)mainTable.Rows[j]["phukienL2"];
-                                            oleDbCommand.CommandText = "update N_dsphukien set Kihieu = @kihieu, tengoi = @tengoi, mausac = @mausac, donvi = @donvi, phukienL1 = @phukienL1, phukienL2 = @phukienL2 where madspk = @madspk ";
+                                            oleDbCommand.CommandText = "update N_vattuphu set kihieu = @kihieu, ten = @ten, giavtp = @giavtp, donvi = @donvi where mavtphu = @mavtphu ";
                                             oleDbCommand.Parameters.Add("@kihieu", OleDbType.VarChar).Value = kihieu;
-                                            oleDbCommand.Parameters.Add("@tengoi", OleDbType.VarChar).Value = tengoi;
-                                            oleDbCommand.Parameters.Add("@mausac", OleDbType.VarChar).Value = mausac;
+                                            oleDbCommand.Parameters.Add("@ten", OleDbType.VarChar).Value = ten;
+                                            oleDbCommand.Parameters.Add("@giavtp", OleDbType.Single).Value = giavtp;
                                             oleDbCommand.Parameters.Add("@donvi", OleDbType.VarChar).Value = donvi;
-                                            oleDbCommand.Parameters.Add("@phukienL1", OleDbType.Single).Value = phukienL1;
-                                            oleDbCommand.Parameters.Add("@phukienL2", OleDbType.Single).Value = phukienL2;
-                                            oleDbCommand.Parameters.Add("@madspk", OleDbType.Integer).Value = mainId;
+                                            oleDbCommand.Parameters.Add("@mavtphu", OleDbType.Integer).Value = mainId;
                                             oleDbCommand.ExecuteNonQuery();
                                             oleDbCommand.Parameters.Clear();
                                             break;
@@ -496,8 +492,8 @@ namespace BravaTia.B_TabCaidat
                     // Any exception from reading, casting or updating lands here. Everything
                     // written in this run is undone and the flag is set for RunWorkerCompleted.
                     transaction.Rollback();
-                    AppState.HasError = true;
-                    Messages.errorUpdateDatabase(ex.Message);
+                    ModelState.HasError = true;
+                    MessageDialogs.errorUpdateDatabase(ex.Message);
                 }
             }
         }
@@ -515,19 +511,19 @@ namespace BravaTia.B_TabCaidat
 
         /// <summary>
         /// Runs on the UI thread after DoWork returns. Exceptions are caught inside DoWork, so
-        /// e.Error stays null and the outcome comes only from AppState.HasError. The dialog closes
+        /// e.Error stays null and the outcome comes only from ModelState.HasError. The dialog closes
         /// in both cases.
         /// </summary>
         private void bgrworker_dongbo_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!AppState.HasError)
+            if (!ModelState.HasError)
             {
                 lblTiendo.Text = " Hoàn thành : 100%";
-                Messages.ThaotacThanhcong("Bạn đã đồng bộ với dữ liệu cũ thành công ! Phần mềm sẽ khởi động lại");
+                MessageDialogs.ThaotacThanhcong("Bạn đã đồng bộ với dữ liệu cũ thành công ! Phần mềm sẽ khởi động lại");
             }
             else
             {
-                Messages.ThaotacThanhcong("Quá trình đồng bộ lữ liệu đã xảy ra lỗi. Chương trình không cập nhật được dữ liễu cũ.");
+                MessageDialogs.ThaotacThanhcong("Quá trình đồng bộ lữ liệu đã xảy ra lỗi. Chương trình không cập nhật được dữ liễu cũ.");
             }
 
             Close();

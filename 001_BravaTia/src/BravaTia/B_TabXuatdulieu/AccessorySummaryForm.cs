@@ -122,7 +122,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 // Only the reference is released here. The Excel window stays open with the filled
                 // workbook.
-                Marshal.ReleaseComObject(excelApp);
+                if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
                 this.Close();
             }
         }

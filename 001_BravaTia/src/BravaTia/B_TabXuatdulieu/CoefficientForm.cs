@@ -13,7 +13,7 @@ namespace BravaTia.B_TabXuatdulieu
         /// Invoked on close, both from the close button and again from FormClosed, so the owner's
         /// grid refresh can run twice; it must be set before the form is closed or the call throws.
         /// </summary>
-        public GridRefreshHandler RefreshHandler;
+        public RefreshCallback RefreshHandler;
         public CoefficientForm()
         {
             InitializeComponent();

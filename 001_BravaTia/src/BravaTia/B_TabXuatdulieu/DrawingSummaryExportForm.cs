@@ -130,7 +130,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 // Releases the application reference even after an error, while Excel itself stays
                 // running.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                 this.Close();
             }
         }

@@ -218,7 +218,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 // Only the application object is released here; the workbook and sheet stay open
                 // for the user, since Excel was made visible.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(excel)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
                 Close();
             }
            
@@ -263,7 +263,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 string label = item.Label;
                 int count = item.Index;
-                PriceItem priceItem = ProfileLookup.GetProfileSetDetails(label);
+                ThongsoTable.PriceItem priceItem = ProfileLookup.GetProfileSetDetails(label);
                 string symbol = priceItem.Symbol;
                 string name = priceItem.Name;
                 ExcelHeaderSection.WriteItemLine(symbol, name, "", count.ToString(), "", "Cái", "bạc", currentRow, worksheet);

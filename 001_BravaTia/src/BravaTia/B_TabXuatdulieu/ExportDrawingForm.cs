@@ -215,7 +215,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 // This releases only the Application reference. The workbook stays open in the
                 // visible Excel window.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oXL);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oXL)) System.Runtime.InteropServices.Marshal.ReleaseComObject(oXL);
                 this.Close();
             }
         }

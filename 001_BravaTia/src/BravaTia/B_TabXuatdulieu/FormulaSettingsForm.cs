@@ -7,7 +7,7 @@ namespace BravaTia.B_TabXuatdulieu
 {
     public class FormulaSettingsForm : Form
     {
-        public FormulaRefreshHandler RefreshCallback;
+        public RefreshCallback RefreshCallback;
 
         private System.ComponentModel.IContainer components = null;
         private Label label1;

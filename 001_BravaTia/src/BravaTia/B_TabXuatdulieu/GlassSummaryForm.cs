@@ -231,9 +231,9 @@ namespace BravaTia.B_TabXuatdulieu
                 return;
             }
             string fileName = System.Windows.Forms.Application.StartupPath + "\\Templates_Excel\\tonghop_kinh.xlsx";
-            // Starts Excel through its COM class id and shows it, so the user gets the filled
+            // Starts Excel and shows it, so the user gets the filled
             // workbook open and editable.
-            Microsoft.Office.Interop.Excel.Application application = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
             application.Visible = true;
             Microsoft.Office.Interop.Excel.Workbook workbook = application.Workbooks.Add(fileName);
             try
@@ -366,7 +366,7 @@ namespace BravaTia.B_TabXuatdulieu
             }
             // Only the Application reference is released. Excel stays open for the user, and
             // closing or saving is left to them.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(application)) System.Runtime.InteropServices.Marshal.ReleaseComObject(application);
             Close();
         }
 

@@ -91,12 +91,10 @@ namespace BravaTia.B_TabXuatdulieu
         private void bgrWorker_thvtp_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             var str = System.Windows.Forms.Application.StartupPath + "\\Templates_Excel\\tonghop_vattuphu.xlsx";
-            // Excel is created late-bound from its COM class id. The instance is made visible
+            // The Excel instance is made visible
             // before the workbook is filled, so the user sees rows appear, and it is left open
             // after the form closes.
-            var application =
-                (Application)Activator.CreateInstance(
-                    Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            var application = new Application();
             application.Visible = true;
             // Adding a workbook from the template file copies it, so the template on disk is never
             // overwritten. A missing template throws here, outside the try, so no error dialog or
@@ -199,7 +197,7 @@ namespace BravaTia.B_TabXuatdulieu
             {
                 // The COM reference is released here, but Excel stays open and visible so the user
                 // can save the filled sheet.
-                Marshal.ReleaseComObject(application);
+                if (Marshal.IsComObject(application)) Marshal.ReleaseComObject(application);
                 this.Close();
             }
         }

@@ -21,7 +21,7 @@ namespace BravaTia.B_TabXuatdulieu
         /// Chooses which quote list is collected. A value other than cuoiCung or banBanhXe adds no
         /// parts.
         /// </summary>
-        public ExportMode Mode;
+        public Orientation Mode;
         int barLength = 6000;
         float cutWidth = 30;//vết cắt
         int currentRow = 0;
@@ -66,11 +66,11 @@ namespace BravaTia.B_TabXuatdulieu
                 foreach (DoorAssembly assembly in doorAssemblies)
                 {
                     SolieuSanxuat_DtBaogia.QuoteBuilder quote = new SolieuSanxuat_DtBaogia.QuoteBuilder(assembly);
-                    if (Mode == ExportMode.cuoiCung)
+                    if (Mode == Orientation.cuoiCung)
                     {
                         allParts.AddRange(quote.Items);
                     }
-                    if (Mode == ExportMode.banBanhXe)
+                    if (Mode == Orientation.banBanhXe)
                     {
                         allParts.AddRange(quote.ExtraItems);
                     }
@@ -252,7 +252,7 @@ namespace BravaTia.B_TabXuatdulieu
             InvoiceSheetEightColumns.WriteSignatureRow(currentRow, summarySheet);
             // Only the application reference is released here. The workbook stays open in the
             // visible Excel window.
-            Marshal.ReleaseComObject(excelApp);
+            if (Marshal.IsComObject(excelApp)) Marshal.ReleaseComObject(excelApp);
             this.Close();
         }
     }

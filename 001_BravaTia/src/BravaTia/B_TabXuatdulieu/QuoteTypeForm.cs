@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BravaTia.SolieuSanxuat_DtBaogia;
-using dllStaticClass;
 namespace BravaTia.B_TabXuatdulieu
 {
     public partial class QuoteTypeForm : Form

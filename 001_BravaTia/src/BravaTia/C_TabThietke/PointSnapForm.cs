@@ -8,7 +8,7 @@ namespace BravaTia.C_TabThietke
         public PointSnapForm()
         {
             InitializeComponent();
-            Point location = ModelState.LastLocation;
+            Point location = ModelState.LastMousePoint;
             // Location is honoured only because StartPosition is Manual. The dialog opens 30
             // pixels below the last position, so (200, 100) gives (200, 130).
             this.Location = new Point(location.X, location.Y + 30);

@@ -977,7 +977,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 DoorAssembly2 refcanhcuaA = refCanhcua.CornerA;
                                 if (refcanhcuaA.HandleStyle != null)
                                 {
-                                    lst.AddRange(Enumerable.Repeat(refcanhcuaA.HandleStyle._40777892470359, refcanhcuaA.HandleStyle._92922358512878));
+                                    lst.AddRange(Enumerable.Repeat(refcanhcuaA.HandleStyle.Layer, refcanhcuaA.HandleStyle.Index));
                                 }
                             }
                             if (refCanhcua.CornerB != null)
@@ -985,7 +985,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 DoorAssembly2 refcanhcuaB = refCanhcua.CornerB;
                                 if (refcanhcuaB.HandleStyle != null)
                                 {
-                                    lst.AddRange(Enumerable.Repeat(refcanhcuaB.HandleStyle._40777892470359, refcanhcuaB.HandleStyle._92922358512878));
+                                    lst.AddRange(Enumerable.Repeat(refcanhcuaB.HandleStyle.Layer, refcanhcuaB.HandleStyle.Index));
                                 }
                             }
                             if (refCanhcua.CornerC != null)
@@ -993,7 +993,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 DoorAssembly2 refcanhcuaC = refCanhcua.CornerC;
                                 if (refcanhcuaC.HandleStyle != null)
                                 {
-                                    lst.AddRange(Enumerable.Repeat(refcanhcuaC.HandleStyle._40777892470359, refcanhcuaC.HandleStyle._92922358512878));
+                                    lst.AddRange(Enumerable.Repeat(refcanhcuaC.HandleStyle.Layer, refcanhcuaC.HandleStyle.Index));
                                 }
                             }
                             if (refCanhcua.CornerD != null)
@@ -1001,7 +1001,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 DoorAssembly2 refcanhcuaD = refCanhcua.CornerD;
                                 if (refcanhcuaD.HandleStyle != null)
                                 {
-                                    lst.AddRange(Enumerable.Repeat(refcanhcuaD.HandleStyle._40777892470359, refcanhcuaD.HandleStyle._92922358512878));
+                                    lst.AddRange(Enumerable.Repeat(refcanhcuaD.HandleStyle.Layer, refcanhcuaD.HandleStyle.Index));
                                 }
                             }
                         }
@@ -1299,7 +1299,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// boundaries 0, 480, 520, 1000, and pieces of 480 and 480.
         /// </summary>
         private static List<Component> SplitByCuts(string profileCode, int pieceKind, LineSegment line,
-        List<DoorProfile> cuts)
+        List<ThanhphanHecua.DoorProfile> cuts)
         {
             List<Component> lst = new List<Component>();
 
@@ -1309,7 +1309,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             List<float> lstchia = new List<float>();
             lstchia.Add(dau);
             lstchia.Add(cuoi);
-            foreach (DoorProfile refNgang in cuts)
+            foreach (ThanhphanHecua.DoorProfile refNgang in cuts)
             {
                 // The test uses PivotPoint1.Y but the cut points added are Corner1.Y and
                 // Corner4.Y. A bar whose pivot is inside the run is cut at both of its faces.
@@ -1350,9 +1350,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             List<SlidingLeaf> lst = new List<SlidingLeaf>();
             // The order matters. The lower half of each split is re-queued and split again by the
             // next bar, which only works if the bars come in ascending Y.
-            List<DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
+            List<ThanhphanHecua.DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
             List<SlidingLeaf> lstngoaithat = refThanhphanKc.DeepCopy().Panels;
-            foreach (DoorProfile refngang in lstngang)
+            foreach (ThanhphanHecua.DoorProfile refngang in lstngang)
             {
                 bool split = true;
                 // The enumeration is restarted after every split, because the list is changed
@@ -1408,13 +1408,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         public static List<SlidingLeaf> SplitFloorSegmentsByCuts(DoorAssembly refThanhphanKc)
         {
             List<SlidingLeaf> lstngoaithat = new List<SlidingLeaf>();
-            List<DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
+            List<ThanhphanHecua.DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
             foreach (DoorAssembly3 refkhungbao in refThanhphanKc.Leaves)
             {
                 // Clone is taken per leaf, so removing and adding pieces does not touch the
                 // model's panel list.
                 List<SlidingLeaf> lstngoaithatchung = refkhungbao.Clone().Panels;
-                foreach (DoorProfile refngang in lstngang)
+                foreach (ThanhphanHecua.DoorProfile refngang in lstngang)
                 {
                     bool split = true;
                     while (split)
@@ -1483,12 +1483,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         public static List<DoorPanel5> SplitPanelsByCuts(DoorAssembly refThanhphanKc)
         {
             List<DoorPanel5> lstngoaithat = new List<DoorPanel5>();
-            List<DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
+            List<ThanhphanHecua.DoorProfile> lstngang = refThanhphanKc.Trims.OrderBy(cut => cut.Center.Y).ToList();
             foreach (DoorAssembly3 refkhungbao in refThanhphanKc.Leaves)
             {
 
                 List<DoorPanel5> lstngoaithatchung = refkhungbao.Clone().Frames;
-                foreach (DoorProfile refngang in lstngang)
+                foreach (ThanhphanHecua.DoorProfile refngang in lstngang)
                 {
                     bool split = true;
                     while (split)
@@ -1598,7 +1598,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         if (pKb.FrameOffset > 0)
                         {
                             // khung co vat kin
-                            Component refs = ServerApi.Thanhk_15688117742538Tinhtoan_43556489348(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, refDg.BorderFirst, refDg.BorderSecond, refDg.BorderThird, refDg.BorderFourth,
+                            Component refs = ServerApi.CalculateComponent(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, refDg.BorderFirst, refDg.BorderSecond, refDg.BorderThird, refDg.BorderFourth,
                                 refDg.Label, refDg.EdgePosition, pKb.Gap, 2, ProjectSettings.ProductCodeA);
                             // A failed service lookup aborts the whole frame with null, not a
                             // partial list.
@@ -1609,7 +1609,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         else
                         {
                             // khung khong kin
-                            Component refs = ServerApi.Thanhk_15688117742538Tinhtoan_43556489348(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, refDg.InnerFirst, refDg.InnerSecond, refDg.InnerThird, refDg.InnerFourth,
+                            Component refs = ServerApi.CalculateComponent(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, refDg.InnerFirst, refDg.InnerSecond, refDg.InnerThird, refDg.InnerFourth,
                                       refDg.Label, refDg.EdgePosition, pKb.Gap, 2, ProjectSettings.ProductCodeA);
                             if (refs == null)
                                 return null;
@@ -1627,7 +1627,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 if (pKb.FrameOffset > 0)
                 {
-                    List<Component> refSoc3 = DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(pKb.Point1, pKb.Point2, pKb.Point3, pKb.Point4,
+                    List<Component> refSoc3 = DoorPartCalculator.CalculateFromFrame1(pKb.Point1, pKb.Point2, pKb.Point3, pKb.Point4,
                         pKb.Point5, pKb.Point6, pKb.Point7, pKb.Point8, pKb.Point9, pKb.Point10, pKb.Point11, pKb.Point12, pKb.FrameFirst, pKb.FrameSecond, pKb.FrameThird, pKb.FrameFourth, pKb.FrameFifth, pKb.FrameSixth, pKb.FrameSeventh, pKb.FrameEighth, pKb.FrameNinth, pKb.FrameTenth,
                         pKb.FrameEleventh, pKb.FrameTwelfth,
                         pKb.TrimPoint1, pKb.TrimPoint2, pKb.TrimPoint3, pKb.TrimPoint4, pKb.TrimPoint5, pKb.TrimPoint6, pKb.TrimPoint7, pKb.TrimPoint8, pKb.TrimPoint9, pKb.TrimPoint10, pKb.TrimPoint11,
@@ -1640,7 +1640,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 }
                 else
                 {
-                    List<Component> refSoc3 = DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(pKb.Point1, pKb.Point2, pKb.Point3, pKb.Point4,
+                    List<Component> refSoc3 = DoorPartCalculator.CalculateFromFrame1(pKb.Point1, pKb.Point2, pKb.Point3, pKb.Point4,
                         pKb.Point5, pKb.Point6, pKb.Point7, pKb.Point8, pKb.Point9, pKb.Point10, pKb.Point11, pKb.Point12, pKb.InnerPoint1, pKb.InnerPoint2, pKb.InnerPoint3, pKb.InnerPoint4, pKb.InnerPoint5, pKb.InnerPoint6, pKb.InnerPoint7, pKb.InnerPoint8, pKb.InnerPoint9, pKb.InnerPoint10,
                         pKb.InnerPoint11, pKb.InnerPoint12,
                         pKb.TrimPoint1, pKb.TrimPoint2, pKb.TrimPoint3, pKb.TrimPoint4, pKb.TrimPoint5, pKb.TrimPoint6, pKb.TrimPoint7, pKb.TrimPoint8, pKb.TrimPoint9, pKb.TrimPoint10, pKb.TrimPoint11,
@@ -1698,14 +1698,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             List<Component> lst = new List<Component>();
             if (pCc.Layout == CutPattern.eCheotruotquay || pCc.Layout == CutPattern.eCheodungCheodung)
             {
-                lst = DoorPartCalculator.tinhtoan_43556489348_tukhungcua2(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4,
+                lst = DoorPartCalculator.CalculateFromFrame2(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4,
                 pCc.TrimPoint1, pCc.TrimPoint2, pCc.TrimPoint3, pCc.TrimPoint4, pCc.Width1, pCc.Width2, pCc.Width3, pCc.Width4,
                 pCc.ProfileCode, pCc.FrameCode, pCc.SashCode, pCc.HandleCode,
                 pCc.Style, pCc.Layout, 4, false);
             }
             else if (pCc.Layout == CutPattern.eCheoVuong & pCc._19795126914978 > 0)
             {
-                lst = DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4, pCc.Point5, pCc.Point6, pCc.Point7, pCc.Point8, pCc.Point9, pCc.Point10, pCc.Point11, pCc.Point12,
+                lst = DoorPartCalculator.CalculateFromFrame1(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4, pCc.Point5, pCc.Point6, pCc.Point7, pCc.Point8, pCc.Point9, pCc.Point10, pCc.Point11, pCc.Point12,
                     pCc.ArcPoint1, pCc.ArcPoint2, pCc.ArcPoint3, pCc.ArcPoint4, pCc.ArcPoint5, pCc.ArcPoint6, pCc.ArcPoint7, pCc.ArcPoint8, pCc.ArcPoint9, pCc.ArcPoint10, pCc.ArcPoint11, pCc.ArcPoint12,
                     pCc.TrimPoint1, pCc.TrimPoint2, pCc.TrimPoint3, pCc.TrimPoint4, pCc.TrimPoint5, pCc.TrimPoint6, pCc.TrimPoint7, pCc.TrimPoint8, pCc.TrimPoint9, pCc.TrimPoint10, pCc.TrimPoint11, pCc.TrimPoint12,
                     pCc.ProfileCode, pCc.FrameCode, pCc.SashCode,
@@ -1716,7 +1716,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
             else
             {
-                lst = DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4, pCc.Point5, pCc.Point6, pCc.Point7, pCc.Point8, pCc.Point9, pCc.Point10, pCc.Point11, pCc.Point12,
+                lst = DoorPartCalculator.CalculateFromFrame1(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4, pCc.Point5, pCc.Point6, pCc.Point7, pCc.Point8, pCc.Point9, pCc.Point10, pCc.Point11, pCc.Point12,
                     pCc.InnerPoint1, pCc.InnerPoint2, pCc.InnerPoint3, pCc.InnerPoint4, pCc.InnerPoint5, pCc.InnerPoint6, pCc.InnerPoint7, pCc.InnerPoint8, pCc.InnerPoint9, pCc.InnerPoint10, pCc.InnerPoint11, pCc.InnerPoint12,
                     pCc.TrimPoint1, pCc.TrimPoint2, pCc.TrimPoint3, pCc.TrimPoint4, pCc.TrimPoint5, pCc.TrimPoint6, pCc.TrimPoint7, pCc.TrimPoint8, pCc.TrimPoint9, pCc.TrimPoint10, pCc.TrimPoint11, pCc.TrimPoint12,
                     pCc.ProfileCode, pCc.FrameCode, pCc.SashCode,
@@ -1757,7 +1757,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// </summary>
         private static List<Component> GetTrimmedPanelPieces(TrimmedPanel panel)
         {
-            List<Component> lst = DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(panel.Point1, panel.Point2, panel.Point3, panel.Point4,
+            List<Component> lst = DoorPartCalculator.CalculateFromFrame1(panel.Point1, panel.Point2, panel.Point3, panel.Point4,
                     panel.Point5, panel.Point6, panel.Point7, panel.Point8, panel.Point9, panel.Point10, panel.Point11, panel.Point12,
                     panel.TrimPoint1, panel.TrimPoint2, panel.TrimPoint3, panel.TrimPoint4, panel.TrimPoint5, panel.TrimPoint6,
                     panel.TrimPoint7, panel.TrimPoint8, panel.TrimPoint9, panel.TrimPoint10, panel.TrimPoint11, panel.TrimPoint12,
@@ -1898,7 +1898,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             Component piece = null;
             if (side == Category2.Option0)
             {
-                piece = DoorPartCalculator.tinhtoan_43556489348Don(bar.Vertex1,
+                piece = DoorPartCalculator.CalculateSingle(bar.Vertex1,
 bar.Vertex2, bar.Vertex3, bar.Vertex4, bar.Vertex5, bar.Vertex6, bar.Vertex7, bar.Vertex8,
 bar.Vertex9, bar.Vertex10, bar.Vertex11, bar.Vertex12,
 profileCode,
@@ -1909,7 +1909,7 @@ bar.Orientation, 3);
             }
             if (side == Category2.Option1)
             {
-                piece = DoorPartCalculator.tinhtoan_43556489348Don(bar.SecondaryVertex1,
+                piece = DoorPartCalculator.CalculateSingle(bar.SecondaryVertex1,
 bar.SecondaryVertex2, bar.SecondaryVertex3, bar.SecondaryVertex4, bar.SecondaryVertex5, bar.SecondaryVertex6, bar.SecondaryVertex7, bar.SecondaryVertex8,
 bar.SecondaryVertex9, bar.SecondaryVertex10, bar.SecondaryVertex11, bar.SecondaryVertex12,
 profileCode,
@@ -1920,7 +1920,7 @@ bar.Orientation, 3);
             }
             if (side == Category2.Option2)
             {
-                piece = DoorPartCalculator.tinhtoan_43556489348Don(bar.GlazingVertex1,
+                piece = DoorPartCalculator.CalculateSingle(bar.GlazingVertex1,
 bar.GlazingVertex2, bar.GlazingVertex3, bar.GlazingVertex4, bar.GlazingVertex5, bar.GlazingVertex6, bar.GlazingVertex7, bar.GlazingVertex8,
 bar.GlazingVertex9, bar.GlazingVertex10, bar.GlazingVertex11, bar.GlazingVertex12,
 profileCode,
@@ -1934,7 +1934,7 @@ bar.Orientation, 3);
 
         private static Component GetRecessPiece(PanelComponent component)
         {
-            return DoorPartCalculator.tinhtoan_43556489348Don(component.Point1, component.Point2, component.Point3, component.Point4, component.Point5,
+            return DoorPartCalculator.CalculateSingle(component.Point1, component.Point2, component.Point3, component.Point4, component.Point5,
                 component.Point6, component.Point7, component.Point8, component.Point9, component.Point10, component.Point11,
                 component.Point12, component.LabelText, component.Geometry.Radius, component.Geometry.Center, component.Geometry.Radius2,
                 component.Geometry.Center2, component.PointCount, component.Depth, component.Orientation, 3);
@@ -1942,7 +1942,7 @@ bar.Orientation, 3);
 
         private static Component GetFrameJoinPiece(SlidingLeaf leaf)
         {
-            return DoorPartCalculator.tinhtoan_43556489348Don(leaf.Corner1, leaf.Corner2, leaf.Corner3, leaf.Corner4,
+            return DoorPartCalculator.CalculateSingle(leaf.Corner1, leaf.Corner2, leaf.Corner3, leaf.Corner4,
 leaf.Corner5, leaf.Corner6, leaf.Corner7, leaf.Corner8, leaf.Corner9, leaf.Corner10, leaf.Corner11, leaf.Corner12,
 leaf.Name, leaf.Partner.Radius, leaf.Partner.Center, leaf.Partner.Radius2, leaf.Partner.Center2, leaf.Level,
 0, leaf.Orientation, 1);
@@ -1950,7 +1950,7 @@ leaf.Name, leaf.Partner.Radius, leaf.Partner.Center, leaf.Partner.Radius2, leaf.
 
         private static Component GetFixedBarPiece(ShadedDoorPart part)
         {
-            return DoorPartCalculator.tinhtoan_43556489348Don(part.Point1, part.Point2, part.Point3, part.Point4,
+            return DoorPartCalculator.CalculateSingle(part.Point1, part.Point2, part.Point3, part.Point4,
 part.Point5, part.Point6, part.Point7, part.Point8, part.Point9, part.Point10, part.Point11, part.Point12,
 part.FinishCode, part.ShapeSource.Radius, part.ShapeSource.Center, part.ShapeSource.Radius2, part.ShapeSource.Center2, part.Style,
 0,
@@ -1959,7 +1959,7 @@ Fit.Option2, 5);
 
         private static Component GetEndCoverPiece(FixedPanel panel)
         {
-            return DoorPartCalculator.tinhtoan_43556489348Don(panel.Point1, panel.Point2, panel.Point3, panel.Point4,
+            return DoorPartCalculator.CalculateSingle(panel.Point1, panel.Point2, panel.Point3, panel.Point4,
 panel.Point5, panel.Point6, panel.Point7, panel.Point8, panel.Point9, panel.Point10, panel.Point11, panel.Point12,
 panel.Code, panel.ShapeSource.Radius, panel.ShapeSource.Center, panel.ShapeSource.Radius2, panel.ShapeSource.Center2, panel.Style,
 0,
@@ -1985,7 +1985,7 @@ Fit.Option2, 14);
         }
         public static Component GetMullionBeadPiece(Mullion mullion)
         {
-            return DoorPartCalculator.tinhtoan_43556489348Don(mullion.Corner1, mullion.Corner2, mullion.Corner3, mullion.Corner4,
+            return DoorPartCalculator.CalculateSingle(mullion.Corner1, mullion.Corner2, mullion.Corner3, mullion.Corner4,
 mullion.Corner5, mullion.Corner6, mullion.Corner7, mullion.Corner8, mullion.Corner9, mullion.Corner10, mullion.Corner11, mullion.Corner12,
 mullion.Code, mullion.Partner.Radius, mullion.Partner.Center, mullion.Partner.Radius2, mullion.Partner.Center2, mullion.Level,
 0,
@@ -1998,7 +1998,7 @@ Fit.Option1, 17);
             DoorOutline ty = panel.OuterProfile;
             string ten = panel.Label;
 
-            return DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
+            return DoorPartCalculator.CalculateFromFrame1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ten, ten, ten, ten, ten, ten, ten, ten, go.Center, go.Radius, ty.Radius, go.Center2, go.Radius2, ty.Radius2, go.ShapeType,
@@ -2012,7 +2012,7 @@ Fit.Option1, 17);
             string ten = frame.Label;
             bool TinhtrungHack = frame.IsSplit;
 
-            return DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
+            return DoorPartCalculator.CalculateFromFrame1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ten, ten, ten, ten, ten, ten, ten, ten, go.Center, go.Radius, ty.Radius, go.Center2, go.Radius2, ty.Radius2, go.ShapeType,
@@ -2025,7 +2025,7 @@ Fit.Option1, 17);
             DoorOutline ty = panel.InnerProfile;
             string ten = panel.Label;
             bool TinhtrungHack = panel.IsDoubleSided;
-            return DoorPartCalculator.tinhtoan_43556489348_tukhungcua1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
+            return DoorPartCalculator.CalculateFromFrame1(go.Vertex1, go.Vertex2, go.Vertex3, go.Vertex4, go.Vertex5, go.Vertex6, go.Vertex7, go.Vertex8, go.Vertex9, go.Vertex10, go.Vertex11, go.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ty.Vertex1, ty.Vertex2, ty.Vertex3, ty.Vertex4, ty.Vertex5, ty.Vertex6, ty.Vertex7, ty.Vertex8, ty.Vertex9, ty.Vertex10, ty.Vertex11, ty.Vertex12,
                 ten, ten, ten, ten, ten, ten, ten, ten, go.Center, go.Radius, ty.Radius, go.Center2, go.Radius2, ty.Radius2, go.ShapeType,

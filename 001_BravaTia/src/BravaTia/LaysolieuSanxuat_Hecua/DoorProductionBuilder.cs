@@ -34,9 +34,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         // The builder is called twice, once for the check and once for the value,
                         // so a null result is skipped and never added.
-                        if (DoorPieceBuilder.get_43556489348NepngangOcua(o) != null)
+                        if (DoorPieceBuilder.GetMullionBeadPiece(o) != null)
                         {
-                            profile_Ngoai1easement.Add(DoorPieceBuilder.get_43556489348NepngangOcua(o));
+                            profile_Ngoai1easement.Add(DoorPieceBuilder.GetMullionBeadPiece(o));
                         }
                     }
 
@@ -45,7 +45,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // Stock bar length, read from the first row of Table05. The value is truncated to a
             // whole number before being stored as float, so any fractional part in the table is
             // dropped. Pieces longer than this are split in the loop below.
-            float num = (int)(float)DataStore.Table05.Rows[0]["giatri"];
+            float num = (int)(float)DataTables.Table05.Rows[0]["giatri"];
             List<Component> list2 = new List<Component>();
             foreach (Component profile_Ngoai1 in profile_Ngoai1easement)
             {
@@ -79,7 +79,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Every split piece takes its profile code from the first piece only. The lookups
                 // below assume all collected trims share that one code.
                 string maProfile = list2[0].Description;
-                DataRow[] source = DataStore.Table17.Select("maProfile='" + maProfile + "'");
+                DataRow[] source = DataTables.Table17.Select("maProfile='" + maProfile + "'");
                 // First() throws InvalidOperationException when Table17 has no row for the code,
                 // so a trim profile missing from the table stops the whole build.
                 string title2 = (string)source.Select((DataRow o) => o["tenProfile"]).First();
@@ -87,8 +87,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float dongia = (float)source.Select((DataRow o) => o["dongia"]).First();
                 // The clip profile is found through Table24 by the trim code, then priced from
                 // Table17 like the trim itself. A missing mapping throws at First().
-                string mOpDuKinh = (string)DataStore.Table24.Select("maNepOpngoai='" + maProfile + "'").Select((DataRow o) => o["maopdukinh"]).First();
-                DataRow[] source2 = DataStore.Table17.Select("maProfile='" + mOpDuKinh + "'");
+                string mOpDuKinh = (string)DataTables.Table24.Select("maNepOpngoai='" + maProfile + "'").Select((DataRow o) => o["maopdukinh"]).First();
+                DataRow[] source2 = DataTables.Table17.Select("maProfile='" + mOpDuKinh + "'");
                 string title3 = (string)source2.Select((DataRow o) => o["tenProfile"]).First();
                 float titrong2 = (float)source2.Select((DataRow o) => o["titrong"]).First();
                 float dongia2 = (float)source2.Select((DataRow o) => o["dongia"]).First();
@@ -129,66 +129,66 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         {
             List<Component> list = new List<Component>();
             List<PartQuantity> quantities = new List<PartQuantity>();
-            List<FeatureKind> list_Tendong = ProductFeatureCollector.CollectProductFeatures(door);
+            List<Fitting> list_Tendong = ProductFeatureCollector.CollectProductFeatures(door);
             // The framing pieces are only gathered when the door has the eKhungbaoT feature. The
             // joint pieces (Option19) and their sub-options nest inside it, so they are ignored
             // without that feature.
-            if (list_Tendong.Contains(FeatureKind.eKhungbaoT))
+            if (list_Tendong.Contains(Fitting.eKhungbaoT))
             {
                 List<Component> pieces1 = DoorPieceBuilder.CollectGroupedPieces(door);
                 list.AddRange(pieces1);
-                if (list_Tendong.Contains(FeatureKind.Option19))
+                if (list_Tendong.Contains(Fitting.Option19))
                 {
                     List<Component> pieces2 = DoorPieceBuilder.CollectJointPieces(door);
                     list.AddRange(pieces2);
-                    if (list_Tendong.Contains(FeatureKind.Option20))
+                    if (list_Tendong.Contains(Fitting.Option20))
                     {
                         List<Component> pieces3 = DoorPieceBuilder.CollectJointSidePieces(door);
                         list.AddRange(pieces3);
                     }
-                    if (list_Tendong.Contains(FeatureKind.Option21))
+                    if (list_Tendong.Contains(Fitting.Option21))
                     {
                         List<Component> pieces4 = DoorPieceBuilder.CollectBackFramePieces(door);
                         list.AddRange(pieces4);
                     }
-                    if (list_Tendong.Contains(FeatureKind.Option22))
+                    if (list_Tendong.Contains(Fitting.Option22))
                     {
                         List<Component> pieces5 = DoorPieceBuilder.CollectSideTrimPieces(door);
                         list.AddRange(pieces5);
                     }
-                    if (list_Tendong.Contains(FeatureKind.Option23))
+                    if (list_Tendong.Contains(Fitting.Option23))
                     {
                         List<Component> pieces6 = DoorPieceBuilder.CollectLinkedSidePieces(door);
                         list.AddRange(pieces6);
                     }
-                    if (list_Tendong.Contains(FeatureKind.Option24))
+                    if (list_Tendong.Contains(Fitting.Option24))
                     {
                         List<Component> pieces7 = DoorPieceBuilder.CollectNestedSidePieces(door);
                         list.AddRange(pieces7);
                     }
                 }
             }
-            if (list_Tendong.Contains(FeatureKind.Option1))
+            if (list_Tendong.Contains(Fitting.Option1))
             {
                 List<Component> collection = DoorPieceBuilder.CollectSegmentPieces(door);
                 list.AddRange(collection);
             }
-            if (list_Tendong.Contains(FeatureKind.Option4))
+            if (list_Tendong.Contains(Fitting.Option4))
             {
                 List<Component> collection2 = DoorPieceBuilder.CollectSegmentKbPieces(door);
                 list.AddRange(collection2);
             }
-            if (list_Tendong.Contains(FeatureKind.Option26))
+            if (list_Tendong.Contains(Fitting.Option26))
             {
                 List<Component> collection3 = DoorPieceBuilder.CollectFloorSpecPieces(door);
                 list.AddRange(collection3);
             }
-            if (list_Tendong.Contains(FeatureKind.Option27))
+            if (list_Tendong.Contains(Fitting.Option27))
             {
                 List<Component> collection4 = DoorPieceBuilder.CollectFloorSecondSpecPieces(door);
                 list.AddRange(collection4);
             }
-            if (list_Tendong.Contains(FeatureKind.Option28))
+            if (list_Tendong.Contains(Fitting.Option28))
             {
                 List<Component> collection5 = DoorPieceBuilder.CollectFloorThirdSpecPieces(door);
                 list.AddRange(collection5);
@@ -196,7 +196,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // Cell pieces and Md65 pieces are always collected, whatever the feature set.
             List<Component> pieces8 = DoorPieceBuilder.CollectCellPieces(door);
             list.AddRange(pieces8);
-            if (list_Tendong.Contains(FeatureKind.Option5))
+            if (list_Tendong.Contains(Fitting.Option5))
             {
                 List<Component> pieces9 = DoorPieceBuilder.CollectPanelPieces(door);
                 list.AddRange(pieces9);
@@ -204,64 +204,64 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
             List<Component> pieces10 = (DoorPieceBuilder.CollectMd65Pieces(door));
             list.AddRange(pieces10);
-            if (list_Tendong.Contains(FeatureKind.Option6))
+            if (list_Tendong.Contains(Fitting.Option6))
             {
                 List<Component> pieces11 = DoorPieceBuilder.CollectPieceGroupItems(door);
                 list.AddRange(pieces11);
             }
 
-            if (list_Tendong.Contains(FeatureKind.Option7))
+            if (list_Tendong.Contains(Fitting.Option7))
             {
                 List<Component> pieces12 = DoorPieceBuilder.CollectPieceSourceItems(door);
                 list.AddRange(pieces12);
             }
-            if (list_Tendong.Contains(FeatureKind.Option8))
+            if (list_Tendong.Contains(Fitting.Option8))
             {
                 List<Component> pieces13 = DoorPieceBuilder.CollectKProfilePieces(door);
                 list.AddRange(pieces13);
             }
-            if (list_Tendong.Contains(FeatureKind.Option9))
+            if (list_Tendong.Contains(Fitting.Option9))
             {
                 List<Component> pieces14 = DoorPieceBuilder.CollectLinkedPieces(door);
                 list.AddRange(pieces14);
             }
             // Option11 to Option16 and Option25 only apply when Option10 is present. Without
             // Option10 their pieces are never added.
-            if (list_Tendong.Contains(FeatureKind.Option10))
+            if (list_Tendong.Contains(Fitting.Option10))
             {
                 List<Component> pieces15 = (DoorPieceBuilder.CollectJointAllSidePieces(door));
                 list.AddRange(pieces15);
-                if (list_Tendong.Contains(FeatureKind.Option11))
+                if (list_Tendong.Contains(Fitting.Option11))
                 {
                     List<Component> pieces16 = DoorPieceBuilder.CollectJointSideDoPieces(door);
                     list.AddRange(pieces16);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option12))
+                if (list_Tendong.Contains(Fitting.Option12))
                 {
                     List<Component> pieces17 = (DoorPieceBuilder.CollectBackFramesFromJoints(door));
                     list.AddRange(pieces17);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option13))
+                if (list_Tendong.Contains(Fitting.Option13))
                 {
                     List<Component> pieces18 = DoorPieceBuilder.CollectSortedPanelPieces(door);
                     list.AddRange(pieces18);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option14))
+                if (list_Tendong.Contains(Fitting.Option14))
                 {
                     List<Component> pieces19 = DoorPieceBuilder.CollectHeadPieces(door);
                     list.AddRange(pieces19);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option15))
+                if (list_Tendong.Contains(Fitting.Option15))
                 {
                     List<Component> pieces20 = DoorPieceBuilder.CollectRepeatedPieces(door);
                     list.AddRange(pieces20);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option16))
+                if (list_Tendong.Contains(Fitting.Option16))
                 {
                     List<Component> pieces21 = DoorPieceBuilder.CollectJointLinkedPieces(door);
                     list.AddRange(pieces21);
                 }
-                if (list_Tendong.Contains(FeatureKind.Option25))
+                if (list_Tendong.Contains(Fitting.Option25))
                 {
                     List<Component> pieces22 = DoorPieceBuilder.CollectExtraPieces(door);
                     list.AddRange(pieces22);
@@ -271,7 +271,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             list.AddRange(pieces23);
             // Option7 is tested twice, so a door with it gets both its source items and its holder
             // pieces.
-            if (list_Tendong.Contains(FeatureKind.Option7))
+            if (list_Tendong.Contains(Fitting.Option7))
             {
                 List<Component> pieces24 = DoorPieceBuilder.CollectHolderPieces(door);
                 list.AddRange(pieces24);
@@ -305,7 +305,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // than the input.
                 if (maProfile != "" && maProfile != null)
                 {
-                    DataTable dtProfile = DataStore.Table17;
+                    DataTable dtProfile = DataTables.Table17;
                     // Table17 is filtered three times with the same code. A missing row throws at
                     // First() for the first field.
                     string title = (from o in dtProfile.Select("maProfile='" + item2.Description + "'")
@@ -850,9 +850,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         if (item3.ElementState == MullionStyle.Option1 && item3.Handle != null)
                         {
                             DoorDrawing oPTamkinh = item3.Handle;
-                            if (oPTamkinh.Profile != null && oPTamkinh.Profile._26688693761825 != null)
+                            if (oPTamkinh.Profile != null && oPTamkinh.Profile.Points != null)
                             {
-                                Lst_bounds.AddRange(oPTamkinh.Profile._26688693761825);
+                                Lst_bounds.AddRange(oPTamkinh.Profile.Points);
                             }
                         }
 
@@ -864,9 +864,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 DoorDrawing oPTamkinh2 = item2_item3.Handle;
                                 // Unlike the branch above, Profile itself is not checked for null
                                 // here.
-                                if (oPTamkinh2.Profile._26688693761825 != null)
+                                if (oPTamkinh2.Profile.Points != null)
                                 {
-                                    foreach (FrameBounds item4 in oPTamkinh2.Profile._26688693761825)
+                                    foreach (FrameBounds item4 in oPTamkinh2.Profile.Points)
                                     {
                                         Lst_bounds.Add(item4);
                                     }
@@ -1170,7 +1170,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             float ChenHecua = 0f;
             float DuocPhu = 0f;
             float SoluongNang = 0f;
-            DataTable dt_profile_vitbat_nderong_vit_daylien_sl = DataStore.Table21;
+            DataTable dt_profile_vitbat_nderong_vit_daylien_sl = DataTables.Table21;
             List<IdQuantityPair> _new_Lst_Model = new List<IdQuantityPair>();
             List<PartLine> _Lst_PartsSSC = new List<PartLine>();
             _Lst_PartsSSC = List_43556489348SL_1Hecua(door.Code, Lst_PartQuantities);
@@ -1193,9 +1193,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     _new_Lst_Model.Add(vitPhu);
                 }
 
-                if (DataStore.Table26.Select("maProfile='" + maProfile + "'").Length != 0)
+                if (DataTables.Table26.Select("maProfile='" + maProfile + "'").Length != 0)
                 {
-                    DataRow dataRow2 = DataStore.Table26.Select("maProfile='" + maProfile + "'")[0];
+                    DataRow dataRow2 = DataTables.Table26.Select("maProfile='" + maProfile + "'")[0];
                     // Connector kits only apply to Inner or Center pieces whose profile has a kit
                     // code.
                     if (!(dataRow2["maBolienket"] == DBNull.Value) && (item.Part.ProfileType == Fit.Inner || item.Part.ProfileType == Fit.Center))

@@ -22,7 +22,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             float Min_wT = 50f;
 
             //Step1: Lấy 4 pt ngoài tường chính giữa 4 lỗ bao
-            RectangleShape _ie_xy1_pt = PolygonFactory.OffsetRectangle(pT1, pT2, pT3, pT4, Min_wT, Min_wT, Min_wT, Min_wT, PartType.eNgoai_);
+            RectangleShape _ie_xy1_pt = PolygonFactory.OffsetRectangle(pT1, pT2, pT3, pT4, Min_wT, Min_wT, Min_wT, Min_wT, Placement.eNgoai_);
             PointF p_i1 = _ie_xy1_pt.TopLeft; PointF p_i2 = _ie_xy1_pt.TopRight; PointF p_i3 = _ie_xy1_pt.BottomRight; PointF p_i4 = _ie_xy1_pt.BottomLeft;
             //Step1
             Extent e1 = SulyDuonghinhhoc.SlopeLines.SlopeInterceptFromPoints(pT1, p_i1);

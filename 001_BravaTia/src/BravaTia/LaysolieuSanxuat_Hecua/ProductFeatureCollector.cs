@@ -122,18 +122,18 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                             if (companionElement.Handle != null)
                             {
                                 features.Add(Fitting.Option19); // thanhphan Nep - Kepcan ok
-                                if (companionElement.Handle.ccA_ != null)
+                                if (companionElement.Handle.CornerA != null)
                                 {
-                                    DoorAssembly2 sideA = companionElement.Handle.ccA_;
+                                    DoorAssembly2 sideA = companionElement.Handle.CornerA;
                                     // Companion sides use CollectCompanionFeatures and handle
                                     // sides use CollectHandleFeatures; the two give different
                                     // fitting kinds for the same side shape.
                                     features.AddRange(CollectCompanionFeatures(sideA));
                                 }
 
-                                if (companionElement.Handle.ccB_ != null)
+                                if (companionElement.Handle.CornerB != null)
                                 {
-                                    DoorAssembly2 sideB = companionElement.Handle.ccB_;
+                                    DoorAssembly2 sideB = companionElement.Handle.CornerB;
                                     features.AddRange(CollectCompanionFeatures(sideB));
                                 }
 
@@ -150,27 +150,27 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                             #region Nếu có note
                             features.Add(Fitting.Option10); // thanhphan note giua vat - Ok
 
-                            if (element.Handle.ccA_ != null)
+                            if (element.Handle.CornerA != null)
                             {
-                                DoorAssembly2 sideA = element.Handle.ccA_;
+                                DoorAssembly2 sideA = element.Handle.CornerA;
                                 features.AddRange(CollectHandleFeatures(sideA));
                             }
 
-                            if (element.Handle.ccB_ != null)
+                            if (element.Handle.CornerB != null)
                             {
-                                DoorAssembly2 sideB = element.Handle.ccB_;
+                                DoorAssembly2 sideB = element.Handle.CornerB;
                                 features.AddRange(CollectHandleFeatures(sideB));
                             }
 
-                            if (element.Handle.ccC_ != null)
+                            if (element.Handle.CornerC != null)
                             {
-                                DoorAssembly2 sideC = element.Handle.ccC_;
+                                DoorAssembly2 sideC = element.Handle.CornerC;
                                 features.AddRange(CollectHandleFeatures(sideC));
                             }
 
-                            if (element.Handle.ccD_ != null)
+                            if (element.Handle.CornerD != null)
                             {
-                                DoorAssembly2 sideD = element.Handle.ccD_;
+                                DoorAssembly2 sideD = element.Handle.CornerD;
                                 features.AddRange(CollectHandleFeatures(sideD));
                             }
 

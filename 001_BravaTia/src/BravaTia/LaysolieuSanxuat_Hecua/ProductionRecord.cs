@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using SmallMsg;
 using RestSharp;
 using Newtonsoft.Json;
-using static dllStaticClass.StaticClass;
 using Newtonsoft.Json.Linq;
 using DevComponents.DotNetBar.Controls;
 

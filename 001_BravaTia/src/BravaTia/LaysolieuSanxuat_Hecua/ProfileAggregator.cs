@@ -71,7 +71,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             List<string> idList = new List<string>();
             foreach (PartLine partLine in partLines)
             {
-                string id = partLine.Part.Category;
+                string id = partLine.Part.Description;
 
                 if (id.Length > 0) //Check Id null
                 {
@@ -92,13 +92,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     foreach (PartLine ton in partLines)
                     {
                         int soluongphukien = ton.Count;
-                        if (id == ton.Part.Category)
+                        if (id == ton.Part.Description)
                         {
-                            mau = ton.Part.Quantity;
+                            mau = ton.Part.Code;
                             soluong = soluong + (ton.Part.Weight * soluongphukien); // Lay tong so luong
                             tenpk = ton.Part.Description;
                             trongluongpk = ton.Part.Length;
-                            dongia = ton.Part.UnitCost;
+                            dongia = ton.Part.UnitPrice;
                         }
                     }
 

@@ -155,12 +155,12 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
             float glassCost = 0;
             float sealantCost = 0;
             // Chi phí profile chi phí cho H
-            List<Material> horizontalMaterials = ProfileAggregator.ToProfileMaterials(ProfileItems);
+            List<Material> horizontalMaterials = ProfileAggregator.PartLinesToMaterials(ProfileItems);
             horizontalCost += ComputeHorizontalProfileCost(horizontalMaterials);
             // spec.Width is a percentage markup. Example: 1000 at Width 10 becomes 1100.
             horizontalCost += horizontalCost * spec.Width / 100;
             // TÍnh chi phí profile cho dứng
-            List<Material> verticalMaterials = ProfileAggregator.ToProfileMaterials(SecondaryProfileItems);
+            List<Material> verticalMaterials = ProfileAggregator.PartLinesToMaterials(SecondaryProfileItems);
             verticalCost += ComputeVerticalProfileCost(verticalMaterials);
             verticalCost += verticalCost * spec.Width / 100;
             // tính kết cấu  /////////////////////////////////////////////////////////////////////////////////
@@ -182,7 +182,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                     // The glass price per m² is looked up once per group and multiplied by the
                     // area of each component.
                     float pricePerSqm = SqlLookup.GetKinhPricePerSqm(rc.Index);
-                    foreach (Component rc2 in rc.Components)
+                    foreach (eTamkinhvaKhokinh.Component rc2 in rc.Components)
                     {
                         float componentArea = rc2.Area;
                         glassCost += pricePerSqm * componentArea;
@@ -238,8 +238,8 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
             if (ProductionDetails.Options != null)
             {
                 // When Options is present, its Area is priced with the lookup keyed by ExternalId.
-                int externalId = ProductionDetails.Options.ExternalId;/// id thiết bị ngoài bd 
-                float externalQuantity = ProductionDetails.Options.Area;/// số lượng 
+                int externalId = ProductionDetails.Options.Quantity;/// id thiết bị ngoài bd 
+                float externalQuantity = ProductionDetails.Options.Measure;/// số lượng 
                 float externalPrice = SqlLookup.GetVtPhuPrice(externalId);
                 tong += externalQuantity * externalPrice; // chi phí cấu trúc ngoài      
             }

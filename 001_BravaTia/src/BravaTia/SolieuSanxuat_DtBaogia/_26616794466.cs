@@ -87,7 +87,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                             extraLines.AddRange(trimLines);
                         }
                     }
-                    if (joint == Joint.Option10 && (part.Code == 1 || part.Code == 2) && (part.ProfileType == FaceKind.Right2 || part.ProfileType == FaceKind.Top2))
+                    if (joint == Joint.Option10 && (part.Code == 1 || part.Code == 2) && (part.ProfileType == Fit.Right2 || part.ProfileType == Fit.Top2))
                     {
                         List<PartLine> trimLines = GetNepOpngoaiItems(part, count, doorAssembly);
                         if (trimLines.Count > 0)
@@ -369,7 +369,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                         }
                         // The steel goes to ExtraItems rather than Items, is always cut square at
                         // both ends, and is priced at the unit price with id 4.
-                        PartLine steelLine = new PartLine(new PricedPart(steelLength, 90f, 90f, FaceKind.eNull, steelCode, excelOrder, steelName, specificWeight, steelUnitPrice, doorAssembly.Code), count);
+                        PartLine steelLine = new PartLine(new PricedPart(steelLength, 90f, 90f, Fit.eNull, steelCode, excelOrder, steelName, specificWeight, steelUnitPrice, doorAssembly.Code), count);
                         ExtraItems.Add(steelLine);
                     }
                 }
@@ -425,7 +425,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                     float trimWeight = (float)trimRow["titrong"];
                     float trimLength = part.Length;
                     float trimPrice = (float)trimRow["dongia"];
-                    if (part.ProfileType == FaceKind.Right2 && doorAssembly.Trims.Count > 0)
+                    if (part.ProfileType == Fit.Right2 && doorAssembly.Trims.Count > 0)
                     {
                         trimLength = part.Length + doorAssembly.Trims[0].Height;
                     }
@@ -444,7 +444,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                     {
                         clipCount = 2 + (int)(trimLength / 2000f);
                     }
-                    PartLine clipLine = new PartLine(new PricedPart(clipLength, 90f, 90f, FaceKind.eNull, clipCode, 19, clipName, clipWeight, dongia1m_, doorAssembly.Code), quantity * clipCount);
+                    PartLine clipLine = new PartLine(new PricedPart(clipLength, 90f, 90f, Fit.eNull, clipCode, 19, clipName, clipWeight, dongia1m_, doorAssembly.Code), quantity * clipCount);
                     result.Add(clipLine);
                 }
             }

@@ -654,7 +654,7 @@ namespace BravaTia.Sql_Bll
         /// because nothing runs until ExecuteNonQuery. A zero frameId or mainFrameId is stored as
         /// null.
         /// </summary>
-        public static void InsertFrameBody(int frameId, int mainFrameId, PointF pointGr1, PointF pointGr2, PointF pointGr3, PointF pointGr4, PointF pp1, PointF pp2, PointF pp3, PointF pp4, string profileCode1, string profileCode2, string profileCode3, string profileCode4, string profileCode5, string profileCode6, string profileCode7, string profileCode8, CutPattern cutPattern, EdgeSide viewSide, bool hasSill, float sillGap, float pcongtn, int frameListId, OleDbCommand command)
+        public static void InsertFrameBody(int frameId, int mainFrameId, PointF pointGr1, PointF pointGr2, PointF pointGr3, PointF pointGr4, PointF pp1, PointF pp2, PointF pp3, PointF pp4, string profileCode1, string profileCode2, string profileCode3, string profileCode4, string profileCode5, string profileCode6, string profileCode7, string profileCode8, CutPattern cutPattern, Placement viewSide, bool hasSill, float sillGap, float pcongtn, int frameListId, OleDbCommand command)
         {
             // Zero means "no link" and becomes DBNull.
             if (frameId != 0)
@@ -712,7 +712,7 @@ namespace BravaTia.Sql_Bll
         /// Writes one measure row. Any of the three measure links that is zero is stored as null.
         /// doorType is accepted but is not written.
         /// </summary>
-        public static void InsertMeasureDoc(int frameMeasureId, int sashMeasureId, int mainSashMeasureId, PointF pointGr1, PointF pointGr2, PointF pointMk1, PointF pointMk2, FaceKind measureKind, DoorType doorType, string profileCode, bool extendToFrame, float topExtension, float bottomExtension, bool cutFrameSill, float sillInset, OleDbCommand command)
+        public static void InsertMeasureDoc(int frameMeasureId, int sashMeasureId, int mainSashMeasureId, PointF pointGr1, PointF pointGr2, PointF pointMk1, PointF pointMk2, Fit measureKind, DoorType doorType, string profileCode, bool extendToFrame, float topExtension, float bottomExtension, bool cutFrameSill, float sillInset, OleDbCommand command)
         {
             int measureKindValue;
             // The measure kind is stored as its integer value, limited to 0..255 by the TinyInt
@@ -833,7 +833,7 @@ namespace BravaTia.Sql_Bll
         /// <summary>
         /// The bar kind is stored as its enum integer in kieuthanh.
         /// </summary>
-        public static void InsertPanoOpening(int glassId, string profileCode, FaceKind pKieuthanh, OleDbCommand command)
+        public static void InsertPanoOpening(int glassId, string profileCode, Fit pKieuthanh, OleDbCommand command)
         {
             int kindValue;
             kindValue = (int)(pKieuthanh);

@@ -76,7 +76,7 @@ namespace BravaTia.Sql_Bll
         }
 
         /// <summary>
-        /// Every opening segment is created with FaceKind.Right2 whatever is stored. Its thickness
+        /// Every opening segment is created with Fit.Right2 whatever is stored. Its thickness
         /// comes from the profile catalogue, not from the row, so a profile code missing from the
         /// catalogue fails here rather than at drawing time.
         /// </summary>
@@ -101,7 +101,7 @@ namespace BravaTia.Sql_Bll
                     // segments.
                     var thickness = ProfileLookup.GetProfileDimensions(profileName).Thickness;
                     var segment = new SlidingLeaf(outline, gr1, gr2, m1,
-                        m2, profileName, thickness, FaceKind.Right2);
+                        m2, profileName, thickness, Fit.Right2);
                     segments.Add(segment);
                 }
 
@@ -302,7 +302,7 @@ namespace BravaTia.Sql_Bll
 
         /// <summary>
         /// The frame segments of one panel, each with its own face kind from KieuNk. The stored
-        /// integer is cast to FaceKind without a range check, so an undefined number passes through
+        /// integer is cast to Fit without a range check, so an undefined number passes through
         /// as an unnamed enum value.
         /// </summary>
         private static
@@ -324,7 +324,7 @@ namespace BravaTia.Sql_Bll
                         (float)table.Rows[row]["pM2Y"]);
                     var profileName = (string)table.Rows[row]["maProfile"];
                     var thickness = ProfileLookup.GetProfileDimensions(profileName).Thickness;
-                    FaceKind kieunk = (FaceKind)Convert.ToInt32(table.Rows[row]["KieuNk"]);
+                    Fit kieunk = (Fit)Convert.ToInt32(table.Rows[row]["KieuNk"]);
                     var mang = new SlidingLeaf(sashPanel
                         , pGr1kb, pGr2kb, pM1kb, pM2kb, profileName, thickness, kieunk);
                     segments.Add(mang);
@@ -676,7 +676,7 @@ namespace BravaTia.Sql_Bll
                         (float)table.Rows[row]["pMK1Y"]);
                     PointF pGKmH2 = new PointF((float)table.Rows[row]["pMK2X"],
                         (float)table.Rows[row]["pMK2Y"]);
-                    FaceKind kieudo = (FaceKind)Convert.ToInt32(table.Rows[row]["Kieudo"]);
+                    Fit kieudo = (Fit)Convert.ToInt32(table.Rows[row]["Kieudo"]);
                     var pMa = (string)table.Rows[row]["maProfile"];
                     // The discarded lookup still runs, so an unknown profile code fails here just
                     // as it would for Depth.
@@ -1052,7 +1052,7 @@ namespace BravaTia.Sql_Bll
             var profile7 = (string)table.Rows[0]["maProfile7"];
             var profile8 = (string)table.Rows[0]["maProfile8"];
             var joinPattern = (CutPattern)Convert.ToInt32(table.Rows[0]["kieughepkb"]);
-            var viewSide = (EdgeSide)Convert.ToInt32(table.Rows[0]["Huongnhin"]);
+            var viewSide = (Placement)Convert.ToInt32(table.Rows[0]["Huongnhin"]);
             var chan = (bool)table.Rows[0]["chan"];
             var hochan = (float)table.Rows[0]["hochan"];
             var khoanggiuanCua = (float)table.Rows[0]["congtn"];
@@ -1193,7 +1193,7 @@ namespace BravaTia.Sql_Bll
             var pGr2kb = new PointF((float)table.Rows[0]["pGr2X"], (float)table.Rows[0]["pGr2Y"]);
             var point_3 = new PointF((float)table.Rows[0]["pMK1X"], (float)table.Rows[0]["pMK1Y"]);
             var point_4 = new PointF((float)table.Rows[0]["pMK2X"], (float)table.Rows[0]["pMK2Y"]);
-            var kieudo = (FaceKind)Convert.ToInt32(table.Rows[0]["Kieudo"]);
+            var kieudo = (Fit)Convert.ToInt32(table.Rows[0]["Kieudo"]);
             var pMa = (string)table.Rows[0]["maProfile"];
             var wt = ProfileLookup.GetProfileDimensions(pMa).Thickness;
             var wk = ProfileLookup.GetProfileDimensions(pMa).Depth;
@@ -1700,7 +1700,7 @@ namespace BravaTia.Sql_Bll
                 var profileCode = (string)table.Rows[0]["maProfile"];
                 var wtnep = ProfileLookup.GetProfileDimensions(profileCode).Thickness;
                 var barKind =
-                    (FaceKind)Convert.ToInt32(table.Rows[0]["kieuthanh"]);
+                    (Fit)Convert.ToInt32(table.Rows[0]["kieuthanh"]);
                 var halfReveal = element.Reveal / 2;
                 // The non-short-circuit & evaluates both comparisons. Both are plain property
                 // reads, so the result matches &&.
@@ -1731,7 +1731,7 @@ namespace BravaTia.Sql_Bll
                     PointF pM2 = new PointF((float)table.Rows[row]["pM2X"],
                         (float)table.Rows[row]["pM2Y"]);
                     var co = (float)table.Rows[row]["wnantt"];
-                    var kieuco = (FaceKind)Convert.ToInt32(table.Rows[row]["kieunantt"]);
+                    var kieuco = (Fit)Convert.ToInt32(table.Rows[row]["kieunantt"]);
                     var profileCode = (string)table.Rows[row]["maProfile"];
                     var component = new EdgePanelComponent(pkinhemObj.ShapeSource
                         , pM1, pM2, co, kieuco, profileCode, pkinhemObj.FrameKind);
@@ -1755,8 +1755,8 @@ namespace BravaTia.Sql_Bll
                     (float)table.Rows[row]["diemdauY"]);
                 PointF end = new PointF((float)table.Rows[row]["diemcuoiX"],
                     (float)table.Rows[row]["diemcuoiY"]);
-                GeometryDefaults kind =
-                    (GeometryDefaults)Enum.Parse(typeof(GeometryDefaults), (string)table.Rows[row]["kieuPolyline"]);
+                Priority kind =
+                    (Priority)Enum.Parse(typeof(Priority), (string)table.Rows[row]["kieuPolyline"]);
                 Arc arc = null;
                 if ((int)kind == 0)
                 {

@@ -10,7 +10,7 @@ namespace BravaTia.Sql_Bll
         /// <summary>
         /// Lấy mã tự động còn trống từ table bất kì
         /// </summary>
-         public static int NextIdByQuery(SourceKind sourceKind, OleDbConnection connection)
+         public static int NextIdByQuery(Visibility sourceKind, OleDbConnection connection)
         {
             // This takes the last row's first column as the highest ID, so the query must sort by
             // that column in ascending order. An empty table gives 1.

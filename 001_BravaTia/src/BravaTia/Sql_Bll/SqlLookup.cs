@@ -21,7 +21,7 @@ namespace BravaTia.Sql_Bll
             return Convert.ToInt32(command.ExecuteScalar());
         }
 
-        public static int QueryFirstInt(SourceKind source, OleDbConnection connection)
+        public static int QueryFirstInt(Visibility source, OleDbConnection connection)
         {
             // Reads the first cell of the first row; an empty result throws instead of returning a
             // default.

@@ -10,7 +10,7 @@ namespace BravaTia.Sql_Bll
 {
     public class TableQueries
     {
-        public static DataTable LoadHecuaList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadHecuaList(Visibility sourceKind, OleDbConnection connection)
         {
             // maHc is listed again after A_hecua.*, so the result carries a second column for it
             // that the provider names differently.
@@ -29,70 +29,70 @@ namespace BravaTia.Sql_Bll
         /// <summary>
         /// thumucHc = 1 is the same folder that DeleteHecuaFolderOne removes.
         /// </summary>
-        public static DataTable LoadHecuaFolderOne(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadHecuaFolderOne(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT A_hecua.*, A_hecua.maHc, A_hecua.thumucHc\r\n                                 FROM A_hecua\r\n                                 WHERE (((A_hecua.thumucHc)=1)) ORDER BY A_hecua.maHc;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadHecuaFolderTwo(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadHecuaFolderTwo(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT A_hecua.*, A_hecua.maHc, A_hecua.thumucHc\r\n                                 FROM A_hecua\r\n                                 WHERE (((A_hecua.thumucHc)=2)) ORDER BY A_hecua.maHc;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadCompanyInfo(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadCompanyInfo(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT A_thongtindoanhnghiep.*\r\n                           FROM A_thongtindoanhnghiep;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadVersion(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadVersion(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT APhienban.*FROM APhienban;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadDatabaseInfo(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadDatabaseInfo(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT [0_ThongtinDatabase].* FROM 0_ThongtinDatabase;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
         #region ==========   Thông tin Công trình, thông tin Báo Giá  ==========
-        public static DataTable LoadProjects(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProjects(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT 1_congtrinh.* FROM 1_congtrinh";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadQuoteFactors(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadQuoteFactors(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT K_hesoBaogia.*FROM K_hesoBaogia;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadWastage(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadWastage(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT K_haohut.*, K_haohut.ma\r\n                               FROM K_haohut\r\n                               ORDER BY K_haohut.ma";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadQuoteFormulas(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadQuoteFormulas(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT K_congthucBaogia.* FROM K_congthucBaogia";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadProfileParameters(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileParameters(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT K_thongsoCatProfile.ID, K_thongsoCatProfile.ten, K_thongsoCatProfile.giatri\r\n                                     FROM K_thongsoCatProfile\r\n                                     ORDER BY K_thongsoCatProfile.ID;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
         #endregion
         #region ==========   Thông tin vật tư profile và kính  ==========
-        public static DataTable LoadMaterials(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadMaterials(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT L_vatlieu.* FROM L_vatlieu;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadGlassColors(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGlassColors(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT L_maukinh.mamaukinh, L_maukinh.maukinh\r\n                           FROM L_maukinh ORDER BY L_maukinh.mamaukinh;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadAccessoryTypes(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadAccessoryTypes(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT L_kieuvtp.*FROM L_kieuvtp;";
             return ExecuteQuery(Sql, sourceKind, connection);
@@ -101,7 +101,7 @@ namespace BravaTia.Sql_Bll
         /// Result rows follow the order of first appearance of each makieuPk in DataTables.Table33,
         /// not the database order. A type code that never appears in Table33 is left out entirely.
         /// </summary>
-        public static DataTable LoadDistinctPkTypes(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadDistinctPkTypes(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT L_kieupk.*FROM L_kieupk;";
             DataTable pkTypeTable = ExecuteQuery(Sql, sourceKind, connection);
@@ -136,14 +136,14 @@ namespace BravaTia.Sql_Bll
             return loaiPkSortby;
         }
 
-        public static DataTable LoadHecuaTypes(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadHecuaTypes(Visibility sourceKind, OleDbConnection connection)
         {
             DataTable loaiPK = ExecuteQuery("SELECT L_kieuHecua.*" + "FROM L_kieuHecua;", sourceKind, connection);
             // Sorting only the DefaultView leaves the rows in query order.
             loaiPK.DefaultView.Sort = "makieuhc";
             return loaiPK;
         }
-        public static DataTable LoadGlassStock(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGlassStock(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT M_khokinh.makhokinh, M_khokinh.tenkhokinh AS [Tên kính], M_khokinh.w AS Rộng, M_khokinh.h AS Cao\r\n                           FROM M_khokinh;";
             return ExecuteQuery(Sql, sourceKind, connection);
@@ -153,7 +153,7 @@ namespace BravaTia.Sql_Bll
         /// Table13 must be loaded first, and every madsbopk in it must exist in M_dsbophukien, or
         /// Select(...)[0] throws.
         /// </summary>
-        public static DataTable LoadAccessoryKitList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadAccessoryKitList(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT M_dsbophukien.*FROM M_dsbophukien;";
             DataTable kitTable = ExecuteQuery(Sql, sourceKind, connection);
@@ -192,12 +192,12 @@ namespace BravaTia.Sql_Bll
             loaiPkSortby.DefaultView.Sort = "madsbopk";
             return loaiPkSortby;
         }
-        public static DataTable LoadFrameGroups(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFrameGroups(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_groupItemKb.*FROM N_groupItemKb;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadFrameList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFrameList(Visibility sourceKind, OleDbConnection connection)
         {
             // Sorting the view and copying it with ToTable returns rows physically in madskhungbao
             // order, unlike the methods that only set DefaultView.Sort.
@@ -207,29 +207,29 @@ namespace BravaTia.Sql_Bll
 
             return hahaa;
         }
-        public static DataTable LoadFramePictures(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFramePictures(Visibility sourceKind, OleDbConnection connection)
         {
             // The inner join drops pictures whose maGroupItem has no row in N_groupItemKb.
             string Sql = "SELECT N_khungbaoanh.madskhungbao, N_khungbaoanh.loaikb, N_khungbaoanh.maGroupItem, N_groupItemKb.tenGroupItem, N_groupItemKb.Expanded, N_khungbaoanh.anhbuttonItem, N_khungbaoanh.textButtonItem, N_khungbaoanh.ghichu\r\n                                 FROM N_groupItemKb INNER JOIN N_khungbaoanh ON N_groupItemKb.maGroupItem = N_khungbaoanh.maGroupItem ORDER BY N_khungbaoanh.madskhungbao;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadFrameWallTexts(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFrameWallTexts(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_KhungbaoChomtuong.*\r\n                           FROM N_KhungbaoChomtuong;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
         #endregion
-        public static DataTable LoadWindowGroups(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadWindowGroups(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_groupItemBc.*FROM N_groupItemBc;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadWindowList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadWindowList(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_danhsachbocua.*FROM N_danhsachbocua;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadWindowPictures(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadWindowPictures(Visibility sourceKind, OleDbConnection connection)
         {
             // The inner join drops pictures whose maGroupItem has no row in N_groupItemBc.
             string Sql = "SELECT N_Bocuaanh.madsbocua, N_Bocuaanh.maGroupItem, N_groupItemBc.tenGroupItem, N_groupItemBc.Expanded, N_Bocuaanh.anhbuttonItem, N_Bocuaanh.textButtonItem\r\n                                 FROM N_groupItemBc INNER JOIN N_Bocuaanh ON N_groupItemBc.maGroupItem = N_Bocuaanh.maGroupItem ORDER BY N_Bocuaanh.madsbocua;";
@@ -239,7 +239,7 @@ namespace BravaTia.Sql_Bll
         /// Same ordering idea as LoadDistinctPkTypes, driven by DataTables.Table07, which must be
         /// loaded and non-empty or CopyToDataTable throws.
         /// </summary>
-        public static DataTable LoadAccessoryList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadAccessoryList(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_dsphukien.*FROM N_dsphukien;";
             DataTable accessoryTable = ExecuteQuery(Sql, sourceKind, connection);
@@ -274,12 +274,12 @@ namespace BravaTia.Sql_Bll
             loaiPkSortby.DefaultView.Sort = "madspk";
             return loaiPkSortby;
         }
-        public static DataTable LoadNanttRecords(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadNanttRecords(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT N_Nantt.*FROM N_Nantt;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadAuxMaterials(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadAuxMaterials(Visibility sourceKind, OleDbConnection connection)
         {
             // The inner join drops auxiliary materials whose makieu has no row in L_kieuvtp.
             string Sql = "SELECT N_vattuphu.mavtphu, N_vattuphu.makieu, L_kieuvtp.tenkieu, N_vattuphu.kihieu, N_vattuphu.ten, N_vattuphu.giavtp, N_vattuphu.donvi\r\n                           FROM L_kieuvtp INNER JOIN N_vattuphu ON L_kieuvtp.makieu = N_vattuphu.makieu \r\n                           ORDER BY N_vattuphu.mavtphu;";
@@ -290,7 +290,7 @@ namespace BravaTia.Sql_Bll
         /// Adds a float dongia column copied from the material in DataTables.Table01. Table01 must
         /// already be loaded.
         /// </summary>
-        public static DataTable LoadProfilesWithPrice(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfilesWithPrice(Visibility sourceKind, OleDbConnection connection)
         {
 
 
@@ -318,25 +318,25 @@ namespace BravaTia.Sql_Bll
         /// These four loaders ignore both parameters and only project columns from the already
         /// loaded DataTables.Table15. ToTable(false, ...) keeps duplicate rows.
         /// </summary>
-        public static DataTable LoadProfileHe(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileHe(Visibility sourceKind, OleDbConnection connection)
         {
             return DataTables.Table15.DefaultView.ToTable(false, "maProfile", "mahe");
         }
-        public static DataTable LoadProfileTypeHe(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileTypeHe(Visibility sourceKind, OleDbConnection connection)
         {
             return DataTables.Table15.DefaultView.ToTable(false, "maProfile", "makieu", "mahe");
         }
-        public static DataTable LoadProfileCompany(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileCompany(Visibility sourceKind, OleDbConnection connection)
         {
             return DataTables.Table15.DefaultView.ToTable(false, "maProfile", "macongty");
         }
-        public static DataTable LoadProfileScrews(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileScrews(Visibility sourceKind, OleDbConnection connection)
         {
             return DataTables.Table15.DefaultView.ToTable(false, "maProfile", "mavitbat", "slvitbat");
         }
         #endregion
         #region =====  Thông tin Kính báo giá và báo giá chi tiết  =====
-        public static DataTable LoadGlassList(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGlassList(Visibility sourceKind, OleDbConnection connection)
         {
             // Both inner joins drop glass entries lacking a matching colour or stock row.
             string Sql = "SELECT N_danhsachkinh.madskinh, N_danhsachkinh.kihieu, N_danhsachkinh.tenkinh, N_danhsachkinh.loaikinh, N_danhsachkinh.chieudaykinh, N_danhsachkinh.mamaukinh, L_maukinh.maukinh, N_danhsachkinh.gia_m2, N_danhsachkinh.makhokinh, M_khokinh.tenkhokinh, M_khokinh.w, M_khokinh.h\r\n                            FROM L_maukinh INNER JOIN (M_khokinh INNER JOIN N_danhsachkinh ON M_khokinh.makhokinh = N_danhsachkinh.makhokinh) ON L_maukinh.mamaukinh = N_danhsachkinh.mamaukinh\r\n                            ORDER BY N_danhsachkinh.madskinh;";
@@ -344,26 +344,26 @@ namespace BravaTia.Sql_Bll
         }
         #endregion
         #region =====  Find vách ghép, Bộ khung dẫn, Liên kết tường  =====
-        public static DataTable LoadCombinedProfiles(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadCombinedProfiles(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql0 = "SELECT O_profileghep.*"+
                                 "FROM O_profileghep;";
             
             return ExecuteQuery(Sql0, sourceKind, connection);
         }
-        public static DataTable LoadFrameKits(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFrameKits(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql0 = "SELECT O_boKhungdankinh.*" +
                                 "FROM O_boKhungdankinh;";
             return ExecuteQuery(Sql0, sourceKind, connection);
         }
-        public static DataTable LoadFilletCuts(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadFilletCuts(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql0 = "SELECT O_congcatDoFillet.*" +
                                 "FROM O_congcatDoFillet;";
             return ExecuteQuery(Sql0, sourceKind, connection);
         }
-        public static DataTable LoadLinkKits(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadLinkKits(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT O_boLienkettuong.*\r\n                           FROM O_boLienkettuong;";
             return ExecuteQuery(Sql, sourceKind, connection);
@@ -371,18 +371,18 @@ namespace BravaTia.Sql_Bll
         #endregion
         #endregion ====================================
         #region ==========   Lưới thép, Opngoai   ==========
-        public static DataTable LoadProfileSteelWays(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadProfileSteelWays(Visibility sourceKind, OleDbConnection connection)
         {
             // Only profiles with a maLoithep that exists in O_Loithep are returned.
             string Sql = "SELECT N_profile.maProfile, N_profile.wT, O_Loithep.maLoithep, O_Loithep.tenLoithep, O_Loithep.thutuExcel, O_Loithep.titrong\r\n            FROM O_Loithep INNER JOIN N_profile ON O_Loithep.maLoithep = N_profile.maLoithep;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadSteelWays(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadSteelWays(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT O_Loithep.*FROM O_Loithep;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadGrooves(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGrooves(Visibility sourceKind, OleDbConnection connection)
         {
             DataView dataViewx = ExecuteQuery("SELECT O_kenhom.*FROM O_kenhom;", sourceKind, connection).DefaultView;
             // Rows come back in thutu order, not by key.
@@ -393,19 +393,19 @@ namespace BravaTia.Sql_Bll
         }
         #endregion
         #region ==========   Thông số, cách tính nẹp ốp, mặt đứng   ==========
-        public static DataTable LoadOutsideBeads(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadOutsideBeads(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT O_NepOpNgoai.*FROM O_NepOpNgoai;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
         #endregion
         #region ==========   Ốp ngoài mặt dựng kính   ==========
-        public static DataTable LoadGlassBeadMap(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGlassBeadMap(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT O_matdungkinh.maProfile, O_matdungkinh.maNepOpngoai, O_NepOpNgoai.maopdukinh\r\n                                 FROM O_NepOpNgoai INNER JOIN O_matdungkinh ON O_NepOpNgoai.maNepOpngoai = O_matdungkinh.maNepOpngoai;";
             return ExecuteQuery(Sql, sourceKind, connection);
         }
-        public static DataTable LoadGlassBeads(SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable LoadGlassBeads(Visibility sourceKind, OleDbConnection connection)
         {
             string Sql = "SELECT O_matdungkinh.* FROM O_matdungkinh;";
             return ExecuteQuery(Sql, sourceKind, connection);
@@ -418,12 +418,12 @@ namespace BravaTia.Sql_Bll
         /// closed after one query. Any other source uses FillTable and the caller keeps the
         /// connection for further queries.
         /// </summary>
-        public static DataTable ExecuteQuery(string sql, SourceKind sourceKind, OleDbConnection connection)
+        public static DataTable ExecuteQuery(string sql, Visibility sourceKind, OleDbConnection connection)
         {
             // This empty table is always replaced by one of the two branches below, so it is never
             // what gets returned.
             DataTable dataSource = new DataTable();
-            if (sourceKind == SourceKind.Excel)
+            if (sourceKind == Visibility.Excel)
             {
                 dataSource = OleDbDataAccess.FillTableAndClose(sql, connection);
             }

@@ -858,11 +858,11 @@ namespace BravaTia.SulyBanve
             PointF direction = ModelState.InvalidPoint;
             if (distance < R)
             {
-                direction = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam, pA, arrowLength, PartType.eTrong_);
+                direction = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam, pA, arrowLength, Placement.eTrong_);
             }
             else
             {
-                direction = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam, pA, arrowLength, PartType.eNgoai_);
+                direction = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam, pA, arrowLength, Placement.eNgoai_);
             }
             if (direction == ModelState.InvalidPoint) { return null; }
             PointF headBase = BravaTia.SulyDuonghinhhoc.PointTransform.AddPoints(pA, direction);
@@ -886,7 +886,7 @@ namespace BravaTia.SulyBanve
         {
             // The label is pushed 10 px outward from pTam past the point, then rotated to match
             // the radial line.
-            PointF offset = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam,point, 10, PartType.eNgoai_);
+            PointF offset = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(pTam,point, 10, Placement.eNgoai_);
             float xx = (float)(point.X / ratio + anchor.X + location.X);
             float yy = (float)(point.Y / ratio + anchor.Y + location.Y);
             PointF textPoint = new PointF(xx + offset.X, yy + offset.Y);
@@ -940,8 +940,8 @@ namespace BravaTia.SulyBanve
             PointF midpoint = BravaTia.SulyToado.PointCalculator.Midpoint(start, end);
             // Each head's base lies arrowLength from its end, toward the midpoint, so the tips
             // touch the extension lines.
-            PointF startVector = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(midpoint, start, arrowLength, PartType.eTrong_);
-            PointF endVector = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(midpoint, end, arrowLength, PartType.eTrong_);
+            PointF startVector = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(midpoint, start, arrowLength, Placement.eTrong_);
+            PointF endVector = BravaTia.SulyDuonghinhhoc.VectorMath.ScaleVectorToLength(midpoint, end, arrowLength, Placement.eTrong_);
             PointF pf1 = new PointF(start.X + startVector.X, start.Y + startVector.Y);
             PointF[] startHead = BuildArrowHead(start, pf1, arrowWidth);
 

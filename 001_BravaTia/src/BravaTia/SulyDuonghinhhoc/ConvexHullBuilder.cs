@@ -26,11 +26,11 @@ namespace BravaTia.SulyDuonghinhhoc
                     PointF P2 = Lstar2[i + 1];
                     foreach (Arc shape in shapes)
                     {
-                        if (PointMatcher.IsWithin(P1, shape.Start, Tolerance.EndTolerance) || PointMatcher.IsWithin(P1, shape.End, Tolerance.EndTolerance))
+                        if (GeometryHelper.IsNear(P1, shape.Start, StepValues.Step1) || GeometryHelper.IsNear(P1, shape.End, StepValues.Step1))
                         {
-                            if (PointMatcher.IsWithin(P2, shape.Start, Tolerance.EndTolerance) || PointMatcher.IsWithin(P2, shape.End, Tolerance.EndTolerance))
+                            if (GeometryHelper.IsNear(P2, shape.Start, StepValues.Step1) || GeometryHelper.IsNear(P2, shape.End, StepValues.Step1))
                             {
-                                if (shape.Kind == SegmentKind.Line)
+                                if (shape.Kind == Priority.Line)
                                 {
                                     Arc line = new Arc(P1, P2);
                                     resultList.Add(line);
@@ -38,12 +38,12 @@ namespace BravaTia.SulyDuonghinhhoc
                                     // each pair.
                                     break;
                                 }
-                                else if (shape.Kind == SegmentKind.Convex
-                                    || shape.Kind == SegmentKind.Concave)
+                                else if (shape.Kind == Priority.Convex
+                                    || shape.Kind == Priority.Concave)
                                 {
                                     // Both Convex and Concave input segments come out as Convex,
                                     // keeping the source radius and centre.
-                                    Arc arc = new Arc(P1, P2, shape.Radius, shape.Center, SegmentKind.Convex);
+                                    Arc arc = new Arc(P1, P2, shape.Radius, shape.Center, Priority.Convex);
                                     resultList.Add(arc);
                                     break;
                                 }
@@ -65,7 +65,7 @@ namespace BravaTia.SulyDuonghinhhoc
             if (shapes.Count == 1)
             {
                 Arc ar1 = shapes[0];
-                if (ar1.Kind == SegmentKind.Convex)
+                if (ar1.Kind == Priority.Convex)
                 {
                     // A probe point a tenth of the sweep past Start tells which way the arc runs.
                     // If the probe lies on the arc, the arc is kept; otherwise Start and End are
@@ -86,7 +86,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 }
                 // Circles pass through unchanged. A single shape of any other kind, or an empty
                 // list, gives an empty result.
-                if (ar1.Kind == SegmentKind.Circle)
+                if (ar1.Kind == Priority.Circle)
                 {
                     resultList.Add(ar1);
                 }
@@ -110,7 +110,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 bool found = false;
                 foreach (Arc shape in newList)
                 {
-                    if (PointMatcher.IsWithin(shape.Start, currentPoint, Tolerance.SideTolerance) || PointMatcher.IsWithin(shape.End, currentPoint, Tolerance.SideTolerance))
+                    if (GeometryHelper.IsNear(shape.Start, currentPoint, StepValues.Step2) || GeometryHelper.IsNear(shape.End, currentPoint, StepValues.Step2))
                     {
                         Arc nextShape = FindNextShape(currentPoint, newList);
                         resultList.Add(nextShape);
@@ -137,7 +137,7 @@ namespace BravaTia.SulyDuonghinhhoc
             point_Lst_1.Add(pEnd);
             // When the ends share an X within tolerance, the run is vertical and sorts by Y.
             // Otherwise it sorts by X. Both ends take part in the sort.
-            if (PointMatcher.IsXWithin(pStart, pEnd, Tolerance.EndTolerance))
+            if (GeometryHelper.IsXNear(pStart, pEnd, StepValues.Step1))
             {
                 point_Lst = point_Lst_1.OrderBy(obj => obj.Y).ToList();
             }
@@ -184,7 +184,7 @@ namespace BravaTia.SulyDuonghinhhoc
             Arc returnvalue = null;
             foreach (Arc shape in shapes)
             {
-                if (PointMatcher.IsWithin(shape.Start, pStart, Tolerance.SideTolerance) || PointMatcher.IsWithin(shape.End, pStart, Tolerance.SideTolerance))
+                if (GeometryHelper.IsNear(shape.Start, pStart, StepValues.Step2) || GeometryHelper.IsNear(shape.End, pStart, StepValues.Step2))
                 {
                     returnvalue = shape;
                     break;
@@ -193,9 +193,9 @@ namespace BravaTia.SulyDuonghinhhoc
             Arc nextShape = returnvalue;
             // If the match touched pStart with its End, it is reversed so that Start sits at
             // pStart.
-            if (!PointMatcher.IsWithin(returnvalue.Start, pStart, Tolerance.SideTolerance))
+            if (!GeometryHelper.IsNear(returnvalue.Start, pStart, StepValues.Step2))
             {
-                if (returnvalue.Kind == SegmentKind.Line)
+                if (returnvalue.Kind == Priority.Line)
                 {
                     nextShape = new Arc(returnvalue.End, returnvalue.Start);
                 }

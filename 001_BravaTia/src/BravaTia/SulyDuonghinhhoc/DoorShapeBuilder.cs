@@ -11,7 +11,7 @@ namespace BravaTia.SulyDuonghinhhoc
         /// Builds the inner outline of a door or window part from its outer outline. ShapeType
         /// picks the branch and is copied unchanged into the result. Only these shape types produce
         /// an outline: 1 to 35, 61, 63, 64, 81 and 91. Any other value returns null, so callers
-        /// must check the result. Unused vertex slots are filled with CanvasState.p0, and unused
+        /// must check the result. Unused vertex slots are filled with ModelState.OriginPoint, and unused
         /// radii are 0.
         /// </summary>
         public static ThanhphanHecua.DoorOutline BuildDoorShape(
@@ -19,8 +19,8 @@ namespace BravaTia.SulyDuonghinhhoc
             float offset1, float offset2,
             float offset3, float offset4,
             float offset5, float offset6,
-            float offset7, float offset8, PartType _hướngmở,
-            DrawStyle _loaicua
+            float offset7, float offset8, Placement _hướngmở,
+            ColorCode _loaicua
             )
         {
             // Stays null unless one of the shape-type branches below assigns it.
@@ -28,7 +28,7 @@ namespace BravaTia.SulyDuonghinhhoc
             int _nhom = outline.ShapeType;
             // This is the filler point for every unused vertex, centre and arc slot in the result.
             // It is read once here, so all slots in this call share the same value.
-            PointF p0 = CanvasState.p0;
+            PointF p0 = ModelState.OriginPoint;
             // Shape types below 61 have straight sides: a rectangle with corner cuts, or with one
             // or two slanted edges. Each side keeps its own offset, so offset1 to offset4 go to
             // the four rectangle sides separately.
@@ -63,7 +63,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     PointF q3 = new PointF(q1.X, q2.Y);
                     // For outward opening, every sign flips. The offsets paired with each axis
                     // also change: q1 now takes offset8 on X, and q2 takes offset7 on Y.
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         q1 = new PointF(outline.Vertex7.X + offset8, outline.Vertex7.Y - offset1);
                         q2 = new PointF(outline.Vertex8.X + offset2, outline.Vertex8.Y - offset7);
@@ -88,7 +88,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     // Outward opening flips the signs but keeps the same offset on each axis. This
                     // differs from shape type 2, which also swaps which offset goes with which
                     // axis.
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         e1 = new PointF(outline.Vertex5.X - offset4, outline.Vertex5.Y - offset5);
                         e2 = new PointF(outline.Vertex6.X - offset6, outline.Vertex6.Y - offset1);
@@ -111,7 +111,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     // The Vertex5 and Vertex6 edge uses offset5, and the Vertex7 and Vertex8 edge
                     // uses offset6. For inward opening, both of these edges use Option1.
                     Extent ef = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         ef = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                     }
@@ -134,7 +134,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 5)
                 {
                     Extent fc = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fc = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                     }
@@ -153,7 +153,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 6)
                 {
                     Extent fe = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fe = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                     }
@@ -172,7 +172,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 7)
                 {
                     Extent fg = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fg = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                     }
@@ -191,7 +191,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 8)
                 {
                     Extent fi = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fi = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                     }
@@ -210,7 +210,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 9)
                 {
                     Extent fk = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fk = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                     }
@@ -230,7 +230,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 10)
                 {
                     Extent fm = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fm = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
                     }
@@ -251,7 +251,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 11)
                 {
                     Extent fo = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fo = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                     }
@@ -270,7 +270,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 12)
                 {
                     Extent fq = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fq = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
                     }
@@ -287,7 +287,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 13)
                 {
                     Extent fs = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fs = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                     }
@@ -304,7 +304,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 14)
                 {
                     Extent fu = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fu = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
                     }
@@ -324,7 +324,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 15)
                 {
                     Extent fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                     }
@@ -341,7 +341,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 16)
                 {
                     Extent fy = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fy = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                     }
@@ -358,7 +358,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 17)
                 {
                     Extent ga = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         ga = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                     }
@@ -376,7 +376,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent gc = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent gd = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         gc = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         gd = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
@@ -398,7 +398,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent gf = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent gg = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         gf = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         gg = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
@@ -419,7 +419,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fi = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent fj = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fi = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         fj = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -442,7 +442,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fm = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
                     Extent fn = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fm = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                         fn = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
@@ -462,7 +462,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 22)
                 {
                     Extent fp = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fp = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
                     }
@@ -480,7 +480,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (_nhom == 23)
                 {
                     Extent fr = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fr = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                     }
@@ -498,7 +498,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent ft = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
                     Extent fu = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         ft = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                         fu = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -519,7 +519,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
                     Extent fx = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                         fx = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -540,7 +540,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fz = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent fa = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fz = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         fa = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
@@ -561,7 +561,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fb = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent fc = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fb = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         fc = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
@@ -582,7 +582,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fe = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent ff = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fe = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         ff = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -605,7 +605,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fh = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
                     Extent fi = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fh = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                         fi = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
@@ -626,7 +626,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fk = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent fl = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fk = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         fl = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -647,7 +647,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fn = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
                     Extent fo = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fn = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                         fo = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
@@ -668,7 +668,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fq = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option1);
                     Extent fr = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fq = SlopeLines.OffsetLinePoint(outline.Vertex5, outline.Vertex6, offset5, SashCount.Option0);
                         fr = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -689,7 +689,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent ft = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option1);
                     Extent fu = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         ft = SlopeLines.OffsetLinePoint(outline.Vertex7, outline.Vertex8, offset6, SashCount.Option0);
                         fu = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
@@ -710,7 +710,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
                     Extent fx = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fw = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                         fx = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -731,7 +731,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     Extent fz = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option0);
                     Extent fa = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option0);
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         fz = SlopeLines.OffsetLinePoint(outline.Vertex9, outline.Vertex10, offset7, SashCount.Option1);
                         fa = SlopeLines.OffsetLinePoint(outline.Vertex11, outline.Vertex12, offset8, SashCount.Option1);
@@ -790,7 +790,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     // For outward opening, the radius grows instead of shrinking, with the same
                     // centre. For example, with radius 500 and an offset of 20, the radius is 480
                     // inward and 520 outward.
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         R2 = outline.Radius + offset5;
                     }
@@ -813,7 +813,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     // distance as the rectangle sides.
                     float R2 = outline.Radius - _b0;
                     PointF pTam2 = outline.Center;
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         R2 = outline.Radius + _b0;
                     }
@@ -833,7 +833,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     float R2 = outline.Radius - _b0;
                     PointF pTam2 = outline.Center;
-                    if (_hướngmở == PartType.eNgoai_)
+                    if (_hướngmở == Placement.eNgoai_)
                     {
                         R2 = outline.Radius + _b0;
                     }
@@ -867,7 +867,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 float _R3 = outline.Radius2 - _h;
                 PointF _pTam3 = outline.Center2;
                 // For outward opening, both radii grow by the same offset instead of shrinking.
-                if (_hướngmở == PartType.eNgoai_)
+                if (_hướngmở == Placement.eNgoai_)
                 {
                     _R2 = outline.Radius + _h;
                     _R3 = outline.Radius2 + _h;

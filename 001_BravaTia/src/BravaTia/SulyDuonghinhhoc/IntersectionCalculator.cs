@@ -43,15 +43,15 @@ namespace BravaTia.SulyDuonghinhhoc
         public static List<PointF> IntersectShapeWithList(BravaTia.DuongHinhhoc.Arc pPolyline, List<BravaTia.DuongHinhhoc.Arc> shapes)
         {
             List<PointF> result = new List<PointF>();
-            if (pPolyline.Kind == SegmentKind.Line)
+            if (pPolyline.Kind == Priority.Line)
             {
                 result = ClipIntersectionsToSegment(pPolyline.Start, pPolyline.End, shapes);
             }
-            if (pPolyline.Kind == SegmentKind.Circle)
+            if (pPolyline.Kind == Priority.Circle)
             {
                 result = IntersectShapeWithShapes(pPolyline, shapes);
             }
-            if (pPolyline.Kind == SegmentKind.Convex || pPolyline.Kind == SegmentKind.Concave)
+            if (pPolyline.Kind == Priority.Convex || pPolyline.Kind == Priority.Concave)
             {
                 result = IntersectCircleWithList(pPolyline, shapes);
             }
@@ -68,7 +68,7 @@ namespace BravaTia.SulyDuonghinhhoc
         public static List<PointF> IntersectLineSegmentWithList(BravaTia.DuongHinhhoc.Arc pPolyline, List<BravaTia.DuongHinhhoc.Arc> shapes)
         {
             List<PointF> result = new List<PointF>();
-            if (pPolyline.Kind == SegmentKind.Line)
+            if (pPolyline.Kind == Priority.Line)
             {
                 List<PointF> points = IntersectLineWithShapes(pPolyline.Start, pPolyline.End, shapes);
                 if (points.Count > 0)
@@ -105,9 +105,9 @@ namespace BravaTia.SulyDuonghinhhoc
         {
             List<PointF> candidates = new List<PointF>();
             //1. DIEM GIAO GIUA 2 DUONG THANG
-            if (firstShape.Kind == SegmentKind.Line)
+            if (firstShape.Kind == Priority.Line)
             {
-                if (secondShape.Kind == SegmentKind.Line)
+                if (secondShape.Kind == Priority.Line)
                 {
 
                     PointF point = IntersectLines(firstShape.Start, firstShape.End, secondShape.Start, secondShape.End);
@@ -121,7 +121,7 @@ namespace BravaTia.SulyDuonghinhhoc
             }
             else
             {
-                if (secondShape.Kind == SegmentKind.Line)
+                if (secondShape.Kind == Priority.Line)
                 {
                     candidates = LineCircleIntersections(firstShape, secondShape.Start, secondShape.End);
                 }
@@ -196,13 +196,13 @@ namespace BravaTia.SulyDuonghinhhoc
             List<PointF> result = new List<PointF>();
             foreach (BravaTia.DuongHinhhoc.Arc shape in shapes)
             {
-                if (shape.Kind == SegmentKind.Line)
+                if (shape.Kind == Priority.Line)
                 {
                     List<PointF> linePoints = IntersectCircleWithSegment(circle, shape);
                     if(linePoints.Count>0)
                         result.AddRange(linePoints);
                 }
-                if (shape.Kind == SegmentKind.Circle)
+                if (shape.Kind == Priority.Circle)
                 {
                     List<PointF> circlePoints = ComputeCircleCircleIntersection(circle.Radius, circle.Center, shape.Radius, shape.Center);
                     
@@ -212,7 +212,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         result.AddRange(circlePoints);
                     }
                 }
-                if (shape.Kind == SegmentKind.Convex || shape.Kind == SegmentKind.Concave)
+                if (shape.Kind == Priority.Convex || shape.Kind == Priority.Concave)
                 {
                     List<PointF> circlePoints = ComputeCircleCircleIntersection(circle.Radius, circle.Center, shape.Radius, shape.Center);
                     if (circlePoints.Count > 0)
@@ -431,7 +431,7 @@ namespace BravaTia.SulyDuonghinhhoc
             for (int i = 0; i < shapes.Count; i++)
             {
                 BravaTia.DuongHinhhoc.Arc shape = shapes[i];
-                if (shape.Kind == SegmentKind.Line)
+                if (shape.Kind == Priority.Line)
                 {
                     PointF point = IntersectLines(p1, p2, shape.Start, shape.End);
                     if (point != ModelState.InvalidPoint && HitTest.IsPointOnSegment(point, shape.Start, shape.End, StepValues.Step1))
@@ -439,7 +439,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         result.Add(point);
                     }
                 }
-                if (shape.Kind == SegmentKind.Convex || shape.Kind == SegmentKind.Concave)
+                if (shape.Kind == Priority.Convex || shape.Kind == Priority.Concave)
                 {
                     List<PointF> candidates = IntersectLineWithCircle(p1, p2, shape.Radius, shape.Center);
                     if (candidates.Count > 0)
@@ -453,7 +453,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         }
                     }
                 }
-                if (shape.Kind == SegmentKind.Circle)
+                if (shape.Kind == Priority.Circle)
                 {
                     List<PointF> candidates = IntersectLineWithCircle(p1, p2, shape.Radius, shape.Center);
                     if (candidates.Count > 0)
@@ -493,7 +493,7 @@ namespace BravaTia.SulyDuonghinhhoc
             {
                 //tính điểm giao cho đường thẳng
                 BravaTia.DuongHinhhoc.Arc shape = allShapes[i];
-                if (shape.Kind == SegmentKind.Line)
+                if (shape.Kind == Priority.Line)
                 {
                     PointF point = IntersectLines(p1, p2, shape.Start, shape.End);
                     if (point != ModelState.InvalidPoint && HitTest.IsPointOnSegment(point, shape.Start, shape.End, StepValues.Step1))
@@ -501,7 +501,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         points.Add(point);
                     }
                 }
-                if (shape.Kind == SegmentKind.Convex || shape.Kind == SegmentKind.Concave)
+                if (shape.Kind == Priority.Convex || shape.Kind == Priority.Concave)
                 {
                     List<PointF> candidates = IntersectLineWithCircle(p1, p2, shape.Radius, shape.Center);
 
@@ -514,7 +514,7 @@ namespace BravaTia.SulyDuonghinhhoc
                     }
 
                 }
-                if (shape.Kind == SegmentKind.Circle)
+                if (shape.Kind == Priority.Circle)
                 {
                     List<PointF> candidates = IntersectLineWithCircle(p1, p2, shape.Radius, shape.Center);
 

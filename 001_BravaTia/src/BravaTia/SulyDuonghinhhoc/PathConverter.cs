@@ -117,7 +117,7 @@ namespace BravaTia.SulyDuonghinhhoc
             List<PointF> list = new List<PointF>();
             foreach (CircleHandle handle in handles)
             {
-                list.Add(handle._616626393795);
+                list.Add(handle.Center);
             }
             return list;
         }

@@ -14,13 +14,13 @@ namespace BravaTia.SulyDuonghinhhoc
         /// <summary>
         /// Xây hình chữ nhật thành phần từ 2 điểm cho trước
         /// </summary>
-         public static DuongHinhhoc.RectangleShape BuildLineShape(float pW, PointF ppM1, PointF ppM2, FaceKind pKieuthanh)
+         public static DuongHinhhoc.RectangleShape BuildLineShape(float pW, PointF ppM1, PointF ppM2, Fit pKieuthanh)
         {
             DuongHinhhoc.RectangleShape phcn = new DuongHinhhoc.RectangleShape();
             // Right2 widens a segment sideways by half the width on each side, so ppM1 to ppM2
             // becomes the centre line of the part. With pW = 60 and ppM1.X = 100, the X values run
             // from 70 to 130.
-            if (pKieuthanh == FaceKind.Right2)
+            if (pKieuthanh == Fit.Right2)
             {
                 PointF pp1 = new PointF(ppM1.X - pW / 2, ppM1.Y);
                 PointF pp2 = new PointF(ppM1.X + pW / 2, ppM1.Y);
@@ -29,8 +29,8 @@ namespace BravaTia.SulyDuonghinhhoc
                 phcn = new DuongHinhhoc.RectangleShape(pp1, pp2, pp3, pp4);
             }
             // Left2 widens the segment up and down instead, by half the width each way. Any other
-            // FaceKind returns the default rectangle made on line 18.
-            if (pKieuthanh == FaceKind.Left2)
+            // Fit returns the default rectangle made on line 18.
+            if (pKieuthanh == Fit.Left2)
             {
                 PointF pp1 = new PointF(ppM1.X, ppM1.Y - pW / 2);
                 PointF pp2 = new PointF(ppM2.X, ppM2.Y - pW / 2);
@@ -46,7 +46,7 @@ namespace BravaTia.SulyDuonghinhhoc
         /// <summary>
         /// Hàm sinh 4 thành phần của cửa từ 4 điểm của thành phần hình chữ nhật
         /// </summary>
-         public static DuongHinhhoc.RectangleShape OffsetRectangle(PointF pp1, PointF pp2, PointF pp3, PointF pp4, float topOffset, float rightOffset, float bottomOffset, float leftOffset, PartType partType)
+         public static DuongHinhhoc.RectangleShape OffsetRectangle(PointF pp1, PointF pp2, PointF pp3, PointF pp4, float topOffset, float rightOffset, float bottomOffset, float leftOffset, Placement partType)
         {
             DuongHinhhoc.RectangleShape phcn = new DuongHinhhoc.RectangleShape();
             // Part type 0 moves every edge inward by its offset, and any other value moves the
@@ -76,7 +76,7 @@ namespace BravaTia.SulyDuonghinhhoc
         /// <summary>
         /// Hàm sinh ra 4 thành phần chiều cao của cửa = chiều cao TP - chiều sâu ngưỡng
         /// </summary>
-         public static DuongHinhhoc.RectangleShape OffsetRectangle(PointF pp1, PointF pp2, PointF pp3, PointF pp4, float topOffset, float rightOffset, float bottomOffset, float leftOffset, PartType partType, bool skipBottomOffset)
+         public static DuongHinhhoc.RectangleShape OffsetRectangle(PointF pp1, PointF pp2, PointF pp3, PointF pp4, float topOffset, float rightOffset, float bottomOffset, float leftOffset, Placement partType, bool skipBottomOffset)
         {
             DuongHinhhoc.RectangleShape phcn = new DuongHinhhoc.RectangleShape();
             if ((int)partType == 0)
@@ -126,7 +126,7 @@ namespace BravaTia.SulyDuonghinhhoc
         /// <summary>
         /// Hàm sinh 4 thành phần của cửa từ hình chữ nhật thành phần
         /// </summary>
-         public static DuongHinhhoc.RectangleShape OffsetRectangle(DuongHinhhoc.RectangleShape phcn, float topOffset, float rightOffset, float bottomOffset, float leftOffset, PartType partType)
+         public static DuongHinhhoc.RectangleShape OffsetRectangle(DuongHinhhoc.RectangleShape phcn, float topOffset, float rightOffset, float bottomOffset, float leftOffset, Placement partType)
         {
             DuongHinhhoc.RectangleShape result = new DuongHinhhoc.RectangleShape();
             // This follows the same inward and outward rule as the point-based overload, but reads

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows;
 
 namespace BravaTia.SulyToado
 {
@@ -140,8 +139,8 @@ namespace BravaTia.SulyToado
             // point on each side of the circle.
             if (style == 61)
             {
-                PointF center = panel.OuterShape.pTam_;
-                float rr = panel.OuterShape.R;
+                PointF center = panel.OuterShape.Center;
+                float rr = panel.OuterShape.Radius;
                
                 PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBentrai);
                 PointF topRight = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBenphai);
@@ -197,8 +196,8 @@ namespace BravaTia.SulyToado
             // TrimPoint8/Point8 as in style 19.
             if (style == 61)
             {
-                PointF center = panel.OuterShape.pTam_;
-                float rr = panel.OuterShape.R;
+                PointF center = panel.OuterShape.Center;
+                float rr = panel.OuterShape.Radius;
 
                 PointF topLeft = PointCalculator.CircleIntersectAtYOfTarget(panel.TrimPoint4, center, rr, Anchor.eBentrai);
                 PointF bottomLeft = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBentrai);
@@ -251,8 +250,8 @@ namespace BravaTia.SulyToado
             // TrimPoint5/Point5.
             if (style == 61)
             {
-                PointF center = panel.OuterShape.pTam_;
-                float rr = panel.OuterShape.R;
+                PointF center = panel.OuterShape.Center;
+                float rr = panel.OuterShape.Radius;
 
                 PointF bottomRight = PointCalculator.CircleIntersectAtYOfPoint(panel.Point4, center, rr, Anchor.eBenphai);
                 p01 = panel.TrimPoint5;

@@ -13,7 +13,7 @@ namespace BravaTia.Sulythietke
         /// to the Y of diem. X values stay as they are, and any other direction keeps all four
         /// corners. Only the first panel that is the current selection is handled.
         /// </summary>
-        public static void StretchSegmentEdge(ResizeDirection _kieuhanhdong, PointF diem, DoorAssembly _doituong)
+        public static void StretchSegmentEdge(PartCode _kieuhanhdong, PointF diem, DoorAssembly _doituong)
         {
             foreach (DoorAssembly3 _cuaduong in _doituong.Leaves)
             {
@@ -26,12 +26,12 @@ namespace BravaTia.Sulythietke
                         PointF p03 = khoong.CornerC;
                         PointF p04 = khoong.CornerD;
 
-                        if (_kieuhanhdong == ResizeDirection.Option11)
+                        if (_kieuhanhdong == PartCode.Option11)
                         {
                             p01 = new PointF(khoong.CornerA.X, diem.Y);
                             p02 = new PointF(khoong.CornerB.X, p01.Y);
                         }
-                        if (_kieuhanhdong == ResizeDirection.Option12)
+                        if (_kieuhanhdong == PartCode.Option12)
                         {
                             p03 = new PointF(khoong.CornerC.X, diem.Y);
                             p04 = new PointF(khoong.CornerD.X, diem.Y);
@@ -50,11 +50,11 @@ namespace BravaTia.Sulythietke
                         float tile = khoongnew.InnerTotalHeight / khoong.InnerTotalHeight;
                         PointF diemgoc = khoongnew.InnerPoint1;
                         float dichY = khoongnew.InnerPoint1.Y - khoong.InnerPoint1.Y;
-                        List<DoorElement> lstJoints = ComponentOperations.TransformComponents(khoongnew.InnerOuterShape, khoong.Joints, ScaleSettings.Option2, tile, diemgoc, dichY);
-                        List<DoorLeaf> lstStrokes = SegmentListEditor.OffsetSegments(khoongnew.ShapeSource, khoongnew.InnerOuterShape, khoong.Strokes, ScaleSettings.Option2, tile, diemgoc, dichY);
+                        List<DoorElement> lstJoints = ComponentOperations.TransformComponents(khoongnew.InnerOuterShape, khoong.Joints, Mode.Option2, tile, diemgoc, dichY);
+                        List<DoorLeaf> lstStrokes = SegmentListEditor.OffsetSegments(khoongnew.ShapeSource, khoongnew.InnerOuterShape, khoong.Strokes, Mode.Option2, tile, diemgoc, dichY);
                         // This runs after the strokes are rebuilt because the handles are laid out
                         // from the new stroke list, not the old one.
-                        List<DoorPanel2> lstHandles = PanelLayout.BuildPanels(lstStrokes, khoong.Handles, khoongnew);
+                        List<DoorPanel2> lstHandles = getObji.PanelLayout.BuildPanels(lstStrokes, khoong.Handles, khoongnew);
                         khoongnew.Joints = lstJoints;
                         khoongnew.Strokes = lstStrokes;
                         khoongnew.Handles = lstHandles;
@@ -83,7 +83,7 @@ namespace BravaTia.Sulythietke
         /// the divider above it moves up. For example, a height of 400 with 450 entered gives a
         /// difference of 50.
         /// </summary>
-        public static void DragSegmentVertically(float diemcanxetDoc, ResizeDirection _kieuhanhdong, DoorAssembly _doituong)
+        public static void DragSegmentVertically(float diemcanxetDoc, PartCode _kieuhanhdong, DoorAssembly _doituong)
         {
             // A positive difference grows the panel and a negative one shrinks it.
             float chenhlech = diemcanxetDoc - ModelState.PostPart.Height;
@@ -98,7 +98,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (SlidingLeaf canh in _cuaduong.Panels)
                 {
-                    if (canh.Orientation == EdgeKind.YAxis)
+                    if (canh.Orientation == Fit.YAxis)
                     {
                         if (keoLeN)
                         {
@@ -138,7 +138,7 @@ namespace BravaTia.Sulythietke
             }
             else
             {
-                Alerts.WarnFrameNotResizable();
+                DrawingWarnings.WarnFrameNotResizable();
                 return;
             }
             // PrepareSelectedPanel rebuilds the panels, so the old selection object is no longer
@@ -188,7 +188,7 @@ namespace BravaTia.Sulythietke
         /// difference. Otherwise the divider at its right edge moves right. Matching on X uses
         /// tolerance Step1, while reselection uses Step5.
         /// </summary>
-        public static void DragSegmentHorizontally(float diemcanxetrongoc, ResizeDirection _kieuhanhdong, DoorAssembly _doituong)
+        public static void DragSegmentHorizontally(float diemcanxetrongoc, PartCode _kieuhanhdong, DoorAssembly _doituong)
         {
             float chenhlech = diemcanxetrongoc - ModelState.PostPart.Width;
             PointF diem = ModelState.OriginPoint;
@@ -202,7 +202,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (SlidingLeaf canh in _cuaduong.Panels)
                 {
-                    if (canh.Orientation == EdgeKind.XAxis)
+                    if (canh.Orientation == Fit.XAxis)
                     {
                         if (keoLeN)
                         {
@@ -238,7 +238,7 @@ namespace BravaTia.Sulythietke
             }
             else
             {
-                Alerts.WarnFrameNotResizable();
+                DrawingWarnings.WarnFrameNotResizable();
                 return;
             }
             // The panel is reselected by its fixed side: corners B and C when the left edge moved,
@@ -311,7 +311,7 @@ namespace BravaTia.Sulythietke
                         // Otherwise the panel's current Point1 to Point4 are kept.
                         if (doituong.SheetHeight == 2)
                         {
-                            QuadOutline _tinhtoan = GeometryBuilder.BuildRectangleQuad(masanpham, _doituong.OffsetX, _doituong.OffsetY, PlacementKind.eNgoai_, canh.Flipped, canh.CornerA, canh.CornerB, canh.CornerC, canh.CornerD);
+                            QuadOutline _tinhtoan = GeometryBuilder.BuildRectangleQuad(masanpham, _doituong.OffsetX, _doituong.OffsetY, Placement.eNgoai_, canh.Flipped, canh.CornerA, canh.CornerB, canh.CornerC, canh.CornerD);
 
                             diem1 = _tinhtoan.Corner1;
                             diem2 = _tinhtoan.Corner2;
@@ -326,7 +326,7 @@ namespace BravaTia.Sulythietke
                             diem4 = canh.CornerD;
                         }
 
-                        DoorPanel5 canhnew = new DoorPanel5(n, canh.CornerA, canh.CornerB, canh.CornerC, canh.CornerD, diem1, diem2, diem3, diem4, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight2, doituong.CostWeight2, ww, kk, doituong.TimeWeight4, doituong.CostWeight4, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight3, doituong.CostWeight3, doituong.TimeWeight3, doituong.CostWeight3, doituong.Description, doituong.Category, doituong.Subcategory, doituong.Unit, doituong.Supplier, doituong.Grade, doituong.Coating, doituong.Packaging, FinishType.eNgoai_, canh.Flipped, canh.Thickness3, masanpham, doituong.SheetHeight, doituong.Finish, doituong.Shape, doituong.Waste, doituong.Scrap, doituong.Quantity, doituong.Diameter, doituong.Height);
+                        DoorPanel5 canhnew = new DoorPanel5(n, canh.CornerA, canh.CornerB, canh.CornerC, canh.CornerD, diem1, diem2, diem3, diem4, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight2, doituong.CostWeight2, ww, kk, doituong.TimeWeight4, doituong.CostWeight4, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight1, doituong.CostWeight1, doituong.TimeWeight3, doituong.CostWeight3, doituong.TimeWeight3, doituong.CostWeight3, doituong.Description, doituong.Category, doituong.Subcategory, doituong.Unit, doituong.Supplier, doituong.Grade, doituong.Coating, doituong.Packaging, Placement.eNgoai_, canh.Flipped, canh.Thickness3, masanpham, doituong.SheetHeight, doituong.Finish, doituong.Shape, doituong.Waste, doituong.Scrap, doituong.Quantity, doituong.Diameter, doituong.Height);
 
                         PointF diemK3 = canhnew.InnerPoint3;
                         PointF diemK4 = canhnew.InnerPoint4;
@@ -340,7 +340,7 @@ namespace BravaTia.Sulythietke
                         // This reads the first existing joint so its ProfileCode carries over. The
                         // panel must therefore have at least one joint, or indexing throws.
                         DoorElement jointCu = canh.Joints[0];
-                        DoorElement jointMoi = new DoorElement(canhnew.InnerOuterShape, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.Spacing, DoorType.FrameThickness, jointCu.ProfileCode, doituong.Remark, doituong.MinLength, doituong.MaxLength, doituong.Material, doituong.makhungdanKinh_, doituong.Sequence, doituong.Height, canhnew.State, DefaultSettings.Option0, doituongto);
+                        DoorElement jointMoi = new DoorElement(canhnew.InnerOuterShape, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, canhnew.InnerPoint1, canhnew.InnerPoint2, diemK3, diemK4, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.EdgeOffset, doituong.Inset, doituong.Bevel, doituong.Polish, doituong.Spacing, DoorType.FrameThickness, jointCu.ProfileCode, doituong.Remark, doituong.MinLength, doituong.MaxLength, doituong.Material, doituong.makhungdanKinh_, doituong.Sequence, doituong.Height, canhnew.State, MullionStyle.Option0, doituongto);
 
                         if (canh.Flipped)
                         {
@@ -416,7 +416,7 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static void SetSegmentType(string gocIg, DoorAssembly _doituong)
         {
-            ShapeType doigoc = (ShapeType)System.Enum.Parse(typeof(ShapeType), "e" + gocIg);
+            CutPattern doigoc = (CutPattern)System.Enum.Parse(typeof(CutPattern), "e" + gocIg);
 
             foreach (DoorAssembly3 _cuaduong in _doituong.Leaves)
             {
@@ -431,7 +431,7 @@ namespace BravaTia.Sulythietke
                         if (khoong.Handles.Count > 0)
                         {
                             khoong.BuildPaths();
-                            khoong.Handles = PanelLayout.AdjustEndpoints(khoong.Handles, khoong);
+                            khoong.Handles = getObji.PanelLayout.AdjustEndpoints(khoong.Handles, khoong);
                         }
                         khoong.Highlighted = true;
                         return;
@@ -445,7 +445,7 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static void SetSegmentFinish(string _giatri, DoorAssembly _doituong)
         {
-            FinishType phunguKinh = (FinishType)System.Enum.Parse(typeof(FinishType), "e" + _giatri + "_");
+            Placement phunguKinh = (Placement)System.Enum.Parse(typeof(Placement), "e" + _giatri + "_");
 
             foreach (DoorAssembly3 _cuaduong in _doituong.Leaves)
             {
@@ -560,7 +560,7 @@ namespace BravaTia.Sulythietke
                         if (vutri == 1)
                         {
                             float _diemy = canh.Center.Y;
-                            if (canh.Shape == ShapeType.eVuong1)
+                            if (canh.Shape == CutPattern.eVuong1)
                             {
                                 // Square panels are measured inside the frame, and other shapes by
                                 // their outer width. For example, an inner width of 1000, tk of 20
@@ -614,7 +614,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (PointF _vitridanKinh in lstKinh)
                 {
-                    PanelSplitter.SplitPanel(_vitridanKinh, DividerAxis.Option4, _chucnang, tt, _doituong);
+                    PanelSplitter.SplitPanel(_vitridanKinh, Profile.Option4, _chucnang, tt, _doituong);
                 }
 
             }
@@ -622,7 +622,7 @@ namespace BravaTia.Sulythietke
             {
                 foreach (PointF _vitridanKinh in lstKinh)
                 {
-                    PanelSplitter.SplitPanel(_vitridanKinh, DividerAxis.Option3, _chucnang, tt, _doituong);
+                    PanelSplitter.SplitPanel(_vitridanKinh, Profile.Option3, _chucnang, tt, _doituong);
                 }
             }
 

@@ -1,30 +1,14 @@
 using BravaTia.Sulythietke.getObji;
 using BravaTia.ThanhphanHecua;
-using dllStaticClass.Ultil._577386208113;
-using dllStaticClass.Xini.danh;
-using dllStaticClass.Xini.nhixau;
-using dllStaticClass.Xini.tain;
-using dllStaticClass.Xini.tiangiang;
-using dllStaticClass.Xini.xilat;
-using dllStaticClass.Xini.xinapple;
-using dllStaticClass.Xini.xixilong;
-using dllStaticClass.Xini.zambo;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BravaTia.SulythietkeC.Grip1;
 using System.Drawing.Printing;
-using BravaTia.Sulythietke.Grip1;
 using BravaTia.ThongsoTable;
-using BravaTia.SulythietkeC;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro.ColorTables;
-using dllStaticClass.ScreenUI.Language;
 using BravaTia.Sulythietke;
 using static BravaTia.Sulythietke.getObji.PaneOffsetter;
 using System.Drawing.Drawing2D;
-using BravaTia.Sulythietke.lenhdieukhien;
-using dllStaticClass.CaclateLib;
 
 namespace BravaTia.Sulythietke
 {
@@ -70,11 +54,11 @@ namespace BravaTia.Sulythietke
                                         // A pane is matched only under a corner whose bounds
                                         // contain its Point1; a pane listed under a corner that
                                         // does not contain that point is never reached.
-                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.PanelPart.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerA.Hardware)
                                             {
-                                                if (obj == ModelState.SelectedGlass)
+                                                if (obj == ModelState.PanelPart)
                                                 {
                                                     // Unlike the other edits, this one does not return,
                                                     // so the walk continues and every place the selected
@@ -89,11 +73,11 @@ namespace BravaTia.Sulythietke
                                     // lies in both corners' bounds is handled in both.
                                     if (drawing.CornerB != null)
                                     {
-                                        if (drawing.CornerB.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                        if (drawing.CornerB.Bounds.Contains(ModelState.PanelPart.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerB.Hardware)
                                             {
-                                                if (obj == ModelState.SelectedGlass)
+                                                if (obj == ModelState.PanelPart)
                                                 {
                                                     FrameFactory.ApplyFrameType(frameType, profileCode, totalWidth, obj.Reveal, obj);
                                                 }
@@ -115,7 +99,7 @@ namespace BravaTia.Sulythietke
         /// separator must be an uppercase X. Malformed numbers throw FormatException from the Parse
         /// calls. direction is not used.
         /// </summary>
-        public static void SetComponentSize(string sizeText, ResizeDirection direction, ThanhphanHecua.DoorAssembly assembly)
+        public static void SetComponentSize(string sizeText, PartCode direction, ThanhphanHecua.DoorAssembly assembly)
         {
             string[] parts = sizeText.Replace(" ", "").Split(':');
             string gridCode = parts[0];
@@ -144,11 +128,11 @@ namespace BravaTia.Sulythietke
                                     var drawing = companion.Handle;
                                     if (drawing.CornerA != null)
                                     {
-                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.PanelPart.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerA.Hardware)
                                             {
-                                                if (obj == ModelState.SelectedGlass)
+                                                if (obj == ModelState.PanelPart)
                                                 {
                                                     FrameFactory.AddGridBars(obj, gridCode, gridSize, columns, rows);
                                                     // Returns after the first match, so bars are added
@@ -161,11 +145,11 @@ namespace BravaTia.Sulythietke
                                     }
                                     if (drawing.CornerB != null)
                                     {
-                                        if (drawing.CornerB.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                        if (drawing.CornerB.Bounds.Contains(ModelState.PanelPart.Point1))
                                         {
                                             foreach (ThanhphanHecua.DoorElement obj in drawing.CornerB.Hardware)
                                             {
-                                                if (obj == ModelState.SelectedGlass)
+                                                if (obj == ModelState.PanelPart)
                                                 {
                                                     FrameFactory.AddGridBars(obj, gridCode, gridSize, columns, rows);
                                                     return;
@@ -187,7 +171,7 @@ namespace BravaTia.Sulythietke
         /// not 1 the pane is found but left unchanged. Only CornerA is searched here. direction is
         /// not used.
         /// </summary>
-        public static void ReplaceWithCircle(string curveText, ResizeDirection direction, ThanhphanHecua.DoorAssembly assembly)
+        public static void ReplaceWithCircle(string curveText, PartCode direction, ThanhphanHecua.DoorAssembly assembly)
         {
 
             string[] values = curveText.Replace(" ", "").Split(':');
@@ -216,7 +200,7 @@ namespace BravaTia.Sulythietke
                                     var drawing = companion.Handle;
                                     if (drawing.CornerA != null)
                                     {
-                                        if (drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                        if (drawing.CornerA.Bounds.Contains(ModelState.PanelPart.Point1))
                                         {
                                             var corner = drawing.CornerA;
                                             // The index is tracked by hand so the matched slot can
@@ -228,7 +212,7 @@ namespace BravaTia.Sulythietke
                                             int index = 0;
                                             foreach (ThanhphanHecua.DoorElement obj in corner.Hardware)
                                             {
-                                                if (obj == ModelState.SelectedGlass)
+                                                if (obj == ModelState.PanelPart)
                                                 {
                                                     if (mode == 1)
                                                     {

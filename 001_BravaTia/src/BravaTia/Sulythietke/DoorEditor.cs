@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using dllStaticClass;
 using BravaTia.Sulythietke.getObji;
 
 namespace BravaTia.Sulythietke
@@ -413,7 +412,7 @@ namespace BravaTia.Sulythietke
                                 PointF p1i = md.Point4;
                                 // kq is the inner glass rectangle after insetting the pane's inner
                                 // points by the four spec values.
-                                RectangleShape kq = PolygonFactory.OffsetRectangle(p0, p2i, p3i, p1i, w, h1, w1, h, PlacementKind.eTrong_);
+                                RectangleShape kq = PolygonFactory.OffsetRectangle(p0, p2i, p3i, p1i, w, h1, w1, h, Placement.eTrong_);
                                 PointF p1t = kq.TopLeft;
                                 PointF p2t = kq.TopRight;
                                 PointF p3t = kq.BottomRight;

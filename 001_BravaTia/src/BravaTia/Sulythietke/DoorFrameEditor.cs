@@ -119,7 +119,7 @@ namespace BravaTia.Sulythietke
                     List<DoorElement> list2 = new List<DoorElement>();
                     list2.Add(item);
                     panel.Joints = list2;
-                    panel.Strokes = new List<DoorLeaf>();
+                    panel.Strokes = new List<ThanhphanHecua.DoorLeaf>();
                     List<DoorPanel5> list3 = new List<DoorPanel5>();
                     list3.Add(panel);
                     DoorAssembly3 item2 = new DoorAssembly3(sash, new List<SlidingLeaf>(), list3, new List<Mullion>());

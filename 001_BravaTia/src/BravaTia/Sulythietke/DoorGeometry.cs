@@ -11,7 +11,7 @@ namespace BravaTia.Sulythietke
     public class DoorGeometry
     {
         // TÍNH TOÁN ĐƯỜNG DTDT V2
-        public static PointF[] BuildDimensionPoints(List<float> values,float offset,Dimension dimensionType)
+        public static PointF[] BuildDimensionPoints(List<float> values,float offset,global::Dimension dimensionType)
         {
             // Duplicates are removed before sorting and sizing the array, so each distinct value
             // gives exactly one point. For example, [300, 0, 300, 150] becomes [0, 150, 300],
@@ -21,7 +21,7 @@ namespace BravaTia.Sulythietke
             PointF[] p = new PointF[values.Count];
             // Width dimensions put the values on X at a fixed Y equal to the offset. If the
             // dimension type matches neither branch, every entry keeps the default PointF.
-            if (dimensionType == Dimension.eChieurong)
+            if (dimensionType == global::Dimension.eChieurong)
             {
                 float y = offset;
                 int idx = 0;
@@ -29,7 +29,7 @@ namespace BravaTia.Sulythietke
             }
             // Vertical and frame-split dimensions share one layout: the values go on Y at a fixed
             // X equal to the offset.
-            if (dimensionType == Dimension.eKichthuocDung || dimensionType == Dimension.eKichthuoc_duongtachkhung)
+            if (dimensionType == global::Dimension.eKichthuocDung || dimensionType == global::Dimension.eKichthuoc_duongtachkhung)
             {
                 float x = offset;
                 int idx = 0;
@@ -739,7 +739,7 @@ namespace BravaTia.Sulythietke
                     foreach (DoorElement element in panel.Joints)
                     {
                         // Only elements in the eLA state receive the panel charge.
-                        if (element.ElementState == ElementStatus.eLA) { SetElementParameter(element, glassId, glassThickness, charge); }
+                        if (element.ElementState == MullionStyle.eLA) { SetElementParameter(element, glassId, glassThickness, charge); }
                         if (element.Handle != null)
                         {
                             DoorDrawing drawing = element.Handle;

@@ -1040,10 +1040,10 @@ namespace BravaTia.Sulythietke
 
         /// <summary>
         /// Codes 1..9 and 16..19 are accepted for every shape type. The arc codes 61, 63, 64, 81
-        /// and 91 are refused only for ShapeType.eVuong3. Any other code returns false, including
+        /// and 91 are refused only for CutPattern.eVuong3. Any other code returns false, including
         /// arc codes such as 62 that the builders take no case for.
         /// </summary>
-        public static bool IsShapeCodeSupported(int shapeCode, ShapeType shapeType)
+        public static bool IsShapeCodeSupported(int shapeCode, CutPattern shapeType)
         {
             bool result = false;
 
@@ -1069,7 +1069,7 @@ namespace BravaTia.Sulythietke
                     {
                         // The arc codes are decided by type alone. This overrides the false start
                         // value.
-                        if (shapeType == ShapeType.eVuong3)
+                        if (shapeType == CutPattern.eVuong3)
                         {
                             result = false;
                         }

@@ -1,4 +1,3 @@
-using dllStaticClass;
 using System.Collections.Generic;
 using System.Drawing;
 using dh = BravaTia.DuongHinhhoc.LineSegment;

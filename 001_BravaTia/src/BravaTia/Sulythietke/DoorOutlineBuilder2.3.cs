@@ -10,7 +10,7 @@ namespace BravaTia.Sulythietke
     /// is the first arc, and ptam2 with R2 and R2T is the second. Every piece starts at an inner
     /// corner pTn and runs outward toward the outer geometry.
     /// </summary>
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {
         /// <summary>
         /// Only these codes give a non-empty result: 1, 2, 3, 4 to 35, 50 to 53, 61, 63 to 74, 81

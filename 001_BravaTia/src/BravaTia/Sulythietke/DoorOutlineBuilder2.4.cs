@@ -7,7 +7,7 @@ namespace BravaTia.Sulythietke
    /// <summary>
    /// Xác định các điểm tạo hình theo các phím chọn
    /// </summary>
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {/// <summary>
      /// Xác định các đoạn tạo hình theo mã hình dạng
      /// </summary> 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace BravaTia.Sulythietke
 {
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {
         /// <summary>
         /// Returns the edge segments of one panel, picked by the shape code pmahinhdang. Every

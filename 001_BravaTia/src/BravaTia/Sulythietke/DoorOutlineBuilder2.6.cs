@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace BravaTia.Sulythietke
 {
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {
         public static List<DuongHinhhoc.LineSegment> BuildCornerDiagonals(PointF p1, PointF p2, PointF p3, PointF p4, PointF pT1, PointF pT2, PointF pT3, PointF pT4,
             float wT1, float wT2, float wT3, float wT4, int pmahinhdang)

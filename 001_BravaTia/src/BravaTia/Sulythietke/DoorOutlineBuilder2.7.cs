@@ -5,7 +5,7 @@ using BravaTia.DuongHinhhoc;
 namespace BravaTia.Sulythietke
 {
    
-   public class DoorOutlineBuilder2
+   public partial class DoorOutlineBuilder2
     {
         /// <summary>
         /// Returns the outline segments for shape code pmahinhdang. Any code with no branch below,

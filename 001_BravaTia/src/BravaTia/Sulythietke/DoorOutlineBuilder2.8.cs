@@ -9,7 +9,7 @@ namespace BravaTia.Sulythietke
     /// segments, where most link a reference point pTn to its corner point pn and some end on an
     /// edge or an arc instead.
     /// </summary>
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {
         /// <summary>
         /// Lấy danh sách các đường theo mã hình dạng

@@ -1,7 +1,4 @@
 using BravaTia.DuongHinhhoc;
-using BravaTia.ThietBi;
-using BravaTia.ThuocTinh;
-using dllStaticClass;
 using System.CodeDom;
 using static BravaTia.SulyDuonghinhhoc.SlopeLines;
 using static BravaTia.SulyDuonghinhhoc.PolygonFactory;

@@ -9,7 +9,7 @@ namespace BravaTia.Sulythietke
     /// Builds the outline segments for one door or frame shape code. Each candidate segment k runs
     /// from pTk to pk, so the two point sets must be passed in matching order.
     /// </summary>
-    public class DoorOutlineBuilder2
+    public partial class DoorOutlineBuilder2
     {
         /// <summary>
         /// pmahinhdang picks which of the twelve candidate segments are returned. For code 1 only

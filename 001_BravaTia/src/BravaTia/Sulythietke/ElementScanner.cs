@@ -39,47 +39,47 @@ namespace BravaTia.Sulythietke
 
                             if (drawing.CornerA != null)
                             {
-                                // This reads ModelState.SelectedGlass without a null check.
+                                // This reads ModelState.PanelPart without a null check.
                                 // When nothing is selected and an element has a handle with a
                                 // corner, it throws a NullReferenceException.
-                                if(drawing.CornerA.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                if(drawing.CornerA.Bounds.Contains(ModelState.PanelPart.Point1))
                                 {
                                     foreach(var khungobat in drawing.CornerA.Hardware)
                                     {
-                                        var selected = ModelState.SelectedGlass;
+                                        var selected = ModelState.PanelPart;
                                     }
                                 }
                             }
 
                             if (drawing.CornerB != null)
                             {
-                                if (drawing.CornerB.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                if (drawing.CornerB.Bounds.Contains(ModelState.PanelPart.Point1))
                                 {
                                     foreach (var khungobat in drawing.CornerB.Hardware)
                                     {
-                                        var selected = ModelState.SelectedGlass;
+                                        var selected = ModelState.PanelPart;
                                     }
                                 }
                             }
 
                             if (drawing.CornerC != null)
                             {
-                                if (drawing.CornerC.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                if (drawing.CornerC.Bounds.Contains(ModelState.PanelPart.Point1))
                                 {
                                     foreach (var khungobat in drawing.CornerC.Hardware)
                                     {
-                                        var selected = ModelState.SelectedGlass;
+                                        var selected = ModelState.PanelPart;
                                     }
                                 }
                             }
 
                             if (drawing.CornerD != null)
                             {
-                                if (drawing.CornerD.Bounds.Contains(ModelState.SelectedGlass.Point1))
+                                if (drawing.CornerD.Bounds.Contains(ModelState.PanelPart.Point1))
                                 {
                                     foreach (var khungobat in drawing.CornerD.Hardware)
                                     {
-                                        var selected = ModelState.SelectedGlass;
+                                        var selected = ModelState.PanelPart;
                                     }
                                 }
                             }

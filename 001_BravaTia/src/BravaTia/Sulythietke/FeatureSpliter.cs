@@ -19,14 +19,14 @@ namespace BravaTia.Sulythietke
         /// Dispatches a new split by the frame kind of ModelState.PanelPart. The three kind checks
         /// are separate ifs, not else-ifs, so a kind matching none of them does nothing.
         /// </summary>
-        public static void CutAtPoint(PointF point, DividerAxis axis, string profileCode, float pwD, float pwdK, DoorAssembly assembly)
+        public static void CutAtPoint(PointF point, Profile axis, string profileCode, float pwD, float pwdK, DoorAssembly assembly)
         {
-            // The default axis is YAxis. Only DividerAxis.Option6 maps to XAxis, and every other
+            // The default axis is YAxis. Only Profile.Option6 maps to XAxis, and every other
             // axis value falls back to YAxis.
-            EdgeKind kind = EdgeKind.YAxis;
-            if (axis == DividerAxis.Option6)
+            Fit kind = Fit.YAxis;
+            if (axis == Profile.Option6)
             {
-                kind = EdgeKind.XAxis;
+                kind = Fit.XAxis;
             }
             if (ModelState.PanelPart.FrameKind == DoorType.FrameThickness)
             {
@@ -46,7 +46,7 @@ namespace BravaTia.Sulythietke
         /// Splits one hardware element of a sash in two at the point and adds the new segment to
         /// the sash. If the layout builder produces no main part, the sash is left untouched.
         /// </summary>
-        public static void InsertSplitSegment(PointF point, string profileCode, float pwD, float pwdK, EdgeKind pKieuthanh, DoorElement element, DoorAssembly2 pCanhcua)
+        public static void InsertSplitSegment(PointF point, string profileCode, float pwD, float pwdK, Fit pKieuthanh, DoorElement element, DoorAssembly2 pCanhcua)
         {
             // The fourth argument to the builder is always 0f here, and the edge width and reveal
             // come from the sash itself.
@@ -73,9 +73,9 @@ namespace BravaTia.Sulythietke
         /// Applies the same position to every leaf in FrameList. For XAxis it keeps the selected
         /// leaf's X and uses each leaf's own centroid Y; for YAxis it does the reverse.
         /// </summary>
-        public static void SelectAlongAxis(EdgeKind pKieuthanh, DoorAssembly assembly)
+        public static void SelectAlongAxis(Fit pKieuthanh, DoorAssembly assembly)
         {
-            if (pKieuthanh == EdgeKind.XAxis)
+            if (pKieuthanh == Fit.XAxis)
             {
                 float x = ModelState.ArcPart.PivotPoint1.X;
                 foreach (DoorLeaf leaf in ModelState.FrameList)
@@ -87,7 +87,7 @@ namespace BravaTia.Sulythietke
                     SelectAt(new PointF(x, leaf.ComputeCentroid().Y), assembly);
                 }
             }
-            if (pKieuthanh == EdgeKind.YAxis)
+            if (pKieuthanh == Fit.YAxis)
             {
                 float y = ModelState.ArcPart.PivotPoint1.Y;
                 foreach (DoorLeaf leaf in ModelState.FrameList)
@@ -186,7 +186,7 @@ namespace BravaTia.Sulythietke
                                         // Uses non-short-circuit &, so all three conditions are
                                         // always evaluated. Handles are rebuilt only for an XAxis
                                         // segment with ExtendFirst set.
-                                        if (panel.Handles.Count > 0 & ModelState.ArcPart.Orientation == EdgeKind.XAxis & ModelState.ArcPart.ExtendFirst == true)
+                                        if (panel.Handles.Count > 0 & ModelState.ArcPart.Orientation == Fit.XAxis & ModelState.ArcPart.ExtendFirst == true)
                                         {
                                             SegmentSplitter.ReplaceCrossingSegments(ModelState.ArcPart, moved, panel.Handles);
                                             // Handles are re-sorted left to right by OuterFirst.X
@@ -206,9 +206,9 @@ namespace BravaTia.Sulythietke
                                 foreach (DoorElement element in panel.Joints)
                                 {
                                     // For eCanhcuaN, only elements whose state is
-                                    // DefaultSettings.Option1 carry a drawing to search; others
+                                    // MullionStyle.Option1 carry a drawing to search; others
                                     // are ignored.
-                                    if (element.MainPath.IsVisible(point) && element.ElementState == DefaultSettings.Option1)
+                                    if (element.MainPath.IsVisible(point) && element.ElementState == MullionStyle.Option1)
                                     {
                                         DoorDrawing drawing = element.Handle;
                                         if (drawing.CornerA != null)
@@ -298,7 +298,7 @@ namespace BravaTia.Sulythietke
             FloatRange span = SpanCalculator.SpanWithOpenings(assembly, leaf);
             if (span != null)
             {
-                if (leaf.Orientation == EdgeKind.YAxis)
+                if (leaf.Orientation == Fit.YAxis)
                 {
                     // Worked example: with a span from 0 to 1000 and DefaultSpacing of 50, a Y
                     // value is accepted only from 50 to 950 inclusive.
@@ -307,7 +307,7 @@ namespace BravaTia.Sulythietke
                         return false;
                     }
                 }
-                if (leaf.Orientation == EdgeKind.XAxis && (span.End - DefaultDimensions.DefaultSpacing < point.X || point.X < span.Start + DefaultDimensions.DefaultSpacing))
+                if (leaf.Orientation == Fit.XAxis && (span.End - DefaultDimensions.DefaultSpacing < point.X || point.X < span.Start + DefaultDimensions.DefaultSpacing))
                 {
                     return false;
                 }
@@ -521,7 +521,7 @@ namespace BravaTia.Sulythietke
         /// Splits only hardware under a Latch element whose companion's first joint is Option1. Any
         /// other companion state shows a warning and stops.
         /// </summary>
-        public static void SplitSashAt(PointF point, string profileCode, float pwD, float pwdK, EdgeKind pKieuthanh, DoorAssembly assembly)
+        public static void SplitSashAt(PointF point, string profileCode, float pwD, float pwdK, Fit pKieuthanh, DoorAssembly assembly)
         {
             foreach (DoorAssembly3 leafAssembly in assembly.Leaves)
             {
@@ -529,12 +529,12 @@ namespace BravaTia.Sulythietke
                 {
                     foreach (DoorElement element in panel.Joints)
                     {
-                        if (element.MainPath.IsVisible(point) && element.ElementState == DefaultSettings.Latch)
+                        if (element.MainPath.IsVisible(point) && element.ElementState == MullionStyle.Latch)
                         {
                             // This assumes a Latch element always has a companion with at least
                             // one joint; the code does not check for either.
                             DoorElement companionElement = element.Companion.Joints[0];
-                            if (companionElement.ElementState == DefaultSettings.Option1)
+                            if (companionElement.ElementState == MullionStyle.Option1)
                             {
                                 DoorDrawing drawing = companionElement.Handle;
                                 // Corner A is tried before corner B, and the first hardware
@@ -840,12 +840,12 @@ namespace BravaTia.Sulythietke
             PointF start = ModelState.OriginPoint;
             PointF end = ModelState.OriginPoint;
             EdgePanelComponent moved = null;
-            if (grip.Orientation == EdgeKind.XAxis)
+            if (grip.Orientation == Fit.XAxis)
             {
                 start = new PointF(point.X, pkinhObj.Point1.Y);
                 end = new PointF(point.X, pkinhObj.Point4.Y);
             }
-            if (grip.Orientation == EdgeKind.YAxis)
+            if (grip.Orientation == Fit.YAxis)
             {
                 start = new PointF(pkinhObj.Point1.X, point.Y);
                 end = new PointF(pkinhObj.Point2.X, point.Y);

@@ -14,7 +14,7 @@ namespace BravaTia.Sulythietke
                 ThanhphanHecua.PlainFrame newFrame = new ThanhphanHecua.PlainFrame(
                     frame.InnerProfile, frame.Label, frame.Thickness,
                                                       isOpen,
-                                                      frame.Material, ShapeType.eCheo);
+                                                      frame.Material, CutPattern.eCheo);
                 leaf.Lock = newFrame;
             }
             if (leaf.Handle != null)

@@ -34,7 +34,7 @@ namespace BravaTia.Sulythietke
             // keeps them on the outer rectangle.
             if (pthongso.SheetHeight == 2)
             {
-                var ketquatoado = GeometryBuilder.BuildRectangleQuad(pthongso.SheetWidth, widthAllowance, heightAllowance, PlacementKind.eNgoai_, lapDatVanKinh,pt1,pt2,pt3,pt4);
+                var ketquatoado = GeometryBuilder.BuildRectangleQuad(pthongso.SheetWidth, widthAllowance, heightAllowance, Placement.eNgoai_, lapDatVanKinh,pt1,pt2,pt3,pt4);
                 p01 = ketquatoado.Corner1;
                 p02 = ketquatoado.Corner2;
                 p03 = ketquatoado.Corner3;
@@ -46,7 +46,7 @@ namespace BravaTia.Sulythietke
                 pthongso.TimeWeight1, pthongso.CostWeight1, pthongso.TimeWeight2, pthongso.CostWeight2, pthongso.TimeWeight3, pthongso.CostWeight3, pthongso.TimeWeight4, pthongso.CostWeight4,
                 pthongso.TimeWeight5, pthongso.CostWeight5, pthongso.TimeWeight6, pthongso.CostWeight6, pthongso.TimeWeight7, pthongso.CostWeight7, pthongso.TimeWeight8, pthongso.CostWeight8,
                 pthongso.Description, pthongso.Category, pthongso.Subcategory, pthongso.Unit, pthongso.Supplier, pthongso.Grade, pthongso.Coating, pthongso.Packaging,
-                FinishType.eNgoai_,
+                Placement.eNgoai_,
                 lapDatVanKinh, dLapDat, pthongso.SheetWidth, pthongso.SheetHeight, pthongso.Finish, pthongso.Shape ,
                 pthongso.Waste, pthongso.Scrap, pthongso.Quantity, pthongso.Diameter , pthongso.Height
                 );
@@ -55,7 +55,7 @@ namespace BravaTia.Sulythietke
                 panel.InnerPoint3, panel.InnerPoint4, pthongso.EdgeOffset, pthongso.Inset,
                 pthongso.Bevel, pthongso.Polish, pthongso.EdgeOffset, pthongso.Inset, pthongso.Bevel, pthongso.Polish,
                 pthongso.Spacing, DoorType.FrameThickness, BravaTia.DrawStyles.StyleCodeB, pthongso.Remark, pthongso.MinLength,pthongso.MaxLength,pthongso.Material, pthongso.makhungdanKinh_,
-                pthongso.Sequence, pthongso.Height , panel.State, DefaultSettings.Option0, true);
+                pthongso.Sequence, pthongso.Height , panel.State, MullionStyle.Option0, true);
 
             System.Collections.Generic.List<BravaTia.ThanhphanHecua.DoorElement> khungdancoi = new System.Collections.Generic.List<BravaTia.ThanhphanHecua.DoorElement> ();
             khungdancoi.Add(glassFrame);
@@ -93,15 +93,15 @@ namespace BravaTia.Sulythietke
             BravaTia.ThanhphanHecua.PanelGrid grid = null;
             if (direction == "Dung")
             {
-                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, EdgeKind.Right2);
+                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, Fit.Right2);
             }
             else if (direction == "Ngang")
             {
-                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, EdgeKind.Left2);
+                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, Fit.Left2);
             }
             else if (direction == "Lachop")
             {
-                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, EdgeKind.Left2);
+                grid = new BravaTia.ThanhphanHecua.PanelGrid(element.Body, element.OuterA, element.OuterB, element.OuterC, element.OuterD, code, pwPn, spacing, Fit.Left2);
 
                 // "Lachop" also overrides the element's depth, nep width, thickness code and
                 // material, then rebuilds the glazing before the grid is attached.
@@ -111,19 +111,19 @@ namespace BravaTia.Sulythietke
                 element.FrameDepth = panelDepth;
                 element.NepWidth = panelDepth;
                 element.ThicknessCode = panelCode;
-                element.Material = ShapeType.eCheo;
+                element.Material = CutPattern.eCheo;
                 element.BuildGlazing();
             }
 
             element.Bracket = grid;
-            element.ElementState = DefaultSettings.Option4;
+            element.ElementState = MullionStyle.Option4;
 
             element.BuildHardware();
             grid.SetSelected(true);
 
             if (element.FrameKind == DoorType.FrameThickness)
             {
-                ModelState.SelectedGlass = element;
+                ModelState.PanelPart = element;
             }
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace BravaTia.Sulythietke
                     // offset.
                     PointF p1 = new PointF(i * step + pBdau.X, pBdau.Y);
                     PointF p2 = new PointF(i * step + pKdau.X, pKdau.Y);
-                    BravaTia.ThanhphanHecua.EdgePanelComponent bar = new BravaTia.ThanhphanHecua.EdgePanelComponent(element.Body, p1, p2, barWidth, EdgeKind.Right2, code, element.FrameKind);
+                    BravaTia.ThanhphanHecua.EdgePanelComponent bar = new BravaTia.ThanhphanHecua.EdgePanelComponent(element.Body, p1, p2, barWidth, Fit.Right2, code, element.FrameKind);
                     bars.Add(bar);
                 }
             }
@@ -165,16 +165,16 @@ namespace BravaTia.Sulythietke
                     // Horizontal bars run from OuterA to OuterB, moved down by the same y offset.
                     PointF p1 = new PointF(pBdau.X, pBdau.Y+i * step);
                     PointF p2 = new PointF(pBcuoi.X,pBcuoi.Y+ i * step);
-                    BravaTia.ThanhphanHecua.EdgePanelComponent bar = new BravaTia.ThanhphanHecua.EdgePanelComponent(element.Body, p1, p2, barWidth, EdgeKind.Left2, code, element.FrameKind);
+                    BravaTia.ThanhphanHecua.EdgePanelComponent bar = new BravaTia.ThanhphanHecua.EdgePanelComponent(element.Body, p1, p2, barWidth, Fit.Left2, code, element.FrameKind);
                     bars.Add(bar);
                 }
             }
 
             element.Grips = bars;
             element.IsHighlighted = true;
-            element.ElementState = DefaultSettings.Option5;
+            element.ElementState = MullionStyle.Option5;
 
-            ModelState.SelectedGlass = element;
+            ModelState.PanelPart = element;
         }
     }
 }

@@ -1,12 +1,8 @@
 using BravaTia.DuongHinhhoc;
-using BravaTia.ThietBi;
-using BravaTia.ThuocTinh;
 using BravaTia.SulyToado;
-using dllStaticClass;
 using System.Drawing;
 using static BravaTia.SulyDuonghinhhoc.SlopeLines;
 using static BravaTia.SulyDuonghinhhoc.PolygonFactory;
-using static dllStaticClass.StaticClass_4;
 
 namespace BravaTia.Sulythietke
 {
@@ -25,7 +21,7 @@ namespace BravaTia.Sulythietke
             return new PointF(point.X, y);
         }
 
-        public static QuadOutline BuildRectangleQuad(int partCode , float pWidth, float phKheho, PlacementKind placement, bool pFlag, PointF pA, PointF pB, PointF pC, PointF pD)
+        public static QuadOutline BuildRectangleQuad(int partCode , float pWidth, float phKheho, Placement placement, bool pFlag, PointF pA, PointF pB, PointF pC, PointF pD)
         {
             float ptamgoc = WallThicknessLookup.GetWallThickness(partCode);
             // Each inset is the wall thickness less half the gap; with thickness 40 and width 20,

@@ -7,7 +7,7 @@ using BravaTia.Sulythietke.getObji;
 using static BravaTia.SulyToado.ShapeOutlineBuilder;
 using static BravaTia.Sulythietke.DoorOutlineBuilder;
 using static BravaTia.GeometryHelper;
-using static BravaTia.FaceKind;
+using static Fit;
 using System.Windows.Forms;
 using System.Drawing;
 using static BravaTia.Sulythietke.SegmentValidator;
@@ -228,7 +228,7 @@ namespace BravaTia.Sulythietke
         /// layout builder yields no main part, the model is left untouched.
         /// </summary>
         public static void InsertOpening(PointF point, string profileCode
-                                , float pwD, float pwdK, FaceKind pKieuthanh, DoorAssembly assembly)
+                                , float pwD, float pwdK, Fit pKieuthanh, DoorAssembly assembly)
         {
             foreach (DoorAssembly3 rtCdrthay in assembly.Leaves)
             {
@@ -290,7 +290,7 @@ namespace BravaTia.Sulythietke
         /// the first hardware element containing the point wins.
         /// </summary>
         public static void SelectOpeningAtPoint(PointF point, string profileCode, float pwD, float pwdK,
-                     FaceKind pKieuthanh, DoorAssembly assembly)
+                     Fit pKieuthanh, DoorAssembly assembly)
         {
             foreach (DoorAssembly3 dd in assembly.Leaves)
             {

@@ -32,11 +32,11 @@ namespace BravaTia.Sulythietke
         /// holds the point, is split; the method then returns. If no panel holds the point, or the
         /// axis is neither Option4 nor Option3, nothing changes and the selection stays as it was.
         /// </summary>
-        public static void SplitPanel(PointF point, DividerAxis axis, string profileCode, float pwNk, DoorAssembly assembly)
+        public static void SplitPanel(PointF point, Profile axis, string profileCode, float pwNk, DoorAssembly assembly)
         {
             // Option4 makes a vertical divider at point.X that runs the full height of the panel,
             // from the CornerA edge to the CornerD edge.
-            if (axis == DividerAxis.Option4)
+            if (axis == Profile.Option4)
             {
 
 
@@ -61,7 +61,7 @@ namespace BravaTia.Sulythietke
                                 PointF pkChot2_ = new PointF(p2_.X, q.Point1.Y);
                                 PointF pkChot3_ = new PointF(p3_.X, q.Point4.Y);
                                 SlidingLeaf tgHongMr_ = new SlidingLeaf(pq.Sash, p2_, p3_, pkChot2_, pkChot3_,
-                                    profileCode, pwNk, EdgeKind.Option2);
+                                    profileCode, pwNk, Fit.Option2);
                                 tgHongMr_.IsHighlighted = true;
                                 // The divider joins the leaf before the halves are built, because
                                 // the halves take their inner corners from its Corner1 to Corner4.
@@ -198,7 +198,7 @@ namespace BravaTia.Sulythietke
                                     qk.ThicknessCode, qk.NepWidth,
                                     qk.FrameDepth, qk.Material,
                                     qk.DoorCode, qk.SlotCount, qk.Height3,
-                                    qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                                    qk.PartType, MullionStyle.Option0, qk.IsVisible
                                     );
 
 
@@ -211,7 +211,7 @@ namespace BravaTia.Sulythietke
                                     qk.ThicknessCode, qk.NepWidth,
                                     qk.FrameDepth, qk.Material,
                                     qk.DoorCode, qk.SlotCount, qk.Height3,
-                                    qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                                    qk.PartType, MullionStyle.Option0, qk.IsVisible
                                     );
 
 
@@ -232,7 +232,7 @@ namespace BravaTia.Sulythietke
                                    qk.ThicknessCode, qk.NepWidth,
                                    qk.FrameDepth, qk.Material,
                                    qk.DoorCode, qk.SlotCount, qk.Height3,
-                                   qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                                   qk.PartType, MullionStyle.Option0, qk.IsVisible
                                    );
 
 
@@ -245,7 +245,7 @@ namespace BravaTia.Sulythietke
                                         qk.ThicknessCode, qk.NepWidth,
                                         qk.FrameDepth, qk.Material,
                                         qk.DoorCode, qk.SlotCount, qk.Height3,
-                                        qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                                        qk.PartType, MullionStyle.Option0, qk.IsVisible
                                         );
 
 
@@ -321,7 +321,7 @@ namespace BravaTia.Sulythietke
 
             // Option3 makes a horizontal divider at point.Y that runs the full width of the panel,
             // from the CornerA side to the CornerB side.
-            if (axis == DividerAxis.Option3)
+            if (axis == Profile.Option3)
             {
 
 
@@ -341,7 +341,7 @@ namespace BravaTia.Sulythietke
                                 PointF leftPin = new PointF(panel.Point1.X, leftPoint.Y);
                                 PointF rightPin = new PointF(panel.Point2.X, rightPoint.Y);
                                 SlidingLeaf divider = new SlidingLeaf(leaf.Sash, leftPoint, rightPoint, leftPin,
-                                    rightPin, profileCode, pwNk, EdgeKind.Option1);
+                                    rightPin, profileCode, pwNk, Fit.Option1);
                                 divider.IsHighlighted = true;
                                 leaf.Panels.Add(divider);
 
@@ -427,7 +427,7 @@ namespace BravaTia.Sulythietke
                                qk.ThicknessCode, qk.NepWidth,
                                qk.FrameDepth, qk.Material,
                                qk.DoorCode, qk.SlotCount, qk.Height3,
-                               qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                               qk.PartType, MullionStyle.Option0, qk.IsVisible
                                );
 
 
@@ -446,7 +446,7 @@ namespace BravaTia.Sulythietke
                                qk.ThicknessCode, qk.NepWidth,
                                qk.FrameDepth, qk.Material,
                                qk.DoorCode, qk.SlotCount, qk.Height3,
-                               qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                               qk.PartType, MullionStyle.Option0, qk.IsVisible
                                );
 
 
@@ -482,7 +482,7 @@ namespace BravaTia.Sulythietke
                                qk.FrameDepth, qk.Material,
                                qk.DoorCode, qk.SlotCount,
                                qk.Height3,
-                               qk.PartType, DefaultSettings.Option0, qk.IsVisible
+                               qk.PartType, MullionStyle.Option0, qk.IsVisible
                                );
 
 
@@ -642,7 +642,7 @@ namespace BravaTia.Sulythietke
 
             if (!IsPositionAllowed(point, assembly))
             {
-                Alerts.WarnFramePositionExceeded();
+                DrawingWarnings.WarnFramePositionExceeded();
                 return;
             }
 
@@ -756,7 +756,7 @@ namespace BravaTia.Sulythietke
 
                         if (!canRemove)
                         {
-                            Alerts.WarnJoinDeleteBlocked();
+                            DrawingWarnings.WarnJoinDeleteBlocked();
                             return;
                         }
 
@@ -860,7 +860,7 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static Fitting GetPanelProfile(int frameId)
         {
-            DataRow row = ProfileDatabase.Table10.Select("madskhungbao=" + frameId.ToString())[0];
+            DataRow row = DataTables.Table10.Select("madskhungbao=" + frameId.ToString())[0];
 
             string profileName = "";
             float profileWidth = 0;
@@ -910,7 +910,7 @@ namespace BravaTia.Sulythietke
             if (span != null)
             {
 
-                if (ModelState.FramePartB.Orientation == EdgeKind.Option1)
+                if (ModelState.FramePartB.Orientation == Fit.Option1)
                 {
                     if (span.End - margin < point.Y
                         || point.Y < span.Start + margin)
@@ -922,7 +922,7 @@ namespace BravaTia.Sulythietke
                 }
 
                 // An orientation that is neither Option1 nor Option2 passes with no margin check.
-                if (ModelState.FramePartB.Orientation == EdgeKind.Option2)
+                if (ModelState.FramePartB.Orientation == Fit.Option2)
                 {
                     if (span.End - margin < point.X
                         || point.X < span.Start + margin)

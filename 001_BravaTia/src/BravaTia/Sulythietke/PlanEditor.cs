@@ -22,17 +22,17 @@ namespace BravaTia.Sulythietke {
                             PointF p = h.Point4;
                             float r = -2;
                             bool s = false;
-                            EdgeSide w = e.Placement;
+                            Placement w = e.Placement;
                             // When SheetHeight is 3, the rectangle is grown by the wall thickness
                             // and the panel's side is flipped to the other face of the wall.
                             // Otherwise r stays at -2, and with Placement.eNgoai_ a 100 × 200
                             // joint rectangle comes out 96 × 196.
                             if (specs.SheetHeight == 3) {
                                 r = WallThicknessLookup.GetWallThickness(doorSetId);
-                                if (e.Placement == EdgeSide.eNgoai_) {
-                                    w = EdgeSide.eTrong_;
+                                if (e.Placement == Placement.eNgoai_) {
+                                    w = Placement.eTrong_;
                                 } else {
-                                    w = EdgeSide.eNgoai_;
+                                    w = Placement.eNgoai_;
                                 }
                             }
                             // The same offset r is applied to all four sides. Corners are read

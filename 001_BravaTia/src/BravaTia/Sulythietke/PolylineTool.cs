@@ -18,7 +18,7 @@ namespace BravaTia.Sulythietke
                     {
                         // Matching is by reference against the selection, so a copied element with
                         // equal values will not match.
-                        if (khungcanh == ModelState.SelectedGlass)
+                        if (khungcanh == ModelState.PanelPart)
                         {
 
                             var sectionSegments = DoorGeometry.BuildSectionSegments(khungcanh.BuiltShape);
@@ -59,7 +59,7 @@ namespace BravaTia.Sulythietke
                             innerOutline = new BravaTia.ThanhphanHecua.OffsetOutline(khungcanh.ProfileCode, khungcanh.ThicknessCode, khungcanh.NepWidth, khungcanh.Reveal, innerFigure.Segments);
                             khungcanh.Bars.Add(innerOutline);
                             khungcanh.Rails.Add(threeDSectionProfile);
-                            khungcanh.ElementState = DefaultSettings.Option6;
+                            khungcanh.ElementState = MullionStyle.Option6;
                             return;
                         }
                     }
@@ -85,7 +85,7 @@ namespace BravaTia.Sulythietke
                         {
                             
                             // Matching is by reference against the selected polyline.
-                            if (bar == ModelState.SelectedPolyline)
+                            if (bar == ModelState.TrimPartA)
                             {
                                 var points = bar.Points;
                                 Dimension tttd = DoorEditor2.LoadFrameProfile(item1.Index);
@@ -143,12 +143,12 @@ namespace BravaTia.Sulythietke
             {
                 if (path[0].Kind == 0)
                 {
-                    Logger.errorMsgg("Không thể tạo được đố polylines khi chỉ có một đoạn thẳng !");
+                    MessageDialogs.errorMsgg("Không thể tạo được đố polylines khi chỉ có một đoạn thẳng !");
                     return new System.Collections.Generic.List<object>();
                 }
                 // Curved single segments use the rail's outer connectors, split against the
                 // boundary, for the outer region.
-                if (path[0].Kind == BravaTia.GeometryDefaults.Option1)
+                if (path[0].Kind == Priority.Option1)
                 {
                     threeDSectionProfile = new BravaTia.ThanhphanHecua.DoorFrame(tag, category, pwDoK, path, boundary);
                     var outerConnectors = threeDSectionProfile.OuterConnectors;
@@ -159,7 +159,7 @@ namespace BravaTia.Sulythietke
                 }
                 // This branch forms the outer figure from the boundary plus the rail's outer
                 // segments, and the inner figure from the inner segments alone.
-                if (path[0].Kind == BravaTia.GeometryDefaults.Option3)
+                if (path[0].Kind == Priority.Option3)
                 {
                     threeDSectionProfile = new BravaTia.ThanhphanHecua.DoorFrame(tag, category, pwDoK, path, boundary);
                     var outerSegments = threeDSectionProfile.OuterSegments;
@@ -218,7 +218,7 @@ namespace BravaTia.Sulythietke
                         {
                             if (rail == frame)
                             {
-                                Logger.errorMsgg("Tính năng đang được cập nhật. Hiện tại bạn chưa thể xóa đố Polylines. Để quay về bản vẽ trước bạn vui lòng chọn tính năng Undo");
+                                MessageDialogs.errorMsgg("Tính năng đang được cập nhật. Hiện tại bạn chưa thể xóa đố Polylines. Để quay về bản vẽ trước bạn vui lòng chọn tính năng Undo");
                                 return;
                             }
                         }
@@ -242,7 +242,7 @@ namespace BravaTia.Sulythietke
                 BravaTia.DuongHinhhoc.Arc dv2 = drawnSegments[i + 1];
                 // The single & evaluates both sides. It has the same result as && for these bool
                 // comparisons.
-                if (dv1.Kind == BravaTia.GeometryDefaults.Option0 & dv2.Kind == BravaTia.GeometryDefaults.Option0)
+                if (dv1.Kind == Priority.Option0 & dv2.Kind == Priority.Option0)
                 {
                     // The merge applies only when the second segment's end lies within the snap
                     // tolerance of the line through the first segment.
@@ -257,13 +257,13 @@ namespace BravaTia.Sulythietke
                     }
                 }
 
-                if (dv1.Kind == BravaTia.GeometryDefaults.Option1 & dv2.Kind == BravaTia.GeometryDefaults.Option1)
+                if (dv1.Kind == Priority.Option1 & dv2.Kind == Priority.Option1)
                 {
                     // Two arcs merge only when the second one ends on the first one's circle. The
                     // first arc's radius and centre are kept.
                     if (BravaTia.SulyDuonghinhhoc.HitTest.IsPointOnCircleDefault(dv2.End,dv1.Radius,dv1.Center))
                     {
-                        var arc = new BravaTia.DuongHinhhoc.Arc(dv1.Start, dv2.End,dv1.Radius,dv1.Center, BravaTia.GeometryDefaults.Option1);
+                        var arc = new BravaTia.DuongHinhhoc.Arc(dv1.Start, dv2.End,dv1.Radius,dv1.Center, Priority.Option1);
                         merged.Add(arc);
                         i = i + 1;
                         continue;

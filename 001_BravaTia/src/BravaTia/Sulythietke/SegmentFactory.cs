@@ -1,6 +1,5 @@
 using BravaTia.DuongHinhhoc;
 using BravaTia.SulyToado;
-using BravaTia.ThuocTinh;
 using System.Collections.Generic;
 using System.Drawing;
 using static BravaTia.SulyDuonghinhhoc.SlopeLines;

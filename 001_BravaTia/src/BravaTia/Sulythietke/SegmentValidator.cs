@@ -21,11 +21,11 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static bool IsHorizontalSpanFree(SlidingLeaf leaf, List<SlidingLeaf> leaves)
         {
-            if (leaf.Orientation == EdgeKind.Horizontal)
+            if (leaf.Orientation == Fit.Horizontal)
             {
                 foreach (SlidingLeaf other in leaves)
                 {
-                    if (other.Orientation == EdgeKind.Vertical)
+                    if (other.Orientation == Fit.Vertical)
                     {
                         // Only the other bar's StartPoint.X is tested against the span, for both
                         // the end-touches and start-touches cases, since a vertical bar has one X.
@@ -40,11 +40,11 @@ namespace BravaTia.Sulythietke
                     }
                 }
             }
-            if (leaf.Orientation == EdgeKind.Vertical)
+            if (leaf.Orientation == Fit.Vertical)
             {
                 foreach (SlidingLeaf other in leaves)
                 {
-                    if (other.Orientation == EdgeKind.Horizontal)
+                    if (other.Orientation == Fit.Horizontal)
                     {
                         if (other.EndPoint.X == leaf.StartPoint.X & other.StartPoint.Y > leaf.StartPoint.Y & other.StartPoint.Y < leaf.EndPoint.Y)
                         {
@@ -66,11 +66,11 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static bool IsOpeningSpanFree(DoorLeaf leaf, List<DoorLeaf> leaves)
         {
-            if (leaf.Orientation == EdgeKind.Horizontal)
+            if (leaf.Orientation == Fit.Horizontal)
             {
                 foreach (DoorLeaf other in leaves)
                 {
-                    if (other.Orientation == EdgeKind.Vertical)
+                    if (other.Orientation == Fit.Vertical)
                     {
                         if (other.EndPoint.Y == leaf.StartPoint.Y & other.EndPoint.X > leaf.StartPoint.X & other.EndPoint.X < leaf.EndPoint.X)
                         {
@@ -83,11 +83,11 @@ namespace BravaTia.Sulythietke
                     }
                 }
             }
-            if (leaf.Orientation == EdgeKind.Vertical)
+            if (leaf.Orientation == Fit.Vertical)
             {
                 foreach (DoorLeaf other in leaves)
                 {
-                    if (other.Orientation == EdgeKind.Horizontal)
+                    if (other.Orientation == Fit.Horizontal)
                     {
                         if (other.EndPoint.X == leaf.StartPoint.X & other.EndPoint.Y > leaf.StartPoint.Y & other.EndPoint.Y < leaf.EndPoint.Y)
                         {
@@ -111,19 +111,19 @@ namespace BravaTia.Sulythietke
         public static bool XoadoCheo(ConnectorShape connector, List<ConnectorShape> connectors)
         {
             PointF intersection = new PointF();
-            // EmptyPoint serves as the "no intersection" sentinel for both line and segment
+            // InvalidPoint serves as the "no intersection" sentinel for both line and segment
             // intersection results.
-            intersection = ModelState.EmptyPoint;
+            intersection = ModelState.InvalidPoint;
             foreach (ConnectorShape other in connectors)
             {
                 if (other != connector)
                 {
                     intersection = IntersectionCalculator.IntersectLines(other.AnchorStart, other.AnchorEnd, connector.AnchorStart, connector.AnchorEnd);
-                    if (intersection != ModelState.EmptyPoint)
+                    if (intersection != ModelState.InvalidPoint)
                     {
                         // The infinite-line intersection is kept only if it lies on this
-                        // connector's anchor segment within the ss1 tolerance.
-                        if (HitTest.IsPointOnSegment(intersection, connector.AnchorStart, connector.AnchorEnd, StepValues.ss1))
+                        // connector's anchor segment within the Step1 tolerance.
+                        if (HitTest.IsPointOnSegment(intersection, connector.AnchorStart, connector.AnchorEnd, StepValues.Step1))
                         {
                             PointF crossA = new PointF();
                             crossA = IntersectionCalculator.IntersectSegments(other.SegmentAStart, other.SegmentAEnd, connector.SegmentAStart, connector.SegmentAEnd);
@@ -132,7 +132,7 @@ namespace BravaTia.Sulythietke
                             crossB = IntersectionCalculator.IntersectSegments(other.SegmentAStart, other.SegmentAEnd, connector.SegmentBStart, connector.SegmentBEnd);
                             // Only the other connector's A segment is tested against both of this
                             // connector's segments.
-                            if ((crossA != ModelState.EmptyPoint) || (crossB != ModelState.EmptyPoint))
+                            if ((crossA != ModelState.InvalidPoint) || (crossB != ModelState.InvalidPoint))
                             {
                                 return false;
                             }

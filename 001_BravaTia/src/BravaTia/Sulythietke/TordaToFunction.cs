@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using System.Windows;
 using System.Drawing;
 using RestSharp;
 using Newtonsoft.Json;
@@ -20,7 +19,7 @@ namespace BravaTia.Sulythietke
             // Rows[0] assumes at least one matching row. With no match, CopyToDataTable throws
             // rather than returning an empty table. The cast to float requires the Chomtuong
             // column to hold a float.
-            return (float)ProfileDatabase.Table11.Select("madskhungbao=" + pmadskhungbao).CopyToDataTable().Rows[0]["Chomtuong"];
+            return (float)DataTables.Table11.Select("madskhungbao=" + pmadskhungbao).CopyToDataTable().Rows[0]["Chomtuong"];
         }
     }
 
@@ -31,7 +30,7 @@ namespace BravaTia.Sulythietke
         /// settingParts[1] throws. A flag other than exactly "true" or "false" leaves the corner
         /// null and writes that null back.
         /// </summary>
-        public static void ApplyOpeningSetting(ResizeDirection direction, string settingName, string profileSetting, DoorAssembly assembly)
+        public static void ApplyOpeningSetting(PartCode direction, string settingName, string profileSetting, DoorAssembly assembly)
         {
 
             string[] settingParts = profileSetting.Replace(" ", "").Split('-');
@@ -56,17 +55,17 @@ namespace BravaTia.Sulythietke
                         {
                             foreach (DoorElement companionElement in element.Companion.Joints)
                             {
-                                // Only the glass that matches ModelState.SelectedGlass is
+                                // Only the glass that matches ModelState.PanelPart is
                                 // edited. The method returns after the first match, so at most one
                                 // handle changes.
-                                if (companionElement == ModelState.SelectedGlass && companionElement.Handle != null)
+                                if (companionElement == ModelState.PanelPart && companionElement.Handle != null)
                                 {
                                     DoorDrawing drawing = companionElement.Handle;
 
                                     // Option30 edits CornerA with HandleStyle.Option0, and
                                     // Option31 edits CornerB with HandleStyle.Option1. Any other
                                     // direction changes nothing, but the search still stops here.
-                                    if (direction == ResizeDirection.Option30) {
+                                    if (direction == PartCode.Option30) {
                                         DoorAssembly2 cornerA = null;
                                         if (diagonalFlag == "false")
                                         {
@@ -82,7 +81,7 @@ namespace BravaTia.Sulythietke
                                             for (int i = 1; i <= 8; i++)
                                             {
                                                 string stepName = "T" + i.ToString();
-                                                cornerA = getObji.ComponentTransformer.ApplyComponentEdit(drawing, cornerA, ShapeType.eCheo, HandleStyle.Option0, stepName, profileCode, thickness, depth);
+                                                cornerA = getObji.ComponentTransformer.ApplyComponentEdit(drawing, cornerA, CutPattern.eCheo, HandleStyle.Option0, stepName, profileCode, thickness, depth);
                                             }
                                         }
 
@@ -95,7 +94,7 @@ namespace BravaTia.Sulythietke
 
                                     }
 
-                                    if (direction == ResizeDirection.Option31)
+                                    if (direction == PartCode.Option31)
                                     {
                                         DoorAssembly2 cornerB = null;
                                         if (diagonalFlag == "false")
@@ -109,7 +108,7 @@ namespace BravaTia.Sulythietke
                                             for (int i = 1; i <= 8; i++)
                                             {
                                                 string stepName = "T" + i.ToString();
-                                                cornerB = getObji.ComponentTransformer.ApplyComponentEdit(drawing, cornerB, ShapeType.eCheo, HandleStyle.Option1, stepName, profileCode, thickness, depth);
+                                                cornerB = getObji.ComponentTransformer.ApplyComponentEdit(drawing, cornerB, CutPattern.eCheo, HandleStyle.Option1, stepName, profileCode, thickness, depth);
                                             }
                                         }
 
@@ -268,20 +267,20 @@ namespace BravaTia.Sulythietke
         /// Requires the point to be more than 80 units inside both outline extremes along the axis.
         /// The narrow variant uses 50.
         /// </summary>
-        public static bool IsClearOfWideObstacle(EdgeKind axis, PointF point, DoorOutline outline)
+        public static bool IsClearOfWideObstacle(Fit axis, PointF point, DoorOutline outline)
         {
             return IsClearOfObstacle(axis, point, 80, outline);
         }
 
-        public static bool IsClearOfNarrowObstacle(EdgeKind axis, PointF point, DoorOutline outline)
+        public static bool IsClearOfNarrowObstacle(Fit axis, PointF point, DoorOutline outline)
         {
             return IsClearOfObstacle(axis, point, 50, outline);
         }
 
-        static bool IsClearOfObstacle(EdgeKind axis, PointF point, float margin, DoorOutline outline)
+        static bool IsClearOfObstacle(Fit axis, PointF point, float margin, DoorOutline outline)
         {
             var _plist = outline.ToPointList();
-            if(axis == EdgeKind.XAxis)
+            if(axis == Fit.XAxis)
             {
                 var _top = _plist.Min(p=>p.X);
                 var _bot = _plist.Max(p=> p.X);
@@ -310,7 +309,7 @@ namespace BravaTia.Sulythietke
 
     public class SectionEditor
     {
-        public static void AddSectionAtPoint(PointF point, DividerAxis axis, string profileName, float pwdK, DoorAssembly assembly)
+        public static void AddSectionAtPoint(PointF point, Profile axis, string profileName, float pwdK, DoorAssembly assembly)
         {
             foreach (DoorAssembly3 leaf in assembly.Leaves)
             {
@@ -325,25 +324,25 @@ namespace BravaTia.Sulythietke
                             // Option10 puts a horizontal line at point.Y, from the PointA/Point1 X
                             // to the PointB/Point2 X. Only the first element containing the point
                             // receives it.
-                            if (axis == DividerAxis.Option9)
+                            if (axis == Profile.Option9)
                             {
                                 PointF start = new PointF(point.X, element.PointA.Y);
                                 PointF end = new PointF(point.X, element.PointD.Y);
                                 PointF corner = new PointF(point.X, element.Point1.Y);
                                 PointF pivot = new PointF(point.X, element.Point4.Y);
-                                var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, EdgeKind.XAxis,
+                                var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, Fit.XAxis,
                                     DoorType.FrameThickness, frame.Gap);
                                 element.Fittings.Add(section);
                                 return;
                             }
 
-                            if (axis == DividerAxis.Option10)
+                            if (axis == Profile.Option10)
                             {
                                 PointF start = new PointF(element.PointA.X, point.Y);
                                 PointF end = new PointF(element.PointB.X, point.Y);
                                 PointF corner = new PointF(element.Point1.X, point.Y);
                                 PointF pivot = new PointF(element.Point2.X, point.Y);
-                                var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, EdgeKind.YAxis,
+                                var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, Fit.YAxis,
                                     DoorType.FrameThickness, frame.Gap);
                                 element.Fittings.Add(section);
                                 return;
@@ -370,7 +369,7 @@ namespace BravaTia.Sulythietke
                             {
                                 if (ModelState.SashFramePart == component)
                                 {
-                                    if (component.Orientation == EdgeKind.XAxis)
+                                    if (component.Orientation == Fit.XAxis)
                                     {
                                         PointF start = new PointF(point.X, element.PointA.Y);
                                         PointF end = new PointF(point.X, element.PointD.Y);
@@ -390,7 +389,7 @@ namespace BravaTia.Sulythietke
                                         ModelState.SashFramePart = movedSection;
                                         return;
                                     }
-                                    if (component.Orientation == EdgeKind.YAxis)
+                                    if (component.Orientation == Fit.YAxis)
                                     {
                                         PointF start = new PointF(element.PointA.X, point.Y);
                                         PointF end = new PointF(element.PointB.X, point.Y);

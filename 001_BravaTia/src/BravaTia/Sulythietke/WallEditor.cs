@@ -17,7 +17,7 @@ namespace BravaTia.Sulythietke
         /// divider, the panel above gives the top corners, top-side widths and styles, and all
         /// shared settings. The panel below gives the bottom corners and bottom-side values. For a
         /// vertical divider it is left and right. The merged panel is appended and both originals
-        /// are removed. If either neighbour is not found, the corners stay EmptyPoint and are still
+        /// are removed. If either neighbour is not found, the corners stay InvalidPoint and are still
         /// passed to the constructor. If the first neighbour is missing, firstPanel stays null and
         /// reading its Joints throws.
         /// </summary>
@@ -26,14 +26,14 @@ namespace BravaTia.Sulythietke
             DoorPanel5 mergedPanel = null;
             DoorPanel5 firstPanel = null;
             DoorOutline shapeSource = null;
-            PointF cornerA = ModelState.EmptyPoint;
-            PointF cornerB = ModelState.EmptyPoint;
-            PointF cornerC = ModelState.EmptyPoint;
-            PointF cornerD = ModelState.EmptyPoint;
-            PointF point1 = ModelState.EmptyPoint;
-            PointF point2 = ModelState.EmptyPoint;
-            PointF point3 = ModelState.EmptyPoint;
-            PointF point4 = ModelState.EmptyPoint;
+            PointF cornerA = ModelState.InvalidPoint;
+            PointF cornerB = ModelState.InvalidPoint;
+            PointF cornerC = ModelState.InvalidPoint;
+            PointF cornerD = ModelState.InvalidPoint;
+            PointF point1 = ModelState.InvalidPoint;
+            PointF point2 = ModelState.InvalidPoint;
+            PointF point3 = ModelState.InvalidPoint;
+            PointF point4 = ModelState.InvalidPoint;
             float width1 = 0;
             float width2 = 0;
             float width3 = 0;
@@ -58,7 +58,7 @@ namespace BravaTia.Sulythietke
             string styleKey6 = "";
             string styleKey7 = "";
             string styleKey8 = "";
-            FinishType placement = FinishType.eNull;
+            Placement placement = Placement.eNull;
             bool flipped = false;
             float thickness3 = 0f;
             float topThickness = 0f;
@@ -73,7 +73,7 @@ namespace BravaTia.Sulythietke
             int index = 0;
             int stateCode = 0;
             string tag = "";
-            ShapeType shape = ShapeType.eNull;
+            CutPattern shape = CutPattern.eNull;
             float offset = 0;
             float gap = 0;
             int segments = 0;
@@ -81,13 +81,13 @@ namespace BravaTia.Sulythietke
             float inset = 0;
             bool isVisible = true;
 
-            if (leaf.Orientation == EdgeKind.Horizontal)
+            if (leaf.Orientation == Fit.Horizontal)
             {
                 foreach (DoorPanel5 panel in panels)
                 {
                     // The panel above is the one whose bottom corners (C, D) match the divider's
-                    // end and start within the ss5 tolerance. Only the first match is used.
-                    if ((GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerD, leaf.StartPoint, StepValues.ss5))
+                    // end and start within the Step5 tolerance. Only the first match is used.
+                    if ((GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.Step5)) & GeometryHelper.IsNear(panel.CornerD, leaf.StartPoint, StepValues.Step5))
                     {
                         firstPanel = panel;
                         shapeSource = panel.ShapeSource;
@@ -151,7 +151,7 @@ namespace BravaTia.Sulythietke
                 // Searched after the first removal, so the panel already taken cannot match again.
                 foreach (DoorPanel5 panel in panels)
                 {
-                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerB, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.Step5)) & GeometryHelper.IsNear(panel.CornerB, leaf.EndPoint, StepValues.Step5))
                     {
                         cornerC = panel.CornerC;
                         cornerD = panel.CornerD;
@@ -202,19 +202,19 @@ namespace BravaTia.Sulythietke
                     firstPanel.Joints[0].ThicknessCode, firstPanel.Joints[0].NepWidth,
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
-                    firstPanel.Joints[0].Height3, mergedPanel.State, DefaultSettings.Option0,
+                    firstPanel.Joints[0].Height3, mergedPanel.State, MullionStyle.Option0,
                     isVisible) };
 
                 mergedPanel.Strokes = new List<DoorLeaf>();
                 panels.Add(mergedPanel);
             }
-            if (leaf.Orientation == EdgeKind.Vertical)
+            if (leaf.Orientation == Fit.Vertical)
             {
                 foreach (DoorPanel5 panel in panels)
                 {
                     // For a vertical divider, the left panel's right corners (B, C) sit on the
                     // divider.
-                    if ((GeometryHelper.IsNear(panel.CornerB, leaf.StartPoint, StepValues.ss5)) & GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerB, leaf.StartPoint, StepValues.Step5)) & GeometryHelper.IsNear(panel.CornerC, leaf.EndPoint, StepValues.Step5))
                     {
                         firstPanel = panel;
                         shapeSource = panel.ShapeSource;
@@ -269,8 +269,8 @@ namespace BravaTia.Sulythietke
                 }
                 foreach (DoorPanel5 panel in panels)
                 {
-                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.ss5)) &
-                        GeometryHelper.IsNear(panel.CornerD, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(panel.CornerA, leaf.StartPoint, StepValues.Step5)) &
+                        GeometryHelper.IsNear(panel.CornerD, leaf.EndPoint, StepValues.Step5))
                     {
                         cornerB = panel.CornerB;
                         cornerC = panel.CornerC;
@@ -317,7 +317,7 @@ namespace BravaTia.Sulythietke
                     firstPanel.Joints[0].ThicknessCode, firstPanel.Joints[0].NepWidth,
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
-                    mergedPanel.Inset, mergedPanel.State, DefaultSettings.Option0,
+                    mergedPanel.Inset, mergedPanel.State, MullionStyle.Option0,
                     isVisible) };
 
                 mergedPanel.Strokes = new List<DoorLeaf>();
@@ -325,7 +325,7 @@ namespace BravaTia.Sulythietke
             }
             // Resets the resize mode after either merge. It also runs when the divider is neither
             // horizontal nor vertical and nothing was merged.
-            ModelState.CurrentType = ResizeDirection.Option0;
+            ModelState.CurrentType = PartCode.Option0;
         }
 
         /// <summary>
@@ -349,14 +349,14 @@ namespace BravaTia.Sulythietke
                         section.FrameKind, section.ProfileCode, section.ThicknessCode,
                         section.NepWidth, section.FrameDepth, section.Material,
                         section.DoorCode, section.SlotCount, section.Height3,
-                        section.PartType, DefaultSettings.Option0, section.IsVisible);
+                        section.PartType, MullionStyle.Option0, section.IsVisible);
                     highlighted.IsHighlighted = true;
                     // Removing during foreach is safe here only because the method returns
                     // immediately.
                     sections.Remove(section);
                     sections.Add(highlighted);
-                    ModelState.SelectedGlass = highlighted;
-                    ModelState.CurrentType = ResizeDirection.Option13;
+                    ModelState.PanelPart = highlighted;
+                    ModelState.CurrentType = PartCode.Option13;
                     return;
                 }
             }
@@ -373,14 +373,14 @@ namespace BravaTia.Sulythietke
         {
             DoorElement mergedSection = null;
             DoorElement secondSection = null;
-            PointF cornerA = ModelState.EmptyPoint;
-            PointF cornerB = ModelState.EmptyPoint;
-            PointF cornerC = ModelState.EmptyPoint;
-            PointF cornerD = ModelState.EmptyPoint;
-            PointF point3 = ModelState.EmptyPoint;
-            PointF point1 = ModelState.EmptyPoint;
-            PointF point2 = ModelState.EmptyPoint;
-            PointF point4 = ModelState.EmptyPoint;
+            PointF cornerA = ModelState.InvalidPoint;
+            PointF cornerB = ModelState.InvalidPoint;
+            PointF cornerC = ModelState.InvalidPoint;
+            PointF cornerD = ModelState.InvalidPoint;
+            PointF point3 = ModelState.InvalidPoint;
+            PointF point1 = ModelState.InvalidPoint;
+            PointF point2 = ModelState.InvalidPoint;
+            PointF point4 = ModelState.InvalidPoint;
             float topThickness = 0;
             float leftThickness = 0;
             float rightThickness = 0;
@@ -393,19 +393,19 @@ namespace BravaTia.Sulythietke
             DoorType frameKind = DoorType.eNull;
             int profileCode = 0;
             Joint partType = Joint.eNull;
-            DefaultSettings elementState = DefaultSettings.Option0;
+            MullionStyle elementState = MullionStyle.Option0;
             // Reads sections[0], so an empty list throws. Option3 is only the default, and it is
             // replaced by the first matched section's state.
             if (sections[0].FrameKind == DoorType.eCanhcuaN)
             {
-                elementState = DefaultSettings.Option3;
+                elementState = MullionStyle.Option3;
             }
             bool isVisible = true;
-            if (leaf.Orientation == EdgeKind.Horizontal)
+            if (leaf.Orientation == Fit.Horizontal)
             {
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.ss5)) & GeometryHelper.IsNear(ssss.CornerD, leaf.StartPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.Step5)) & GeometryHelper.IsNear(ssss.CornerD, leaf.StartPoint, StepValues.Step5))
                     {
                         cornerA = ssss.CornerA;
                         cornerB = ssss.CornerB;
@@ -432,8 +432,8 @@ namespace BravaTia.Sulythietke
 
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerB, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.Step5)) &
+                        GeometryHelper.IsNear(ssss.CornerB, leaf.EndPoint, StepValues.Step5))
                     {
                         secondSection = ssss;
 
@@ -462,12 +462,12 @@ namespace BravaTia.Sulythietke
                     isVisible);
                 sections.Add(mergedSection);
             }
-            if (leaf.Orientation == EdgeKind.Vertical)
+            if (leaf.Orientation == Fit.Vertical)
             {
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerB, leaf.StartPoint, StepValues.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerB, leaf.StartPoint, StepValues.Step5)) &
+                        GeometryHelper.IsNear(ssss.CornerC, leaf.EndPoint, StepValues.Step5))
                     {
                         cornerA = ssss.CornerA;
                         cornerD = ssss.CornerD;
@@ -493,8 +493,8 @@ namespace BravaTia.Sulythietke
 
                 foreach (DoorElement ssss in sections)
                 {
-                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.ss5)) &
-                        GeometryHelper.IsNear(ssss.CornerD, leaf.EndPoint, StepValues.ss5))
+                    if ((GeometryHelper.IsNear(ssss.CornerA, leaf.StartPoint, StepValues.Step5)) &
+                        GeometryHelper.IsNear(ssss.CornerD, leaf.EndPoint, StepValues.Step5))
                     {
                         secondSection = ssss;
 
@@ -528,7 +528,7 @@ namespace BravaTia.Sulythietke
                 sections.Add(mergedSection);
             }
 
-            ModelState.CurrentType = ResizeDirection.Option0;
+            ModelState.CurrentType = PartCode.Option0;
         }
     }
 }

@@ -454,8 +454,8 @@ public class DrawnElement
             var aligned = (AlignedDimension)Inner;
             // Tick lengths are computed along the direction from each measured point to its
             // extension point, continuing past the dimension line.
-            var offsetA = VectorMath.ScaleVectorToLength(aligned.PointA, aligned.ExtensionA, extensionLength, PartType.eNgoai_);
-            var offsetB = VectorMath.ScaleVectorToLength(aligned.PointB, aligned.ExtensionB, extensionLength, PartType.eNgoai_);
+            var offsetA = VectorMath.ScaleVectorToLength(aligned.PointA, aligned.ExtensionA, extensionLength, Placement.eNgoai_);
+            var offsetB = VectorMath.ScaleVectorToLength(aligned.PointB, aligned.ExtensionB, extensionLength, Placement.eNgoai_);
 
             
             var tipA = new PointF(aligned.ExtensionA.X + offsetA.X, aligned.ExtensionA.Y + offsetA.Y);
@@ -632,13 +632,13 @@ public class ArcSegment : SegmentBase
     public int AccessoryCode;
     
     public ArcSegment(PointF ppA, PointF ppB, float pR, Dimension pKind, Anchor pStyle, DoorType pAccessory,
-         float pWeight, DrawingMode pLayer, int pAccessoryCode)
+         float pWeight, DrawingMode pLayer, int r_xaydung)
         : base(ppA,ppB, pKind, pStyle,pWeight,pLayer)
     {
         
         Radius = pR;
         Accessory = pAccessory;
-        AccessoryCode = pAccessoryCode;
+        AccessoryCode = r_xaydung;
 
     }
 

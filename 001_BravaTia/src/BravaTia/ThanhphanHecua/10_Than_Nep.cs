@@ -22,7 +22,7 @@ namespace BravaTia.ThanhphanHecua
             Offset = offset; 
             // The offset is taken on the eTrong_ side of a copy of the source list, so
             // SourcePoints itself is left unchanged.
-            OffsetPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(SourcePoints.ToList(), Offset, Side.eTrong_);
+            OffsetPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(SourcePoints.ToList(), Offset, Placement.eTrong_);
 
             GraphicsPath sourcePath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(SourcePoints); 
             GraphicsPath offsetPath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(OffsetPoints);
@@ -49,21 +49,21 @@ namespace BravaTia.ThanhphanHecua
                 {
                     float startAngle = 45;
                     float endAngle = 45;
-                    if (Item.Kind == GeometryDefaults.Line)
+                    if (Item.Kind == Priority.Line)
                     {
                         // Straight lines are always cut square at both ends, whatever the
                         // neighbouring pieces are.
-                        BravaTia.e_43556489348vaPhoi.Component lineEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, 90, 90, Orientation.Bottom, Label, 8);
+                        BravaTia.e_43556489348vaPhoi.Component lineEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, 90, 90, Fit.Bottom, Label, 8);
                         lstR.Add(lineEntry);
                     }
-                    if (Item.Kind == GeometryDefaults.Arc || Item.Kind == GeometryDefaults.Circle)
+                    if (Item.Kind == Priority.Arc || Item.Kind == Priority.Circle)
                     {
                         // For arcs and circles, each end angle comes from the source end and the
                         // matching offset end around the shared centre and radius. The 45 set
                         // above is kept only if both of these calls return 45.
                         startAngle = BravaTia.SulyDuonghinhhoc.GeometryMeasure.IntersectionTriangleArea(Item.Center, Item.Radius, Item.Start, offsetArc.Start);
                         endAngle = BravaTia.SulyDuonghinhhoc.GeometryMeasure.IntersectionTriangleArea(Item.Center, Item.Radius, Item.End, offsetArc.End);
-                        BravaTia.e_43556489348vaPhoi.Component arcEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, startAngle, endAngle, Orientation.Bottom, Label, 8);
+                        BravaTia.e_43556489348vaPhoi.Component arcEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, startAngle, endAngle, Fit.Bottom, Label, 8);
                         lstR.Add(arcEntry);
                     }
                 }
@@ -76,14 +76,14 @@ namespace BravaTia.ThanhphanHecua
                 BravaTia.DuongHinhhoc.Arc Item = SourcePoints[i];
                 BravaTia.DuongHinhhoc.Arc offsetArc = OffsetPoints[i];
                 float dLength = Math.Abs(Item.GetLength());
-                if (dLength > 50 && Item.Kind == GeometryDefaults.Segment)
+                if (dLength > 50 && Item.Kind == Priority.Segment)
                 {
                     // Each end angle is measured at the piece's own end, between the far end of
                     // the piece and the matching end of the offset piece. This gives the true
                     // mitre for that corner, unlike the fixed 90 used for lines.
                     float dGoc1 = BravaTia.SulyDuonghinhhoc.GeometryMeasure.AngleAtVertex(Item.End, Item.Start, offsetArc.Start);
                     float dGoc2 = BravaTia.SulyDuonghinhhoc.GeometryMeasure.AngleAtVertex(Item.Start, Item.End, offsetArc.End);
-                    BravaTia.e_43556489348vaPhoi.Component segmentEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, dGoc1, dGoc2, Orientation.Top, Label, 8);
+                    BravaTia.e_43556489348vaPhoi.Component segmentEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, dGoc1, dGoc2, Fit.Top, Label, 8);
                     lstR.Add(segmentEntry);
                 }
             }
@@ -136,7 +136,7 @@ namespace BravaTia.ThanhphanHecua
             Shape = shape; 
             Label = pmanep;
             Offset = offset; 
-            InnerPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(shape.Segments.ToList(), Offset, Side.eTrong_);
+            InnerPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(shape.Segments.ToList(), Offset, Placement.eTrong_);
 
             GraphicsPath shapePath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(shape.Segments); 
             GraphicsPath innerPath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(InnerPoints);
@@ -150,7 +150,7 @@ namespace BravaTia.ThanhphanHecua
             {
                 // The secondary outline is offset to the eNgoai_ side, the opposite side from the
                 // main shape.
-                OuterPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(shape.SecondarySegments.ToList(), Offset, Side.eNgoai_);
+                OuterPoints = BravaTia.SulyDuonghinhhoc.OffsetCurveBuilder.BuildOffsetCurve(shape.SecondarySegments.ToList(), Offset, Placement.eNgoai_);
 
                 GraphicsPath secondaryPath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(shape.SecondarySegments); 
                 GraphicsPath outerPath = BravaTia.SulyDuonghinhhoc.PathConverter.BuildGraphicsPath(OuterPoints);
@@ -216,12 +216,12 @@ namespace BravaTia.ThanhphanHecua
         public PointF SegmentBStart, SegmentBEnd;
         public String Name,Kind;
         public float Width;
-        public ElementKind Style;
+        public DoorType Style;
         public Boolean Highlighted = false;
         public BravaTia.SulyToado.EndpointPair PreviewSegment;
         public GraphicsPath Region = new GraphicsPath();
 
-        public ConnectorShape(PointF anchorStart, PointF anchorEnd, PointF segmentAStart, PointF segmentAEnd, PointF segmentBStart, PointF segmentBEnd, String name, String kind, float pwdK, List<PointF> extraPoints, ElementKind style)
+        public ConnectorShape(PointF anchorStart, PointF anchorEnd, PointF segmentAStart, PointF segmentAEnd, PointF segmentBStart, PointF segmentBEnd, String name, String kind, float pwdK, List<PointF> extraPoints, DoorType style)
         {
             AnchorStart = anchorStart; AnchorEnd = anchorEnd;
             
@@ -260,18 +260,18 @@ namespace BravaTia.ThanhphanHecua
         public BravaTia.e_43556489348vaPhoi.Component GetEntry()
         {
 
-            return DiagonalDimensionCalculator.GetDiagonalEntry(Kind, Orientation.Top, Midpoint(), Length(), SegmentA.GetPoints(), SegmentB.GetPoints(), PolygonPoints);
+            return DiagonalDimensionCalculator.GetDiagonalDimension(Kind, Fit.Top, Midpoint(), Length(), SegmentA.GetPoints(), SegmentB.GetPoints(), PolygonPoints);
 
         }
-        public void Paint(Graphics pGrs, DrawMode mode, SolidBrush brush)
+        public void Paint(Graphics pGrs, Category2 mode, SolidBrush brush)
         {
             // The highlight colour replaces the caller's brush only for this call.
             SolidBrush fillBrush = brush;
             if (Highlighted)
             {
-                fillBrush = ColorPalette.InactiveCaptionBrush;
+                fillBrush = AppBrushes.InactiveCaptionBrush;
             }
-            if (mode == DrawMode.Filled)
+            if (mode == Category2.Filled)
             {
                 
                 pGrs.FillPath(fillBrush, Region);

@@ -11,9 +11,9 @@ namespace BravaTia.ThanhphanHecua
         public int GridX;
         public int GridY;
         public List<FrameBounds> Points;
-        public AnchorKind Owner;
+        public SealType Owner;
 
-        public AnchoredGridCell(AnchorKind owner, int gridX, int gridY,
+        public AnchoredGridCell(SealType owner, int gridX, int gridY,
                             List<FrameBounds> points)
         {
             GridX = gridX;

@@ -1,12 +1,9 @@
 using BravaTia.DuongHinhhoc;
 using BravaTia.SulyBanve;
 using BravaTia.SulyDuonghinhhoc;
-using BravaTia.ThanhphanCadoi;
-using BravaTia.ThanhphanDanhmuc;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using BravaTia.ThanhphanApi;
 
 namespace BravaTia.ThanhphanHecua
 {

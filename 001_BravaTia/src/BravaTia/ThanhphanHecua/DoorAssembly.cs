@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using BravaTia.DuongHinhhoc;
 using BravaTia.ThanhphanBanve;
-using BravaTia.ThanhphanCadoi;
-using BravaTia.ThanhphanCapdo;
-using BravaTia.ThanhphanDanhmuc;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using BravaTia.SulyBanve;
 using BravaTia.Sulythietke;
 using BravaTia.SulyDuonghinhhoc;
-using BravaTia.ThanhphanHanhdong;
 using System.Windows.Forms;
 namespace BravaTia.ThanhphanHecua
 {
@@ -72,7 +68,7 @@ namespace BravaTia.ThanhphanHecua
             PointF pTam = ModelState.OriginPoint;
             // Only the four rectangle corners carry data; every other point is the model origin
             // and the numeric arguments are fixed.
-            return new PanelShape(Geometry.TopLeft, Geometry.TopRight, Geometry.BottomRight, Geometry.BottomLeft, pTam, pTam, pTam, pTam, pTam, pTam, pTam, pTam, 1, 0.0f, pTam, 0.0F, pTam);
+            return new DoorOutline(1, Geometry.TopLeft, Geometry.TopRight, Geometry.BottomRight, Geometry.BottomLeft, pTam, pTam, pTam, pTam, pTam, pTam, pTam, pTam, 0.0f, pTam, 0.0F, pTam);
         }
         /// <summary>
         /// MemberwiseClone shares every list and array, so the trim, leaf and panel lists are
@@ -132,19 +128,19 @@ namespace BravaTia.ThanhphanHecua
                         if (element.ElementState == MullionStyle.Option1)
                         {
                             var drawing = element.Handle;
-                            if (drawing.LeftSketch.Symbols.Count > 0)
+                            if (drawing.LeftSketch.Joints.Count > 0)
                             {
                                 // Left symbols are drawn sorted by part code so overlapping ones
                                 // stack the same way every time; right symbols keep list order.
-                                foreach (var symbol in drawing.LeftSketch.Symbols.OrderBy(o => o.PartCode).ToList())
+                                foreach (var symbol in drawing.LeftSketch.Joints.OrderBy(o => o.PartCode).ToList())
                                 {
                                     symbol.Draw(pGrs);
                                 }
                             }
 
-                            if (drawing.RightSketch.Symbols.Count > 0)
+                            if (drawing.RightSketch.Joints.Count > 0)
                             {
-                                foreach (var symbol in drawing.RightSketch.Symbols)
+                                foreach (var symbol in drawing.RightSketch.Joints)
                                 {
                                     symbol.Draw(pGrs);
                                 }
@@ -160,16 +156,16 @@ namespace BravaTia.ThanhphanHecua
                                 if (companion.Handle != null)
                                 {
                                     var companionDrawing = companion.Handle;
-                                    if (companionDrawing.LeftSketch.Symbols.Count > 0)
+                                    if (companionDrawing.LeftSketch.Joints.Count > 0)
                                     {
-                                        foreach (var symbol in companionDrawing.LeftSketch.Symbols.OrderBy(o => o.PartCode).ToList())
+                                        foreach (var symbol in companionDrawing.LeftSketch.Joints.OrderBy(o => o.PartCode).ToList())
                                         {
                                             symbol.Draw(pGrs);
                                         }
                                     }
-                                    if (companionDrawing.RightSketch.Symbols.Count > 0)
+                                    if (companionDrawing.RightSketch.Joints.Count > 0)
                                     {
-                                        foreach (var symbol in companionDrawing.RightSketch.Symbols)
+                                        foreach (var symbol in companionDrawing.RightSketch.Joints)
                                         {
                                             symbol.Draw(pGrs);
                                         }

@@ -30,7 +30,7 @@ namespace BravaTia.ThanhphanHecua
         public RectangleShape Bounds2;
         public string Variant;
         public SashMotion Direction;
-        public ShapeKind Layout;
+        public CutPattern Layout;
 
         public float Scale;
         public string Code;
@@ -65,7 +65,7 @@ namespace BravaTia.ThanhphanHecua
                            string profileCode, string frameCode, string sashCode,
                            string handleCode, string hingeCode, string lockCode,
                            string glassCode, string trimCode,
-                           string variant, SashMotion direction, ShapeKind layout,
+                           string variant, SashMotion direction, CutPattern layout,
                            ShadedDoorPart frame, FixedPanel panelStyle,
                            MaterialItem handleStyle, float clearance, float reveal, int primaryCount,
                            int secondaryCount, float spacing, float offset)
@@ -75,7 +75,7 @@ namespace BravaTia.ThanhphanHecua
             // Bounds and Bounds2 both start at Point1 with the base class's Width and Height, so
             // they depend on the base constructor having already set those.
             Bounds = new RectangleF(Point1.X, Point1.Y, Width, Height);
-            Bounds2 = new RectangleShape(Point1, Width, Height, PolygonDefaults.Point1);
+            Bounds2 = new RectangleShape(Point1, Width, Height, ProfilePoint.Point1);
 
             ProfileCode = profileCode;
             FrameCode = frameCode;
@@ -118,7 +118,7 @@ namespace BravaTia.ThanhphanHecua
             }
             else
             {
-                DrawSide(pGrs, placement, glassType, ColorPalette.InactiveCaptionBrush);
+                DrawSide(pGrs, placement, glassType, AppBrushes.InactiveCaptionBrush);
                 IsSelected = false;
             }
 
@@ -172,12 +172,12 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Option0, brush);
+                            item.DrawLayer(pGrs, Category2.Option0, brush);
 
                             // Each sash's alternate-brush flag is reset after drawing unless a
                             // drawing operation is in progress, so a highlight set during drawing
                             // survives the repaint.
-                            if (!AppState.IsDrawing)
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -188,7 +188,7 @@ namespace BravaTia.ThanhphanHecua
                         {
                             foreach (DoorLeaf item in Sashes)
                             {
-                                item.DrawLayer(pGrs, DrawMode.Border, brush);
+                                item.DrawLayer(pGrs, Category2.Border, brush);
                             }
                         }
 
@@ -211,16 +211,16 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Option0, brush);
+                            item.DrawLayer(pGrs, Category2.Option0, brush);
                         }
                         // The first pass draws every sash in Option0 and the second pass draws
                         // them all filled. Keeping two loops means no sash's filled layer falls
                         // under another sash's first layer.
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Filled, brush);
+                            item.DrawLayer(pGrs, Category2.Filled, brush);
 
-                            if (!AppState.IsDrawing)
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -247,8 +247,8 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Option0, brush);
-                            if (!AppState.IsDrawing)
+                            item.DrawLayer(pGrs, Category2.Option0, brush);
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -282,8 +282,8 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Filled, brush);
-                            if (!AppState.IsDrawing)
+                            item.DrawLayer(pGrs, Category2.Filled, brush);
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -310,8 +310,8 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Option0, brush);
-                            if (!AppState.IsDrawing)
+                            item.DrawLayer(pGrs, Category2.Option0, brush);
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -344,8 +344,8 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorLeaf item in Sashes)
                         {
-                            item.DrawLayer(pGrs, DrawMode.Option0, brush);
-                            if (!AppState.IsDrawing)
+                            item.DrawLayer(pGrs, Category2.Option0, brush);
+                            if (!ModelState.IsDrawing)
                             {
                                 item.UseAltBrush = false;
                             }
@@ -359,7 +359,7 @@ namespace BravaTia.ThanhphanHecua
             // anchored at Point4 and drawn after everything else.
             if (Variant.Contains("XepTruotEUC"))
             {
-                RectangleShape tmp = new RectangleShape(Point4, Width, 24f, PolygonDefaults.Point1);
+                RectangleShape tmp = new RectangleShape(Point4, Width, 24f, ProfilePoint.Point1);
                 pGrs.FillPolygon(brush, tmp.Corners);
                 pGrs.DrawPolygon(AppPens.BlackPen, tmp.Corners);
             }
@@ -400,7 +400,7 @@ namespace BravaTia.ThanhphanHecua
             }
             else
             {
-                DrawSimpleParts(pGrs, glassType, ColorPalette.InactiveCaptionBrush, altBrush);
+                DrawSimpleParts(pGrs, glassType, AppBrushes.InactiveCaptionBrush, altBrush);
                 IsSelected = false;
             }
 
@@ -466,7 +466,7 @@ namespace BravaTia.ThanhphanHecua
         private void BuildLines()
         {
             // The diagonal layout joins the outer points to the trim points.
-            if (Layout == ShapeKind.eCheo)
+            if (Layout == CutPattern.eCheo)
             {
                 BaseLines = AltLines = BuildShapeSegments(Point1, Point2, Point3, Point4, Point5, Point6, Point7, Point8, Point9, Point10, Point11, Point12,
                                                 TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, TrimPoint5, TrimPoint6, TrimPoint7, TrimPoint8, TrimPoint9, TrimPoint10, TrimPoint11, TrimPoint12, Style);
@@ -474,7 +474,7 @@ namespace BravaTia.ThanhphanHecua
             // With a nonzero edge width, both line sets run to the frame points. Without one, the
             // base lines run to the trim points and the alternate lines to the inner points, each
             // with its own inner radii.
-            if (Layout == ShapeKind.eCheoVuong)
+            if (Layout == CutPattern.eCheoVuong)
             {
                 if (EdgeWidth > 0)
                 {
@@ -501,7 +501,7 @@ namespace BravaTia.ThanhphanHecua
             }
             // The eVuong1 layout always builds separate sets: trim points for the base lines and
             // inner points for the alternate lines.
-            if (Layout == ShapeKind.eVuong1)
+            if (Layout == CutPattern.eVuong1)
             {
                 BaseLines = BuildShapes(Point1, Point2, Point3, Point4, Point5, Point6, Point7, Point8, Point9, Point10, Point11, Point12,
                                                 TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, TrimPoint5, TrimPoint6, TrimPoint7, TrimPoint8, TrimPoint9, TrimPoint10, TrimPoint11, TrimPoint12,
@@ -518,16 +518,16 @@ namespace BravaTia.ThanhphanHecua
             }
             // The slide-turn and upright layouts use only the first four points and the four side
             // widths.
-            if (Layout == ShapeKind.eCheotruotquay)
+            if (Layout == CutPattern.eCheotruotquay)
             {
 
-                BaseLines = AltLines = BuildSlideTurnSegments(Point1, Point2, Point3, Point4, TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, Width1, Width2, Width3, Width4, Style);
+                BaseLines = AltLines = BuildCornerDiagonals(Point1, Point2, Point3, Point4, TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, Width1, Width2, Width3, Width4, Style);
 
             }
-            if (Layout == ShapeKind.eCheodungCheodung)
+            if (Layout == CutPattern.eCheodungCheodung)
             {
 
-                BaseLines = AltLines = BuildUprightSegments(Point1, Point2, Point3, Point4, TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, Width1, Width2, Width3, Width4, Style);
+                BaseLines = AltLines = BuildOffsetCornerLines(Point1, Point2, Point3, Point4, TrimPoint1, TrimPoint2, TrimPoint3, TrimPoint4, Width1, Width2, Width3, Width4, Style);
             }
 
         }

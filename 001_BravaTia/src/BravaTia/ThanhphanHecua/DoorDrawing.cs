@@ -55,7 +55,8 @@ namespace BravaTia.ThanhphanHecua
             HasPartB,
             HasPartC,
             HasPartD,
-            IsSpecialFrame;
+            IsSpecialFrame,
+            HasScrews;
 
         public int IndexA;
         public int IndexB;
@@ -219,7 +220,7 @@ namespace BravaTia.ThanhphanHecua
                     BottomGap, InnerWidth,
                     TopGap, RightGap,
                     BottomGap, InnerWidth,
-                Side.eNgoai_, BuildOptions.Option9);
+                Placement.eNgoai_, ColorCode.Option9);
 
             // This is a server round trip inside the constructor, so building a DoorDrawing can
             // block and depends on the network.
@@ -403,10 +404,10 @@ namespace BravaTia.ThanhphanHecua
                         &&
                         ((CornerA.Frame != null)
                          &&
-                        (CornerA.Frame.Name
+                        (CornerA.Frame.FinishCode
                             .Substring(0, 3) != "Xoa")))
                     {
-                        CornerA.Frame.DrawOutline(
+                        CornerA.Frame.DrawShaded(
                             pGrs, brush);
                     }
 
@@ -415,10 +416,10 @@ namespace BravaTia.ThanhphanHecua
                      &&
                      ((CornerB.Frame != null)
                       &&
-                      (CornerB.Frame.Name
+                      (CornerB.Frame.FinishCode
                           .Substring(0, 3) != "Xoa")))
                     {
-                        CornerB.Frame.DrawOutline(
+                        CornerB.Frame.DrawShaded(
                             pGrs, brush);
                     }
 
@@ -427,10 +428,10 @@ namespace BravaTia.ThanhphanHecua
                        &&
                        ((CornerC.Frame != null)
                         &&
-                       (CornerC.Frame.Name
+                       (CornerC.Frame.FinishCode
                            .Substring(0, 3) != "Xoa")))
                     {
-                        CornerC.Frame.DrawOutline(
+                        CornerC.Frame.DrawShaded(
                             pGrs, brush);
                     }
 
@@ -439,10 +440,10 @@ namespace BravaTia.ThanhphanHecua
                         &&
                         ((CornerD.Frame != null)
                          &&
-                        (CornerD.Frame.Name
+                        (CornerD.Frame.FinishCode
                             .Substring(0, 3) != "Xoa")))
                     {
-                        CornerD.Frame.DrawOutline(
+                        CornerD.Frame.DrawShaded(
                             pGrs, brush);
                     }
 
@@ -501,10 +502,10 @@ namespace BravaTia.ThanhphanHecua
                       &&
                       ((CornerA.Frame != null)
                        &&
-                      (CornerA.Frame.Name
+                      (CornerA.Frame.FinishCode
                           .Substring(0, 3) != "Xoa")))
                     {
-                        CornerA.Frame.DrawOutline(pGrs,
+                        CornerA.Frame.DrawShaded(pGrs,
                          brush);
                     }
 
@@ -513,10 +514,10 @@ namespace BravaTia.ThanhphanHecua
                    &&
                    ((CornerB.Frame != null)
                     &&
-                   (CornerB.Frame.Name
+                   (CornerB.Frame.FinishCode
                        .Substring(0, 3) != "Xoa")))
                     {
-                        CornerB.Frame.DrawOutline(pGrs,
+                        CornerB.Frame.DrawShaded(pGrs,
                          brush);
                     }
 
@@ -525,10 +526,10 @@ namespace BravaTia.ThanhphanHecua
                      &&
                      ((CornerC.Frame != null)
                       &&
-                     (CornerC.Frame.Name
+                     (CornerC.Frame.FinishCode
                          .Substring(0, 3) != "Xoa")))
                     {
-                        CornerC.Frame.DrawOutline(pGrs,
+                        CornerC.Frame.DrawShaded(pGrs,
                        brush);
                     }
 
@@ -537,10 +538,10 @@ namespace BravaTia.ThanhphanHecua
                          &&
                          ((CornerD.Frame != null)
                           &&
-                         (CornerD.Frame.Name
+                         (CornerD.Frame.FinishCode
                              .Substring(0, 3) != "Xoa")))
                     {
-                        CornerD.Frame.DrawOutline(pGrs,
+                        CornerD.Frame.DrawShaded(pGrs,
                          brush);
                     }
                 }
@@ -583,10 +584,10 @@ namespace BravaTia.ThanhphanHecua
                  &&
                  ((CornerA.Frame != null)
                   &&
-                 (CornerA.Frame.Name
+                 (CornerA.Frame.FinishCode
                      .Substring(0, 3) != "Xoa")))
                 {
-                    CornerA.Frame.DrawOutline(
+                    CornerA.Frame.DrawShaded(
                       pGrs, brush);
                 }
 
@@ -595,10 +596,10 @@ namespace BravaTia.ThanhphanHecua
                &&
                ((CornerB.Frame != null)
                 &&
-               (CornerB.Frame.Name
+               (CornerB.Frame.FinishCode
                    .Substring(0, 3) != "Xoa")))
                 {
-                    CornerB.Frame.DrawOutline(
+                    CornerB.Frame.DrawShaded(
                       pGrs, brush);
                 }
 
@@ -607,10 +608,10 @@ namespace BravaTia.ThanhphanHecua
                &&
                ((CornerC.Frame != null)
                 &&
-               (CornerC.Frame.Name
+               (CornerC.Frame.FinishCode
                    .Substring(0, 3) != "Xoa")))
                 {
-                    CornerC.Frame.DrawOutline(
+                    CornerC.Frame.DrawShaded(
                       pGrs, brush);
                 }
 
@@ -619,10 +620,10 @@ namespace BravaTia.ThanhphanHecua
                &&
                ((CornerD.Frame != null)
                 &&
-               (CornerD.Frame.Name
+               (CornerD.Frame.FinishCode
                    .Substring(0, 3) != "Xoa")))
                 {
-                    CornerD.Frame.DrawOutline(
+                    CornerD.Frame.DrawShaded(
                       pGrs, brush);
                 }
             }
@@ -728,9 +729,9 @@ namespace BravaTia.ThanhphanHecua
             }
         }
         /// <summary>
-        /// Assumes StyleCode matches a ShapeKind value; the cast is unchecked.
+        /// Assumes StyleCode matches a CutPattern value; the cast is unchecked.
         /// </summary>
-        public ShapeKind GetStyle() =>
-            (ShapeKind)StyleCode;
+        public CutPattern GetStyle() =>
+            (CutPattern)StyleCode;
     }
 }

@@ -86,13 +86,13 @@ namespace BravaTia.ThanhphanHecua
 
         public bool IsHighlighted;
 
-        public PointF GridTopLeft;
+        public PointF CornerA;
 
-        public PointF GridTopRight;
+        public PointF CornerB;
 
-        public PointF GridBottomRight;
+        public PointF CornerC;
 
-        public PointF GridBottomLeft;
+        public PointF CornerD;
 
         public float GridWidth;
 
@@ -144,14 +144,14 @@ namespace BravaTia.ThanhphanHecua
 
         public DoorElement(DoorOutline phinhdangOcK, PointF gridTopLeft, PointF gridTopRight, PointF gridBottomRight, PointF gridBottomLeft, PointF pp1, PointF pp2, PointF pp3, PointF pp4, float topThickness, float rightThickness, float bottomThickness, float leftThickness, float innerTopOffset, float innerRightOffset, float innerBottomOffset, float innerLeftOffset, float pcongcatKinh, DoorType frameKind, int profileCode, string thicknessCode, float nepWidth, float frameDepth, CutPattern material, string pmaKhungdankinh, int slotCount, float height3, Joint partType, MullionStyle elementState, bool isVisible) : base(phinhdangOcK, pp1, pp2, pp3, pp4)
         {
-            GridTopLeft = gridTopLeft;
-            GridTopRight = gridTopRight;
-            GridBottomRight = gridBottomRight;
-            GridBottomLeft = gridBottomLeft;
+            CornerA = gridTopLeft;
+            CornerB = gridTopRight;
+            CornerC = gridBottomRight;
+            CornerD = gridBottomLeft;
             // Width and height assume the grid corners are axis aligned: top right minus top left,
             // bottom left minus top left.
-            GridWidth = GridTopRight.X - GridTopLeft.X;
-            GridHeight = GridBottomLeft.Y - GridTopLeft.Y;
+            GridWidth = CornerB.X - CornerA.X;
+            GridHeight = CornerD.Y - CornerA.Y;
             TopThickness = topThickness;
             RightThickness = rightThickness;
             BottomThickness = bottomThickness;
@@ -179,7 +179,7 @@ namespace BravaTia.ThanhphanHecua
             ElementState = elementState;
             IsVisible = isVisible;
             // The deltas record how far the element's own corners sit from the grid corners.
-            ThongsoDelta_struct deltas = PolygonFactory.ComputeDeltas(GridTopLeft, GridTopRight, GridBottomRight, GridBottomLeft, Point1, Point2, Point3, Point4);
+            ThongsoDelta_struct deltas = PolygonFactory.ComputeDeltas(CornerA, CornerB, CornerC, CornerD, Point1, Point2, Point3, Point4);
             DeltaA = deltas.FirstDeltaY;
             DeltaB = deltas.SecondDeltaX;
             DeltaC = deltas.ThirdDeltaY;
@@ -223,7 +223,7 @@ namespace BravaTia.ThanhphanHecua
         /// style Option2 the Companion and its first joint element are painted, so Companion must
         /// be set and Joints must not be empty.
         /// </summary>
-        public void DrawElement(Graphics pGrs, SolidBrush brush, EdgeSide edgeSide, Joint joint, int drawIndex)
+        public void DrawElement(Graphics pGrs, SolidBrush brush, Placement edgeSide, Joint joint, int drawIndex)
         {
             if (!IsVisible)
             {
@@ -235,7 +235,7 @@ namespace BravaTia.ThanhphanHecua
             // the inner side.
             if (joint == Joint.Option1 || joint == Joint.Option2 || joint == Joint.Option3 || joint == Joint.Option16)
             {
-                if (edgeSide == EdgeSide.eNgoai_)
+                if (edgeSide == Placement.eNgoai_)
                 {
                     // On the outer side Option6 also draws the body, which the inner side does
                     // not.
@@ -257,7 +257,7 @@ namespace BravaTia.ThanhphanHecua
                     }
                 }
 
-                if (edgeSide == EdgeSide.eTrong_)
+                if (edgeSide == Placement.eTrong_)
                 {
                     if (ElementState == MullionStyle.Option2)
                     {
@@ -272,7 +272,7 @@ namespace BravaTia.ThanhphanHecua
 
                         if (innerElement.ElementState == MullionStyle.Option1)
                         {
-                            innerElement.Handle.DrawParts(pGrs, brush, frameBrush, EdgeSide.eNgoai_, joint, drawIndex);
+                            innerElement.Handle.DrawParts(pGrs, brush, frameBrush, Placement.eNgoai_, joint, drawIndex);
                         }
                     }
 
@@ -303,7 +303,7 @@ namespace BravaTia.ThanhphanHecua
 
                     if (innerElement2.ElementState == MullionStyle.Option1)
                     {
-                        innerElement2.Handle.DrawParts(pGrs, brush, frameBrush, EdgeSide.eNgoai_, joint, drawIndex);
+                        innerElement2.Handle.DrawParts(pGrs, brush, frameBrush, Placement.eNgoai_, joint, drawIndex);
                     }
                 }
 
@@ -329,7 +329,7 @@ namespace BravaTia.ThanhphanHecua
                     innerElement3.DrawBody(pGrs, Companion.State, brush);
                     if (innerElement3.ElementState == MullionStyle.Option1)
                     {
-                        innerElement3.Handle.DrawParts(pGrs, brush, frameBrush, EdgeSide.eNgoai_, joint, drawIndex);
+                        innerElement3.Handle.DrawParts(pGrs, brush, frameBrush, Placement.eNgoai_, joint, drawIndex);
                     }
                 }
             }
@@ -348,7 +348,7 @@ namespace BravaTia.ThanhphanHecua
                     innerElement4.DrawBody(pGrs, Companion.State, brush);
                     if (innerElement4.ElementState == MullionStyle.Option1)
                     {
-                        innerElement4.Handle.DrawParts(pGrs, brush, frameBrush, EdgeSide.eNgoai_, joint, drawIndex);
+                        innerElement4.Handle.DrawParts(pGrs, brush, frameBrush, Placement.eNgoai_, joint, drawIndex);
                     }
                 }
             }
@@ -366,7 +366,7 @@ namespace BravaTia.ThanhphanHecua
 
                     if (innerElement5.ElementState == MullionStyle.Option1)
                     {
-                        innerElement5.Handle.DrawParts(pGrs, brush, frameBrush, EdgeSide.eNgoai_, joint, drawIndex);
+                        innerElement5.Handle.DrawParts(pGrs, brush, frameBrush, Placement.eNgoai_, joint, drawIndex);
                     }
                 }
 

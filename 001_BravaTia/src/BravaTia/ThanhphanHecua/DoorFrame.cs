@@ -426,7 +426,7 @@ namespace BravaTia.ThanhphanHecua
                     {
                         lstpoint.Add(EndPoint);
                     }
-                    Component component = DiagonalDimensionCalculator.get_435564893480_doCheo(this.Category, Fit.Option5, ptcenter, r, lstptchan1, lstptchan2, lstpoint);
+                    Component component = DiagonalDimensionCalculator.GetDiagonalDimension(this.Category, Fit.Option5, ptcenter, r, lstptchan1, lstptchan2, lstpoint);
                     lst.Add(component);
                 }
 

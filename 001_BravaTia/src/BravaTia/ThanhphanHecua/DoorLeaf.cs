@@ -16,8 +16,8 @@ namespace BravaTia.ThanhphanHecua
         public DoorOutline SecondaryGeometry;      //  khung ngoai canh K_
         public DoorOutline GlazingGeometry;     //  khung ngoai canh G_
 
-        public ElementKind FrameKind;         // Thanh phan NH_, N_
-        public Orientation Orientation;         // DungT_hoac DungN_
+        public DoorType FrameKind;         // Thanh phan NH_, N_
+        public Fit Orientation;         // DungT_hoac DungN_
         public GraphicsPath LeafPath; // duong bien ngoai cua cua N_
         public GraphicsPath SecondaryPath; // duong bien ngoai cua cua 
         public GraphicsPath GlazingPath; // duong bien ngoai cua cua G_
@@ -63,7 +63,7 @@ namespace BravaTia.ThanhphanHecua
         public DoorLeaf(DoorOutline baseGeometry,
             PointF startPoint, PointF endPoint, PointF hingePoint, PointF hingeEnd, string profileCode, string finishCode,
             float leafWidth, float leafThickness,
-            Orientation pKieuthanh, ElementKind frameKind, float frameWidth, float edgeWidth, float visibleDepth,
+            Fit pKieuthanh, DoorType frameKind, float frameWidth, float edgeWidth, float visibleDepth,
             Boolean isRebated, float rabbetDepth, float rabbetOffset, Boolean extendFirst, float overlapLength)
         {
             BaseGeometry = baseGeometry; // khung ngoai uPVC trên cua DC 		
@@ -126,7 +126,7 @@ namespace BravaTia.ThanhphanHecua
             {
                 MainOutline =
                     SulyDuonghinhhoc.DoorShapeBuilder.BuildDoorShape(BaseGeometry, HalfGap, HalfGap, HalfGap, HalfGap,
-                     HalfGap, HalfGap, HalfGap, HalfGap, Side.eTrong_, BuildOptions.Option11);
+                     HalfGap, HalfGap, HalfGap, HalfGap, Placement.eTrong_, ColorCode.Option11);
 
                 // If FrameWidth is zero on a non-rebated leaf, InnerOutline stays null unless
                 // EdgeWidth sets it below.
@@ -134,7 +134,7 @@ namespace BravaTia.ThanhphanHecua
                 {
                     InnerOutline =
                         SulyDuonghinhhoc.DoorShapeBuilder.BuildDoorShape(BaseGeometry, FrameWidth, FrameWidth, FrameWidth, FrameWidth,
-                         FrameWidth, FrameWidth, FrameWidth, FrameWidth, Side.eNgoai_, BuildOptions.Option12);
+                         FrameWidth, FrameWidth, FrameWidth, FrameWidth, Placement.eNgoai_, ColorCode.Option12);
                 }
             }
 
@@ -143,7 +143,7 @@ namespace BravaTia.ThanhphanHecua
             if (EdgeWidth > 0)
             {
                 InnerOutline = SulyDuonghinhhoc.DoorShapeBuilder.BuildDoorShape(BaseGeometry, EdgeWidth, EdgeWidth, EdgeWidth, EdgeWidth,
-                    EdgeWidth, EdgeWidth, EdgeWidth, EdgeWidth, Side.eNgoai_, BuildOptions.Option12);
+                    EdgeWidth, EdgeWidth, EdgeWidth, EdgeWidth, Placement.eNgoai_, ColorCode.Option12);
             }
 
             // These placeholders are closed at the end if no builder replaces them, as happens
@@ -152,7 +152,7 @@ namespace BravaTia.ThanhphanHecua
             SecondaryPath = new GraphicsPath();
             GlazingPath = new GraphicsPath();
 
-            if (Orientation == Orientation.Vertical)//  DungT_
+            if (Orientation == Fit.Vertical)//  DungT_
             {
                 LeadSpan = HingePoint.Y - StartPoint.Y;
 
@@ -191,7 +191,7 @@ namespace BravaTia.ThanhphanHecua
 
                 // Non-short-circuit & is harmless here because both operands are plain
                 // comparisons.
-                if ((FrameWidth > 0) & (FrameKind == ElementKind.eKhungbaoN_))
+                if ((FrameWidth > 0) & (FrameKind == DoorType.eKhungbaoN_))
                 {
                     FrameStart = new PointF(HingePoint.X,
                         HingePoint.Y - FrameWidth);
@@ -216,7 +216,7 @@ namespace BravaTia.ThanhphanHecua
 
                 // Edge glazing starts from the pivots, which are already inset or rebated, rather
                 // than from the hinge points.
-                if ((EdgeWidth > 0) & (FrameKind == ElementKind.eCanhcuaN))
+                if ((EdgeWidth > 0) & (FrameKind == DoorType.eCanhcuaN))
                 {
                     FrameStart = new PointF(PivotPoint1.X,
                         PivotPoint1.Y - EdgeWidth);
@@ -228,7 +228,7 @@ namespace BravaTia.ThanhphanHecua
 
             // This branch ignores ExtendFirst and IsRebated; only the vertical branch applies
             // them.
-            if (Orientation == Orientation.Horizontal2)// DungN_)
+            if (Orientation == Fit.Horizontal2)// DungN_)
             {
                 LeadSpan = HingePoint.X - StartPoint.X;
 
@@ -243,7 +243,7 @@ namespace BravaTia.ThanhphanHecua
                 DuongHinhhoc.RectangleShape secondaryShape = SulyDuonghinhhoc.PolygonFactory.BuildLineShape(LeafThickness, HingePoint, HingeEnd, Orientation);
                 BuildSecondaryGeometry(secondaryShape);
 
-                if (FrameWidth > 0 & FrameKind == ElementKind.eKhungbaoN_)
+                if (FrameWidth > 0 & FrameKind == DoorType.eKhungbaoN_)
                 {
                     // Frame points move back past HalfGap to the hinge line and then outward by
                     // the frame width.
@@ -254,7 +254,7 @@ namespace BravaTia.ThanhphanHecua
                     BuildGlazingGeometry();
                 }
 
-                if (EdgeWidth > 0 & FrameKind == ElementKind.eCanhcuaN)
+                if (EdgeWidth > 0 & FrameKind == DoorType.eCanhcuaN)
                 {
                     FrameStart = new PointF(PivotPoint1.X - EdgeWidth,
                         PivotPoint1.Y);
@@ -377,7 +377,7 @@ namespace BravaTia.ThanhphanHecua
             if (EdgeWidth > 0 && Variant == 1)
             {
                 LeafPath = new GraphicsPath();
-                if (Orientation == Orientation.Horizontal2)
+                if (Orientation == Fit.Horizontal2)
                 {
                     // Vertex order walks out and back along each side; changing it changes the
                     // fill.
@@ -387,7 +387,7 @@ namespace BravaTia.ThanhphanHecua
                     };
                     LeafPath.AddPolygon(Um1);
                 }
-                if (Orientation == Orientation.Vertical)
+                if (Orientation == Fit.Vertical)
                 {
                     PointF[] Um2 = new PointF[]
                     {
@@ -408,7 +408,7 @@ namespace BravaTia.ThanhphanHecua
             BaseGeometry.ShapeType);
         }
 
-        public void DrawLayer(Graphics pGrs, DrawMode mode, SolidBrush brush)
+        public void DrawLayer(Graphics pGrs, Category2 mode, SolidBrush brush)
         {
             SolidBrush fillBrush = brush;
             // The alternate brush overrides the caller's brush in every mode.
@@ -416,13 +416,13 @@ namespace BravaTia.ThanhphanHecua
             {
                 fillBrush = AppBrushes.InactiveCaptionBrush;
             }
-            if (mode == DrawMode.Filled) //  Khung bao
+            if (mode == Category2.Filled) //  Khung bao
             {
                 pGrs.FillPath(fillBrush, SecondaryPath);
                 pGrs.DrawPath(AppPens.BlackPen, SecondaryPath);
             }
 
-            if (mode == DrawMode.Leaf)  // Canh cua
+            if (mode == Category2.Leaf)  // Canh cua
             {
                 pGrs.FillPath(fillBrush, LeafPath);
                 pGrs.DrawPath(AppPens.BlackPen, LeafPath);
@@ -430,9 +430,9 @@ namespace BravaTia.ThanhphanHecua
 
             // Frame glazing is filled and outlined, while edge glazing is outlined only; with both
             // set it is outlined twice.
-            if (mode == DrawMode.Border)  // Duong goong
+            if (mode == Category2.Border)  // Duong goong
             {
-                if (FrameKind == ElementKind.eKhungbaoN_ && FrameWidth > 0)
+                if (FrameKind == DoorType.eKhungbaoN_ && FrameWidth > 0)
                 {
                     pGrs.FillPath(fillBrush, GlazingPath);
                     pGrs.DrawPath(AppPens.BlackPen, GlazingPath);
@@ -462,7 +462,7 @@ namespace BravaTia.ThanhphanHecua
 
         void AdjustVisibleDepth()
         {
-            if (Orientation == Orientation.Vertical)
+            if (Orientation == Fit.Vertical)
             {
                 // Vertical rebated leaves and the two listed profile codes show no visible depth;
                 // horizontal leaves keep the given value.

@@ -22,7 +22,7 @@ namespace BravaTia.ThanhphanHecua
         public PointF OuterSecond;
         public PointF OuterThird;
         public PointF OuterFourth;
-        public ShapeKind Shape;
+        public CutPattern Shape;
 
         public PointF InnerFirst;
         public PointF InnerSecond;
@@ -40,7 +40,7 @@ namespace BravaTia.ThanhphanHecua
 
         public string Label;
 
-        public PanelEdge EdgePosition;
+        public SegmentPosition EdgePosition;
 
         public System.Drawing.Drawing2D.GraphicsPath OuterPath;
         public System.Drawing.Drawing2D.GraphicsPath InnerPath;
@@ -58,7 +58,7 @@ namespace BravaTia.ThanhphanHecua
         /// and the sixth OuterThird. The four hinge and latch points give the two side edges. Rows
         /// are measured upward from HingeBottom.Y.
         /// </summary>
-        public DoorPanel2(PointF pp01, PointF pp02, PointF pp03, PointF pp04, PointF pp4, PointF pp3, ShapeKind shapeKind, string label, float pwT, float pWK, float extraWidth, PanelEdge edgePosition)
+        public DoorPanel2(PointF pp01, PointF pp02, PointF pp03, PointF pp04, PointF pp4, PointF pp3, CutPattern shapeKind, string label, float pwT, float pWK, float extraWidth, SegmentPosition edgePosition)
         {
             HingeTop = pp01;
             LatchTop = pp02;
@@ -94,9 +94,9 @@ namespace BravaTia.ThanhphanHecua
             // The shape blocks are separate ifs, not else-ifs. A shape or edge position not listed
             // leaves the First and Second corners of all three outlines at (0,0), and the polygons
             // are still built.
-            if (Shape == ShapeKind.eCheo)
+            if (Shape == CutPattern.eCheo)
             {
-                if (edgePosition == PanelEdge.Start2)
+                if (edgePosition == SegmentPosition.eDau_)
                 {
                     // A slanted hinge edge is intersected as a line. A vertical one (equal X) has
                     // no finite slope, so it takes the plain-coordinate branch.
@@ -142,7 +142,7 @@ namespace BravaTia.ThanhphanHecua
                 }
                 // The Middle position has no slanted side to follow. Both sides are pushed out by
                 // wKT, and by a further ExtraWidth for the border.
-                if (edgePosition == PanelEdge.Middle)
+                if (edgePosition == SegmentPosition.eGiua_)
                 {
                     OuterFirst = new PointF(OuterFourth.X, hw - OuterWidth);
                     OuterSecond = new PointF(OuterThird.X, hw - OuterWidth);
@@ -156,7 +156,7 @@ namespace BravaTia.ThanhphanHecua
                     BorderThird = new PointF(OuterThird.X + wKT + ExtraWidth, hw);
                     BorderFourth = new PointF((OuterFourth.X - wKT - ExtraWidth), hw);
                 }
-                if (edgePosition == PanelEdge.End)
+                if (edgePosition == SegmentPosition.eCuoi_)
                 {
                     // This is the latch-side counterpart of the hinge check. A slanted latch edge
                     // is followed by the right-hand corners of every outline.
@@ -197,9 +197,9 @@ namespace BravaTia.ThanhphanHecua
                 }
             }
 
-            if (Shape == ShapeKind.eCheocheovuong)
+            if (Shape == CutPattern.eCheocheovuong)
             {
-                if (edgePosition == PanelEdge.Start2)
+                if (edgePosition == SegmentPosition.eDau_)
                 {
                     if (HingeTop.X != HingeBottom.X)
                     {
@@ -238,7 +238,7 @@ namespace BravaTia.ThanhphanHecua
                     }
 
                 }
-                if (edgePosition == PanelEdge.Middle)
+                if (edgePosition == SegmentPosition.eGiua_)
                 {
                     OuterFirst = new PointF(OuterFourth.X, hw - OuterWidth);
                     OuterSecond = new PointF(OuterThird.X, hw - OuterWidth);
@@ -252,7 +252,7 @@ namespace BravaTia.ThanhphanHecua
                     BorderThird = new PointF(OuterThird.X + wKT + ExtraWidth, hw);
                     BorderFourth = new PointF((OuterFourth.X - wKT - ExtraWidth), hw);
                 }
-                if (edgePosition == PanelEdge.End)
+                if (edgePosition == SegmentPosition.eCuoi_)
                 {
                     if (LatchTop.X != LatchBottom.X)
                     {
@@ -291,9 +291,9 @@ namespace BravaTia.ThanhphanHecua
 
             // This mirrors eCheocheovuong. The hinge side keeps the raw edge, and the latch side
             // uses offset lines.
-            if (Shape == ShapeKind.eCheovuongcheo)
+            if (Shape == CutPattern.eCheovuongcheo)
             {
-                if (edgePosition == PanelEdge.Start2)
+                if (edgePosition == SegmentPosition.eDau_)
                 {
                     if (HingeTop.X != HingeBottom.X)
                     {
@@ -327,7 +327,7 @@ namespace BravaTia.ThanhphanHecua
                     }
 
                 }
-                if (edgePosition == PanelEdge.Middle)
+                if (edgePosition == SegmentPosition.eGiua_)
                 {
                     OuterFirst = new PointF(OuterFourth.X, hw - OuterWidth);
                     OuterSecond = new PointF(OuterThird.X, hw - OuterWidth);
@@ -341,7 +341,7 @@ namespace BravaTia.ThanhphanHecua
                     BorderThird = new PointF(OuterThird.X + wKT + ExtraWidth, hw);
                     BorderFourth = new PointF((OuterFourth.X - wKT - ExtraWidth), hw);
                 }
-                if (edgePosition == PanelEdge.End)
+                if (edgePosition == SegmentPosition.eCuoi_)
                 {
                     if (LatchTop.X != LatchBottom.X)
                     {
@@ -384,9 +384,9 @@ namespace BravaTia.ThanhphanHecua
 
             // Three shapes share one layout. Both slanted sides use offset parallels for the inner
             // and border outlines.
-            if ((Shape == ShapeKind.eCheoVuong) || (Shape == ShapeKind.eVuong1) || (Shape == ShapeKind.eVuong2))
+            if ((Shape == CutPattern.eCheoVuong) || (Shape == CutPattern.eVuong1) || (Shape == CutPattern.eVuong2))
             {
-                if (edgePosition == PanelEdge.Start2)
+                if (edgePosition == SegmentPosition.eDau_)
                 {
                     if (HingeTop.X != HingeBottom.X)
                     {
@@ -422,7 +422,7 @@ namespace BravaTia.ThanhphanHecua
                     }
 
                 }
-                if (edgePosition == PanelEdge.Middle)
+                if (edgePosition == SegmentPosition.eGiua_)
                 {
                     OuterFirst = new PointF(OuterFourth.X, hw - OuterWidth);
                     OuterSecond = new PointF(OuterThird.X, hw - OuterWidth);
@@ -436,7 +436,7 @@ namespace BravaTia.ThanhphanHecua
                     BorderThird = new PointF(OuterThird.X + wKT + ExtraWidth, hw);
                     BorderFourth = new PointF((OuterFourth.X - wKT - ExtraWidth), hw);
                 }
-                if (edgePosition == PanelEdge.End)
+                if (edgePosition == SegmentPosition.eCuoi_)
                 {
                     if (LatchTop.X != LatchBottom.X)
                     {
@@ -493,26 +493,26 @@ namespace BravaTia.ThanhphanHecua
         /// Paints one of the three outlines, chosen by mode. The highlight brush replaces the
         /// caller's brush for this call only.
         /// </summary>
-        public void Draw(System.Drawing.Graphics pGrs, DrawMode mode, System.Drawing.SolidBrush brush)
+        public void Draw(System.Drawing.Graphics pGrs, Category2 mode, System.Drawing.SolidBrush brush)
         {
             System.Drawing.SolidBrush fillBrush = brush;
             if (IsHighlighted == true)
             {
-                fillBrush = ColorPalette.InactiveCaptionBrush;
+                fillBrush = AppBrushes.InactiveCaptionBrush;
             }
-            if (mode == DrawMode.Outer)
+            if (mode == Category2.Outer)
             {
                 pGrs.FillPath(fillBrush, OuterPath);
                 pGrs.DrawPath(AppPens.BlackPen, OuterPath);
             }
-            if (mode == DrawMode.Filled)
+            if (mode == Category2.Filled)
             {
                 pGrs.FillPath(fillBrush, InnerPath);
                 pGrs.DrawPath(AppPens.BlackPen, InnerPath);
             }
             // The border is skipped when ExtraWidth is zero or negative, even though BorderPath is
             // always built.
-            if ((mode == DrawMode.Border) && ExtraWidth > 0)
+            if ((mode == Category2.Border) && ExtraWidth > 0)
             {
                 pGrs.FillPath(fillBrush, BorderPath);
                 pGrs.DrawPath(AppPens.BlackPen, BorderPath);
@@ -549,17 +549,18 @@ namespace BravaTia.ThanhphanHecua
 
     public class PanelSettings
     {
-        public float Width;
-        public float Height;
-        public float Depth;
+        // Left and right gap of the rail, and the spacing of its screws.
+        public float RotationZ;
+        public float ScaleFactor;
+        public float DefaultHeightLimit;
         public bool IsVisible;
         public bool IsLocked;
 
         public PanelSettings(float width, float height, float depth, bool isVisible, bool isLocked)
         {
-            Width = width;
-            Height = height;
-            Depth = depth;
+            RotationZ = width;
+            ScaleFactor = height;
+            DefaultHeightLimit = depth;
             IsVisible = isVisible;
             IsLocked = isLocked;
         }

@@ -19,7 +19,7 @@ namespace BravaTia.ThanhphanHecua
         public float Thickness;
         public string Label;
         public bool IsDoubleSided;
-        public WallMaterial Style;
+        public Sided Style;
 
         public DoorOutline OuterProfile;
         public DoorOutline InnerProfile;
@@ -32,7 +32,7 @@ namespace BravaTia.ThanhphanHecua
 
         }
         public DoorPanel3(DoorOutline profile, float width, string label, float pwT,
-                    bool isDoubleSided, WallMaterial style)
+                    bool isDoubleSided, Sided style)
         {
             Profile = profile;
             Width = width;
@@ -47,9 +47,9 @@ namespace BravaTia.ThanhphanHecua
             OuterProfile = DoorShapeBuilder.BuildDoorShape(Profile, Width, Width,
                                                 Width, Width, Width, Width,
                                                 Width, Width,
-                                                Side.eNgoai_, BuildOptions.Option0);
+                                                Placement.eNgoai_, ColorCode.Option0);
             InnerProfile = DoorShapeBuilder.BuildDoorShape(OuterProfile, Thickness, Thickness, Thickness, Thickness, Thickness, Thickness, Thickness, Thickness,
-                                                Side.eTrong_, BuildOptions.Option1);
+                                                Placement.eTrong_, ColorCode.Option1);
 
             // When double-sided, both rings are rebuilt with the third side set to zero, so that
             // side gets no offset. The inner rebuild has to use the new outer ring, which is why
@@ -59,9 +59,9 @@ namespace BravaTia.ThanhphanHecua
                 OuterProfile = DoorShapeBuilder.BuildDoorShape(Profile, Width, Width,
                                                     0f, Width, Width, Width,
                                                     Width, Width,
-                                                    Side.eNgoai_, BuildOptions.Option0);
+                                                    Placement.eNgoai_, ColorCode.Option0);
                 InnerProfile = DoorShapeBuilder.BuildDoorShape(OuterProfile, Thickness, Thickness, 0f, Thickness, Thickness, Thickness, Thickness, Thickness,
-                                                    Side.eTrong_, BuildOptions.Option1);
+                                                    Placement.eTrong_, ColorCode.Option1);
             }
 
             // Both rings go into one path, so FillPath with the default alternate fill mode paints
@@ -89,7 +89,7 @@ namespace BravaTia.ThanhphanHecua
             // A selected panel is filled with the selection brush instead of the caller's brush.
             if (IsSelected)
             {
-                fillBrush = ColorPalette.InactiveCaptionBrush;
+                fillBrush = AppBrushes.InactiveCaptionBrush;
             }
 
             pGrs.FillPath(fillBrush, Outline);

@@ -19,7 +19,7 @@ namespace BravaTia.ThanhphanHecua
 	public class DoorPanel5:CurvedPanel
 	{
         public Placement Placement;
-        public ShapeKind Shape;
+        public CutPattern Shape;
         public float DeltaA;
         public float DeltaB;
         public float DeltaC;
@@ -131,7 +131,7 @@ namespace BravaTia.ThanhphanHecua
         , int index
         , int stateCode
         , string tag
-        , ShapeKind shapeKind
+        , CutPattern shapeKind
         , float offset
         , float gap
         , int segments
@@ -239,33 +239,33 @@ namespace BravaTia.ThanhphanHecua
 
                     foreach (DoorLeaf leaf in Strokes)
                     {
-                        leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                        leaf.DrawLayer(pGrs, Category2.Option0, brush);
                     }
                     if (this.Handles.Count > 0)
                     {
                         foreach (DoorPanel2 panel in this.Handles)
                         {
-                            panel.Draw(pGrs, DrawMode.Option0, brush);
+                            panel.Draw(pGrs, Category2.Option0, brush);
                         }
                     }
                     foreach (DoorLeaf leaf in Strokes)
                     {
-                        leaf.DrawLayer(pGrs, DrawMode.Filled, brush);
+                        leaf.DrawLayer(pGrs, Category2.Filled, brush);
                     }
                     if (this.Handles.Count > 0)
                     {
                         foreach (DoorPanel2 panel in this.Handles)
                         {
-                            panel.Draw(pGrs, DrawMode.Filled, brush);
+                            panel.Draw(pGrs, Category2.Filled, brush);
                         }
                     }
                     foreach (DoorLeaf leaf in Strokes)
                     {
-                        leaf.DrawLayer(pGrs, DrawMode.Border, brush);
+                        leaf.DrawLayer(pGrs, Category2.Border, brush);
                         // Outside of an active drawing operation, the leaf's alternate brush is
                         // reset after its final border pass, so the alternate look lasts one
                         // paint.
-                        if (AppState.IsDrawing == false)
+                        if (ModelState.IsDrawing == false)
                         {
                             leaf.UseAltBrush = false;
                         }
@@ -274,7 +274,7 @@ namespace BravaTia.ThanhphanHecua
                     {
                         foreach (DoorPanel2 panel in this.Handles)
                         {
-                            panel.Draw(pGrs, DrawMode.Border, brush);
+                            panel.Draw(pGrs, Category2.Border, brush);
 
                             // The handle highlight is cleared only after the Border pass, so the
                             // earlier passes in this paint still see it.
@@ -298,8 +298,8 @@ namespace BravaTia.ThanhphanHecua
                     }
                     foreach (DoorLeaf leaf in Strokes)
                     {
-                        leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
-                        if (AppState.IsDrawing == false)
+                        leaf.DrawLayer(pGrs, Category2.Option0, brush);
+                        if (ModelState.IsDrawing == false)
                         {
                             leaf.UseAltBrush = false;
                         }
@@ -309,7 +309,7 @@ namespace BravaTia.ThanhphanHecua
 
                         foreach (DoorPanel2 panel in this.Handles)
                         {
-                            panel.Draw(pGrs, DrawMode.Option0, brush);
+                            panel.Draw(pGrs, Category2.Option0, brush);
                             panel.IsHighlighted = false;
                         }
                     }
@@ -324,17 +324,17 @@ namespace BravaTia.ThanhphanHecua
 			{
                 foreach (DoorElement element in this.Joints)
                 {
-                    if (element.ElementState == ElementKind2.Option1)
+                    if (element.ElementState == MullionStyle.Option1)
                     {
-                        element.Handle.DrawHandle(pGrs, brush, HandleStyle.Option1, this.State);
-                        element.Handle.DrawHandle(pGrs, brush, HandleStyle.Option2, this.State);
+                        element.Handle.DrawSideLayer(pGrs, brush, HandleStyle.Option1, this.State);
+                        element.Handle.DrawSideLayer(pGrs, brush, HandleStyle.Option2, this.State);
                     }
                 }
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -343,21 +343,21 @@ namespace BravaTia.ThanhphanHecua
                 {
                     foreach (DoorPanel2 panel in this.Handles)
                     {
-                        panel.Draw(pGrs, DrawMode.Option0, brush);
+                        panel.Draw(pGrs, Category2.Option0, brush);
                     }
                 }
                 DrawFrame(pGrs, brush);
                 foreach (DoorElement element in this.Joints)
                 {
-                    if (element.ElementState == ElementKind2.Option1)
+                    if (element.ElementState == MullionStyle.Option1)
                     {
-                        element.Handle.DrawHandle(pGrs, brush, HandleStyle.Option0, this.State);
-                        element.Handle.DrawHandle(pGrs, brush, HandleStyle.Option3, this.State);
+                        element.Handle.DrawSideLayer(pGrs, brush, HandleStyle.Option0, this.State);
+                        element.Handle.DrawSideLayer(pGrs, brush, HandleStyle.Option3, this.State);
                     }
                 }
                 foreach (DoorElement element in Joints)
 				{
-					if(element.ElementState==ElementKind2.Option0 || element.ElementState==ElementKind2.Option5 || element.ElementState==ElementKind2.Option4)
+					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}
@@ -371,15 +371,15 @@ namespace BravaTia.ThanhphanHecua
 				foreach(DoorElement element in Joints)
 				{
 					DrawFrame(pGrs,brush);
-					if(element.ElementState==ElementKind2.Option0 || element.ElementState==ElementKind2.Option5 || element.ElementState==ElementKind2.Option4)
+					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}
-					if(element.ElementState==ElementKind2.Option1)
+					if(element.ElementState==MullionStyle.Option1)
 					{
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option3,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option1,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option0,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option3,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option1,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option0,this.State);
 					}
 				}
 			}
@@ -389,22 +389,22 @@ namespace BravaTia.ThanhphanHecua
 			{
 				foreach (DoorElement element in Joints)
                 {
-                    if(element.ElementState==ElementKind2.Option1)
+                    if(element.ElementState==MullionStyle.Option1)
 					{
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option2,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option1,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option2,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option1,this.State);
 						
 					}
-					if(element.ElementState==ElementKind2.Option0 || element.ElementState==ElementKind2.Option5 || element.ElementState==ElementKind2.Option4)
+					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}
                 }
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -412,9 +412,9 @@ namespace BravaTia.ThanhphanHecua
 				DrawFrame(pGrs,brush);
 				foreach(DoorElement element in Joints)
 				{
-					if(element.ElementState==ElementKind2.Option1)
+					if(element.ElementState==MullionStyle.Option1)
 					{
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option0,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option0,this.State);
 					}
 				}
 			}
@@ -423,9 +423,9 @@ namespace BravaTia.ThanhphanHecua
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -446,9 +446,9 @@ namespace BravaTia.ThanhphanHecua
                 }
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -463,9 +463,9 @@ namespace BravaTia.ThanhphanHecua
 				DrawFrame(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -487,9 +487,9 @@ namespace BravaTia.ThanhphanHecua
 				DrawBody(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -522,8 +522,8 @@ namespace BravaTia.ThanhphanHecua
                     , InnerWidth6
                     , InnerWidth7
                     , InnerWidth8
-                    , Side.eTrong_
-                    , BuildOptions.Option4
+                    , Placement.eTrong_
+                    , ColorCode.Option4
                     );
 
                     PointF innerFirst = new PointF(this.InnerPoint1.X - shift, this.InnerPoint1.Y);
@@ -544,9 +544,9 @@ namespace BravaTia.ThanhphanHecua
 
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -567,13 +567,13 @@ namespace BravaTia.ThanhphanHecua
 				DrawBody(pGrs,brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
                 }
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Filled, brush);
+                    leaf.DrawLayer(pGrs, Category2.Filled, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -590,27 +590,27 @@ namespace BravaTia.ThanhphanHecua
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
                 }
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Filled, brush);
+                    leaf.DrawLayer(pGrs, Category2.Filled, brush);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
                 }
                 foreach (DoorElement element in Joints)
 				{
-					if (element.ElementState==ElementKind2.Option1)
+					if (element.ElementState==MullionStyle.Option1)
 					{
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option3,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option2,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option1,this.State);
-						element.Handle.DrawHandle(pGrs,brush,HandleStyle.Option0,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option3,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option2,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option1,this.State);
+						element.Handle.DrawSideLayer(pGrs,brush,HandleStyle.Option0,this.State);
 					}
-					if(element.ElementState==ElementKind2.Option0 || element.ElementState==ElementKind2.Option5 || element.ElementState==ElementKind2.Option4)
+					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}
@@ -628,7 +628,7 @@ namespace BravaTia.ThanhphanHecua
                 {
                     leaf.FillLeaf(pGrs);
 
-                    if (AppState.IsDrawing == false)
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -637,7 +637,7 @@ namespace BravaTia.ThanhphanHecua
                 {
                     foreach (DoorPanel2 panel in Handles)
                     {
-                        panel.Draw(pGrs, DrawMode.Option0, brush);
+                        panel.Draw(pGrs, Category2.Option0, brush);
                         panel.IsHighlighted = false;
                     }
                 }
@@ -650,8 +650,8 @@ namespace BravaTia.ThanhphanHecua
                 DrawBody(pGrs, brush);
                 foreach (DoorLeaf leaf in Strokes)
                 {
-                    leaf.DrawLayer(pGrs, DrawMode.Option0, brush);
-                    if (AppState.IsDrawing == false)
+                    leaf.DrawLayer(pGrs, Category2.Option0, brush);
+                    if (ModelState.IsDrawing == false)
                     {
                         leaf.UseAltBrush = false;
                     }
@@ -682,7 +682,7 @@ namespace BravaTia.ThanhphanHecua
                 // keep their IsHighlighted value.
                 if (this.highlighted == true)
                 {
-                    fillBrush = ColorPalette.InactiveCaptionBrush;
+                    fillBrush = AppBrushes.InactiveCaptionBrush;
                     this.highlighted = false;
                 }
                 if (Thickness2>0)
@@ -727,7 +727,7 @@ namespace BravaTia.ThanhphanHecua
 				SolidBrush fillBrush = brush;
                 if (this.highlighted == true)
                 {
-                    fillBrush = ColorPalette.InactiveCaptionBrush;
+                    fillBrush = AppBrushes.InactiveCaptionBrush;
                     this.highlighted = false;
                 }
                 pGrs.FillPath(fillBrush,this.CombinedPath);
@@ -872,14 +872,14 @@ namespace BravaTia.ThanhphanHecua
         /// </summary>
         public void BuildSegments()
         {
-            if (this.Shape == ShapeKind.eCheo)
+            if (this.Shape == CutPattern.eCheo)
             {
                 // Outer and inner share one list instance here, so there is a single set of
                 // segments for both.
                 OuterSegments = InnerSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildShapeSegments(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12, Style);
             }
 
-            if (this.Shape == ShapeKind.eCheoVuong)
+            if (this.Shape == CutPattern.eCheoVuong)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildShapePoints(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12
                 , BuiltShape.Center
@@ -900,7 +900,7 @@ namespace BravaTia.ThanhphanHecua
             }
 
 
-            if (this.Shape == ShapeKind.eVuong1)
+            if (this.Shape == CutPattern.eVuong1)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildShapes(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12
                 , BuiltShape.Center
@@ -921,7 +921,7 @@ namespace BravaTia.ThanhphanHecua
             }
 
 
-            if (this.Shape == ShapeKind.eVuong2)
+            if (this.Shape == CutPattern.eVuong2)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildOutlineSegments(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12
                 , BuiltShape.Center
@@ -965,7 +965,7 @@ namespace BravaTia.ThanhphanHecua
             }
 
 
-            if (this.Shape == ShapeKind.eVuong3)
+            if (this.Shape == CutPattern.eVuong3)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildPanelOutline(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12
                 , BuiltShape.Center
@@ -986,7 +986,7 @@ namespace BravaTia.ThanhphanHecua
 
             }
 
-            if (this.Shape == ShapeKind.eCheocheovuong)
+            if (this.Shape == CutPattern.eCheocheovuong)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildOutline(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12, BuiltShape.Center, BuiltShape.Radius, InnerShape.Radius, BuiltShape.Center2, BuiltShape.Radius2, InnerShape.Radius2, Style);
                 if (this.Thickness2 > 0)
@@ -1004,7 +1004,7 @@ namespace BravaTia.ThanhphanHecua
             }
 
 
-            if (this.Shape == ShapeKind.eCheovuongcheo)
+            if (this.Shape == CutPattern.eCheovuongcheo)
             {
                 OuterSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildShapeOutline(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.Point10, this.Point11, this.Point12, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.TrimPoint10, this.TrimPoint11, this.TrimPoint12, BuiltShape.Center, BuiltShape.Radius, InnerShape.Radius, BuiltShape.Center2, BuiltShape.Radius2, InnerShape.Radius2, Style);
                 if (this.Thickness2 > 0)
@@ -1018,15 +1018,15 @@ namespace BravaTia.ThanhphanHecua
                 }
 
             }
-            if (this.Shape == ShapeKind.eCheotruotquay)
+            if (this.Shape == CutPattern.eCheotruotquay)
 			{
 				// These two shapes use only four corners plus the widths, not the 12-point
 				// outline.
-				OuterSegments = InnerSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildRectSegments(this.Point1, this.Point2, this.Point3, this.Point4, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.Width1, this.Width2, this.Width3, this.Width4, Style);
+				OuterSegments = InnerSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildCornerDiagonals(this.Point1, this.Point2, this.Point3, this.Point4, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.Width1, this.Width2, this.Width3, this.Width4, Style);
             }
-            if (this.Shape == ShapeKind.eCheodungCheodung)
+            if (this.Shape == CutPattern.eCheodungCheodung)
 			{
-				OuterSegments = InnerSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildUprightSegments(this.Point1, this.Point2, this.Point3, this.Point4, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.Width1, this.Width2, this.Width3, this.Width4, Style);
+				OuterSegments = InnerSegments = BravaTia.Sulythietke.DoorOutlineBuilder2.BuildOffsetCornerLines(this.Point1, this.Point2, this.Point3, this.Point4, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.Width1, this.Width2, this.Width3, this.Width4, Style);
 			}
         }
         /// <summary>
@@ -1048,8 +1048,8 @@ namespace BravaTia.ThanhphanHecua
                 , 0
                 , 0
                 , 0, 0, 0,
-                Side.eNgoai_,
-                BuildOptions.Option4
+                Placement.eNgoai_,
+                ColorCode.Option4
                 );
 
                 InnerPath.AddLines(this.InnerCorners);
@@ -1203,24 +1203,24 @@ namespace BravaTia.ThanhphanHecua
 
             // CombinedPath is set only for these shapes. For other shapes it keeps its previous
             // value, which may be null, and then DrawBody and DrawFrame draw nothing.
-            if (this.Shape == ShapeKind.eCheo)
+            if (this.Shape == CutPattern.eCheo)
             {
                 this.CombinedPath = BravaTia.Sulythietke.DoorOutlineBuilder.BuildDoorOutline(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.ShapeSource.Center, this.ShapeSource.Radius, this.OuterShape.Radius, this.ShapeSource.Center2, this.ShapeSource.Radius2, this.OuterShape.Radius2, Style);
 
             }
 
-            if (this.Shape == ShapeKind.eCheoVuong || this.Shape == ShapeKind.eVuong1 || this.Shape == ShapeKind.eVuong2 || this.Shape == ShapeKind.eVuong3)
+            if (this.Shape == CutPattern.eCheoVuong || this.Shape == CutPattern.eVuong1 || this.Shape == CutPattern.eVuong2 || this.Shape == CutPattern.eVuong3)
             {
                 this.CombinedPath = BravaTia.Sulythietke.DoorOutlineBuilder.BuildDoorOutlineWithMidpoints(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.ShapeSource.Center, this.ShapeSource.Radius, this.OuterShape.Radius, this.ShapeSource.Center2, this.ShapeSource.Radius2, this.OuterShape.Radius2, Style);
 
             }
 
-            if (this.Shape == ShapeKind.eCheocheovuong)
+            if (this.Shape == CutPattern.eCheocheovuong)
             {
                 this.CombinedPath = BravaTia.Sulythietke.DoorOutlineBuilder.BuildDoorOutlineWithMidpointA(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.ShapeSource.Center, this.ShapeSource.Radius, this.OuterShape.Radius, this.ShapeSource.Center2, this.ShapeSource.Radius2, this.OuterShape.Radius2, Style);
 
             }
-            if (this.Shape == ShapeKind.eCheovuongcheo)
+            if (this.Shape == CutPattern.eCheovuongcheo)
             {
                 this.CombinedPath = BravaTia.Sulythietke.DoorOutlineBuilder.BuildDoorOutlineWithMidpointB(this.Point1, this.Point2, this.Point3, this.Point4, this.Point5, this.Point6, this.Point7, this.Point8, this.Point9, this.TrimPoint1, this.TrimPoint2, this.TrimPoint3, this.TrimPoint4, this.TrimPoint5, this.TrimPoint6, this.TrimPoint7, this.TrimPoint8, this.TrimPoint9, this.ShapeSource.Center, this.ShapeSource.Radius, this.OuterShape.Radius, this.ShapeSource.Center2, this.ShapeSource.Radius2, this.OuterShape.Radius2, Style);
 

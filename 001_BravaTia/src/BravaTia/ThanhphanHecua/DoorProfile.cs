@@ -21,7 +21,7 @@ namespace BravaTia.ThanhphanHecua
             PivotPoint2 = ppM2;
             ProfilePath = new GraphicsPath();
 
-            DuongHinhhoc.RectangleShape shape = SulyDuonghinhhoc.PolygonFactory.BuildLineShape(ph, PivotPoint1, PivotPoint2, Orientation.Horizontal2);
+            DuongHinhhoc.RectangleShape shape = SulyDuonghinhhoc.PolygonFactory.BuildLineShape(ph, PivotPoint1, PivotPoint2, Fit.Horizontal2);
             Corner1 = shape.TopLeft;
             Corner2 = shape.TopRight;
             Corner3 = shape.BottomRight;

@@ -1,7 +1,6 @@
 using BravaTia.DuongHinhhoc;
 using BravaTia.SulyBanve;
 using BravaTia.SulyDuonghinhhoc;
-using BravaTia.ThanhphanCadoi;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 

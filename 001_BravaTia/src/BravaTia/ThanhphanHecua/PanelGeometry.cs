@@ -77,7 +77,7 @@ namespace BravaTia.ThanhphanHecua
             // The four corners are offset by sn on every side, and the offset copies vt1..vt4 are
             // what gets classified. Vertex1..Vertex4 keep the corners as passed in, and those are
             // the values every ApplyCase computes from.
-            RectangleShape item = SulyDuonghinhhoc.PolygonFactory.OffsetRectangle(Vertex1, Vertex2, Vertex3, Vertex4, sn, sn, sn, sn, Side.eTrong_);
+            RectangleShape item = SulyDuonghinhhoc.PolygonFactory.OffsetRectangle(Vertex1, Vertex2, Vertex3, Vertex4, sn, sn, sn, sn, Placement.eTrong_);
             vt1 = item.TopLeft;
             vt2 = item.TopRight;
             vt3 = item.BottomRight;

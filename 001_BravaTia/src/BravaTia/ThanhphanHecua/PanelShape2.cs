@@ -27,7 +27,7 @@ namespace BravaTia.ThanhphanHecua
         public int
             Level;
 
-        public Orientation Orientation;
+        public Fit Orientation;
 
         public GraphicsPath
             FramePath, OuterPath;
@@ -44,7 +44,7 @@ namespace BravaTia.ThanhphanHecua
             DoorOutline partner,
             PointF ppM1, PointF ppM2,
             float thickness,
-            Orientation pKieuthanh)
+            Fit pKieuthanh)
         {
             Partner = partner;
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 
-using BravaTia.ThanhphanCadoi;
 
 namespace BravaTia.ThanhphanHecua
 {

@@ -1,5 +1,4 @@
 using BravaTia.DuongHinhhoc;
-using BravaTia.ThanhphanCadoi;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -38,7 +38,7 @@ namespace BravaTia.ThanhphanHecua
             PointF endPoint, PointF ppM1, PointF ppM2,
             string name,
             float pwNk,
-            Orientation pKieuthanh)
+            Fit pKieuthanh)
             : base(partner, ppM1, ppM2, pwNk, pKieuthanh)
         {
             StartPoint = startPoint;
@@ -48,7 +48,7 @@ namespace BravaTia.ThanhphanHecua
             var thickness = 10f;
             // Orientations other than Vertical and Horizontal2 leave the span, the gaps and
             // AnchorPoint at zero.
-            if (Orientation == Orientation.Vertical)
+            if (Orientation == Fit.Vertical)
             {
                 var endY = MidPointB.Y;
                 var startY = MidPointA.Y;
@@ -68,7 +68,7 @@ namespace BravaTia.ThanhphanHecua
                         Partner.ShapeType);
                 }
             }
-            if (Orientation == Orientation.Horizontal2)
+            if (Orientation == Fit.Horizontal2)
             {
                 var endX = MidPointB.X;
                 var startX = MidPointA.X;
@@ -121,7 +121,7 @@ namespace BravaTia.ThanhphanHecua
             else
             {
                 pGrs.FillPath(
-                    ColorPalette.InactiveCaptionBrush,
+                    AppBrushes.InactiveCaptionBrush,
                     FramePath);
                 pGrs.DrawPath(
                     AppPens.BlackPen, FramePath);

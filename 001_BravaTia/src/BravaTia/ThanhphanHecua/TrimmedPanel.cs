@@ -7,7 +7,7 @@ namespace BravaTia.ThanhphanHecua
 {
     public class TrimmedPanel : BorderProfile
     {
-        public ShapeKind
+        public CutPattern
             Style2;
 
         public float
@@ -33,7 +33,7 @@ namespace BravaTia.ThanhphanHecua
             string label,
             string material,
             string finish,
-            ShapeKind style)
+            CutPattern style)
             : base(
                  outline,
                  pp1, pp2, pp3, pp4,
@@ -48,7 +48,7 @@ namespace BravaTia.ThanhphanHecua
 
             // Only the eCheo and eVuong1 styles build extra segments; any other style keeps the
             // empty list.
-            if (Style2 == ShapeKind.eCheo)
+            if (Style2 == CutPattern.eCheo)
             {
                 Segments = DoorOutlineBuilder2.BuildShapeSegments(
                     Point1, Point2, Point3, Point4, Point5, Point6,
@@ -58,7 +58,7 @@ namespace BravaTia.ThanhphanHecua
                     Style);
             }
 
-            if (Style2 == ShapeKind.eVuong1)
+            if (Style2 == CutPattern.eVuong1)
             {
                 // eVuong1 also needs the arc centres and radii, which this call reads from
                 // BuiltShape and InnerShape after the base constructor has run.

@@ -33,7 +33,7 @@ namespace BravaTia.ThongsoTable
         public int SheetWidth;
         public int SheetHeight;
         public string Finish;
-        public JoinType Shape;
+        public CutPattern Shape;
         public float Waste;
         public float Scrap;
         public int Quantity;
@@ -46,7 +46,7 @@ namespace BravaTia.ThongsoTable
         public string Remark;
         public float MinLength;
         public float MaxLength;
-        public JoinType Material;
+        public CutPattern Material;
         public string makhungdanKinh_;
         public float Spacing;
         public int Sequence;
@@ -59,9 +59,9 @@ namespace BravaTia.ThongsoTable
             float pwT5, float pwK5, float pwT6, float pwK6, float pwT7, float pwK7, float pwT8, float pwK8,
             string description, string category, string subcategory, string unit,
             string supplier, string grade, string coating, string packaging, int sheetWidth, int sheetHeight,
-            string finish, JoinType shape, float waste, float scrap, int quantity, float diameter, float height, float edgeOffset,
+            string finish, CutPattern shape, float waste, float scrap, int quantity, float diameter, float height, float edgeOffset,
             float inset, float bevel, float polish, string remark, float minLength, float maxLength,
-            JoinType material, string pmakhungdankinh, float pcongcatKinh, int sequence
+            CutPattern material, string pmakhungdankinh, float pcongcatKinh, int sequence
             )
         {
             TimeWeight1 = pwT1;

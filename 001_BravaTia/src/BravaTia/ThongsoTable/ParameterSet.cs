@@ -36,7 +36,7 @@ namespace BravaTia.ThongsoTable
         public string Remark;
         public float MinLength;
         public float MaxLength;
-        public JoinType Material;
+        public CutPattern Material;
         public float BasePrice;
         public string Note;
         /// <summary>
@@ -70,7 +70,7 @@ namespace BravaTia.ThongsoTable
         /// while the fields are grouped. Keep that pairing when calling it.
         /// </summary>
         public ParameterSet(int psoLuongTang1, int psoLuongTang2, int psoLuongTang3, int psoLuongTang4, float pwT1, float pwK1, float pwT2, float pwK2, float pwT3, float pwK3, float pwT4, float pwK4, float pwT5, float pwK5, float pwT6, float pwK6, float pwT7, float pwK7, float pwT8, float pwK8,
-            string description, string category, string subcategory, string unit, string supplier, string grade, string coating, string packaging, string remark, float minLength, float maxLength, JoinType material, string note, string reference, string comment, float margin, float discount, float surcharge, float laborRate, float overheadRate, float waste, float scrap, int quantity, int sequence, int batch, float spacing, int rows, int columns, float height, float depth, float radius, float angle, float offset)
+            string description, string category, string subcategory, string unit, string supplier, string grade, string coating, string packaging, string remark, float minLength, float maxLength, CutPattern material, string note, string reference, string comment, float margin, float discount, float surcharge, float laborRate, float overheadRate, float waste, float scrap, int quantity, int sequence, int batch, float spacing, int rows, int columns, float height, float depth, float radius, float angle, float offset)
         {
             // The four leading int arguments map in order to GlassTypeId, ThicknessId, ShapeId and
             // FinishId.

@@ -57,9 +57,9 @@ namespace BravaTia.eTamkinhvaKhokinh
     {
         public int Quantity;
 
-        public ProductRef Target;
+        public Lock Target;
 
-        public CountedItem(int quantity, ProductRef target)
+        public CountedItem(int quantity, Lock target)
         {
             Quantity = quantity;
             Target = target;
@@ -239,13 +239,13 @@ namespace BravaTia.eTamkinhvaKhokinh
 
         public int Quantity;
 
-        public ProductRef Target;
+        public Lock Target;
 
         public Order()
         {
         }
 
-        public Order(List<Panel2> panels, List<DottedLine> fittings, int quantity, ProductRef target)
+        public Order(List<Panel2> panels, List<DottedLine> fittings, int quantity, Lock target)
         {
             Panels = panels;
             Fittings = fittings;

@@ -39,7 +39,7 @@ namespace BravaTia.fSulyCatkinh
 
 		public static Frame EvaluateFit(Component piece, Panel2 region)
 		{
-			Point origin = region.Geometry.p1;
+			Point origin = region.Geometry.TopLeft;
 			int regionWidth = region.Width;
 			int regionHeight = region.Height;
 			int longSide = piece.LongSide;
@@ -92,7 +92,7 @@ namespace BravaTia.fSulyCatkinh
 						if (shortSide < regionHeight)
 						{
 							Point lineStart = topLeft2;
-							Point lineEnd = top2.Geometry.p2;
+							Point lineEnd = top2.Geometry.TopRight;
 							DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 							cutLines = new List<DottedLine> {cutLine};
 							remnants = new List<Panel2> {top2};
@@ -104,7 +104,7 @@ namespace BravaTia.fSulyCatkinh
 						if (shortSide == regionHeight)
 						{
 							Point lineStart = right1;
-							Point lineEnd = side1.Geometry.p4;
+							Point lineEnd = side1.Geometry.BottomLeft;
 							DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 							cutLines = new List<DottedLine> {cutLine};
 							remnants = new List<Panel2> {side1};
@@ -127,7 +127,7 @@ namespace BravaTia.fSulyCatkinh
 					if (longSide == regionHeight && shortSide <= regionHeight)
 					{
 						Point lineStart = right3;
-						Point lineEnd = side3.Geometry.p4;
+						Point lineEnd = side3.Geometry.BottomLeft;
 						DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 						cutLines = new List<DottedLine> {cutLine};
 						remnants = new List<Panel2> {side3};
@@ -174,7 +174,7 @@ namespace BravaTia.fSulyCatkinh
 						if (shortSide < regionHeight)
 						{
 							Point lineStart = topLeft2;
-							Point lineEnd = top2.Geometry.p2;
+							Point lineEnd = top2.Geometry.TopRight;
 							DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 							cutLines = new List<DottedLine> {cutLine};
 							remnants = new List<Panel2> {top2};
@@ -219,7 +219,7 @@ namespace BravaTia.fSulyCatkinh
 						if (shortSide < regionWidth)
 						{
 							Point lineStart = right3;
-							Point lineEnd = side3.Geometry.p4;
+							Point lineEnd = side3.Geometry.BottomLeft;
 							DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 							cutLines = new List<DottedLine> {cutLine};
 							remnants = new List<Panel2> {side3};
@@ -231,7 +231,7 @@ namespace BravaTia.fSulyCatkinh
 						if (shortSide == regionWidth)
 						{
 							Point lineStart = topLeft4;
-							Point lineEnd = top4.Geometry.p2;
+							Point lineEnd = top4.Geometry.TopRight;
 							DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 							cutLines = new List<DottedLine> {cutLine};
 							remnants = new List<Panel2> {top4};
@@ -252,7 +252,7 @@ namespace BravaTia.fSulyCatkinh
 					if (longSide == regionWidth && shortSide <= regionWidth)
 					{
 						Point lineStart = topLeft2;
-						Point lineEnd = top2.Geometry.p2;
+						Point lineEnd = top2.Geometry.TopRight;
 						DottedLine cutLine = new DottedLine(lineStart, lineEnd);
 						cutLines = new List<DottedLine> {cutLine};
 						remnants = new List<Panel2> {top2};
@@ -292,10 +292,10 @@ namespace BravaTia.fSulyCatkinh
 		/// </summary>
 		public static Frame BuildFit(Point p01, int pw, int ph, string pKihieu, int level, float ratio, Panel2 firstRemnant, Panel2 secondRemnant)
 		{
-			Point firstStart = firstRemnant.Geometry.p1;
-			Point firstEnd = firstRemnant.Geometry.p2;
-			Point secondStart = secondRemnant.Geometry.p1;
-			Point secondEnd = secondRemnant.Geometry.p4;
+			Point firstStart = firstRemnant.Geometry.TopLeft;
+			Point firstEnd = firstRemnant.Geometry.TopRight;
+			Point secondStart = secondRemnant.Geometry.TopLeft;
+			Point secondEnd = secondRemnant.Geometry.BottomLeft;
 			DottedLine firstLine = new DottedLine(firstStart, firstEnd);
 			DottedLine secondLine = new DottedLine(secondStart, secondEnd);
 			List<DottedLine> cutLines = new List<DottedLine>
@@ -323,7 +323,7 @@ namespace BravaTia.fSulyCatkinh
 		public static CutPlan PackStrips(int count, Component piece, List<Component> pieces, Panel2 region)
 		{
 			CutPlan result = new CutPlan();
-			Point origin = region.Geometry.p1;
+			Point origin = region.Geometry.TopLeft;
 			int regionWidth = region.Width;
 			int regionHeight = region.Height;
 			int longSide = piece.LongSide;
@@ -626,7 +626,7 @@ namespace BravaTia.fSulyCatkinh
 		public static CutPlan SearchPlan(Component piece, List<Component> pieces, Panel2 region)
 		{
 			int divisor = 10;
-			Point origin = region.Geometry.p1;
+			Point origin = region.Geometry.TopLeft;
 			int longSide = piece.LongSide;
 			int shortSide = piece.ShortSide;
 			while (true)
@@ -908,7 +908,7 @@ namespace BravaTia.fSulyCatkinh
 		public static Order SliceStrip(List<float> sizes, Lock direction, Panel2 region)
 		{
 			Order result = new Order();
-			Point origin = region.Geometry.p1;
+			Point origin = region.Geometry.TopLeft;
 			int regionWidth = region.Width;
 			int regionHeight = region.Height;
 			if (direction == Lock.Option1)
@@ -988,7 +988,7 @@ namespace BravaTia.fSulyCatkinh
 		public static Order DivideRegionEvenly(int size, Lock direction, Panel2 region)
 		{
 			Order result = new Order();
-			Point origin = region.Geometry.p1;
+			Point origin = region.Geometry.TopLeft;
 			int regionWidth = region.Width;
 			int regionHeight = region.Height;
 			if (direction == Lock.Option1)

@@ -307,7 +307,7 @@ namespace BravaTia.fSulycat_Profile
             else
             {
                 List<List<PricedPart>> lapThanh_42Date =
-                    ItemListHelper.ChianhoList_43556489348LonTrenX00(pLstParts, ProjectSettings.DefaultHeight);
+                    ItemListHelper.SplitIntoBatches(pLstParts, ProjectSettings.DefaultHeight);
                 List<PricedPart> laploailai = new List<PricedPart>();
                 foreach (List<PricedPart> Date_42Becat in lapThanh_42Date)
                 {
@@ -348,7 +348,7 @@ namespace BravaTia.fSulycat_Profile
             List<string> categories = new List<string>();
             foreach (var line in plstPartSL)
             {
-                var category = line.Part.Category;
+                var category = line.Part.Description;
                 categories.Add(category);
             }
             categories = categories.Distinct().ToList();
@@ -364,7 +364,7 @@ namespace BravaTia.fSulycat_Profile
             var categories = new List<string>();
             foreach (var line in plstPartSL)
             {
-                var category = line.Part.Category;
+                var category = line.Part.Description;
                 categories.Add(category);
             }
             categories = categories.Distinct().ToList();
@@ -372,7 +372,7 @@ namespace BravaTia.fSulycat_Profile
             {
                 foreach (var line in plstPartSL)
                 {
-                    if (line.Part.Category == category)
+                    if (line.Part.Description == category)
                     {
                         sorted.Add(line);
                     }

@@ -120,7 +120,7 @@ namespace BravaTia.Sulythietke.getObji
             List<DoorElement> result = new List<DoorElement>(); //List kết quả
             DoorElement newElement = null;
             //Hướng X
-            if (oldLeaf.Orientation == FaceKind.Right2)
+            if (oldLeaf.Orientation == Fit.Right2)
             {
                 foreach (DoorElement element in elements)
                 {
@@ -266,7 +266,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
             //Hướng Y
-            if (oldLeaf.Orientation == FaceKind.Left2)
+            if (oldLeaf.Orientation == Fit.Left2)
             {
                 foreach (DoorElement element in elements)
                 {
@@ -410,7 +410,7 @@ namespace BravaTia.Sulythietke.getObji
             List<DoorElement> result = new List<DoorElement>(); //List kết quả
             DoorElement newElement = null;
             //Hướng X
-            if (oldLeaf.Orientation == FaceKind.Right2)
+            if (oldLeaf.Orientation == Fit.Right2)
             {
                 foreach (DoorElement element in elements)
                 {
@@ -503,7 +503,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
             //Hướng Y
-            if (oldLeaf.Orientation == FaceKind.Left2)
+            if (oldLeaf.Orientation == Fit.Left2)
             {
                 foreach (DoorElement element in elements)
                 {

@@ -1,6 +1,5 @@
 using BravaTia.ThanhphanHecua;
 using BravaTia.ThongsoTable;
-using dllStaticClass.Chuyendoi;
 using System.Drawing;
 
 namespace BravaTia.Sulythietke.getObji
@@ -19,7 +18,7 @@ namespace BravaTia.Sulythietke.getObji
             DoorOutline geometry = part.BaseGeometry;
             DoorLeaf result = null;
 
-            if (part.Orientation == FaceKind.Right2)
+            if (part.Orientation == Fit.Right2)
             {
                 // A vertical bar moves only in X: all four points take location.X and keep their
                 // own Y. For example, a bar from (50,0) to (50,900) moved to X=120 runs from
@@ -33,7 +32,7 @@ namespace BravaTia.Sulythietke.getObji
                 part.VisibleDepth, part.IsRebated, part.RabbetDepth, part.RabbetOffset, part.ExtendFirst, part.OverlapLength);
             }
 
-            if (part.Orientation == FaceKind.Left2)
+            if (part.Orientation == Fit.Left2)
             {
                 PointF pP1ngang = new PointF(part.StartPoint.X, location.Y);
                 PointF pP2ngang = new PointF(part.EndPoint.X, location.Y);

@@ -119,7 +119,7 @@ namespace BravaTia.Sulythietke.getObji
         /// and widths and choose the axis along which the fittings are refitted. An unknown key
         /// changes nothing but still rebuilds through CreateEditedAssembly with axis None2.
         /// </summary>
-        public static ThanhphanHecua.DoorAssembly2 ApplyComponentEdit(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, ShapeType shapeType, HandleStyle handleStyle, string partKey, string newCode, float pwT, float pwK)
+        public static ThanhphanHecua.DoorAssembly2 ApplyComponentEdit(ThanhphanHecua.DoorDrawing drawing, ThanhphanHecua.DoorAssembly2 source, CutPattern shapeType, HandleStyle handleStyle, string partKey, string newCode, float pwT, float pwK)
         {
             Mode axis = Mode.None2;
             float width1 = source.Width1;
@@ -250,7 +250,7 @@ namespace BravaTia.Sulythietke.getObji
         /// refits the source hardware and sashes with the scale, anchor and shift for the given
         /// axis.
         /// </summary>
-        private static ThanhphanHecua.DoorAssembly2 CreateEditedAssembly(float width1, float innerWidth1, float width2, float innerWidth2, float width3, float innerWidth3, float width4, float innerWidth4, float width5, float innerWidth5, float width6, float innerWidth6, float width7, float innerWidth7, float width8, float innerWidth8, string profileCode, string frameCode, string sashCode, string handleCode, string hingeCode, string lockCode, string glassCode, string trimCode, Mode axis, ThanhphanHecua.DoorAssembly2 source, ShapeType newShapeType)
+        private static ThanhphanHecua.DoorAssembly2 CreateEditedAssembly(float width1, float innerWidth1, float width2, float innerWidth2, float width3, float innerWidth3, float width4, float innerWidth4, float width5, float innerWidth5, float width6, float innerWidth6, float width7, float innerWidth7, float width8, float innerWidth8, string profileCode, string frameCode, string sashCode, string handleCode, string hingeCode, string lockCode, string glassCode, string trimCode, Mode axis, ThanhphanHecua.DoorAssembly2 source, CutPattern newShapeType)
         {
             ThanhphanHecua.DoorAssembly2 result = new ThanhphanHecua.DoorAssembly2(source.ShapeSource, source.Point1, source.Point2, source.Point3, source.Point4, width1, innerWidth1, width2, innerWidth2, width3, innerWidth3, width4, innerWidth4, width5, innerWidth5, width6, innerWidth6, width7, innerWidth7, width8, innerWidth8, profileCode, frameCode, sashCode, handleCode, hingeCode, lockCode, glassCode, trimCode, source.Variant, source.Direction, newShapeType, source.Frame, source.PanelStyle, source.HandleStyle, source.Clearance, source.Reveal, source.PrimaryCount, source.SecondaryCount, source.Spacing, source.EdgeWidth);
             result.IsSelected = true;

@@ -6,11 +6,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using BravaTia.ThanhphanHecua;
-using thuvienTinhtoan;
-using thuvienDoiTUong.Import2Ddxf.PhanTichLoiVe;
-using thuvienDoiTUong;
 using BravaTia.DuongHinhhoc;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
@@ -48,7 +44,7 @@ namespace BravaTia.Sulythietke.getObji
                     _hover = _003_base.Point3.X - source.Point3.X;
                 }
 
-                RectangleShape nd4p = PolygonFactory.OffsetRectangle(pt1, pt2, pt3, pt4, _hover, _hover, _hover, _hover, PlacementKind.eNgoai_, _firstPt);
+                RectangleShape nd4p = PolygonFactory.OffsetRectangle(pt1, pt2, pt3, pt4, _hover, _hover, _hover, _hover, Placement.eNgoai_, _firstPt);
                 pt1 = nd4p.TopLeft;
                 pt2 = nd4p.TopRight;
                 pt3 = nd4p.BottomRight;
@@ -96,12 +92,12 @@ namespace BravaTia.Sulythietke.getObji
                     obj_.Joints = DsCuaSo;
                 }
 
-                // Axis 0 copies the joints at scale 1 with no shift, using ModelState.p0 as
+                // Axis 0 copies the joints at scale 1 with no shift, using ModelState.OriginPoint as
                 // the origin.
                 if (axis == 0)
                 {
                     float _WK_ti_le = 1;
-                    PointF p1 = ModelState.p0;
+                    PointF p1 = ModelState.OriginPoint;
                     float _kc_di_chuyen = 0;
 
                     List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BravaTia.ThanhphanHecua;
-using dllStaticClass;
 
 using System.Drawing;
 
@@ -140,7 +139,7 @@ namespace BravaTia.Sulythietke.getObji
 
 
             // truong hop thu 1 theo chieu ngang
-            if (pK_ngang.Orientation == FaceKind.Right2)
+            if (pK_ngang.Orientation == Fit.Right2)
                 foreach (DoorPanel5 ra_lem in panels)
                 {
 
@@ -279,7 +278,7 @@ namespace BravaTia.Sulythietke.getObji
 
             #region
             // mở rộng theo chiều dọc
-            if (pK_ngang.Orientation == FaceKind.Left2)
+            if (pK_ngang.Orientation == Fit.Left2)
                 foreach (DoorPanel5 ra_lem in panels)
                 {
                     if (GeometryHelper.IsYNear(ra_lem.CornerA, pK_ngang.StartPoint, StepValues.Step5) & pK_ngang.StartPoint.X < ra_lem.Point1.X + ra_lem.Width / 2 & pK_ngang.EndPoint.X > ra_lem.Point1.X + ra_lem.Width / 2)

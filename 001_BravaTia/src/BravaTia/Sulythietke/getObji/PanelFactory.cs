@@ -130,7 +130,7 @@ namespace BravaTia.Sulythietke.getObji
                 //Cua tho
                 if (ikb.StateCode == 2)
                 {
-                    QuadOutline cp = GeometryBuilder.BuildRectangleQuad(ikb.Index, phChuakhehokhong, phKheho, PlacementKind.eNgoai_, false, ikb.CornerA, ikb.CornerB, ikb.CornerC, ikb.CornerD);
+                    QuadOutline cp = GeometryBuilder.BuildRectangleQuad(ikb.Index, phChuakhehokhong, phKheho, Placement.eNgoai_, false, ikb.CornerA, ikb.CornerB, ikb.CornerC, ikb.CornerD);
                     p1 = cp.Corner1;
                     p2 = cp.Corner2;
                     p3 = cp.Corner3;
@@ -153,7 +153,7 @@ namespace BravaTia.Sulythietke.getObji
                     //Neu o duoi ban the
                     if (GeometryHelper.IsWithinTolerance(ikb.InnerPoint4.Y, oval.CornerD.Y + ikb.Thickness3, StepValues.Step2) == true)
                     {
-                        oval.Glazing = new TrimmedPanel(oval.ShapeSource, ModelState.OriginPoint, ModelState.OriginPoint, ModelState.OriginPoint, ModelState.OriginPoint, 0, 0, 0, 0, oval.ThicknessCode, oval.ThicknessCode, oval.ThicknessCode, oval.ThicknessCode, ShapeType.eVuong1);
+                        oval.Glazing = new TrimmedPanel(oval.ShapeSource, ModelState.OriginPoint, ModelState.OriginPoint, ModelState.OriginPoint, ModelState.OriginPoint, 0, 0, 0, 0, oval.ThicknessCode, oval.ThicknessCode, oval.ThicknessCode, oval.ThicknessCode, CutPattern.eVuong1);
                     }
                 }
               

@@ -1,6 +1,5 @@
 using BravaTia.ThanhphanHecua;
 using BravaTia.ThongsoTable;
-using dllStaticClass.Chuyendoi;
 using System.Drawing;
 using System.Windows.Forms;
 using static BravaTia.ThanhphanHecua.DoorElement;
@@ -23,11 +22,11 @@ namespace BravaTia.Sulythietke.getObji
         /// coordinate always comes from the source corners, so the bar spans the full height or
         /// width of the source.
         /// </summary>
-        public PanelLayoutBuilder(DoorElement source, PointF location, string profileCode, float frameWidth, float edgeWidth, float visibleDepth, FaceKind pKieuthanh,
+        public PanelLayoutBuilder(DoorElement source, PointF location, string profileCode, float frameWidth, float edgeWidth, float visibleDepth, Fit pKieuthanh,
             string finishCode, float pwDo, float pwDok)
         {
             #region // theo chiều dọc: thên đố đứng
-            if (pKieuthanh == FaceKind.Right2)
+            if (pKieuthanh == Fit.Right2)
             {
                 // Outer points take Y from PointA and PointD, inner points from Point1 and Point4.
                 // The bar therefore runs between both the outer and the inner top and bottom edges
@@ -77,7 +76,7 @@ namespace BravaTia.Sulythietke.getObji
             #region // theo chiều ngang: thên đố ngang
             // Horizontal split: the same pattern with X and Y swapped, giving an upper half and a
             // lower half.
-            if (pKieuthanh == FaceKind.Left2)
+            if (pKieuthanh == Fit.Left2)
             {
                 PointF leftPoint = new PointF(source.PointA.X, location.Y);
                 PointF rightPoint = new PointF(source.PointB.X, location.Y);

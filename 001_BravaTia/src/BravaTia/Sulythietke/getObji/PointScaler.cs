@@ -4,11 +4,7 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using BravaTia.ThanhphanHecua;
-using thuvienTinhtoan;
-using thuvienDoiTUong.Import2Ddxf.PhanTichLoiVe;
-using thuvienDoiTUong;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
 

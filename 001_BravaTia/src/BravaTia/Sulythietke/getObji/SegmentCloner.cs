@@ -23,7 +23,7 @@ namespace BravaTia.Sulythietke.getObji
         /// kind is not read here; the cut is always vertical at cutPoint.X. The Y values are kept
         /// from the leaf.
         /// </summary>
-        public static SlidingLeaf CreateCutLine(SlidingLeaf leaf, PointF cutPoint, FaceKind kind)
+        public static SlidingLeaf CreateCutLine(SlidingLeaf leaf, PointF cutPoint, Fit kind)
         {
             PointF start = new PointF(cutPoint.X, leaf.StartPoint.Y);
             PointF end = new PointF(cutPoint.X, leaf.EndPoint.Y);

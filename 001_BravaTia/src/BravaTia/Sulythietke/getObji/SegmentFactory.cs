@@ -21,12 +21,12 @@ namespace BravaTia.Sulythietke.getObji
         /// phu ham
         /// </summary>
         /// <param name="cutPoint">toa do x/ toa do y neu tinh truc tung/hoanh</param>
-        public static SlidingLeaf CreateCutAt(DoorOutline outline, SlidingLeaf pNk, PointF cutPoint, FaceKind kind)
+        public static SlidingLeaf CreateCutAt(DoorOutline outline, SlidingLeaf pNk, PointF cutPoint, Fit kind)
         {
             // Flattens the leaf onto the cut. Right2 fixes every X to cutPoint.X, and Left2 fixes
             // every Y to cutPoint.Y. Any other kind returns null.
             SlidingLeaf result = null;
-            if (kind == FaceKind.Right2)
+            if (kind == Fit.Right2)
             {
                 PointF p1 = new PointF(cutPoint.X, pNk.StartPoint.Y);
                 PointF p4 = new PointF(cutPoint.X, pNk.EndPoint.Y);
@@ -34,7 +34,7 @@ namespace BravaTia.Sulythietke.getObji
                 PointF pM2 = new PointF(cutPoint.X, pNk.MidPointB.Y);
                 result = new SlidingLeaf(outline, p1, p4, pM1, pM2, pNk.Name, pNk.Thickness, pNk.Orientation);
             }
-            if (kind == FaceKind.Left2)
+            if (kind == Fit.Left2)
             {
                 PointF p1 = new PointF(pNk.StartPoint.X, cutPoint.Y);
                 PointF p4 = new PointF(pNk.EndPoint.X, cutPoint.Y);

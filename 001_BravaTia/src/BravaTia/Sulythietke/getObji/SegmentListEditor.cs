@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
-using thuvienDoiTUong;
-using thuvienDoiTUong.Import2Ddxf.PhanTichLoiVe;
-using thuvienTinhtoan;
 
 namespace BravaTia.Sulythietke.getObji
 {
@@ -39,7 +36,7 @@ namespace BravaTia.Sulythietke.getObji
                     DoorOutline _dcf = outline;
                     // Only vertical rebated segments are bound to the rebated outline. Every other
                     // segment uses the plain outline.
-                    if (freeSpace.IsRebated & freeSpace.Orientation == EdgeKind.Vertical)
+                    if (freeSpace.IsRebated & freeSpace.Orientation == Fit.Vertical)
                     {
                         _dcf = rebatedOutline;
                     }
@@ -68,13 +65,13 @@ namespace BravaTia.Sulythietke.getObji
 
                     // On a vertical stretch, a vertical segment with ExtendFirst drops its
                     // trailing span, so its hinge end sits on the end point itself.
-                    if (freeSpace.ExtendFirst & freeSpace.Orientation == EdgeKind.Vertical)
+                    if (freeSpace.ExtendFirst & freeSpace.Orientation == Fit.Vertical)
                     {
                         pMK2_ = p2;
                     }
 
                     DoorOutline _dcf = outline;
-                    if (freeSpace.IsRebated & freeSpace.Orientation == EdgeKind.Vertical)
+                    if (freeSpace.IsRebated & freeSpace.Orientation == Fit.Vertical)
                     {
                         _dcf = rebatedOutline;
                     }
@@ -96,7 +93,7 @@ namespace BravaTia.Sulythietke.getObji
             {
                 foreach (DoorLeaf freeSpace in segments)
                 {
-                    if (freeSpace.Orientation == EdgeKind.Vertical)
+                    if (freeSpace.Orientation == Fit.Vertical)
                     {
                         PointF p1 = freeSpace.StartPoint;
                         PointF p2 = freeSpace.EndPoint;
@@ -106,7 +103,7 @@ namespace BravaTia.Sulythietke.getObji
                         DoorOutline _dcf = outline;
 
                         freeSpaceNew = new DoorLeaf(_dcf, p1, p2, pMK1_, pMK2_, freeSpace.ProfileCode, freeSpace.FinishCode, freeSpace.LeafWidth, freeSpace.LeafThickness,
-                            EdgeKind.Vertical,
+                            Fit.Vertical,
                             freeSpace.FrameKind, freeSpace.FrameWidth,
                             freeSpace.EdgeWidth, freeSpace.VisibleDepth,
                             freeSpace.IsRebated, freeSpace.RabbetDepth,
@@ -115,7 +112,7 @@ namespace BravaTia.Sulythietke.getObji
 
                         dsLoCuaSo.Add(freeSpaceNew);
                     }
-                    if (freeSpace.Orientation == EdgeKind.Horizontal)
+                    if (freeSpace.Orientation == Fit.Horizontal)
                     {
                         PointF p1 = freeSpace.StartPoint;
                         PointF p2 = freeSpace.EndPoint;
@@ -125,7 +122,7 @@ namespace BravaTia.Sulythietke.getObji
                         DoorOutline _dcf = outline;
 
                         freeSpaceNew = new DoorLeaf(_dcf, p1, p2, pMK1_, pMK2_, freeSpace.ProfileCode, freeSpace.FinishCode, freeSpace.LeafWidth, freeSpace.LeafThickness,
-                            EdgeKind.Horizontal,
+                            Fit.Horizontal,
                             freeSpace.FrameKind, freeSpace.FrameWidth,
                             freeSpace.EdgeWidth, freeSpace.VisibleDepth,
                             freeSpace.IsRebated, freeSpace.RabbetDepth,
@@ -149,20 +146,20 @@ namespace BravaTia.Sulythietke.getObji
             DoorLeaf _lo_cuaso_freespace_phai = null;
             // A vertical divider only affects horizontal segments, and a horizontal divider only
             // affects vertical ones.
-            if (divider.Orientation == EdgeKind.Vertical)
+            if (divider.Orientation == Fit.Vertical)
             {
                 foreach (DoorLeaf _lo_cuaso_ngang in segments)
                 {
-                    if (_lo_cuaso_ngang.Orientation == EdgeKind.Horizontal)
+                    if (_lo_cuaso_ngang.Orientation == Fit.Horizontal)
                     {
                         if (_lo_cuaso_ngang.ComputeCentroid().Y > divider.StartPoint.Y &
                            _lo_cuaso_ngang.ComputeCentroid().Y < divider.EndPoint.Y)
                         {
-                            // When the segment's end meets the divider (within ss1 on X), its
+                            // When the segment's end meets the divider (within Step1 on X), its
                             // hinge end is moved to the neighbour's first inner X. The end check
                             // comes first, so a segment whose two ends both meet the divider only
                             // takes this branch.
-                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss1) == true)
+                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.Step1) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
@@ -180,7 +177,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_phai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss1) == true)
+                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.Step1) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
@@ -204,18 +201,18 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
 
-            if (divider.Orientation == EdgeKind.Horizontal)
+            if (divider.Orientation == Fit.Horizontal)
             {
                 foreach (DoorLeaf _lo_cuaso_ngang in segments)
                 {
-                    if (_lo_cuaso_ngang.Orientation == EdgeKind.Vertical)
+                    if (_lo_cuaso_ngang.Orientation == Fit.Vertical)
                     {
                         if (_lo_cuaso_ngang.ComputeCentroid().X > divider.StartPoint.X &
                             _lo_cuaso_ngang.ComputeCentroid().X < divider.EndPoint.X)
                         {
-                            // The horizontal-divider case uses tolerance ss5 on Y instead of ss1
+                            // The horizontal-divider case uses tolerance Step5 on Y instead of Step1
                             // on X.
-                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss5) == true)
+                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.Step5) == true)
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
@@ -233,7 +230,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_phai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss5) == true)
+                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.Step5) == true)
                             {
 
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
@@ -270,11 +267,11 @@ namespace BravaTia.Sulythietke.getObji
         {
             List<DoorLeaf> dsLoCuaSo = new List<DoorLeaf>();
             DoorLeaf _lo_cuaso_freespace_trai = null;
-            if (divider.Orientation == EdgeKind.Vertical)
+            if (divider.Orientation == Fit.Vertical)
             {
                 foreach (DoorLeaf _lo_cuaso_ngang in segments)
                 {
-                    if (_lo_cuaso_ngang.Orientation == EdgeKind.Horizontal)
+                    if (_lo_cuaso_ngang.Orientation == Fit.Horizontal)
                     {
                         // For a vertical divider the test uses the segment's start Y. The other
                         // cases here use the centroid.
@@ -282,7 +279,7 @@ namespace BravaTia.Sulythietke.getObji
                            _lo_cuaso_ngang.StartPoint.Y < divider.EndPoint.Y)
 
                         {
-                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss1))
+                            if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.Step1))
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = new PointF(neighbour.StartPoint.X, _lo_cuaso_ngang.EndPoint.Y);
@@ -303,7 +300,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_trai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss1))
+                            else if (GeometryHelper.IsXNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.Step1))
                             {
                                 PointF p1 = new PointF(neighbour.StartPoint.X, _lo_cuaso_ngang.StartPoint.Y);
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
@@ -335,16 +332,16 @@ namespace BravaTia.Sulythietke.getObji
 
             }
 
-            if (divider.Orientation == EdgeKind.Horizontal)
+            if (divider.Orientation == Fit.Horizontal)
             {
                 foreach (DoorLeaf _lo_cuaso_ngang in segments)
                 {
-                    if (_lo_cuaso_ngang.Orientation == EdgeKind.Vertical)
+                    if (_lo_cuaso_ngang.Orientation == Fit.Vertical)
                     {
                         if (divider.StartPoint.X < _lo_cuaso_ngang.ComputeCentroid().X &
                             _lo_cuaso_ngang.ComputeCentroid().X < divider.EndPoint.X)
                         {
-                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.ss5))
+                            if (GeometryHelper.IsYNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.Step5))
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = new PointF(_lo_cuaso_ngang.EndPoint.X, neighbour.StartPoint.Y);
@@ -362,7 +359,7 @@ namespace BravaTia.Sulythietke.getObji
                                 dsLoCuaSo.Add(_lo_cuaso_freespace_trai);
                                 continue;
                             }
-                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.ss5))
+                            else if (GeometryHelper.IsYNear(_lo_cuaso_ngang.StartPoint, divider.StartPoint, StepValues.Step5))
                             {
                                 PointF p1 = new PointF(_lo_cuaso_ngang.StartPoint.X, neighbour.StartPoint.Y);
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;

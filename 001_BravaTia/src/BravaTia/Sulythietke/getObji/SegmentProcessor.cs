@@ -60,7 +60,7 @@ namespace BravaTia.Sulythietke.getObji
         public static List<SlidingLeaf> ClipSegmentsAroundCut(SashPanel sash, List<SlidingLeaf> leaves, BravaTia.ThanhphanHecua.SlidingLeaf boundary, BravaTia.ThanhphanHecua.SlidingLeaf divider)
         {
             List<SlidingLeaf> result = new List<SlidingLeaf>();
-            if (boundary.Orientation == FaceKind.Right2)
+            if (boundary.Orientation == Fit.Right2)
             {
                 foreach (SlidingLeaf leaf in leaves)
                 {
@@ -70,7 +70,7 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         result.Add(leaf);
                     }//kiem tra truc cua phan tu va cua pt trong duong bao
-                    else if (leaf.Orientation == FaceKind.Left2 &&
+                    else if (leaf.Orientation == Fit.Left2 &&
                             //ktra diem pt trong dka tim dc diem chen
                             (GeometryHelper.IsXNear(leaf.StartPoint, boundary.StartPoint, StepValues.Step1))
                             &&
@@ -91,7 +91,7 @@ namespace BravaTia.Sulythietke.getObji
 
                         result.Add(clipped);
                     }
-                    else if (leaf.Orientation == FaceKind.Left2 &&
+                    else if (leaf.Orientation == Fit.Left2 &&
                         GeometryHelper.IsXNear(leaf.EndPoint, boundary.StartPoint, StepValues.Step1)
                             && (boundary.StartPoint.Y < leaf.StartPoint.Y & leaf.StartPoint.Y < boundary.EndPoint.Y))
                     {
@@ -117,7 +117,7 @@ namespace BravaTia.Sulythietke.getObji
             }
             // This block runs separately from the Right2 block above, so its results do not mix
             // with those.
-            if (boundary.Orientation == FaceKind.Left2)
+            if (boundary.Orientation == Fit.Left2)
             {
                 foreach (SlidingLeaf leaf in leaves)
                 {
@@ -125,7 +125,7 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         result.Add(leaf);
                     }
-                    else if (leaf.Orientation == FaceKind.Right2 &&
+                    else if (leaf.Orientation == Fit.Right2 &&
                          GeometryHelper.IsYNear(leaf.EndPoint, boundary.EndPoint, StepValues.Step5)
                          && (boundary.StartPoint.X < leaf.StartPoint.X & leaf.StartPoint.X < boundary.EndPoint.X))
                     {
@@ -143,7 +143,7 @@ namespace BravaTia.Sulythietke.getObji
                         result.Add(clipped);
                     }
 
-                    else if (leaf.Orientation == FaceKind.Right2 &&
+                    else if (leaf.Orientation == Fit.Right2 &&
                         GeometryHelper.IsYNear(leaf.StartPoint, boundary.StartPoint, StepValues.Step5) &
                         (boundary.StartPoint.X < leaf.StartPoint.X & leaf.StartPoint.X < boundary.EndPoint.X))
                     {
@@ -182,7 +182,7 @@ namespace BravaTia.Sulythietke.getObji
             List<SlidingLeaf> result = new List<SlidingLeaf>();
             foreach (SlidingLeaf leaf in leaves)
             {
-                if (leaf.Orientation == FaceKind.Left2 &&
+                if (leaf.Orientation == Fit.Left2 &&
                         //ktra diem pt trong dka tim dc diem chen
 
                         GeometryHelper.IsXNear(leaf.StartPoint, boundary.StartPoint, StepValues.Step1)
@@ -203,7 +203,7 @@ namespace BravaTia.Sulythietke.getObji
 
                     result.Add(clipped);
                 }
-                else if (leaf.Orientation == FaceKind.Left2 &&
+                else if (leaf.Orientation == Fit.Left2 &&
                     GeometryHelper.IsXNear(leaf.EndPoint, boundary.StartPoint, StepValues.Step1) &
                         (boundary.StartPoint.Y < leaf.StartPoint.Y & leaf.StartPoint.Y < boundary.EndPoint.Y))
                 {

@@ -1,19 +1,12 @@
 using BravaTia.Api;
-using BravaTia.copyviTriTuDo._1trenMatDungCuaso;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.ThanhphanHecua;
-using BravaTia.Manglistsontungthuoctinh;
 using BravaTia.DuongHinhhoc;
-using BravaTia.Tachdulieu;
-using BravaTia.Vagiatriquydinh;
-using BravaTia.Vatask;
-using BravaTia.sulynamesp;
 using System.Collections.Generic;
 using System.Drawing;
 using BravaTia;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
-using dllStaticClass;
 
 
 namespace BravaTia.Sulythietke.getObji
@@ -96,7 +89,7 @@ namespace BravaTia.Sulythietke.getObji
             // corners are then read clockwise, with pIn3 as BottomRight and pIn4 as BottomLeft,
             // while P3 and P4 hold BottomLeft and BottomRight. The constructor takes them in these
             // orders.
-            RectangleShape sl1 = PolygonFactory.OffsetRectangle(P1, P2, P3, P4, abu.DeltaA, abu.DeltaB, abu.DeltaC, abu.DeltaD, PartType.eTrong_);
+            RectangleShape sl1 = PolygonFactory.OffsetRectangle(P1, P2, P3, P4, abu.DeltaA, abu.DeltaB, abu.DeltaC, abu.DeltaD, Placement.eTrong_);
             PointF pIn1 = sl1.TopLeft;
             PointF pIn2 = sl1.TopRight;
             PointF pIn3 = sl1.BottomRight;

@@ -1,6 +1,5 @@
 using BravaTia.Sulythietke.getObji;
 using BravaTia.ThanhphanHecua;
-using dllStaticClass.Chuyendoi;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -23,7 +22,7 @@ namespace BravaTia.Sulythietke.getObji
         {
             FloatRange result = null;
 
-            if (segment.Orientation == FaceKind.Right2)
+            if (segment.Orientation == Fit.Right2)
             {
                 float position = segment.StartPoint.X;
                 List<float> coords = new List<float>();
@@ -68,7 +67,7 @@ namespace BravaTia.Sulythietke.getObji
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
                         {
-                            if (panel.Orientation == FaceKind.Left2)
+                            if (panel.Orientation == Fit.Left2)
                             {
                                 // Only horizontal bars whose X span covers the point can block
                                 // vertical movement. Bars off to the side are ignored.
@@ -99,7 +98,7 @@ namespace BravaTia.Sulythietke.getObji
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
                         {
-                            if (panel.Orientation == FaceKind.Right2)
+                            if (panel.Orientation == Fit.Right2)
                             {
                                 if (location.Y >= panel.StartPoint.Y & location.Y <= panel.EndPoint.Y)
                                 {
@@ -124,7 +123,7 @@ namespace BravaTia.Sulythietke.getObji
         {
             FloatRange result = null;
 
-            if (segment.Orientation == FaceKind.Left2)
+            if (segment.Orientation == Fit.Left2)
             {
                 foreach (DoorAssembly3 leaf in assembly.Leaves)
                 {
@@ -141,7 +140,7 @@ namespace BravaTia.Sulythietke.getObji
                         {
                             // Excluding the segment matters: its own Y equals position and would
                             // collapse the interval.
-                            if (panel != segment & panel.Orientation == FaceKind.Left2)
+                            if (panel != segment & panel.Orientation == Fit.Left2)
                             {
                                 if (panel.StartPoint.X <= segment.AnchorPoint.X & segment.AnchorPoint.X <= panel.EndPoint.X)
                                 {
@@ -155,7 +154,7 @@ namespace BravaTia.Sulythietke.getObji
                 }
             }
 
-            if (segment.Orientation == FaceKind.Right2)
+            if (segment.Orientation == Fit.Right2)
             {
                 foreach (DoorAssembly3 leaf in assembly.Leaves)
                 {
@@ -170,7 +169,7 @@ namespace BravaTia.Sulythietke.getObji
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
                         {
-                            if (panel != segment & panel.Orientation == FaceKind.Right2)
+                            if (panel != segment & panel.Orientation == Fit.Right2)
                             {
                                 if (panel.StartPoint.Y <= segment.AnchorPoint.Y & segment.AnchorPoint.Y <= panel.EndPoint.Y)
                                 {
@@ -197,7 +196,7 @@ namespace BravaTia.Sulythietke.getObji
         {
             FloatRange result = null;
 
-            if (part.Orientation == FaceKind.Left2)
+            if (part.Orientation == Fit.Left2)
             {
                 float position = part.StartPoint.Y;
                 List<float> coords = new List<float>();
@@ -355,7 +354,7 @@ namespace BravaTia.Sulythietke.getObji
                 result = FindEnclosingRange(coords, position);
             }
 
-            if (part.Orientation == FaceKind.Right2)
+            if (part.Orientation == Fit.Right2)
             {
                 float position = part.StartPoint.X;
                 List<float> coords = new List<float>();
@@ -505,13 +504,13 @@ namespace BravaTia.Sulythietke.getObji
             List<float> coords = new List<float>();
             if (bars.Count > 1)
             {
-                if (part.Orientation == FaceKind.Left2)
+                if (part.Orientation == Fit.Left2)
                 {
                     foreach (DoorLeaf other in bars)//tìm đố trong
                     {
                         if (!IsSameSegment(part, other))//nếu không phải thàn đố đang xét
                         {
-                            if (other.Orientation == FaceKind.Left2)//nếu là đố ngang
+                            if (other.Orientation == Fit.Left2)//nếu là đố ngang
                             {
                                 // These four tests cover: the other bar's start inside the part,
                                 // its end inside, the bar wholly inside, and the bar covering the
@@ -539,13 +538,13 @@ namespace BravaTia.Sulythietke.getObji
                         }
                     }
                 }
-                if (part.Orientation == FaceKind.Right2)
+                if (part.Orientation == Fit.Right2)
                 {
                     foreach (DoorLeaf other in bars)//tìm đố trong
                     {
                         if (!IsSameSegment(part, other))//nếu không phải thàn đố đang xét
                         {
-                            if (other.Orientation == FaceKind.Right2)//nếu là đố đứng
+                            if (other.Orientation == Fit.Right2)//nếu là đố đứng
                             {
                                 if (part.PivotPoint1.Y < other.PivotPoint1.Y & other.PivotPoint1.Y < part.PivotPoint2.Y)
                                 {

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using BravaTia.DuongHinhhoc;
+
+namespace BravaTia.C_TabThietke
+{
+    /// <summary>
+    /// The dialog behind the check and polyline buttons of the property grid. ModelState.CurrentStyle
+    /// picks the layout: Option1 takes the points of a polyline mullion (X, Y rows) and gives them
+    /// as a Figure of straight segments; the other layouts list the selected glass's size and the
+    /// last drawing warnings (_48087657690048, written by DrawingMessages.SetMessages).
+    /// </summary>
+    public class ProfilePresetDialog : CatalogueDialog
+    {
+        public static List<string> _48087657690048 = new List<string>();
+        public Figure resultFigure;
+        public bool isClickOk { get { return accepted; } }
+        private DataTable points;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            points = new DataTable();
+            if (ModelState.CurrentStyle == global::Layout.Option1)
+            {
+                Text = "Tạo đố Polyline";
+                points.Columns.Add("X", typeof(float));
+                points.Columns.Add("Y", typeof(float));
+                rowGrid.ReadOnly = false;
+                rowGrid.AllowUserToAddRows = true;
+            }
+            else
+            {
+                Text = "Kiểm tra kích thước";
+                points.Columns.Add("Nội dung", typeof(string));
+                if (ModelState.PanelPart != null)
+                {
+                    points.Rows.Add("Kính: " + Math.Round(ModelState.PanelPart.ContentWidth, 1) + " x " + Math.Round(ModelState.PanelPart.ContentHeight, 1));
+                }
+                foreach (string message in _48087657690048) points.Rows.Add(message);
+            }
+            rowGrid.DataSource = points;
+        }
+
+        protected override bool Accept()
+        {
+            if (ModelState.CurrentStyle != global::Layout.Option1) return true;
+            rowGrid.EndEdit();
+            List<PointF> vertices = new List<PointF>();
+            foreach (DataRow row in points.Rows)
+            {
+                if (row["X"] != DBNull.Value && row["Y"] != DBNull.Value)
+                    vertices.Add(new PointF((float)row["X"], (float)row["Y"]));
+            }
+            if (vertices.Count < 2) return false;
+            List<Arc> segments = new List<Arc>();
+            for (int i = 0; i + 1 < vertices.Count; i++)
+            {
+                segments.Add(new Arc(vertices[i], vertices[i + 1]));
+            }
+            resultFigure = new Figure(segments);
+            return true;
+        }
+    }
+}
