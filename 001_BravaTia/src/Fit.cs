@@ -1,5 +1,6 @@
 /// <summary>
-/// eNull is 0, and Option6 is 6 despite the blank line before it.
+/// eNull is 0, and Option6 is 6 despite the blank line before it. Option1 is a horizontal bar and
+/// Option2 a vertical one; the names after Bottom are other names for those two.
 /// </summary>
 public enum Fit
 {
@@ -11,18 +12,18 @@ public enum Fit
     Option5,
   
     Option6,
-    Outer,
-    Inner,
     Center,
     Far,
-    Vertical,
-    Horizontal,
-    XAxis,
-    YAxis,
-    Left2,
-    Right2,
     Top2,
-    Horizontal2,
     Top,
-    Bottom
+    Bottom,
+    Horizontal = Option1,
+    Horizontal2 = Option1,
+    Left2 = Option1,
+    YAxis = Option1,
+    Outer = Option1,
+    Vertical = Option2,
+    Right2 = Option2,
+    XAxis = Option2,
+    Inner = Option2
 }

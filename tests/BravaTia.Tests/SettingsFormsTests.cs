@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
-using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,14 +22,9 @@ namespace BravaTia.Tests
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")))
                 dir = Path.GetDirectoryName(dir);
-            string file = Path.Combine(Path.GetTempPath(), "bt_" + Guid.NewGuid().ToString("N") + ".dbdo");
-            var start = new ProcessStartInfo("sqlite3", "\"" + file + "\"") { RedirectStandardInput = true, UseShellExecute = false };
-            using (Process p = Process.Start(start))
-            {
-                p.StandardInput.Write(File.ReadAllText(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")));
-                p.StandardInput.Close();
-                p.WaitForExit();
-            }
+            string file = Path.Combine(Path.GetTempPath(), "bravatia-" + Guid.NewGuid().ToString("N") + ".dbdo");
+            File.WriteAllBytes(file, new byte[0]);
+            Execute(file, File.ReadAllText(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")));
             return file;
         }
 

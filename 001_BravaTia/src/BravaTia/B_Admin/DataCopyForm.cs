@@ -45,6 +45,7 @@ namespace BravaTia.B_Admin
             {
                 MessageDialogs.errorMsgg(status.Message);
                 Application.Exit();
+                return;
             }
             bgrwCopydulieu.RunWorkerAsync();
 

@@ -237,7 +237,7 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
             // tinh Token cho cấu trúc ngoài db
             if (ProductionDetails.Options != null)
             {
-                // When Options is present, its Area is priced with the lookup keyed by ExternalId.
+                // When Options is present, its Measure is priced with the lookup keyed by its Quantity (an id).
                 int externalId = ProductionDetails.Options.Quantity;/// id thiết bị ngoài bd 
                 float externalQuantity = ProductionDetails.Options.Measure;/// số lượng 
                 float externalPrice = SqlLookup.GetVtPhuPrice(externalId);

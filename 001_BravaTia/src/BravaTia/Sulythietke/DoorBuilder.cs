@@ -364,7 +364,7 @@ namespace BravaTia.Sulythietke
 		{
 			foreach (DoorAssembly3 group in doorAssembly.Leaves)
 			{
-				int sash = group.Sash;
+				var sash = group.Sash;
 				foreach (DoorPanel5 panel in group.Frames)
 				{
 					foreach (DoorElement element in panel.Joints)
@@ -403,7 +403,7 @@ namespace BravaTia.Sulythietke
 		{
 			foreach (DoorAssembly3 group in doorAssembly.Leaves)
 			{
-				int sash = group.Sash;
+				var sash = group.Sash;
 				foreach (DoorPanel5 panel in group.Frames)
 				{
 					foreach (DoorElement element in panel.Joints)
@@ -442,7 +442,7 @@ namespace BravaTia.Sulythietke
 		{
 			foreach (DoorAssembly3 group in doorAssembly.Leaves)
 			{
-				int sash = group.Sash;
+				var sash = group.Sash;
 				foreach (DoorPanel5 panel in group.Frames)
 				{
 					foreach (DoorElement element in panel.Joints)
@@ -560,7 +560,7 @@ namespace BravaTia.Sulythietke
 			float frameWidth;
 			foreach (DoorAssembly3 group in doorAssembly.Leaves)
 			{
-				int sash = group.Sash;
+				var sash = group.Sash;
 				foreach (DoorPanel5 panel in group.Frames)
 				{
 					foreach (DoorElement element in panel.Joints)

@@ -31,7 +31,7 @@ namespace BravaTia.Sulythietke
 
             // Looked up once before the walk, so every match found below is given the same total
             // width.
-            float totalWidth = ThongsoTable.ProfileLookup.GetProfileDimensions(profileCode).TotalWidth;
+            float totalWidth = ThongsoTable.ProfileLookup.GetProfileDimensions(profileCode).Thickness;
 
 
             foreach (ThanhphanHecua.DoorAssembly3 leaf in assembly.Leaves)

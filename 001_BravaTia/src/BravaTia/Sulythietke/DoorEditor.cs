@@ -299,7 +299,7 @@ namespace BravaTia.Sulythietke
             string[] a = code.Split('_');
             string wk = a[0];
             string tt = a[1];
-            float wt = ProfileLookup.GetProfileDimensions(wk).TotalWidth;
+            float wt = ProfileLookup.GetProfileDimensions(wk).Thickness;
             foreach (DoorAssembly3 mb1 in door.Leaves)
             {
                 foreach (DoorPanel5 mb2 in mb1.Frames)

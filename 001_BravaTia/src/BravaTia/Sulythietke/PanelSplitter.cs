@@ -868,7 +868,7 @@ namespace BravaTia.Sulythietke
             if (row["profilenkmd"] != DBNull.Value && (string)row["profilenkmd"] != "")
             {
                 profileName = (string)row["profilenkmd"];
-                profileWidth = ProfileLookup.GetProfileDimensions(profileName).TotalWidth;
+                profileWidth = ProfileLookup.GetProfileDimensions(profileName).Thickness;
             }
 
 

@@ -605,7 +605,7 @@ namespace BravaTia.Sulythietke
             string profileCode = parts[0];
             string frameType = parts[1];
             // The profile's total width is read once here and reused for every match below.
-            float totalWidth = ThongsoTable.ProfileLookup.GetProfileDimensions(profileCode).TotalWidth;
+            float totalWidth = ThongsoTable.ProfileLookup.GetProfileDimensions(profileCode).Thickness;
 
 
             foreach (ThanhphanHecua.DoorAssembly3 leaf in assembly.Leaves)

@@ -15,7 +15,7 @@ namespace BravaTia.Sulythietke
         {
             foreach (DoorAssembly3 BB in data.Leaves)
             {
-                float? Ang = BB.Sash;
+                var Ang = BB.Sash;
                 foreach (DoorPanel5 CC in BB.Frames)
                 {
                     foreach (DoorElement O in CC.Joints)

@@ -13,7 +13,7 @@ namespace BravaTia.Sulythietke.getObji
         /// </summary>
         public static SlidingLeaf CloneWithWidth(SlidingLeaf leaf, string profileName)
         {
-            float thickness = ProfileLookup.GetProfileDimensions(profileName).wT;
+            float thickness = ProfileLookup.GetProfileDimensions(profileName).Thickness;
 
             return new SlidingLeaf(leaf.Partner, leaf.StartPoint, leaf.EndPoint,
                 leaf.MidPointA, leaf.MidPointB, profileName, thickness, leaf.Orientation);

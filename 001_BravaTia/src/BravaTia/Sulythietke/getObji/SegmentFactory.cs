@@ -12,7 +12,7 @@ namespace BravaTia.Sulythietke.getObji
         /// </summary>
         public static SlidingLeaf CloneWithThickness(DoorOutline outline, SlidingLeaf pNk, string profileName)
         {
-            float thickness = ProfileLookup.GetProfileDimensions(profileName).wT;
+            float thickness = ProfileLookup.GetProfileDimensions(profileName).Thickness;
             return new SlidingLeaf(outline, pNk.StartPoint, pNk.EndPoint, pNk.MidPointA, pNk.MidPointB, profileName,
                 thickness, pNk.Orientation);
         }
