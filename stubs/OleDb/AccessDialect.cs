@@ -125,7 +125,8 @@ namespace System.Data.OleDb
             for (int i = 0; i < count; i++)
             {
                 types[i] = DeclaredType(reader.GetDataTypeName(i)) ?? ValueType(rows, i);
-                string name = reader.GetName(i);
+                // SQLite may name a column of a nested join "col:1"; Access gives the plain name.
+                string name = System.Text.RegularExpressions.Regex.Replace(reader.GetName(i), ":\\d+$", "");
                 string unique = name;
                 for (int n = 1; !taken.Add(unique); n++)
                     unique = name + n;
@@ -145,6 +146,7 @@ namespace System.Data.OleDb
                         row[column] = ToType(values[i], column.DataType);
                 }
                 table.Rows.Add(row);
+                row.AcceptChanges(); // like OleDbDataAdapter.Fill: filled rows are Unchanged
             }
             table.EndLoadData();
         }

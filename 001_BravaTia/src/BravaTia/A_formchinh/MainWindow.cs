@@ -674,6 +674,7 @@ namespace BravaTia.A_formchinh
                     {
                         // The copy form runs before the working database is overwritten.
                         B_Admin.DataCopyForm formconfig = new B_Admin.DataCopyForm();
+                        formconfig.duongdan_dulieuDb = fileName;
                         formconfig.ShowDialog();
 
                         if (File.Exists(DataTables.TordaToDbPath))

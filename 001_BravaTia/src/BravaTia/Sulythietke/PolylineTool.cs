@@ -189,7 +189,7 @@ namespace BravaTia.Sulythietke
                 }
                 else
                 {
-                    path = BravaTia.SulyDuonghinhhoc.ConvexHullBuilder.sapxe_122998011112in_theothutu(path);
+                    path = BravaTia.SulyDuonghinhhoc.ConvexHullBuilder.SortInOrder(path);
                     threeDSectionProfile = new BravaTia.ThanhphanHecua.DoorFrame(tag, category, pwDoK, path, boundary);
                     var outerSegments = threeDSectionProfile.OuterSegments;
                     var innerSegments = threeDSectionProfile.InnerSegments;

@@ -610,7 +610,7 @@ namespace BravaTia.Sulythietke.getObji
                 {
                     // The companion is mirrored only for Latch elements. The state is tested on
                     // the source, so the Option6 change above has no effect on this check.
-                    DoorPanel5 companion = ElementEditor.MirrorDetail(copy.ShapeSource, element.Companion);
+                    DoorPanel5 companion = ElementEditor.CloneElement(copy.ShapeSource, element.Companion);
                     copy.Companion = companion;
                 }
                 // Only Option1 elements get a mirrored handle, placed against copy.Body. A handle

@@ -140,7 +140,7 @@ namespace BravaTia.Sulythietke.getObji
         /// strictly inside the divider's span. Every other segment is passed through as the same
         /// object, not a copy.
         /// </summary>
-        public static List<DoorLeaf> SplitSegments(DoorOutline outline, List<DoorLeaf> segments, DoorLeaf divider, DoorPanel5 neighbour)
+        public static List<DoorLeaf> SplitSegments(DoorOutline outline, List<DoorLeaf> segments, DoorLeaf divider, DoorLeaf neighbour)
         {
             List<DoorLeaf> dsLoCuaSo = new List<DoorLeaf>();
             DoorLeaf _lo_cuaso_freespace_phai = null;
@@ -164,7 +164,7 @@ namespace BravaTia.Sulythietke.getObji
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.HingePoint;
-                                PointF pMK2_ = new PointF(neighbour.InnerPoint1.X, _lo_cuaso_ngang.ComputeCentroid().Y);
+                                PointF pMK2_ = new PointF(neighbour.Vertex1.X, _lo_cuaso_ngang.ComputeCentroid().Y);
 
                                 _lo_cuaso_freespace_phai = new DoorLeaf(outline, p1, p2, pMK1_, pMK2_, _lo_cuaso_ngang.ProfileCode, _lo_cuaso_ngang.FinishCode, _lo_cuaso_ngang.LeafWidth, _lo_cuaso_ngang.LeafThickness,
                                     _lo_cuaso_ngang.Orientation,
@@ -181,7 +181,7 @@ namespace BravaTia.Sulythietke.getObji
                             {
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
-                                PointF p2 = new PointF(neighbour.InnerPoint2.X, _lo_cuaso_ngang.ComputeCentroid().Y);
+                                PointF p2 = new PointF(neighbour.Vertex2.X, _lo_cuaso_ngang.ComputeCentroid().Y);
                                 PointF pMK2_ = _lo_cuaso_ngang.HingeEnd;
 
                                 _lo_cuaso_freespace_phai = new DoorLeaf(outline, p1, pMK1_, p2, pMK2_, _lo_cuaso_ngang.ProfileCode, _lo_cuaso_ngang.FinishCode, _lo_cuaso_ngang.LeafWidth, _lo_cuaso_ngang.LeafThickness,
@@ -217,7 +217,7 @@ namespace BravaTia.Sulythietke.getObji
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF p2 = _lo_cuaso_ngang.EndPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.HingePoint;
-                                PointF pMK2_ = new PointF(_lo_cuaso_ngang.ComputeCentroid().X, neighbour.InnerPoint1.Y);
+                                PointF pMK2_ = new PointF(_lo_cuaso_ngang.ComputeCentroid().X, neighbour.Vertex1.Y);
 
                                 _lo_cuaso_freespace_phai = new DoorLeaf(outline, p1, p2, pMK1_, pMK2_, _lo_cuaso_ngang.ProfileCode, _lo_cuaso_ngang.FinishCode, _lo_cuaso_ngang.LeafWidth, _lo_cuaso_ngang.LeafThickness,
                                     _lo_cuaso_ngang.Orientation,
@@ -238,7 +238,7 @@ namespace BravaTia.Sulythietke.getObji
                                 // When the start meets the divider, this branch uses the
                                 // neighbour's fourth inner point. The end-meets case above uses
                                 // the first inner point.
-                                PointF p2 = new PointF(_lo_cuaso_ngang.ComputeCentroid().X, neighbour.InnerPoint4.Y);
+                                PointF p2 = new PointF(_lo_cuaso_ngang.ComputeCentroid().X, neighbour.Vertex4.Y);
                                 PointF pMK2_ = _lo_cuaso_ngang.HingeEnd;
 
                                 _lo_cuaso_freespace_phai = new DoorLeaf(outline, p1, pMK1_, p2, pMK2_, _lo_cuaso_ngang.ProfileCode, _lo_cuaso_ngang.FinishCode, _lo_cuaso_ngang.LeafWidth, _lo_cuaso_ngang.LeafThickness,

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BravaTia.A_formchinh;
+using BravaTia.B_Admin;
+using BravaTia.B_TabCaidat;
+using BravaTia.B_TabXuatdulieu;
+using BravaTia.Sql_Dal;
+using BravaTia.ThongsoTable;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Xunit;
+
+namespace BravaTia.Tests
+{
+    public class OutsideLibrariesTests
+    {
+        static IEnumerable<T> FindAll<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (T inner in FindAll<T>(c)) yield return inner;
+            }
+        }
+
+        static T Find<T>(Control root, string name) where T : Control
+        {
+            return FindAll<T>(root).Single(c => c.Name == name);
+        }
+
+        [Fact]
+        public void OldDataSyncFormShowsThePendingPathAndKeepsItsProgressBarHiddenUntilASyncStarts()
+        {
+            MainWindow.pendingDatabasePath = "/tmp/cu.dbdo";
+            try
+            {
+                using (var form = new OldDataSyncForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal("/tmp/cu.dbdo", Find<TextBox>(form, "txtUrl").Text);
+                    Assert.False(Find<ProgressBarX>(form, "progressBarX1").Visible);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                MainWindow.pendingDatabasePath = string.Empty;
+            }
+        }
+
+        [Fact]
+        public void ButtonItemFormShowsOneExplorerGroupPerGroupRowInIdOrderWithItsButtons()
+        {
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbdo");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TordaTo.dbdo"), db);
+            string saved = DataTables.TordaToDbPath;
+            DataTables.TordaToDbPath = db;
+            try
+            {
+                byte[] png;
+                using (var bmp = new Bitmap(8, 8))
+                using (var ms = new MemoryStream())
+                {
+                    bmp.Save(ms, ImageFormat.Png);
+                    png = ms.ToArray();
+                }
+                using (OleDbConnection con = OleDbConnectionFactory.CreateProductConnection())
+                {
+                    con.Open();
+                    foreach (object[] row in new[] { new object[] { 2, "Cửa đi", true }, new object[] { 1, "Cửa sổ", false } })
+                        Insert(con, "insert into N_groupItemBc(maGroupItem,tenGroupItem,Expanded) values(@a,@b,@c)", row);
+                    foreach (object[] row in new[] { new object[] { 9, 2, png, "Xếp trượt" }, new object[] { 5, 1, png, "Lùa" }, new object[] { 7, 2, png, "Mở quay" } })
+                        Insert(con, "insert into N_Bocuaanh(madsbocua,maGroupItem,anhbuttonItem,textButtonItem) values(@a,@b,@c,@d)", row);
+                }
+                using (var form = new ButtonItemForm())
+                {
+                    form.Show();
+                    Find<Button>(form, "btnHienthiExplorerBar").PerformClick();
+                    Application.DoEvents();
+                    List<ExplorerBarGroupItem> groups = FindAll<ExplorerBar>(form).Single().Controls.Cast<ExplorerBarGroupItem>().ToList();
+                    Assert.Equal(new[] { "Cửa sổ", "Cửa đi" }, groups.Select(g => g.Text));
+                    Assert.Equal(new[] { false, true }, groups.Select(g => g.Expanded));
+                    Assert.Equal(new[] { "7", "9" }, groups[1].Controls.Cast<ButtonItem>().Select(b => b.Name));
+                    Assert.Equal("    Mở quay", groups[1].Controls[0].Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                DataTables.TordaToDbPath = saved;
+                File.Delete(db);
+            }
+        }
+
+        static void Insert(OleDbConnection con, string sql, object[] values)
+        {
+            using (var cmd = new OleDbCommand(sql, con))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AccessorySummaryExportOfAnEmptyProjectWritesHeaderZeroTotalDateAndSignaturesIntoTheSheet()
+        {
+            string outDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Environment.SetEnvironmentVariable("EXCEL_STANDIN_DIR", outDir);
+            // The export opens its template beside the running program; under the test host that is
+            // the host's folder, so the template is put there for the run.
+            string templates = Path.Combine(Application.StartupPath, "Templates_Excel");
+            string template = Path.Combine(templates, "tonghopphukien.xlsx");
+            bool placed = !File.Exists(template);
+            if (placed)
+            {
+                Directory.CreateDirectory(templates);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates_Excel", "tonghopphukien.xlsx"), template);
+            }
+            MainWindow.currentProject = new ProjectInfo("Nhà phố A", "Tòa B", "", 1, 0, "0901234567", "", "Hà Nội");
+            MainWindow.projectFrames = new List<ThanhphanHecua.DoorAssembly>();
+            var guard = new Timer { Interval = 30000 };
+            guard.Tick += (s, e) => { guard.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
+            try
+            {
+                guard.Start();
+                using (var form = new AccessorySummaryForm())
+                    form.ShowDialog();
+                string[] lines = File.ReadAllLines(Path.Combine(outDir, "tonghopphukien1_Sheet1.tsv"));
+                string[][] cells = lines.Where(l => !l.StartsWith("#")).Select(l => l.Split('\t')).ToArray();
+                Assert.Equal(13, cells.Length);
+                Assert.All(cells, row => Assert.Equal(7, row.Length));
+                Assert.Equal(new[] { "Nhà phố A", "", "", "Tòa B", "", "Kin Long", "" }, cells[3]);
+                Assert.StartsWith("Địa chỉ : Hà Nội      Điện thoại : ", cells[4][0]);
+                // Total row 8 right under the (empty) item rows: the count is 0 and the amount 0
+                // shows blank in its "#,###" format.
+                Assert.Equal(new[] { "Tổng cộng", "", "", "", "0", "", "" }, cells[7]);
+                Assert.Equal("Ngày " + DateTime.Now.ToString("dd") + " Tháng " + DateTime.Now.ToString("MM") + " Năm " + DateTime.Now.ToString("yyyy"), cells[9][3]);
+                Assert.Equal(new[] { "Người lập phiếu", "", "", "Kế toán", "Giám đốc", "", "" }, cells[11]);
+                Assert.Equal(new[] { "(Ký, họ tên)", "", "", "(Ký, họ tên)", "(Ký, họ tên)", "", "" }, cells[12]);
+                Assert.Subset(new HashSet<string>(lines), new HashSet<string> { "#merge\tA4:C4", "#merge\tA5:G5", "#merge\tA8:B8", "#merge\tD10:G10", "#merge\tE12:G12", "#merge\tA13:C13" });
+            }
+            finally
+            {
+                guard.Dispose();
+                Environment.SetEnvironmentVariable("EXCEL_STANDIN_DIR", null);
+                if (placed) File.Delete(template);
+                if (Directory.Exists(outDir)) Directory.Delete(outDir, true);
+            }
+        }
+
+        [Fact]
+        public void ResourcesGiveABitmapForEveryImageName()
+        {
+            Type resources = typeof(DataTables).Assembly.GetType("BravaTia.Properties.Resources");
+            PropertyInfo[] images = resources.GetProperties(BindingFlags.Static | BindingFlags.NonPublic).Where(p => p.PropertyType == typeof(Bitmap)).ToArray();
+            Assert.Equal(87, images.Length);
+            Assert.All(images, p => Assert.IsType<Bitmap>(p.GetValue(null)));
+        }
+    }
+}
