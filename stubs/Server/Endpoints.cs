@@ -32,6 +32,8 @@ namespace BravaTia.Server
             { "_680479973", json => ClearOpening(Read<WeightRecord>(json)) },
             { "_407669812", json => Rescale(Read<ItemGroup>(json)) },
             { "_763358139", json => QuoteTotal(Read<MaterialSheet>(json)) },
+            // Version call (VersionInfoForm): this server's own version.
+            { "_436509406", json => new NamedItem { Title = typeof(Endpoints).Assembly.GetName().Version.ToString(), Message = "Máy chủ thay thế trên máy này." } },
             // Licence and activation: always refused.
             { "_676839357", json => new AuthRequest { Accepted = false, Message = "Tài khoản chưa được cấp bản quyền." } },
             { "_616828203", json => new SyncRequest { IsUpdated = false, ServerId = null, LocalId = null } },
@@ -61,6 +63,7 @@ namespace BravaTia.Server
         /// Fit of a model extent into a bitmap (DoorElevationRenderer): the caller draws with
         /// Translate(Anchor) then Scale(1 / Margin). A margin is kept on every side and the dimension room
         /// on the right and below, where the dimensions are drawn; the drawing is centred in what is left.
+        /// The grid request's count (1920) plays no part.
         /// </summary>
         private static SizeMeasure FitTransform(float modelWidth, float modelHeight, float margin, float dimensionRoom,
             int bitmapWidth, int bitmapHeight, PointF origin)

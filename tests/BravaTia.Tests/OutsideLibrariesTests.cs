@@ -119,7 +119,7 @@ namespace BravaTia.Tests
             // the host's folder, so the template is put there for the run.
             string templates = Path.Combine(Application.StartupPath, "Templates_Excel");
             string template = Path.Combine(templates, "tonghopphukien.xlsx");
-            bool placed = !File.Exists(template);
+            bool placed = !File.Exists(template), madeFolder = !Directory.Exists(templates);
             if (placed)
             {
                 Directory.CreateDirectory(templates);
@@ -153,6 +153,7 @@ namespace BravaTia.Tests
                 guard.Dispose();
                 Environment.SetEnvironmentVariable("EXCEL_STANDIN_DIR", null);
                 if (placed) File.Delete(template);
+                if (madeFolder) Directory.Delete(templates);
                 if (Directory.Exists(outDir)) Directory.Delete(outDir, true);
             }
         }

@@ -73,6 +73,7 @@ namespace BravaTia.Tests
                 8, 8, 8, 8, false, 4, 0, 0, true, 0, Url);
             Assert.Equal(1216f, door.Width);
             Assert.Equal(2216f, door.Height);
+            // Quad corners come clockwise, the order DoorDrawing reads them: the third is the bottom-right.
             Assert.Equal(new PointF(92, 92), door.Top.TopLeft);
             Assert.Equal(new PointF(698, 2308), door.Top.BottomLeft);
             Assert.Equal(new PointF(702, 92), door.Bottom.TopLeft);

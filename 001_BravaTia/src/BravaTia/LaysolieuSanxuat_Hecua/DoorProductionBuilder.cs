@@ -1133,17 +1133,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 SLhecua2 = _C.Options.Measure;
             }
 
-            // Only a positive option quantity produces a record. The second assignment replaces
-            // the first, so the stored measure is the unscaled one.
+            // Only a positive option quantity produces a record; its measure is scaled by the unit
+            // count like the other totals.
             ProductionRecord nang = null;
             if (dinhmuc2 > 0)
             {
                 nang = new ProductionRecord(dinhmuc2, SLhecua2 * SLhecua);
-            }
-
-            if (dinhmuc2 > 0)
-            {
-                nang = new ProductionRecord(dinhmuc2, SLhecua2);
             }
 
             ProductionBundle bundle = new ProductionBundle(_new_Lst, _new_Lst2, _new_Lst3, nang);
