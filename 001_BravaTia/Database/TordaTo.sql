@@ -280,3 +280,11 @@ INSERT INTO K_thongsoCatProfile VALUES
     (1, 'chieudaithanhProfile', 5800), (2, 'chieudaiVetcat', 5),
     (3, 'conghanKbMoquay', 3), (4, 'conghanKbMotruot', 3),
     (5, 'conghanCcMoquay', 3), (6, 'conghanCcMotruot', 3);
+-- Catalogue rows the start reads (DataLoader.LoadAllData, MainWindow.InitLibrary): the first door
+-- type of the library, the default frame set (madskhungbaomd = 1) and the profile it names.
+INSERT INTO L_kieuHecua VALUES (1, '');
+INSERT INTO L_kieuProfile VALUES (1, '');
+INSERT INTO N_profile (maProfile, makieu, mahe, macongty, tenProfile, titrong, wk, wT, maVl)
+    VALUES ('', 1, '', '', '', 0, 0, 0, 1);
+INSERT INTO N_danhsachkhungbao VALUES
+    (1, 1, '', '', 0, '', '', '', '', NULL, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, NULL, NULL);

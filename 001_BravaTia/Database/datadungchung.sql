@@ -37,3 +37,9 @@ CREATE TABLE N_vattuphu (
 
 -- Row read by position: the quote formula.
 INSERT INTO K_congthucBaogia VALUES (1, '');
+-- Rows the start reads: the material of the default profile and the project's glass
+-- (1_congtrinh.madskinh = 1) with its colour and stock sheet.
+INSERT INTO L_vatlieu VALUES (1, '', 0);
+INSERT INTO L_maukinh VALUES (1, '');
+INSERT INTO M_khokinh VALUES (1, '', 0, 0);
+INSERT INTO N_danhsachkinh VALUES (1, '', '', '', 0, 1, 0, 1);

@@ -117,7 +117,7 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     cell.Value = value is Enum ? Convert.ToDouble(value) : value;
                 }
-                sheet.Changed();
+                sheet.Changed(at.Row1, at.Row1);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Microsoft.Office.Interop.Excel
             return cell == null ? null : read(cell);
         }
 
-        internal void Set(Action<Cell> write)
+        internal void Set(Action<Cell> write, bool changesText = false)
         {
             for (int r = area.Row1; r <= area.Row2; r++)
             {
@@ -170,7 +170,8 @@ namespace Microsoft.Office.Interop.Excel
                     write(sheet.CellAt(r, c, true));
                 }
             }
-            sheet.Changed();
+            if (changesText) sheet.Changed(area.Row1, area.Row2);
+            else sheet.Changed();
         }
 
         public object MergeCells
@@ -214,12 +215,15 @@ namespace Microsoft.Office.Interop.Excel
                 return;
             }
             sheet.Merges.Add(merged);
-            foreach (var key in sheet.CellMap.Keys.Where(k => k.Item1 >= merged.Row1 && k.Item1 <= merged.Row2 && k.Item2 >= merged.Column1 && k.Item2 <= merged.Column2
-                && (k.Item1 != merged.Row1 || k.Item2 != merged.Column1)).ToList())
+            for (int r = merged.Row1; r <= merged.Row2; r++)
             {
-                sheet.CellMap[key].Value = null;
+                for (int c = merged.Column1; c <= merged.Column2; c++)
+                {
+                    Cell cell = r == merged.Row1 && c == merged.Column1 ? null : sheet.CellAt(r, c, false);
+                    if (cell != null) cell.Value = null;
+                }
             }
-            sheet.Changed();
+            sheet.Changed(merged.Row1, merged.Row2);
         }
 
         public object HorizontalAlignment
@@ -237,7 +241,7 @@ namespace Microsoft.Office.Interop.Excel
         public object NumberFormat
         {
             get { return Get(c => c.NumberFormat) ?? "General"; }
-            set { Set(c => c.NumberFormat = value); }
+            set { Set(c => c.NumberFormat = value, true); }
         }
 
         public object WrapText

@@ -1,10 +1,11 @@
 // Stand-in for Excel's Worksheet, PageSetup, Shapes and Shape (COM automation; Excel, the host
 // program, is not here). A sheet keeps its cells, merges, column widths, row heights and pictures;
-// while its application is visible it is written as tab-separated text after every change: the
-// cells from A1 to the last written row and column, shown as Excel shows them (formulas computed,
-// numbers in their number format), fields holding a tab, line break or quote put in quotes as
-// Excel's text export does, then a line "#merge<TAB>A1:G1" per merged area and a line
-// "#picture<TAB>cell<TAB>left<TAB>top<TAB>width<TAB>height<TAB>file" per picture.
+// while its application is visible it is written as tab-separated text after every change: one
+// line per row from row 1 to the last row holding a value, each running from column A to the row's
+// last value, cells shown as Excel shows them (formulas computed, numbers in their number format),
+// a field holding a tab, line break or quote put in quotes as Excel's text export does; then a line
+// "#merge<TAB>A1:G1" per merged area and "#picture<TAB>cell<TAB>left<TAB>top<TAB>width<TAB>height<TAB>file"
+// per picture.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -32,7 +33,7 @@ namespace Microsoft.Office.Interop.Excel
         internal const int MaxRows = 1048576, MaxColumns = 16384;
         internal readonly Workbook Workbook;
         internal readonly string Name;
-        internal readonly Dictionary<(int, int), Cell> CellMap = new Dictionary<(int, int), Cell>();
+        internal readonly Dictionary<int, Dictionary<int, Cell>> RowMap = new Dictionary<int, Dictionary<int, Cell>>();
         internal readonly List<Area> Merges = new List<Area>();
         internal readonly Dictionary<int, double> ColumnWidths = new Dictionary<int, double>();
         internal readonly Dictionary<int, double> RowHeights = new Dictionary<int, double>();
@@ -59,10 +60,14 @@ namespace Microsoft.Office.Interop.Excel
 
         internal Cell CellAt(int row, int column, bool create)
         {
-            if (!CellMap.TryGetValue((row, column), out Cell cell) && create)
+            if (!RowMap.TryGetValue(row, out Dictionary<int, Cell> cells))
             {
-                cell = new Cell();
-                CellMap[(row, column)] = cell;
+                if (!create) return null;
+                cells = RowMap[row] = new Dictionary<int, Cell>();
+            }
+            if (!cells.TryGetValue(column, out Cell cell) && create)
+            {
+                cell = cells[column] = new Cell();
             }
             return cell;
         }
@@ -80,35 +85,78 @@ namespace Microsoft.Office.Interop.Excel
             return RowHeights.TryGetValue(row, out double h) ? h : 15;
         }
 
-        internal void Changed()
+        private readonly SortedDictionary<int, string> lines = new SortedDictionary<int, string>();
+        private readonly HashSet<int> changedRows = new HashSet<int>();
+        private readonly HashSet<int> formulaRows = new HashSet<int>();
+        private string writtenFile, writtenText;
+
+        // Rows row1..row2 may show other text now; the sheet is written again if it is visible.
+        // Only those rows and the rows holding formulas are laid out again.
+        internal void Changed(int row1 = 1, int row2 = 0)
         {
+            foreach (int r in row2 - row1 < RowMap.Count ? Enumerable.Range(row1, Math.Max(0, row2 - row1 + 1)) : RowMap.Keys.Where(k => k >= row1 && k <= row2))
+            {
+                changedRows.Add(r);
+            }
             if (!Workbook.Application.Visible)
             {
                 return;
             }
+            foreach (int r in changedRows.Concat(formulaRows).ToList())
+            {
+                LayOutRow(r);
+            }
+            changedRows.Clear();
             string dir = Environment.GetEnvironmentVariable("EXCEL_STANDIN_DIR");
             if (string.IsNullOrEmpty(dir))
             {
                 dir = Path.GetTempPath();
             }
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, Workbook.Name + "_" + Name + ".tsv"), ToText(), new UTF8Encoding(false));
+            string file = Path.Combine(dir, Workbook.Name + "_" + Name + ".tsv"), text = ToText();
+            if (file != writtenFile || text != writtenText)
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllText(file, text, new UTF8Encoding(false));
+                writtenFile = file;
+                writtenText = text;
+            }
+        }
+
+        // A row runs to its last cell holding a value.
+        private void LayOutRow(int row)
+        {
+            formulaRows.Remove(row);
+            lines.Remove(row);
+            if (!RowMap.TryGetValue(row, out Dictionary<int, Cell> cells))
+            {
+                return;
+            }
+            int last = cells.Where(c => c.Value.Value != null).Select(c => c.Key).DefaultIfEmpty(0).Max();
+            if (last == 0)
+            {
+                return;
+            }
+            StringBuilder line = new StringBuilder();
+            for (int c = 1; c <= last; c++)
+            {
+                if (c > 1) line.Append('\t');
+                if (cells.TryGetValue(c, out Cell cell) && cell.Value is string f && f.StartsWith("=") && !cell.IsText)
+                {
+                    formulaRows.Add(row);
+                }
+                string shown = Shown(row, c, 0);
+                line.Append(shown.IndexOfAny(new[] { '\t', '\r', '\n', '"' }) >= 0 ? "\"" + shown.Replace("\"", "\"\"") + "\"" : shown);
+            }
+            lines[row] = line.ToString();
         }
 
         private string ToText()
         {
             StringBuilder text = new StringBuilder();
-            int rows = CellMap.Where(c => c.Value.Value != null).Select(c => c.Key.Item1).DefaultIfEmpty(0).Max();
-            int columns = CellMap.Where(c => c.Value.Value != null).Select(c => c.Key.Item2).DefaultIfEmpty(0).Max();
+            int rows = lines.Count == 0 ? 0 : lines.Keys.Max();
             for (int r = 1; r <= rows; r++)
             {
-                for (int c = 1; c <= columns; c++)
-                {
-                    if (c > 1) text.Append('\t');
-                    string shown = Shown(r, c, 0);
-                    text.Append(shown.IndexOfAny(new[] { '\t', '\r', '\n', '"' }) >= 0 ? "\"" + shown.Replace("\"", "\"\"") + "\"" : shown);
-                }
-                text.Append('\n');
+                text.Append(lines.TryGetValue(r, out string line) ? line : "").Append('\n');
             }
             foreach (Area merge in Merges)
             {

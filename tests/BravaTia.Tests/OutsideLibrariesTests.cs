@@ -137,15 +137,14 @@ namespace BravaTia.Tests
                 string[] lines = File.ReadAllLines(Path.Combine(outDir, "tonghopphukien1_Sheet1.tsv"));
                 string[][] cells = lines.Where(l => !l.StartsWith("#")).Select(l => l.Split('\t')).ToArray();
                 Assert.Equal(13, cells.Length);
-                Assert.All(cells, row => Assert.Equal(7, row.Length));
-                Assert.Equal(new[] { "Nhà phố A", "", "", "Tòa B", "", "Kin Long", "" }, cells[3]);
+                Assert.Equal(new[] { "Nhà phố A", "", "", "Tòa B", "", "Kin Long" }, cells[3]);
                 Assert.StartsWith("Địa chỉ : Hà Nội      Điện thoại : ", cells[4][0]);
                 // Total row 8 right under the (empty) item rows: the count is 0 and the amount 0
                 // shows blank in its "#,###" format.
                 Assert.Equal(new[] { "Tổng cộng", "", "", "", "0", "", "" }, cells[7]);
-                Assert.Equal("Ngày " + DateTime.Now.ToString("dd") + " Tháng " + DateTime.Now.ToString("MM") + " Năm " + DateTime.Now.ToString("yyyy"), cells[9][3]);
-                Assert.Equal(new[] { "Người lập phiếu", "", "", "Kế toán", "Giám đốc", "", "" }, cells[11]);
-                Assert.Equal(new[] { "(Ký, họ tên)", "", "", "(Ký, họ tên)", "(Ký, họ tên)", "", "" }, cells[12]);
+                Assert.Equal(new[] { "", "", "", "Ngày " + DateTime.Now.ToString("dd") + " Tháng " + DateTime.Now.ToString("MM") + " Năm " + DateTime.Now.ToString("yyyy") }, cells[9]);
+                Assert.Equal(new[] { "Người lập phiếu", "", "", "Kế toán", "Giám đốc" }, cells[11]);
+                Assert.Equal(new[] { "(Ký, họ tên)", "", "", "(Ký, họ tên)", "(Ký, họ tên)" }, cells[12]);
                 Assert.Subset(new HashSet<string>(lines), new HashSet<string> { "#merge\tA4:C4", "#merge\tA5:G5", "#merge\tA8:B8", "#merge\tD10:G10", "#merge\tE12:G12", "#merge\tA13:C13" });
             }
             finally

@@ -34,14 +34,14 @@ namespace BravaTia
             {
                 // Style 61 fails when the height is more than half the width, e.g. width 1000 with
                 // height 600.
-                if (door.Leaves[0].Sash.Style == 61 && 2 * height > width)
+                if (door.Leaves[0].Sash.ShapeType == 61 && 2 * height > width)
                 {
                     WarnWidthTooWideForHeight();
                     a = true;
                 }
                 // Style 64 fails when the height is less than half the width, e.g. width 1000 with
                 // height 400.
-                if (door.Leaves[0].Sash.Style == 64 && 2 * height < width)
+                if (door.Leaves[0].Sash.ShapeType == 64 && 2 * height < width)
                 {
                     WarnHeightTooTallForWidth();
                     a = true;

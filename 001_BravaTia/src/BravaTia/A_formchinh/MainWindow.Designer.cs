@@ -1151,12 +1151,14 @@ namespace BravaTia.A_formchinh
             this.ctxEditDrawing.Name = "ctxEditDrawing";
             this.ctxEditDrawing.Size = new System.Drawing.Size(273, 26);
             this.ctxEditDrawing.Text = "Sửa bản vẽ";
+            this.ctxEditDrawing.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // ctxDeleteDrawing
             // 
             this.ctxDeleteDrawing.Name = "ctxDeleteDrawing";
             this.ctxDeleteDrawing.Size = new System.Drawing.Size(273, 26);
             this.ctxDeleteDrawing.Text = "Xóa bản vẽ";
+            this.ctxDeleteDrawing.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // ctxSeparator1
             // 
@@ -1168,12 +1170,14 @@ namespace BravaTia.A_formchinh
             this.ctxMoveForward.Name = "ctxMoveForward";
             this.ctxMoveForward.Size = new System.Drawing.Size(273, 26);
             this.ctxMoveForward.Text = "Chuyển bản vẽ về trước";
+            this.ctxMoveForward.Click += new System.EventHandler(this.btnMoveForward_Click);
             // 
             // ctxMoveBack
             // 
             this.ctxMoveBack.Name = "ctxMoveBack";
             this.ctxMoveBack.Size = new System.Drawing.Size(273, 26);
             this.ctxMoveBack.Text = "Chuyển bản vẽ về sau";
+            this.ctxMoveBack.Click += new System.EventHandler(this.btnMoveBack_Click);
             // 
             // ctxSeparator2
             // 
@@ -1185,6 +1189,7 @@ namespace BravaTia.A_formchinh
             this.ctxSaveToLibrary.Name = "ctxSaveToLibrary";
             this.ctxSaveToLibrary.Size = new System.Drawing.Size(273, 26);
             this.ctxSaveToLibrary.Text = "Lưu hệ cửa đển thư viện mẫu";
+            this.ctxSaveToLibrary.Click += new System.EventHandler(this.menuSaveToLibrary_Click);
             // 
             // ctxSeparator3
             // 

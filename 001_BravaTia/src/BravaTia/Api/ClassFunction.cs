@@ -35,6 +35,10 @@ namespace BravaTia.Api
         public string Timestamp;
         public bool IsLocked;
         public string Token;
+        /// <summary>
+        /// Licence status text from the server, shown by Help > licence status.
+        /// </summary>
+        public string _10802506;
     }
     public class AuthRequest
     {

@@ -94,9 +94,9 @@ namespace BravaTia.B_TabXuatdulieu
 
                     #endregion
 
-                    // Uses only the first glass of the first panel of the first leaf; a door with
-                    // no leaves, panels or glasses throws and ends the whole export.
-                    string tenKinh = SqlLookup.GetKinhName(_dt.Leaves[0].Panels[0].Glasses[0].GlassId);
+                    // Uses only the first glass of the first frame of the first leaf; a door with
+                    // no leaves, frames or glasses throws and ends the whole export.
+                    string tenKinh = SqlLookup.GetKinhName(_dt.Leaves[0].Frames[0].Joints[0].ProfileCode);
                     SheetWriter.WriteDoorInfo(_dt.Code, _dt.Index, _dt.Width, _dt.Height, _dt.OffsetX, _dt.OffsetY,
                      tenProfile, _dt.LeafVariant, _dt.Comment, tenKinh,
                       songaylapht + 9, worksheet1);

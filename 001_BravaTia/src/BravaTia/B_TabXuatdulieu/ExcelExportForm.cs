@@ -197,12 +197,12 @@ namespace BravaTia.B_TabXuatdulieu
                 currentRow++;
                 // Counted, volume, length and area items all fall under the one "Vật Tư phụ"
                 // heading, each written in turn with its own unit.
-                ExportCountedItems(quoteBuilder.Totals.CountedItems);
-                ExportVolumeItems(quoteBuilder.Totals.VolumeItems);
+                ExportCountedItems(quoteBuilder.Totals.Pieces);
+                ExportVolumeItems(quoteBuilder.Totals.Lines);
                 //ghép kiến
-                ExportLengthItems(quoteBuilder.Totals.LengthItems);
+                ExportLengthItems(quoteBuilder.Totals.Orders);
                 //duoi nèn
-                ExportAreaItem(quoteBuilder.Totals.AreaItem);
+                ExportAreaItem(quoteBuilder.Totals.Options);
                 // Borders cover everything from the first caption row to the last written row, so
                 // this must run after every section has moved currentRow.
                 worksheet["A19", "I" + (currentRow - 1).ToString()].Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
@@ -289,7 +289,7 @@ namespace BravaTia.B_TabXuatdulieu
                     foreach (ComponentQuantity item1 in pieces)
                     {
                         var count = item1.Quantity;
-                        var sizeText = item1.Component.w + "x" + item1.Component.h;
+                        var sizeText = item1.Component.Width + "x" + item1.Component.Height;
                         ExcelHeaderSection.WriteItemLine(code, name, sizeText, count.ToString(), "", "Tấm", finish, currentRow, worksheet);
                         currentRow++;
                     }

@@ -100,13 +100,13 @@ namespace BravaTia.B_TabXuatdulieu
                                     {
                                         DoorDrawing handle = item4.Handle;
 
-                                        if (handle.LeftSketch.Dimensions.Count > 0)
+                                        if (handle.LeftSketch.Segments.Count > 0)
                                         {
-                                            listTextsao.AddRange(handle.LeftSketch.Dimensions);
+                                            listTextsao.AddRange(handle.LeftSketch.Segments);
                                         } //Sao hệ khung đố trái
-                                        if (handle.LeftSketch.Symbols.Count > 0)
+                                        if (handle.LeftSketch.Joints.Count > 0)
                                         {
-                                            foreach (DoorSymbol item6 in handle.LeftSketch.Symbols)
+                                            foreach (DoorSymbol item6 in handle.LeftSketch.Joints)
                                             {
                                                 if (item6.Markers.Count > 0)
                                                 {
@@ -119,9 +119,9 @@ namespace BravaTia.B_TabXuatdulieu
                                                 }
                                             }
                                         }//Sao hệ đố ngang
-                                        if (handle.RightSketch.Symbols.Count > 0)
+                                        if (handle.RightSketch.Joints.Count > 0)
                                         {
-                                            foreach (DoorSymbol item6 in handle.RightSketch.Symbols)
+                                            foreach (DoorSymbol item6 in handle.RightSketch.Joints)
                                             {
                                                 if (item6.Markers.Count > 0)
                                                 {
@@ -134,9 +134,9 @@ namespace BravaTia.B_TabXuatdulieu
                                                 }
                                             }
                                         }   //sao hệ đố ngang
-                                        if (handle.RightSketch.Dimensions.Count > 0)
+                                        if (handle.RightSketch.Segments.Count > 0)
                                         {
-                                            listTextsao.AddRange(handle.RightSketch.Dimensions);// SaoText hệ khung đố phải
+                                            listTextsao.AddRange(handle.RightSketch.Segments);// SaoText hệ khung đố phải
                                         }
                                         //sao hệ khung đố
                                         foreach (var Text in listTextsao)
@@ -176,7 +176,7 @@ namespace BravaTia.B_TabXuatdulieu
                                             DoorDrawing handle = item4.Handle;
                                             if (handle.CornerA != null)//hệ khung đố bên A
                                             {
-                                                foreach (DoorElement item5 in handle.CornerA.Elements)
+                                                foreach (DoorElement item5 in handle.CornerA.Hardware)
                                                 {
                                                     string str_bienNoiBo = "Tamkinh" + Count.ToString();
                                                     Xuatbanv(item5, listphuKien, listTextsaohe, str_bienNoiBo, "Kính cánh");
@@ -186,7 +186,7 @@ namespace BravaTia.B_TabXuatdulieu
                                             }
                                             if (handle.CornerB != null)//hệ khung đố bên B
                                             {
-                                                foreach (DoorElement item7 in handle.CornerB.Elements)
+                                                foreach (DoorElement item7 in handle.CornerB.Hardware)
                                                 {
                                                     string str_bienNoiBo = "Tamkinh" + Count.ToString();
                                                     Xuatbanv(item7, listphuKien, listTextsaohe, str_bienNoiBo, "Kính cánh");

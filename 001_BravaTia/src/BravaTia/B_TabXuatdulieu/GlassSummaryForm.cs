@@ -309,7 +309,7 @@ namespace BravaTia.B_TabXuatdulieu
                     string imagePath = Path.Combine(Path.GetTempPath(), "temp_image.png");
                     image.Save(imagePath, ImageFormat.Png);
                     layoutSheet.Shapes.AddPicture(imagePath, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoCTrue, (float)pictureRange.Left, (float)pictureRange.Top, (float)pictureRange.Width, (float)pictureRange.Height);
-                    QuoteSheetWriter.WriteGlassCuttingSummary(currentRow + 17, expro2.MainPanel.w + " x " + expro2.MainPanel.h, tenLoaiKinh, khoKichThuoLoaiKinh, soluongkinhByQuydoisizeKinh2, tlkinhByQuydoisizeKinh, layoutSheet);
+                    QuoteSheetWriter.WriteGlassCuttingSummary(currentRow + 17, expro2.MainPanel.Width + " x " + expro2.MainPanel.Height, tenLoaiKinh, khoKichThuoLoaiKinh, soluongkinhByQuydoisizeKinh2, tlkinhByQuydoisizeKinh, layoutSheet);
                     num6 += soluongkinhByQuydoisizeKinh2;
                     num5++;
                     // Each drawing block takes 21 rows: the title at +1, a merged row at +2, the
@@ -428,8 +428,8 @@ namespace BravaTia.B_TabXuatdulieu
         private List<CountedItem> CollectCutPositions(List<ComponentQuantity> pieces, Panel2 stock)
         {
             List<CountedItem> list = new List<CountedItem>();
-            float num = stock.w;
-            float num2 = stock.h;
+            float num = stock.Width;
+            float num2 = stock.Height;
             foreach (ComponentQuantity item in pieces)
             {
                 int num3 = item.Quantity;
@@ -491,8 +491,8 @@ namespace BravaTia.B_TabXuatdulieu
         private Order CreateCutOrder(int position, Lock direction, Panel2 stock)
         {
             Point p = stock.Origin;
-            int w = stock.w;
-            int h = stock.h;
+            int w = stock.Width;
+            int h = stock.Height;
             Order expro = null;
             if (direction == Lock.Option1)
             {
@@ -540,16 +540,16 @@ namespace BravaTia.B_TabXuatdulieu
             graphics.FillRectangle(AppBrushes.DiamondHatchBrush, stock.Geometry.rec_);
             foreach (Frame item in frames)
             {
-                item.Geometry._3727266907691(graphics);
+                item.Geometry.DrawPane(graphics);
                 // The font size is divided by the scale so that the label comes out at fontSize
                 // pixels after scaling.
-                TextDrawer.DrawText(graphics, item.Code, (int)((float)fontSize / scale), item.Geometry.pTam_);
-                TextDrawer.DrawText(graphics, item.Width.ToString(), (int)((float)fontSize / scale), item.Geometry._12899618148803);
+                TextDrawer.DrawText(graphics, item.Code, (int)((float)fontSize / scale), item.Geometry.Center);
+                TextDrawer.DrawText(graphics, item.Width.ToString(), (int)((float)fontSize / scale), item.Geometry.BottomHandle);
                 // The height label point is converted to image pixels by hand, and DrawRotatedText
                 // receives the unscaled fontSize. The translate and scale are then applied again
                 // so the next frame is drawn in sheet units.
-                float x = (float)((double)item.Geometry._21187434792518.X * (double)scale) + offset.X;
-                float y = (float)((double)item.Geometry._21187434792518.Y * (double)scale) + offset.Y;
+                float x = (float)((double)item.Geometry.RightHandle.X * (double)scale) + offset.X;
+                float y = (float)((double)item.Geometry.RightHandle.Y * (double)scale) + offset.Y;
                 Point p = new Point((int)x, (int)y);
                 TextDrawer.DrawRotatedText(graphics, item.Height.ToString(), fontSize, p);
                 graphics.TranslateTransform(offset.X, offset.Y);

@@ -87,8 +87,8 @@ namespace BravaTia.B_TabXuatdulieu
                 // Parts are sorted by profile code before they are rearranged and grouped, so
                 // parts of the same profile are planned together.
                 partLines = allParts.OrderBy(o => o.Part.Code).ToList();
-                partLines = CuttingPlanBuilder.RearrangeParts(partLines);
-                groupedParts = ItemListHelper.ToGroupedLists(partLines);
+                partLines = CuttingPlanBuilder.Xapxeplai_list_43556489348SL(partLines);
+                groupedParts = ItemListHelper.GroupByDescription(partLines);
                 itemGroups = ItemListHelper.ToItemGroups(partLines);
                 productLines = new List<ProductLine>();
                 int _benNguyen = itemGroups.Count;

@@ -1501,17 +1501,17 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 // A frame is split only if it touches the sash's outer X boundary.
                                 // A frame crossed by the bar but not on that edge is moved to the
                                 // result unsplit and taken out of the working list.
-                                if ((refngoaithat.PointA.X == refkhungbao.Sash._71109138131141.X ||
-                                    refngoaithat.PointB.X == refkhungbao.Sash._53179590106010.X))
+                                if ((refngoaithat.CornerA.X == refkhungbao.Sash.TopLeft.X ||
+                                    refngoaithat.CornerB.X == refkhungbao.Sash.TopRight.X))
                                 {
 
-                                    PointF pM2a = new PointF(refngoaithat.PointA.X, refngang.Center.Y);
-                                    PointF pM1a = new PointF(refngoaithat.PointB.X, refngang.Center.Y);
+                                    PointF pM2a = new PointF(refngoaithat.CornerA.X, refngang.Center.Y);
+                                    PointF pM1a = new PointF(refngoaithat.CornerB.X, refngang.Center.Y);
                                     PointF pM1b = new PointF(refngoaithat.Point2.X, refngang.Corner2.Y);
                                     PointF pM2b = new PointF(refngoaithat.Point1.X, refngang.Corner1.Y);
                                     // Width3 and InnerWidth3 are passed as 0 so the upper half has
                                     // no bottom member at the cut.
-                                    DoorPanel5 refo1 = new DoorPanel5(refkhungbao.Sash, refngoaithat.PointA, refngoaithat.PointB,
+                                    DoorPanel5 refo1 = new DoorPanel5(refkhungbao.Sash, refngoaithat.CornerA, refngoaithat.CornerB,
                                         pM1a, pM2a, refngoaithat.Point1, refngoaithat.Point2, pM1b, pM2b, refngoaithat.Width1,
                                         refngoaithat.InnerWidth1, refngoaithat.Width2, refngoaithat.InnerWidth2, 0, 0, refngoaithat.Width4,
                                         refngoaithat.InnerWidth4, refngoaithat.Width5, refngoaithat.InnerWidth5, refngoaithat.Width6, refngoaithat.InnerWidth6,
@@ -1520,14 +1520,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                         refngoaithat.StyleKey5, refngoaithat.StyleKey6, refngoaithat.StyleKey7, refngoaithat.StyleKey8,
                                         refngoaithat.Placement, false, refngoaithat.Thickness3, refngoaithat.Index, refngoaithat.StateCode,
                                         refngoaithat.Tag, refngoaithat.Shape, refngoaithat.Offset, refngoaithat.Gap,
-                                        refngoaithat.Segments, refngoaithat.FrameOffset, refngoaithat.Inset);
+                                        refngoaithat.Segments, refngoaithat.Thickness2, refngoaithat.Inset);
 
                                     PointF pM4b = new PointF(refngoaithat.Point4.X, refngang.Corner4.Y);
                                     PointF pM3b = new PointF(refngoaithat.Point3.X, refngang.Corner3.Y);
                                     // Width1 and InnerWidth1 are 0 here, so the lower half has no
                                     // top member at the cut.
                                     DoorPanel5 refo2 = new DoorPanel5(refkhungbao.Sash, pM2a, pM1a,
-                                        refngoaithat.PointC, refngoaithat.PointD, pM4b, pM3b, refngoaithat.Point3, refngoaithat.Point4, 0, 0,
+                                        refngoaithat.CornerC, refngoaithat.CornerD, pM4b, pM3b, refngoaithat.Point3, refngoaithat.Point4, 0, 0,
                                         refngoaithat.Width2, refngoaithat.InnerWidth2,
                                         refngoaithat.Width3, refngoaithat.InnerWidth3, refngoaithat.Width4, refngoaithat.InnerWidth4, refngoaithat.Width5, refngoaithat.InnerWidth5, refngoaithat.Width6,
                                         refngoaithat.InnerWidth6, refngoaithat.Width7, refngoaithat.InnerWidth7, refngoaithat.Width8, refngoaithat.InnerWidth8, "XoaPr11", refngoaithat.StyleKey2,
@@ -1535,7 +1535,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                         refngoaithat.StyleKey5, refngoaithat.StyleKey6, refngoaithat.StyleKey7, refngoaithat.StyleKey8,
                                         refngoaithat.Placement, false, refngoaithat.Thickness3, refngoaithat.Index, refngoaithat.StateCode,
                                         refngoaithat.Tag, refngoaithat.Shape, refngoaithat.Offset, refngoaithat.Gap,
-                                        refngoaithat.Segments, refngoaithat.FrameOffset, refngoaithat.Inset
+                                        refngoaithat.Segments, refngoaithat.Thickness2, refngoaithat.Inset
                                         );
                                     // As in the other splitters, only the last bar finalises both
                                     // halves. Frames never straddled by a bar are not returned.
@@ -1595,7 +1595,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         // A positive FrameOffset selects the border dimensions for the service
                         // call. Otherwise the inner dimensions are used. The same switch picks
                         // Frame versus Inner points below.
-                        if (pKb.FrameOffset > 0)
+                        if (pKb.Thickness2 > 0)
                         {
                             // khung co vat kin
                             Component refs = ServerApi.CalculateComponent(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, refDg.BorderFirst, refDg.BorderSecond, refDg.BorderThird, refDg.BorderFourth,
@@ -1625,15 +1625,15 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // sides yields only the handle pieces.
             if (!(pKb.Width1 == 0 & pKb.Width2 == 0 & pKb.Width3 == 0 & pKb.Width4 == 0))
             {
-                if (pKb.FrameOffset > 0)
+                if (pKb.Thickness2 > 0)
                 {
                     List<Component> refSoc3 = DoorPartCalculator.CalculateFromFrame1(pKb.Point1, pKb.Point2, pKb.Point3, pKb.Point4,
-                        pKb.Point5, pKb.Point6, pKb.Point7, pKb.Point8, pKb.Point9, pKb.Point10, pKb.Point11, pKb.Point12, pKb.FrameFirst, pKb.FrameSecond, pKb.FrameThird, pKb.FrameFourth, pKb.FrameFifth, pKb.FrameSixth, pKb.FrameSeventh, pKb.FrameEighth, pKb.FrameNinth, pKb.FrameTenth,
-                        pKb.FrameEleventh, pKb.FrameTwelfth,
+                        pKb.Point5, pKb.Point6, pKb.Point7, pKb.Point8, pKb.Point9, pKb.Point10, pKb.Point11, pKb.Point12, pKb.ArcPoint1, pKb.ArcPoint2, pKb.ArcPoint3, pKb.ArcPoint4, pKb.ArcPoint5, pKb.ArcPoint6, pKb.ArcPoint7, pKb.ArcPoint8, pKb.ArcPoint9, pKb.ArcPoint10,
+                        pKb.ArcPoint11, pKb.ArcPoint12,
                         pKb.TrimPoint1, pKb.TrimPoint2, pKb.TrimPoint3, pKb.TrimPoint4, pKb.TrimPoint5, pKb.TrimPoint6, pKb.TrimPoint7, pKb.TrimPoint8, pKb.TrimPoint9, pKb.TrimPoint10, pKb.TrimPoint11,
                         pKb.TrimPoint12, pKb.StyleKey1, pKb.StyleKey2, pKb.StyleKey3,
                         pKb.StyleKey4, pKb.StyleKey5, pKb.StyleKey6, pKb.StyleKey7, pKb.StyleKey8, pKb.ShapeSource.Center,
-                        pKb.ShapeSource.Radius, pKb.OuterLayout.Radius, pKb.ShapeSource.Center2, pKb.ShapeSource.Radius2, pKb.OuterLayout.Radius2, pKb.Style,
+                        pKb.ShapeSource.Radius, pKb.Profile.Radius, pKb.ShapeSource.Center2, pKb.ShapeSource.Radius2, pKb.Profile.Radius2, pKb.Style,
                         pKb.Shape, pKb.Offset, pKb.Gap, 2, dgtinh
                         );
                     lst.AddRange(refSoc3);
@@ -1703,14 +1703,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 pCc.ProfileCode, pCc.FrameCode, pCc.SashCode, pCc.HandleCode,
                 pCc.Style, pCc.Layout, 4, false);
             }
-            else if (pCc.Layout == CutPattern.eCheoVuong & pCc._19795126914978 > 0)
+            else if (pCc.Layout == CutPattern.eCheoVuong & pCc.EdgeWidth > 0)
             {
                 lst = DoorPartCalculator.CalculateFromFrame1(pCc.Point1, pCc.Point2, pCc.Point3, pCc.Point4, pCc.Point5, pCc.Point6, pCc.Point7, pCc.Point8, pCc.Point9, pCc.Point10, pCc.Point11, pCc.Point12,
-                    pCc.ArcPoint1, pCc.ArcPoint2, pCc.ArcPoint3, pCc.ArcPoint4, pCc.ArcPoint5, pCc.ArcPoint6, pCc.ArcPoint7, pCc.ArcPoint8, pCc.ArcPoint9, pCc.ArcPoint10, pCc.ArcPoint11, pCc.ArcPoint12,
+                    pCc.FrameFirst, pCc.FrameSecond, pCc.FrameThird, pCc.FrameFourth, pCc.FrameFifth, pCc.FrameSixth, pCc.FrameSeventh, pCc.FrameEighth, pCc.FrameNinth, pCc.FrameTenth, pCc.FrameEleventh, pCc.FrameTwelfth,
                     pCc.TrimPoint1, pCc.TrimPoint2, pCc.TrimPoint3, pCc.TrimPoint4, pCc.TrimPoint5, pCc.TrimPoint6, pCc.TrimPoint7, pCc.TrimPoint8, pCc.TrimPoint9, pCc.TrimPoint10, pCc.TrimPoint11, pCc.TrimPoint12,
                     pCc.ProfileCode, pCc.FrameCode, pCc.SashCode,
                     pCc.HandleCode, pCc.HingeCode, pCc.LockCode, pCc.GlassCode, pCc.TrimCode, pCc.ShapeSource.Center,
-                    pCc.ShapeSource.Radius, pCc.Profile.Radius, pCc.ShapeSource.Center2, pCc.ShapeSource.Radius2, pCc.Profile.Radius2,
+                    pCc.ShapeSource.Radius, pCc.OuterLayout.Radius, pCc.ShapeSource.Center2, pCc.ShapeSource.Radius2, pCc.OuterLayout.Radius2,
                     pCc.Style, pCc.Layout, pCc.Clearance, pCc.Reveal, 4, false);
             }
 

@@ -1235,7 +1235,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // Epsilon), or when the same holds for pT8 and p8. For example, with Epsilon 0.5
                 // and p5.Y 100, a pT5.Y of 100.3 counts as level but 100.5 does not. The &
                 // operator evaluates both comparisons, which only compare values.
-                if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon || p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
+                if (p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep || p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep)
                 {
                     // In the level case the side pieces run straight to the arc's end points, p8
                     // and p5.
@@ -1342,7 +1342,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // the two arc halves.
             if (shapeType == 66)
             {
-                if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon || p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
+                if (p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep || p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep)
                 {
                     PointF pt1 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
                     PointF pt2 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
@@ -1457,7 +1457,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // Shape 69 runs the level test on pT5 only, because its arc is only on the p5 side.
             if (shapeType == 69)
             {
-                if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon)
+                if (p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep)
                 {
                     PointF pt1 = PointCalculator.ProjectToYAlt(p2, pT2);
                     PointF pt2 = PointCalculator.ProjectToYCopy(p2, pK2);
@@ -1521,7 +1521,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             // side.
             if (shapeType == 70)
             {
-                if (p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
+                if (p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep)
                 {
                     PointF pt1 = PointCalculator.ProjectToYAlt(p1, pT1);
                     PointF pt2 = PointCalculator.ProjectToYCopy(p1, pK1);

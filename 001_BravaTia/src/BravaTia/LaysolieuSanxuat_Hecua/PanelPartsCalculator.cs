@@ -1109,7 +1109,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					// fails. The & is a non-short-circuit bool AND, which gives the same result
 					// here. When it holds, the side bars run straight to p5 and p8. Otherwise
 					// their ends are found on the inner circle of radius RK.
-					if ((p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon) || (p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon))
+					if ((p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep) || (p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep))
 					{
 						PointF point29 = PointCalculator.TakeYFrom(p3, pK3);
 						PointF point30 = PointCalculator.TakeYFrom(p4, pK4);
@@ -1211,7 +1211,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				// bar 6, with a straight top bar 1 between pT6 and pT7.
 				if (shapeType == 66)
 				{
-					if ((p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon) || (p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon))
+					if ((p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep) || (p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep))
 					{
 						PointF point44 = PointCalculator.TakeYFrom(p3, pK3);
 						PointF point45 = PointCalculator.TakeYFrom(p4, pK4);
@@ -1326,7 +1326,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					PointF point68 = PointCalculator.TakeYFrom(p4, pK4);
 					// Only the p5 side is tested here, because this shape has an arc on the left
 					// only.
-					if (p5.Y - DoorTolerances.Epsilon < pT5.Y & pT5.Y < p5.Y + DoorTolerances.Epsilon)
+					if (p5.Y - StepValues.HalfStep < pT5.Y & pT5.Y < p5.Y + StepValues.HalfStep)
 					{
 						PointF point69 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT6, Anchor.eBentrai);
 						PointF point70 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK6, Anchor.eBentrai);
@@ -1388,7 +1388,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 					PointF point77 = PointCalculator.TakeYFrom(p3, pK3);
 					PointF point78 = PointCalculator.TakeYFrom(p4, pK4);
 					// This mirrors shape 69, testing only the p8 side.
-					if (p8.Y - DoorTolerances.Epsilon < pT8.Y & pT8.Y < p8.Y + DoorTolerances.Epsilon)
+					if (p8.Y - StepValues.HalfStep < pT8.Y & pT8.Y < p8.Y + StepValues.HalfStep)
 					{
 						PointF point79 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pT7, Anchor.eBenphai);
 						PointF point80 = PointCalculator.CircleIntersectAtYFrom(ptam, R, pK7, Anchor.eBenphai);

@@ -65,8 +65,8 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
             // Only the first element of the first leaf is read, so the system code and joint for
             // the whole unit come from that one entry. If Leaves or its inner list is empty, this
             // throws.
-            string systemCode = doorAssembly.Leaves[0]._62252596616744[0]._26631627082824;
-            Joint joint = doorAssembly.Leaves[0]._62252596616744[0]._52946393489837;
+            string systemCode = doorAssembly.Leaves[0].Frames[0].Tag;
+            Joint joint = doorAssembly.Leaves[0].Frames[0].State;
             representativeTable = DataTables.Table20;
             profileTable = DataTables.Table17;
             // The length check is needed because Substring(0, 3) throws when the code is shorter

@@ -211,8 +211,8 @@ namespace BravaTia.Sql_Bll
                            values(@maOcua,@maProfile,@chan,@somat)";
             command.Parameters.Add("@maOcua", OleDbType.Integer).Value = openingId;
             command.Parameters.Add("@maProfile", OleDbType.VarChar).Value = frame.Label;
-            command.Parameters.Add("@chan", OleDbType.Boolean).Value = frame.IsDoubleSided;
-            command.Parameters.Add("@somat", OleDbType.VarChar).Value = frame.Style;
+            command.Parameters.Add("@chan", OleDbType.Boolean).Value = frame.IsSplit;
+            command.Parameters.Add("@somat", OleDbType.VarChar).Value = frame.Material;
             command.ExecuteNonQuery();
             command.Parameters.Clear();
         }
@@ -508,9 +508,9 @@ namespace BravaTia.Sql_Bll
             command.CommandText = @"insert into H_ThongsoRayThietlap(maOcc,congtrai,congphai,khoangcachvit,bangtuong,chiatheoKinhvach) 
                            values(@maOcc,@congtrai,@congphai,@khoangcachvit,@bangtuong,@chiatheoKinhvach)";
             command.Parameters.Add("@maOcc", OleDbType.Integer).Value = sashOpeningId;
-            command.Parameters.Add("@congtrai", OleDbType.Single).Value = settings.Width;
-            command.Parameters.Add("@congphai", OleDbType.Single).Value = settings.Height;
-            command.Parameters.Add("@khoangcachvit", OleDbType.Single).Value = settings.Depth;
+            command.Parameters.Add("@congtrai", OleDbType.Single).Value = settings.RotationZ;
+            command.Parameters.Add("@congphai", OleDbType.Single).Value = settings.ScaleFactor;
+            command.Parameters.Add("@khoangcachvit", OleDbType.Single).Value = settings.DefaultHeightLimit;
             command.Parameters.Add("@bangtuong", OleDbType.Boolean).Value = settings.IsVisible;
             command.Parameters.Add("@chiatheoKinhvach", OleDbType.Boolean).Value = settings.IsLocked;
             command.ExecuteNonQuery();

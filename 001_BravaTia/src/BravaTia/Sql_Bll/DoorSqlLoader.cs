@@ -777,9 +777,9 @@ namespace BravaTia.Sql_Bll
                     LoadGridCell(drawingId, drawing, connection);
 
                 //load nep ngang dọc
-                drawing.RightSketch.Symbols =
+                drawing.RightSketch.Joints =
                     LoadDoorSymbols(drawingId, connection);
-                drawing.RightSketch.Arcs =
+                drawing.RightSketch.Segments =
                     LoadArcSegments(drawingId, connection);
             }
 
@@ -1441,10 +1441,10 @@ namespace BravaTia.Sql_Bll
             MaterialItem qdObj = null;
             if (sashKey == "ccA")
             {
-                corner1 = poCc.SubFrameA.Point1;
-                corner2 = poCc.SubFrameA.Point2;
-                corner3 = poCc.SubFrameA.Point3;
-                corner4 = poCc.SubFrameA.Point4;
+                corner1 = poCc.SubFrameA.TopLeft;
+                corner2 = poCc.SubFrameA.TopRight;
+                corner3 = poCc.SubFrameA.BottomRight;
+                corner4 = poCc.SubFrameA.BottomLeft;
                 motion = poCc.SideTypeA;
                 //Sử lý bua trên khung
                 if (poCc.HasPartA)
@@ -1461,8 +1461,8 @@ namespace BravaTia.Sql_Bll
                         if (poCc.SideTypeA == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(
-                            poCc.Frame, poCc.SubFrameA.Point1, poCc.SubFrameA.Point2,
-                            poCc.SubFrameA.Point3, poCc.SubFrameA.Point4,
+                            poCc.Frame, poCc.SubFrameA.TopLeft, poCc.SubFrameA.TopRight,
+                            poCc.SubFrameA.BottomRight, poCc.SubFrameA.BottomLeft,
                             chieuBua, poCc.IsOutward,
                             profileCode, profileThickness, profileDepth, poCc.Depth);
                     }
@@ -1504,10 +1504,10 @@ namespace BravaTia.Sql_Bll
 
             if (sashKey == "ccB")
             {
-                corner1 = poCc.SubFrameB.Point1;
-                corner2 = poCc.SubFrameB.Point2;
-                corner3 = poCc.SubFrameB.Point3;
-                corner4 = poCc.SubFrameB.Point4;
+                corner1 = poCc.SubFrameB.TopLeft;
+                corner2 = poCc.SubFrameB.TopRight;
+                corner3 = poCc.SubFrameB.BottomRight;
+                corner4 = poCc.SubFrameB.BottomLeft;
                 motion = poCc.SideTypeB;
                 //Sử lý bua trên khung
                 if (poCc.HasPartB)
@@ -1522,8 +1522,8 @@ namespace BravaTia.Sql_Bll
                         if (poCc.SideTypeB == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
-                            poCc.SubFrameB.Point1, poCc.SubFrameB.Point2,
-                            poCc.SubFrameB.Point3, poCc.SubFrameB.Point4,
+                            poCc.SubFrameB.TopLeft, poCc.SubFrameB.TopRight,
+                            poCc.SubFrameB.BottomRight, poCc.SubFrameB.BottomLeft,
                             chieuBua, poCc.IsOutward,
                             profileCode, profileThickness, profileDepth, poCc.Depth);
                     }
@@ -1561,10 +1561,10 @@ namespace BravaTia.Sql_Bll
 
             if (sashKey == "ccC")
             {
-                corner1 = poCc.SubFrameC.Point1;
-                corner2 = poCc.SubFrameC.Point2;
-                corner3 = poCc.SubFrameC.Point3;
-                corner4 = poCc.SubFrameC.Point4;
+                corner1 = poCc.SubFrameC.TopLeft;
+                corner2 = poCc.SubFrameC.TopRight;
+                corner3 = poCc.SubFrameC.BottomRight;
+                corner4 = poCc.SubFrameC.BottomLeft;
                 motion = poCc.SideTypeC;
                 if (poCc.HasPartC)
                 {
@@ -1578,8 +1578,8 @@ namespace BravaTia.Sql_Bll
                         if (poCc.SideTypeC == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
-                            poCc.SubFrameC.Point1, poCc.SubFrameC.Point2,
-                            poCc.SubFrameC.Point3, poCc.SubFrameC.Point4,
+                            poCc.SubFrameC.TopLeft, poCc.SubFrameC.TopRight,
+                            poCc.SubFrameC.BottomRight, poCc.SubFrameC.BottomLeft,
                             chieuBua, poCc.IsOutward,
                             profileCode, profileThickness, profileDepth, poCc.Depth);
                     }
@@ -1615,10 +1615,10 @@ namespace BravaTia.Sql_Bll
 
             if (sashKey == "ccD")
             {
-                corner1 = poCc.SubFrameD.Point1;
-                corner2 = poCc.SubFrameD.Point2;
-                corner3 = poCc.SubFrameD.Point3;
-                corner4 = poCc.SubFrameD.Point4;
+                corner1 = poCc.SubFrameD.TopLeft;
+                corner2 = poCc.SubFrameD.TopRight;
+                corner3 = poCc.SubFrameD.BottomRight;
+                corner4 = poCc.SubFrameD.BottomLeft;
                 motion = poCc.SideTypeD;
                 if (poCc.HasPartD)
                 {
@@ -1632,8 +1632,8 @@ namespace BravaTia.Sql_Bll
                         if (poCc.SideTypeD == SashMotion.eMqPhai) chieuBua = Anchor.eBentrai;
 
                         panelOutline = DoorPartBuilder.BuildPanelOutline(poCc.Frame,
-                            poCc.SubFrameD.Point1, poCc.SubFrameD.Point2,
-                            poCc.SubFrameD.Point3, poCc.SubFrameD.Point4,
+                            poCc.SubFrameD.TopLeft, poCc.SubFrameD.TopRight,
+                            poCc.SubFrameD.BottomRight, poCc.SubFrameD.BottomLeft,
                             chieuBua, poCc.IsOutward,
                             profileCode, profileThickness, profileDepth, poCc.Depth);
                     }

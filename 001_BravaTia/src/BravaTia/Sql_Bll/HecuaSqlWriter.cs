@@ -71,7 +71,7 @@ namespace BravaTia.Sql_Bll
         {
             foreach (SlidingLeaf leaf in leaves)
             {
-                    DoorDbWriter.InsertOpeningSet(hecuaId, leaf.StartPoint, leaf.EndPoint, leaf.pM1, leaf.pM2, leaf.Name, command);
+                    DoorDbWriter.InsertOpeningSet(hecuaId, leaf.StartPoint, leaf.EndPoint, leaf.MidPointA, leaf.MidPointB, leaf.Name, command);
             }
         }
         /// <summary>
@@ -101,7 +101,7 @@ namespace BravaTia.Sql_Bll
                 {
                     int orientation = (int)panel.Orientation;
 
-                    DoorDbWriter.InsertInnerFrameKb(sashId, panel.StartPoint, panel.EndPoint, panel.pM1, panel.pM2, panel.Name,orientation, command);
+                    DoorDbWriter.InsertInnerFrameKb(sashId, panel.StartPoint, panel.EndPoint, panel.MidPointA, panel.MidPointB, panel.Name,orientation, command);
                     
 
                 }
@@ -116,7 +116,7 @@ namespace BravaTia.Sql_Bll
                     {
                         foreach (Mullion mullion in group.Mullions)
                         {
-                            DoorDbWriter.InsertOpeningCrossbar(sashId, mullion.Start, mullion.End, mullion.pM1, mullion.pM2, mullion.Code, command);
+                            DoorDbWriter.InsertOpeningCrossbar(sashId, mullion.Start, mullion.End, mullion.MidPointA, mullion.MidPointB, mullion.Code, command);
                         }
 
                     }
@@ -146,7 +146,7 @@ namespace BravaTia.Sql_Bll
             DoorDbWriter.InsertFrameOutline(sashId, command);
             int frameId = SqlLookup.GetLastRowId("C_khungbaoN", "maKb", command);
           
-            DoorDbWriter.InsertFrameBody(frameId, 0, frame.PointA, frame.PointB, frame.PointC, frame.PointD, frame.Corner1, frame.Corner2, frame.Corner3, frame.Corner4, frame.StyleKey1, frame.StyleKey2, frame.StyleKey3, frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Shape, frame.Placement, frame.Flipped, frame.Thickness3, frame.Offset, frame.Index, command);
+            DoorDbWriter.InsertFrameBody(frameId, 0, frame.CornerA, frame.CornerB, frame.CornerC, frame.CornerD, frame.Point1, frame.Point2, frame.Point3, frame.Point4, frame.StyleKey1, frame.StyleKey2, frame.StyleKey3, frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Shape, frame.Placement, frame.Flipped, frame.Thickness3, frame.Offset, frame.Index, command);
 
             foreach (DoorElement glass in frame.Joints)
             {
@@ -185,7 +185,7 @@ namespace BravaTia.Sql_Bll
             DoorDbWriter.InsertKbGlass(frameId, command);//tao record trong D_kinhkbN
             int glassId = SqlLookup.GetLastRowId("D_kinhkbN", "makinhkb", command);
             
-            DoorDbWriter.InsertGlassBody(glassId, 0, 0, 0, glass.CornerA, glass.CornerB, glass.CornerC, glass.CornerD, glass.Corner1, glass.Corner2, glass.Corner3, glass.Corner4, glass.TopThickness, glass.RightThickness, glass.BottomThickness, glass.LeftThickness, glass.InnerTopOffset, glass.InnerRightOffset, glass.InnerBottomOffset, glass.InnerLeftOffset, glass.Reveal, glass.FrameKind, glass.ProfileCode, glass.Clearance, glass.ThicknessCode, glass.NepWidth, glass.FrameDepth, (int)glass.Material, glass.DoorCode, glass.ElementState,glass.SlotCount,glass.IsVisible, command);
+            DoorDbWriter.InsertGlassBody(glassId, 0, 0, 0, glass.CornerA, glass.CornerB, glass.CornerC, glass.CornerD, glass.Point1, glass.Point2, glass.Point3, glass.Point4, glass.TopThickness, glass.RightThickness, glass.BottomThickness, glass.LeftThickness, glass.InnerTopOffset, glass.InnerRightOffset, glass.InnerBottomOffset, glass.InnerLeftOffset, glass.Reveal, glass.FrameKind, glass.ProfileCode, glass.Clearance, glass.ThicknessCode, glass.NepWidth, glass.FrameDepth, (int)glass.Material, glass.DoorCode, glass.ElementState,glass.SlotCount,glass.IsVisible, command);
             // Must be read straight after InsertGlassBody. Any X_Kinhcua insert made in between,
             // such as in SaveTopFrame or SaveSash below, would make a later read return a
             // different row, which is why this key is captured first.
@@ -237,7 +237,7 @@ namespace BravaTia.Sql_Bll
             int topFrameId = SqlLookup.GetLastRowId("E_khungbaoT", "maKbdc", command);
             // Here the frame key is 0 and the top-frame key is set, the reverse of SaveFrame, so
             // the same body table serves both parents.
-            DoorDbWriter.InsertFrameBody(0, topFrameId, topFrame.PointA, topFrame.PointB, topFrame.PointC, topFrame.PointD, topFrame.Corner1, topFrame.Corner2, topFrame.Corner3, topFrame.Corner4, topFrame.StyleKey1, topFrame.StyleKey2, topFrame.StyleKey3, topFrame.StyleKey4, topFrame.StyleKey5, topFrame.StyleKey6, topFrame.StyleKey7, topFrame.StyleKey8, topFrame.Shape, topFrame.Placement, topFrame.Flipped, topFrame.Thickness3, topFrame.Offset, topFrame.Index, command);
+            DoorDbWriter.InsertFrameBody(0, topFrameId, topFrame.CornerA, topFrame.CornerB, topFrame.CornerC, topFrame.CornerD, topFrame.Point1, topFrame.Point2, topFrame.Point3, topFrame.Point4, topFrame.StyleKey1, topFrame.StyleKey2, topFrame.StyleKey3, topFrame.StyleKey4, topFrame.StyleKey5, topFrame.StyleKey6, topFrame.StyleKey7, topFrame.StyleKey8, topFrame.Shape, topFrame.Placement, topFrame.Flipped, topFrame.Thickness3, topFrame.Offset, topFrame.Index, command);
             
             
             foreach (DoorElement topGlass in topFrame.Joints)
@@ -246,7 +246,7 @@ namespace BravaTia.Sql_Bll
                 int topGlassId = SqlLookup.GetLastRowId("F_kinhkbT", "makinhkbdc", command);
                 // The glass body takes its parent in one of four key slots, with zeros in the
                 // others; a top glass uses the second slot.
-                DoorDbWriter.InsertGlassBody(0, topGlassId, 0, 0, topGlass.CornerA, topGlass.CornerB, topGlass.CornerC, topGlass.CornerD, topGlass.Corner1, topGlass.Corner2, topGlass.Corner3, topGlass.Corner4, topGlass.TopThickness, topGlass.RightThickness, topGlass.BottomThickness, topGlass.LeftThickness, topGlass.InnerTopOffset, topGlass.InnerRightOffset, topGlass.InnerBottomOffset, topGlass.InnerLeftOffset, topGlass.Reveal, topGlass.FrameKind, topGlass.ProfileCode, topGlass.Clearance, topGlass.ThicknessCode, topGlass.NepWidth, topGlass.FrameDepth, (int)topGlass.Material, topGlass.DoorCode, topGlass.ElementState, topGlass.SlotCount, topGlass.IsVisible, command);
+                DoorDbWriter.InsertGlassBody(0, topGlassId, 0, 0, topGlass.CornerA, topGlass.CornerB, topGlass.CornerC, topGlass.CornerD, topGlass.Point1, topGlass.Point2, topGlass.Point3, topGlass.Point4, topGlass.TopThickness, topGlass.RightThickness, topGlass.BottomThickness, topGlass.LeftThickness, topGlass.InnerTopOffset, topGlass.InnerRightOffset, topGlass.InnerBottomOffset, topGlass.InnerLeftOffset, topGlass.Reveal, topGlass.FrameKind, topGlass.ProfileCode, topGlass.Clearance, topGlass.ThicknessCode, topGlass.NepWidth, topGlass.FrameDepth, (int)topGlass.Material, topGlass.DoorCode, topGlass.ElementState, topGlass.SlotCount, topGlass.IsVisible, command);
                 if (topGlass.Handle != null)
                     SaveSash(0, topGlassId, topGlass.Handle, command);
 
@@ -347,16 +347,16 @@ namespace BravaTia.Sql_Bll
                 // SaveAccessories checks Profile for null itself.
                 SaveAccessories(drawing.Profile, sashGroupId, command);
              // RightSketch and its Symbols and ArcSegments lists are used without null checks.
-             if (drawing.RightSketch.Symbols.Count > 0)
+             if (drawing.RightSketch.Joints.Count > 0)
              {
-                 foreach (DoorSymbol symbol in drawing.RightSketch.Symbols)
+                 foreach (DoorSymbol symbol in drawing.RightSketch.Joints)
                 
                     SaveAccessoryPosition(sashGroupId, symbol, command);
              }
-             if (drawing.RightSketch.ArcSegments.Count > 0)
+             if (drawing.RightSketch.Segments.Count > 0)
              {
 
-                 foreach (ArcSegment arcSegment in drawing.RightSketch.ArcSegments)
+                 foreach (ArcSegment arcSegment in drawing.RightSketch.Segments)
                 
                      SaveAccessorySize(sashGroupId, arcSegment, command);
              }
@@ -423,7 +423,7 @@ namespace BravaTia.Sql_Bll
                 {
                     DoorDbWriter.InsertGlassCc(canhcuaId, command);
                     int glassCcId = SqlLookup.GetLastRowId("I_kinhcc", "makinhcc", command);
-                    DoorDbWriter.InsertGlassBody(0, 0, glassCcId, 0, glass.CornerA, glass.CornerB, glass.CornerC, glass.CornerD, glass.Corner1, glass.Corner2, glass.Corner3, glass.Corner4, glass.TopThickness, glass.RightThickness, glass.BottomThickness, glass.LeftThickness, glass.InnerTopOffset, glass.InnerRightOffset, glass.InnerBottomOffset, glass.InnerLeftOffset, glass.Reveal, glass.FrameKind, glass.ProfileCode, glass.Clearance, glass.ThicknessCode, glass.NepWidth, glass.FrameDepth, (int)glass.Material, glass.DoorCode, glass.ElementState, glass.SlotCount, glass.IsVisible, command);
+                    DoorDbWriter.InsertGlassBody(0, 0, glassCcId, 0, glass.CornerA, glass.CornerB, glass.CornerC, glass.CornerD, glass.Point1, glass.Point2, glass.Point3, glass.Point4, glass.TopThickness, glass.RightThickness, glass.BottomThickness, glass.LeftThickness, glass.InnerTopOffset, glass.InnerRightOffset, glass.InnerBottomOffset, glass.InnerLeftOffset, glass.Reveal, glass.FrameKind, glass.ProfileCode, glass.Clearance, glass.ThicknessCode, glass.NepWidth, glass.FrameDepth, (int)glass.Material, glass.DoorCode, glass.ElementState, glass.SlotCount, glass.IsVisible, command);
                     int kinhcuaId = SqlLookup.GetLastRowId("X_Kinhcua", "ID", command);
                     if (glass.Bracket != null)
                     {

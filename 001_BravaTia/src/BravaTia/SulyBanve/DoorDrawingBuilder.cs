@@ -36,10 +36,10 @@ namespace BravaTia.SulyBanve
             // These are read once, before the loop: the host's top edge Y, bottom edge Y, left
             // edge X and right edge X. They are absolute coordinates, so every symbol placed from
             // them stays tied to the outer frame rather than to a panel.
-            float hphay = poCc.Host.TopLeft.Y;
-            float hphay_cuoi = poCc.Host.BottomLeft.Y;
-            float dbtrai = poCc.Host.TopLeft.X;
-            float dbphai = poCc.Host.TopRight.X;
+            float hphay = poCc.Host.Vertex1.Y;
+            float hphay_cuoi = poCc.Host.Vertex4.Y;
+            float dbtrai = poCc.Host.Vertex1.X;
+            float dbphai = poCc.Host.Vertex2.X;
 
             // shapeA and shapeB stay null when CornerA or CornerB is absent. Any block below that
             // reads shapeA or shapeB therefore needs a layout where that corner exists. A null
@@ -49,11 +49,11 @@ namespace BravaTia.SulyBanve
 
             if (poCc.CornerA != null)
             {
-                shapeA = poCc.CornerA.Elements.First().Geometry;
+                shapeA = poCc.CornerA.Hardware.First().Geometry;
             }
             if (poCc.CornerB != null)
             {
-                shapeB = poCc.CornerB.Elements.First().Geometry;
+                shapeB = poCc.CornerB.Hardware.First().Geometry;
             }
 
             // With no profile, nothing is generated, and two empty lists are returned.
@@ -542,7 +542,7 @@ namespace BravaTia.SulyBanve
                         if (poCc.Hardware.IsLocked)
                         {
                             symbolWidth = poCc.Host.Width + edgeGap;
-                            anchor = new PointF(poCc.Host.TopLeft.X + poCc.Host.Width / 2f, railY);
+                            anchor = new PointF(poCc.Host.Vertex1.X + poCc.Host.Width / 2f, railY);
                         }
                         else
                         {
@@ -640,7 +640,7 @@ namespace BravaTia.SulyBanve
                                     // If that end point falls inside the host outline, the first
                                     // dimension starts 3 past KeyPoint2 instead of 6. This keeps
                                     // the dimension consistent with where the frame actually is.
-                                    if (poCc.Host.Path.IsVisible(endPoint))
+                                    if (poCc.Host.OutlinePath.IsVisible(endPoint))
                                     {
                                         startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + gap, lineY), endPoint, 0f,
                                             Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
@@ -674,7 +674,7 @@ namespace BravaTia.SulyBanve
                                     // 3 left of KeyPoint1 instead.
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(dbtrai - edgeGap, lineY), 0f,
                                         Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
-                                    if (poCc.Host.Path.IsVisible(endPoint))
+                                    if (poCc.Host.OutlinePath.IsVisible(endPoint))
                                     {
                                         endDim = new ArcSegment(endPoint, new PointF(poCc.KeyPoint1.X - gap, lineY), 0f,
                                             Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
@@ -751,15 +751,15 @@ namespace BravaTia.SulyBanve
                             if (trangthai_tp == 31 || trangthai_tp == 41 || trangthai_tp == 51)
                             {
                                 float overhang = 0f;
-                                if (railLeft.X < poCc.Host.TopLeft.X && overhang < poCc.Host.TopLeft.X - railLeft.X)
+                                if (railLeft.X < poCc.Host.Vertex1.X && overhang < poCc.Host.Vertex1.X - railLeft.X)
                                 {
-                                    overhang = poCc.Host.TopLeft.X - railLeft.X;
+                                    overhang = poCc.Host.Vertex1.X - railLeft.X;
                                 }
-                                if (poCc.Host.TopRight.X < railRight.X && overhang < railRight.X - poCc.Host.TopRight.X)
+                                if (poCc.Host.Vertex2.X < railRight.X && overhang < railRight.X - poCc.Host.Vertex2.X)
                                 {
-                                    overhang = railRight.X - poCc.Host.TopRight.X;
+                                    overhang = railRight.X - poCc.Host.Vertex2.X;
                                 }
-                                if (railLeft.Y < poCc.Host.TopLeft.Y && overhang < 120f)
+                                if (railLeft.Y < poCc.Host.Vertex1.Y && overhang < 120f)
                                 {
                                     overhang = 120f;
                                 }
@@ -825,7 +825,7 @@ namespace BravaTia.SulyBanve
                         if (poCc.Hardware.IsLocked)
                         {
                             symbolWidth = poCc.Host.Width + edgeGap;
-                            anchor = new PointF(poCc.Host.TopLeft.X + poCc.Host.Width / 2f, railY);
+                            anchor = new PointF(poCc.Host.Vertex1.X + poCc.Host.Width / 2f, railY);
                         }
                         else
                         {
@@ -872,7 +872,7 @@ namespace BravaTia.SulyBanve
 
                                     ArcSegment startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + edgeGap, lineY), endPoint, 0f,
                                         Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
-                                    if (poCc.Host.Path.IsVisible(endPoint))
+                                    if (poCc.Host.OutlinePath.IsVisible(endPoint))
                                     {
                                         startDim = new ArcSegment(new PointF(poCc.KeyPoint2.X + gap, lineY), endPoint, 0f,
                                             Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
@@ -903,7 +903,7 @@ namespace BravaTia.SulyBanve
                                         Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
                                     ArcSegment endDim = new ArcSegment(endPoint, new PointF(dbtrai - edgeGap, lineY), 0f,
                                         Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
-                                    if (poCc.Host.Path.IsVisible(endPoint))
+                                    if (poCc.Host.OutlinePath.IsVisible(endPoint))
                                     {
                                         endDim = new ArcSegment(endPoint, new PointF(poCc.KeyPoint1.X - gap, lineY), 0f,
                                             Dimension.eKichthuocNgang, Anchor.eBentren, DoorType.eKhungbaoN_, scale, DrawingMode.eCahai_, 1);
@@ -966,17 +966,17 @@ namespace BravaTia.SulyBanve
                             if (trangthai_tp == 31 || trangthai_tp == 41 || trangthai_tp == 51)
                             {
                                 float overhang = 0f;
-                                if (railLeft.X < poCc.Host.TopLeft.X && overhang < poCc.Host.TopLeft.X - railLeft.X)
+                                if (railLeft.X < poCc.Host.Vertex1.X && overhang < poCc.Host.Vertex1.X - railLeft.X)
                                 {
-                                    overhang = poCc.Host.TopLeft.X - railLeft.X;
+                                    overhang = poCc.Host.Vertex1.X - railLeft.X;
                                 }
-                                if (poCc.Host.TopRight.X < railRight.X && overhang < railRight.X - poCc.Host.TopRight.X)
+                                if (poCc.Host.Vertex2.X < railRight.X && overhang < railRight.X - poCc.Host.Vertex2.X)
                                 {
-                                    overhang = railRight.X - poCc.Host.TopRight.X;
+                                    overhang = railRight.X - poCc.Host.Vertex2.X;
                                 }
                                 // The door rail's minimum overhang is 200, where the window rail's
                                 // is 120.
-                                if (railLeft.Y < poCc.Host.TopLeft.Y && overhang < 200f)
+                                if (railLeft.Y < poCc.Host.Vertex1.Y && overhang < 200f)
                                 {
                                     overhang = 200f;
                                 }
@@ -1303,7 +1303,7 @@ namespace BravaTia.SulyBanve
         {
             // CornerA and Profile must both be non-null. The model code is read from CornerA
             // before the corner null checks below, and profile.Points is walked without a check.
-            string ma_cau_tao = poCc.CornerA.ModelCode;
+            string ma_cau_tao = poCc.CornerA.Variant;
             int num_option = poCc.StyleCode;
 
             RectangleShape shapeA = null;
@@ -1313,19 +1313,19 @@ namespace BravaTia.SulyBanve
 
             if (poCc.CornerA != null)
             {
-                shapeA = poCc.CornerA.Elements.First().Geometry;
+                shapeA = poCc.CornerA.Hardware.First().Geometry;
             }
             if (poCc.CornerB != null)
             {
-                shapeB = poCc.CornerB.Elements.First().Geometry;
+                shapeB = poCc.CornerB.Hardware.First().Geometry;
             }
             if (poCc.CornerC != null)
             {
-                shapeC = poCc.CornerC.Elements.First().Geometry;
+                shapeC = poCc.CornerC.Hardware.First().Geometry;
             }
             if (poCc.CornerD != null)
             {
-                shapeD = poCc.CornerD.Elements.First().Geometry;
+                shapeD = poCc.CornerD.Hardware.First().Geometry;
             }
 
             AnchoredGridCell profile = poCc.Profile;
@@ -1342,10 +1342,10 @@ namespace BravaTia.SulyBanve
                 float symbolWidth = 0f;
 
                 int trangthai_tp = poCc.PanelCount;
-                float hphay = poCc.Host.TopLeft.Y;
-                float hphay_cuoi = poCc.Host.BottomLeft.Y;
-                float dbtrai = poCc.Host.TopLeft.X;
-                float dbphai = poCc.Host.TopRight.X;
+                float hphay = poCc.Host.Vertex1.Y;
+                float hphay_cuoi = poCc.Host.Vertex4.Y;
+                float dbtrai = poCc.Host.Vertex1.X;
+                float dbphai = poCc.Host.Vertex2.X;
 
                 #region S100 - au 1
 

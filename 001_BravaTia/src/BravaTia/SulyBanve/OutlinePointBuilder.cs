@@ -23,50 +23,50 @@ namespace BravaTia.SulyBanve
             foreach (var leaf in door.Leaves)
             {
                 var sash = leaf.Sash;
-                float sashX1 = sash.Point1.X;
-                float sashX2 = sash.Point2.X;
+                float sashX1 = sash.Vertex1.X;
+                float sashX2 = sash.Vertex2.X;
                 xValues.Add(sashX1);
                 xValues.Add(sashX2);
 
-                float sashY1 = sash.Point1.Y;
-                float sashY4 = sash.Point4.Y;
+                float sashY1 = sash.Vertex1.Y;
+                float sashY4 = sash.Vertex4.Y;
                 yValues.Add(sashY1);
                 yValues.Add(sashY4);
 
                 // Styles 2 to 59 carry eight more sash points, 5 through 12, and each adds both
                 // its X and its Y.
-                if (sash.Style >= 2 & sash.Style < 60)
+                if (sash.ShapeType >= 2 & sash.ShapeType < 60)
                 {
-                    xValues.Add(sash.Point5.X);
-                    yValues.Add(sash.Point5.Y);
+                    xValues.Add(sash.Vertex5.X);
+                    yValues.Add(sash.Vertex5.Y);
 
-                    xValues.Add(sash.Point6.X);
-                    yValues.Add(sash.Point6.Y);
+                    xValues.Add(sash.Vertex6.X);
+                    yValues.Add(sash.Vertex6.Y);
 
-                    xValues.Add(sash.Point7.X);
-                    yValues.Add(sash.Point7.Y);
+                    xValues.Add(sash.Vertex7.X);
+                    yValues.Add(sash.Vertex7.Y);
 
-                    xValues.Add(sash.Point8.X);
-                    yValues.Add(sash.Point8.Y);
+                    xValues.Add(sash.Vertex8.X);
+                    yValues.Add(sash.Vertex8.Y);
 
-                    xValues.Add(sash.Point9.X);
-                    yValues.Add(sash.Point9.Y);
+                    xValues.Add(sash.Vertex9.X);
+                    yValues.Add(sash.Vertex9.Y);
 
-                    xValues.Add(sash.Point10.X);
-                    yValues.Add(sash.Point10.Y);
+                    xValues.Add(sash.Vertex10.X);
+                    yValues.Add(sash.Vertex10.Y);
 
-                    xValues.Add(sash.Point11.X);
-                    yValues.Add(sash.Point11.Y);
+                    xValues.Add(sash.Vertex11.X);
+                    yValues.Add(sash.Vertex11.Y);
 
-                    xValues.Add(sash.Point12.X);
-                    yValues.Add(sash.Point12.Y);
+                    xValues.Add(sash.Vertex12.X);
+                    yValues.Add(sash.Vertex12.Y);
 
                 }
                 // Styles 60 to 99, except 62, add only the Y of Point5. Style 62, styles of 100 or
                 // more and styles below 2 add nothing here.
-                if (sash.Style >= 60 & sash.Style < 100 && sash.Style != 62)
+                if (sash.ShapeType >= 60 & sash.ShapeType < 100 && sash.ShapeType != 62)
                 {
-                    float sashY5 = sash.Point5.Y;
+                    float sashY5 = sash.Vertex5.Y;
                     yValues.Add(sashY5);
                 }
             }
@@ -88,36 +88,36 @@ namespace BravaTia.SulyBanve
             {
                 var sash = leaf.Sash;
 
-                if (sash.Style >= 2 & sash.Style < 60)
+                if (sash.ShapeType >= 2 & sash.ShapeType < 60)
                 {
-                    xValues.Add(sash.Point5.X);
-                    yValues.Add(sash.Point5.Y);
+                    xValues.Add(sash.Vertex5.X);
+                    yValues.Add(sash.Vertex5.Y);
 
-                    xValues.Add(sash.Point6.X);
-                    yValues.Add(sash.Point6.Y);
+                    xValues.Add(sash.Vertex6.X);
+                    yValues.Add(sash.Vertex6.Y);
 
-                    xValues.Add(sash.Point7.X);
-                    yValues.Add(sash.Point7.Y);
+                    xValues.Add(sash.Vertex7.X);
+                    yValues.Add(sash.Vertex7.Y);
 
-                    xValues.Add(sash.Point8.X);
-                    yValues.Add(sash.Point8.Y);
+                    xValues.Add(sash.Vertex8.X);
+                    yValues.Add(sash.Vertex8.Y);
 
-                    xValues.Add(sash.Point9.X);
-                    yValues.Add(sash.Point9.Y);
+                    xValues.Add(sash.Vertex9.X);
+                    yValues.Add(sash.Vertex9.Y);
 
-                    xValues.Add(sash.Point10.X);
-                    yValues.Add(sash.Point10.Y);
+                    xValues.Add(sash.Vertex10.X);
+                    yValues.Add(sash.Vertex10.Y);
 
-                    xValues.Add(sash.Point11.X);
-                    yValues.Add(sash.Point11.Y);
+                    xValues.Add(sash.Vertex11.X);
+                    yValues.Add(sash.Vertex11.Y);
 
-                    xValues.Add(sash.Point12.X);
-                    yValues.Add(sash.Point12.Y);
+                    xValues.Add(sash.Vertex12.X);
+                    yValues.Add(sash.Vertex12.Y);
 
                 }
-                if (sash.Style >= 60 & sash.Style < 100 && sash.Style != 62)
+                if (sash.ShapeType >= 60 & sash.ShapeType < 100 && sash.ShapeType != 62)
                 {
-                    float sashY5 = sash.Point5.Y;
+                    float sashY5 = sash.Vertex5.Y;
                     yValues.Add(sashY5);
                 }
             }// load profile cánh
@@ -141,14 +141,14 @@ namespace BravaTia.SulyBanve
                 {
                     // Each frame gives X from corners 1 and 2 and Y from corners 1 and 4, the same
                     // pattern as the sash outline.
-                    float frameX1 = frame.Corner1.X;
-                    float frameX2 = frame.Corner2.X;
+                    float frameX1 = frame.Point1.X;
+                    float frameX2 = frame.Point2.X;
 
                     xValues.Add(frameX1);
                     xValues.Add(frameX2);
 
-                    float frameY1 = frame.Corner1.Y;
-                    float frameY4 = frame.Corner4.Y;
+                    float frameY1 = frame.Point1.Y;
+                    float frameY4 = frame.Point4.Y;
 
                     yValues.Add(frameY1);
                     yValues.Add(frameY4);
@@ -390,10 +390,10 @@ namespace BravaTia.SulyBanve
             }
 
             // add Lỗ thiết bị trên khuông 
-            levelValues.Add(door.Geometry.Vertex1.Y);
+            levelValues.Add(door.Geometry.TopLeft.Y);
             // Level values are the Y of geometry vertices 1 and 4, followed by corners 1 and 4 of
             // each trim.
-            levelValues.Add(door.Geometry.Vertex4.Y);
+            levelValues.Add(door.Geometry.BottomLeft.Y);
 
             foreach (var trim in door.Trims)
             {

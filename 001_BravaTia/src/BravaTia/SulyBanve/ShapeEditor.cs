@@ -34,9 +34,9 @@ namespace BravaTia.SulyBanve
 
                             // A sketch with no dimension lines is skipped entirely, even if it
                             // holds the matching symbol.
-                            if (drawing.RightSketch._47609462738037.Count > 0)
+                            if (drawing.RightSketch.Segments.Count > 0)
                             {
-                                foreach (BravaTia.ThanhphanBanve.DoorSymbol symbol in drawing.RightSketch._27421746850013)
+                                foreach (BravaTia.ThanhphanBanve.DoorSymbol symbol in drawing.RightSketch.Joints)
                                 {
                                     if (symbol.Origin == SelectedSegment.Origin)
                                     {
@@ -45,14 +45,14 @@ namespace BravaTia.SulyBanve
                                         // The method returns straight after this Remove/Add, so
                                         // the collection being iterated is never enumerated again
                                         // after it changes.
-                                        drawing.RightSketch._27421746850013.Remove(symbol);
-                                        drawing.RightSketch._27421746850013.Add(movedSymbol);
+                                        drawing.RightSketch.Joints.Remove(symbol);
+                                        drawing.RightSketch.Joints.Add(movedSymbol);
 
                                         // The dimension list is rebuilt into a new list instead of
                                         // being edited in place, because it is being enumerated.
                                         // Lines that are not matched are carried over as they are.
                                         List<ThanhphanBanve.ArcSegment> segments = new List<ThanhphanBanve.ArcSegment>();
-                                        foreach (ThanhphanBanve.ArcSegment ds in drawing.RightSketch._47609462738037)
+                                        foreach (ThanhphanBanve.ArcSegment ds in drawing.RightSketch.Segments)
                                         {
                                             // For a vertical dimension, the end that touches the
                                             // marker moves to pt. When the start moves, the far
@@ -99,7 +99,7 @@ namespace BravaTia.SulyBanve
                                             segments.Add(ds);
                                         }
 
-                                        drawing.RightSketch._47609462738037 = segments;
+                                        drawing.RightSketch.Segments = segments;
 
 
                                         // The replacement symbol becomes the selection, so the

@@ -38,29 +38,29 @@ namespace BravaTia.Sulythietke
                 case PartCode.Option18:
                     // The kind checks are separate ifs, not else-if, so ArcPart must be non-null
                     // and at most one kind matches each time.
-                    if (ModelState.ArcPart.Kind == DoorType.FrameThickness)
+                    if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
                     {
                         PanelEditor.RemoveOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaN)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaN)
                     {
                         PanelEditor.RemoveSelectedOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaT)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaT)
                     {
                         SashSplitter.RemoveSelectedSegment(assembly);
                     }
                     break;
                 case PartCode.Option19:
-                    if (ModelState.ArcPart.Kind == DoorType.FrameThickness)
+                    if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
                     {
                         PanelEditor.RemoveOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaN)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaN)
                     {
                         PanelEditor.RemoveSelectedOpening(assembly);
                     }
-                    if (ModelState.ArcPart.Kind == DoorType.eCanhcuaT)
+                    if (ModelState.ArcPart.FrameKind == DoorType.eCanhcuaT)
                     {
                         SashSplitter.RemoveSelectedSegment(assembly);
                     }
@@ -100,11 +100,11 @@ namespace BravaTia.Sulythietke
                 case PartCode.Option15:
                     // Only the eCanhcuaN and eCanhcuaT kinds are handled; any other PanelPart kind
                     // falls through doing nothing.
-                    if (ModelState.PanelPart.Kind == DoorType.eCanhcuaN)
+                    if (ModelState.PanelPart.FrameKind == DoorType.eCanhcuaN)
                     {
                         SelectionEditor.RemoveItemFromSheet(assembly, ModelState.PanelPart);
                     }
-                    if (ModelState.PanelPart.Kind == DoorType.eCanhcuaT)
+                    if (ModelState.PanelPart.FrameKind == DoorType.eCanhcuaT)
                     {
                         DoorDesignUpdater.RemoveComponent(assembly, ModelState.PanelPart);
                     }

@@ -246,7 +246,7 @@ namespace BravaTia.Sulythietke
 
             // The rebuild has to follow the direction change so that the outline reflects the new
             // connection.
-            ccX.BuildPolyline(ccX.ShapeSource.a, ccX.ShapeSource.b, ccX.ShapeSource.R);
+            ccX.BuildPolyline(ccX.ShapeSource.CenterX, ccX.ShapeSource.CenterY, ccX.ShapeSource.Radius);
             ccX.IsSelected = true;
             ModelState.HandlePart = ccX;
             ModelState.CurrentType = part;

@@ -71,9 +71,9 @@ namespace BravaTia.Sulythietke
                                     if (joint.Handle != null)
                                     {
                                         BravaTia.ThanhphanHecua.DoorDrawing drawing = joint.Handle;
-                                        if (drawing.RightSketch.Symbols.Count > 0)
+                                        if (drawing.RightSketch.Joints.Count > 0)
                                         {
-                                            foreach (BravaTia.ThanhphanBanve.DoorSymbol symbol in drawing.RightSketch.Symbols)
+                                            foreach (BravaTia.ThanhphanBanve.DoorSymbol symbol in drawing.RightSketch.Joints)
                                             {
                                                 if (symbol.MainPath.IsVisible(point) || symbol.SecondPath.IsVisible(point))
                                                 {
@@ -178,7 +178,7 @@ namespace BravaTia.Sulythietke
                     // Top edge band of the sash. Y must lie strictly within DefaultMargin of
                     // Corner1.Y and X strictly between Corner1.X and Corner2.X. With Corner1.Y =
                     // 100 and a margin of 5, only Y from 95 to 105, exclusive, counts.
-                    if (point.Y > sash.Corner1.Y - DefaultDimensions.DefaultMargin & point.Y < sash.Corner1.Y + DefaultDimensions.DefaultMargin & point.X > sash.Corner1.X & point.X < sash.Corner2.X)
+                    if (point.Y > sash.Vertex1.Y - DefaultDimensions.DefaultMargin & point.Y < sash.Vertex1.Y + DefaultDimensions.DefaultMargin & point.X > sash.Vertex1.X & point.X < sash.Vertex2.X)
                     {
                         ModelState.CurrentMode = PartCode.Option4;
                         return;
@@ -186,7 +186,7 @@ namespace BravaTia.Sulythietke
                     // Bottom edge band, built the same way from Corner4 and Corner3. The top edge
                     // is tested first, so it wins where the two bands overlap on a very short
                     // sash.
-                    if (point.Y > sash.Corner4.Y - DefaultDimensions.DefaultMargin & point.Y < sash.Corner4.Y + DefaultDimensions.DefaultMargin & point.X > sash.Corner4.X & point.X < sash.Corner3.X)
+                    if (point.Y > sash.Vertex4.Y - DefaultDimensions.DefaultMargin & point.Y < sash.Vertex4.Y + DefaultDimensions.DefaultMargin & point.X > sash.Vertex4.X & point.X < sash.Vertex3.X)
                     {
                         ModelState.CurrentMode = PartCode.Option5;
                         return;

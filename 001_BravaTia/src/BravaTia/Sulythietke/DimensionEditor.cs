@@ -21,8 +21,8 @@ namespace BravaTia.Sulythietke
         {
             if (assembly.Geometry.Bounds.Contains(point))
             {
-                var pMK1 = new PointF(assembly.Geometry.Point1.X, point.Y);
-                var pMK2 = new PointF(assembly.Geometry.Point2.X, point.Y);
+                var pMK1 = new PointF(assembly.Geometry.TopLeft.X, point.Y);
+                var pMK2 = new PointF(assembly.Geometry.TopRight.X, point.Y);
 
                 // The new line is created with a fixed height of 10.
                 var dimension = new DoorProfile(pMK1, pMK2, 10f);
@@ -42,8 +42,8 @@ namespace BravaTia.Sulythietke
         {
             // Y is limited to the range from Point1.Y to Point4.Y; anything outside it warns and
             // leaves the lines as they are.
-            if (point.Y < assembly.Geometry.Point1.Y
-                || point.Y > assembly.Geometry.Point4.Y)
+            if (point.Y < assembly.Geometry.TopLeft.Y
+                || point.Y > assembly.Geometry.BottomLeft.Y)
             {
                 DrawingWarnings.WarnSplitLinePosition();
                 return;

@@ -107,7 +107,7 @@ namespace BravaTia.Sulythietke
 					{
 						side = Anchor.eBentrai;
 					}
-					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameA.Point1, drawing.SubFrameA.Point2, drawing.SubFrameA.Point3, drawing.SubFrameA.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
+					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameA.TopLeft, drawing.SubFrameA.TopRight, drawing.SubFrameA.BottomRight, drawing.SubFrameA.BottomLeft, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.HasHinge)
 				{
@@ -124,7 +124,7 @@ namespace BravaTia.Sulythietke
 				}
 				// The transforms below each replace the assembly when their condition holds.
 				// Several of them can apply in turn, so their order decides the final shape.
-				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameA.Point1, drawing.SubFrameA.Point2, drawing.SubFrameA.Point3, drawing.SubFrameA.Point4, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeA, (CutPattern)shapeCode, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
+				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameA.TopLeft, drawing.SubFrameA.TopRight, drawing.SubFrameA.BottomRight, drawing.SubFrameA.BottomLeft, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeA, (CutPattern)shapeCode, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
 				if (joint == Joint.Option13)
 				{
 					assembly = getObji.ComponentTransformer.TransformForCodes65And66(assembly, parameters.ThicknessId);
@@ -164,7 +164,7 @@ namespace BravaTia.Sulythietke
 					{
 						side = Anchor.eBentrai;
 					}
-					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameB.Point1, drawing.SubFrameB.Point2, drawing.SubFrameB.Point3, drawing.SubFrameB.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
+					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameB.TopLeft, drawing.SubFrameB.TopRight, drawing.SubFrameB.BottomRight, drawing.SubFrameB.BottomLeft, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.HasHandle)
 				{
@@ -179,7 +179,7 @@ namespace BravaTia.Sulythietke
 				{
 					materialItem = DoorPartBuilder.BuildHeaderPart(drawing.SubFrameB, parameters.Comment, drawing.IndexB);
 				}
-				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameB.Point1, drawing.SubFrameB.Point2, drawing.SubFrameB.Point3, drawing.SubFrameB.Point4, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeB, (CutPattern)shapeCode, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
+				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameB.TopLeft, drawing.SubFrameB.TopRight, drawing.SubFrameB.BottomRight, drawing.SubFrameB.BottomLeft, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeB, (CutPattern)shapeCode, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
 				// On the B side, the joint-specific transforms for Option4, 5 and 6 apply only
 				// when the layout is eVuong1.
 				if (joint == Joint.Option5 & assembly.Layout == CutPattern.eVuong1)
@@ -221,7 +221,7 @@ namespace BravaTia.Sulythietke
 					{
 						side = Anchor.eBentrai;
 					}
-					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameC.Point1, drawing.SubFrameC.Point2, drawing.SubFrameC.Point3, drawing.SubFrameC.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
+					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameC.TopLeft, drawing.SubFrameC.TopRight, drawing.SubFrameC.BottomRight, drawing.SubFrameC.BottomLeft, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.IndexC > 0)
 				{
@@ -229,7 +229,7 @@ namespace BravaTia.Sulythietke
 				}
 				// Sub-frames C and D never get a hinge or handle outline, so null is passed for
 				// the fixed panel.
-				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameC.Point1, drawing.SubFrameC.Point2, drawing.SubFrameC.Point3, drawing.SubFrameC.Point4, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeC, (CutPattern)shapeCode, shadedPart, null, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
+				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameC.TopLeft, drawing.SubFrameC.TopRight, drawing.SubFrameC.BottomRight, drawing.SubFrameC.BottomLeft, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeC, (CutPattern)shapeCode, shadedPart, null, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
 				if (joint == Joint.Option5)
 				{
 					assembly = getObji.ComponentTransformer.MirrorVariantC(assembly);
@@ -278,13 +278,13 @@ namespace BravaTia.Sulythietke
 					{
 						side = Anchor.eBentrai;
 					}
-					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameD.Point1, drawing.SubFrameD.Point2, drawing.SubFrameD.Point3, drawing.SubFrameD.Point4, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
+					shadedPart = DoorPartBuilder.BuildPanelOutline(drawing.Frame, drawing.SubFrameD.TopLeft, drawing.SubFrameD.TopRight, drawing.SubFrameD.BottomRight, drawing.SubFrameD.BottomLeft, side, drawing.IsOutward, parameters.Note, parameters.Radius, parameters.Angle, drawing.Depth);
 				}
 				if (drawing.IndexD > 0)
 				{
 					materialItem = DoorPartBuilder.BuildHeaderPart(drawing.SubFrameD, parameters.Comment, drawing.IndexD);
 				}
-				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameD.Point1, drawing.SubFrameD.Point2, drawing.SubFrameD.Point3, drawing.SubFrameD.Point4, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeD, (CutPattern)shapeCode, shadedPart, null, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
+				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameD.TopLeft, drawing.SubFrameD.TopRight, drawing.SubFrameD.BottomRight, drawing.SubFrameD.BottomLeft, timeWeight1, costWeight1, timeWeight2, costWeight2, timeWeight3, costWeight3, timeWeight4, costWeight4, timeWeight5, costWeight5, timeWeight6, costWeight6, timeWeight7, costWeight7, timeWeight8, costWeight8, description, category, subcategory, unit, supplier, gradeText, coating, packaging, systemCode, drawing.SideTypeD, (CutPattern)shapeCode, shadedPart, null, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
 				if ((joint == Joint.Option4 || joint == Joint.Option5 || joint == Joint.Option6) & assembly.Layout == CutPattern.eVuong1)
 				{
 					assembly = getObji.ComponentTransformer.RotateWrapper(assembly);
@@ -416,7 +416,7 @@ namespace BravaTia.Sulythietke
 							{
 								// Gap = panel's fourth inner Y minus the element's D point Y,
 								// compared with Thickness3 using the Step2 tolerance.
-								if (GeometryHelper.IsWithinTolerance(panel.InnerPoint4.Y - element.PointD.Y, panel.Thickness3, StepValues.Step2))
+								if (GeometryHelper.IsWithinTolerance(panel.InnerPoint4.Y - element.CornerD.Y, panel.Thickness3, StepValues.Step2))
 								{
 									element.Glazing = null;
 									return;
@@ -480,7 +480,7 @@ namespace BravaTia.Sulythietke
 				ShadedDoorPart shadedPart = null;
 				FixedPanel fixedPanel = null;
 				MaterialItem materialItem = null;
-				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameA.Point1, drawing.SubFrameA.Point2, drawing.SubFrameA.Point3, drawing.SubFrameA.Point4, parameters.TimeWeight1, parameters.CostWeight1, parameters.TimeWeight2, parameters.CostWeight2, parameters.TimeWeight3, parameters.CostWeight3, parameters.TimeWeight4, parameters.CostWeight4, parameters.TimeWeight5, parameters.CostWeight5, parameters.TimeWeight6, parameters.CostWeight6, parameters.TimeWeight7, parameters.CostWeight7, parameters.TimeWeight8, parameters.CostWeight8, parameters.Description, parameters.Category, parameters.Subcategory, parameters.Unit, parameters.Supplier, parameters.Grade, parameters.Coating, parameters.Packaging, systemCode, drawing.SideTypeA, (CutPattern)parameters.FinishId, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
+				DoorAssembly2 assembly = new DoorAssembly2(drawing.Frame, drawing.SubFrameA.TopLeft, drawing.SubFrameA.TopRight, drawing.SubFrameA.BottomRight, drawing.SubFrameA.BottomLeft, parameters.TimeWeight1, parameters.CostWeight1, parameters.TimeWeight2, parameters.CostWeight2, parameters.TimeWeight3, parameters.CostWeight3, parameters.TimeWeight4, parameters.CostWeight4, parameters.TimeWeight5, parameters.CostWeight5, parameters.TimeWeight6, parameters.CostWeight6, parameters.TimeWeight7, parameters.CostWeight7, parameters.TimeWeight8, parameters.CostWeight8, parameters.Description, parameters.Category, parameters.Subcategory, parameters.Unit, parameters.Supplier, parameters.Grade, parameters.Coating, parameters.Packaging, systemCode, drawing.SideTypeA, (CutPattern)parameters.FinishId, shadedPart, fixedPanel, materialItem, parameters.Waste, parameters.Scrap, parameters.Quantity, parameters.Batch, parameters.Height, parameters.Depth);
 				float extraA = 0f;
 				float extraB = 0f;
 				float extraC = 0f;

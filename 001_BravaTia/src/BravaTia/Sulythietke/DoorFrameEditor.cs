@@ -151,12 +151,12 @@ namespace BravaTia.Sulythietke
         {
             // The dragged point must lie between the assembly's top (Vertex1) and bottom (Vertex4)
             // heights. Anything outside is rejected with a warning before any leaf is looked at.
-            if (point.Y < assembly.Geometry.Vertex1.Y)
+            if (point.Y < assembly.Geometry.TopLeft.Y)
             {
                 DrawingWarnings.WarnHeightAdjustOutOfRange();
                 return;
             }
-            if (point.Y > assembly.Geometry.Vertex4.Y)
+            if (point.Y > assembly.Geometry.BottomLeft.Y)
             {
                 DrawingWarnings.WarnHeightAdjustOutOfRange();
                 return;
@@ -311,7 +311,7 @@ namespace BravaTia.Sulythietke
             // If the selected sash's right edge lies on the assembly's right edge, it has no
             // mullion on its right. The mullion on its left is moved instead, and in the opposite
             // direction, so the sash still grows by the same amount.
-            if (GeometryHelper.IsXNear(ModelState.ActiveFrame.Sash.TopRight, assembly.Geometry.Vertex2, StepValues.Step1))
+            if (GeometryHelper.IsXNear(ModelState.ActiveFrame.Sash.TopRight, assembly.Geometry.TopRight, StepValues.Step1))
             {
                 flag = true;
             }

@@ -610,11 +610,11 @@ namespace BravaTia.Sulythietke
         {
             // A flipped panel counts as a match when the Y gap between the panel's D point and the
             // element's D point equals Thickness3 within the Step2 tolerance.
-            if (panel.Flipped == true && GeometryHelper.IsWithinTolerance(panel.PointD.Y - element.PointD.Y, panel.Thickness3, StepValues.Step2))
+            if (panel.Flipped == true && GeometryHelper.IsWithinTolerance(panel.CornerD.Y - element.CornerD.Y, panel.Thickness3, StepValues.Step2))
             {
                 return true;
             }
-            else if (panel.Handles.Count > 0 && GeometryHelper.IsYNear(element.PointD, panel.InnerPoint4, StepValues.Step1))
+            else if (panel.Handles.Count > 0 && GeometryHelper.IsYNear(element.CornerD, panel.InnerPoint4, StepValues.Step1))
             {
                 foreach (DoorPanel2 handle in panel.Handles)
                 {
@@ -634,7 +634,7 @@ namespace BravaTia.Sulythietke
         {
             // Endpoints are compared in the same order, A with A and B with B, within Step5. A
             // segment stored reversed does not match.
-            if (GeometryHelper.IsNear(first.PointA, second.PointA, StepValues.Step5) & GeometryHelper.IsNear(first.PointB, second.PointB, StepValues.Step5)) { return true; }
+            if (GeometryHelper.IsNear(first.CornerA, second.CornerA, StepValues.Step5) & GeometryHelper.IsNear(first.CornerB, second.CornerB, StepValues.Step5)) { return true; }
             return false;
         }
         // KIỂM TRA TRANG TRÍ MẶT KHUNG GÂY LỖI TRANG TRI TRÙNG SẮT

@@ -8,7 +8,7 @@ namespace BravaTia.Sulythietke
         /// </summary>
         public static void Delet_1316463649cc(BravaTia.ThanhphanHecua.DoorElement element, BravaTia.ThanhphanHecua.DoorElement replacement, BravaTia.ThanhphanHecua.DoorAssembly2 pCc)
         {
-            var elementMoi = new BravaTia.ThanhphanHecua.DoorElement(element.ShapeSource, element.PointA, element.PointB, element.PointC, element.PointD, element.Point1, element.Point2, element.Point3, element.Point4, element.TopThickness, element.RightThickness, element.BottomThickness, element.LeftThickness, element.InnerTopOffset, element.InnerRightOffset, element.InnerBottomOffset, element.InnerLeftOffset, element.Reveal, element.FrameKind, element.ProfileCode, element.ThicknessCode, element.NepWidth, element.FrameDepth, element.Material, element.DoorCode, element.SlotCount, element.Height3, element.PartType, MullionStyle.Option3, element.IsVisible);
+            var elementMoi = new BravaTia.ThanhphanHecua.DoorElement(element.ShapeSource, element.CornerA, element.CornerB, element.CornerC, element.CornerD, element.Point1, element.Point2, element.Point3, element.Point4, element.TopThickness, element.RightThickness, element.BottomThickness, element.LeftThickness, element.InnerTopOffset, element.InnerRightOffset, element.InnerBottomOffset, element.InnerLeftOffset, element.Reveal, element.FrameKind, element.ProfileCode, element.ThicknessCode, element.NepWidth, element.FrameDepth, element.Material, element.DoorCode, element.SlotCount, element.Height3, element.PartType, MullionStyle.Option3, element.IsVisible);
 
             elementMoi.IsHighlighted = true;
             pCc.Hardware.Remove(element);

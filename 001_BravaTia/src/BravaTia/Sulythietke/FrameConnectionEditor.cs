@@ -391,7 +391,7 @@ namespace BravaTia.Sulythietke
                         // The two Y values from SortedInterval become the heights of the joint's
                         // middle points. They are taken from the lower segment of the left sash
                         // and the upper segment of the right sash.
-                        n = SulyDuonghinhhoc.MathUtil.SortedInterval(brL4.LowerSegment.pA.Y, brL4.LowerSegment.pB.Y, brL41.UpperSegment.pA.Y, brL41.UpperSegment.pB.Y);
+                        n = SulyDuonghinhhoc.MathUtil.SortedInterval(brL4.LowerSegment.StartPoint.Y, brL4.LowerSegment.EndPoint.Y, brL41.UpperSegment.StartPoint.Y, brL41.UpperSegment.EndPoint.Y);
                   
                             PointF point1 = node.StartPoint;
                             PointF point2 = node.EndPoint;

@@ -421,7 +421,7 @@ namespace BravaTia.Sulythietke
                     // per leaf.
                     if (r.Handle != null)
                     {
-                        if (r.Handle.HitRegion.IsVisible(cursor))
+                        if (r.Handle.Outline.IsVisible(cursor))
                         {
                             ModelState.CurrentType = PartCode.Option35;
                             r.Handle.IsSelected = true;
@@ -432,10 +432,10 @@ namespace BravaTia.Sulythietke
 
                     if (r.Lock != null)
                     {
-                        if (r.Lock.HitRegion.IsVisible(cursor))
+                        if (r.Lock.Outline.IsVisible(cursor))
                         {
                             ModelState.CurrentType = PartCode.Option34;
-                            r.Lock.IsSelected = true;
+                            r.Lock.Highlighted = true;
                             ModelState.GlassPart = r.Lock;
                             return;
                         }
@@ -467,11 +467,11 @@ namespace BravaTia.Sulythietke
                                     // Symbols are walked from last to first, so the one added most
                                     // recently wins where symbols overlap. Any one of the four
                                     // paths counts as a hit.
-                                    if (i.RightSketch.Symbols.Count >0)
+                                    if (i.RightSketch.Joints.Count >0)
                                     {
-                                        for (var j = i.RightSketch.Symbols.Count - 1; j >= 0; j--)
+                                        for (var j = i.RightSketch.Joints.Count - 1; j >= 0; j--)
                                         {
-                                            ThanhphanBanve.DoorSymbol h = i.RightSketch.Symbols[j];
+                                            ThanhphanBanve.DoorSymbol h = i.RightSketch.Joints[j];
 
                                             if (h.MainPath.IsVisible(cursor) || h.SecondPath.IsVisible(cursor)
                                                 || h.ThirdPath.IsVisible(cursor) || h.FourthPath.IsVisible(cursor))
@@ -532,7 +532,7 @@ namespace BravaTia.Sulythietke
 
                         foreach (ThanhphanHecua.Mullion b in r.Mullions)
                         {
-                            if (b.OutlinePath.IsVisible(cursor))
+                            if (b.FramePath.IsVisible(cursor))
                             {
                                 ModelState.CurrentType = PartCode.Option3;
                                 ModelState.ActiveSelection = b;
@@ -626,7 +626,7 @@ namespace BravaTia.Sulythietke
                                         {
                                             foreach(ThanhphanHecua.EdgePanelComponent ii in k.Grips)
                                             {
-                                                if(ii.OutlinePath.IsVisible (cursor))
+                                                if(ii.FramePath.IsVisible (cursor))
                                                 {
                                                     SetHitAnchor(anchor:ii, element:k);
                                                     return;
@@ -778,7 +778,7 @@ namespace BravaTia.Sulythietke
                                                                 {
                                                                     foreach(ThanhphanHecua.EdgePanelComponent ii in imn.Grips)
                                                                     {
-                                                                        if(ii.OutlinePath.IsVisible (cursor))
+                                                                        if(ii.FramePath.IsVisible (cursor))
                                                                         {
                                                                             SetHitAnchor( anchor: ii, element: imn);
                                                                             return;
@@ -828,7 +828,7 @@ namespace BravaTia.Sulythietke
                                                                 {
                                                                     foreach(ThanhphanHecua.EdgePanelComponent ii in imm.Grips)
                                                                     {
-                                                                        if(ii.OutlinePath.IsVisible (cursor))
+                                                                        if(ii.FramePath.IsVisible (cursor))
                                                                         {
                                                                             SetHitAnchor( anchor: ii, element: imm);
                                                                             return;
@@ -919,7 +919,7 @@ namespace BravaTia.Sulythietke
                                                         {
                                                             foreach(ThanhphanHecua.EdgePanelComponent imm in imn.Grips)
                                                             {
-                                                                if(imm.OutlinePath.IsVisible (cursor))
+                                                                if(imm.FramePath.IsVisible (cursor))
                                                                 {
                                                                     SetHitAnchor( anchor: imm, element: imn);
                                                                     return;
@@ -969,7 +969,7 @@ namespace BravaTia.Sulythietke
                                                         {
                                                             foreach(ThanhphanHecua.EdgePanelComponent jk in imm.Grips)
                                                             {
-                                                                if(jk.OutlinePath.IsVisible (cursor))
+                                                                if(jk.FramePath.IsVisible (cursor))
                                                                 {
                                                                     SetHitAnchor( anchor: jk, element: imm);
                                                                     return;
@@ -1021,7 +1021,7 @@ namespace BravaTia.Sulythietke
                                                         {
                                                             foreach(ThanhphanHecua.EdgePanelComponent jk in imm.Grips)
                                                             {
-                                                                if(jk.OutlinePath.IsVisible (cursor))
+                                                                if(jk.FramePath.IsVisible (cursor))
                                                                 {
                                                                     SetHitAnchor( anchor: jk, element: imm);
                                                                     return;
@@ -1071,7 +1071,7 @@ namespace BravaTia.Sulythietke
                                                         {
                                                             foreach(ThanhphanHecua.EdgePanelComponent jk in imm.Grips)
                                                             {
-                                                                if(jk.OutlinePath.IsVisible (cursor))
+                                                                if(jk.FramePath.IsVisible (cursor))
                                                                 {
                                                                     SetHitAnchor( anchor: jk, element: imm);
                                                                     return;
@@ -1111,20 +1111,20 @@ namespace BravaTia.Sulythietke
                 foreach (ThanhphanHecua.DoorAssembly3 m in assembly.Leaves)
                 {
                     ThanhphanHecua.SashPanel l = m.Sash;
-                    if (cursor.Y > l.p1.Y - DefaultDimensions.DefaultMargin
-                        & cursor.Y < l.p1.Y + DefaultDimensions.DefaultMargin)
+                    if (cursor.Y > l.Vertex1.Y - DefaultDimensions.DefaultMargin
+                        & cursor.Y < l.Vertex1.Y + DefaultDimensions.DefaultMargin)
                     {
-                        if (cursor.X > l.p1.X & cursor.X < l.p2.X)
+                        if (cursor.X > l.Vertex1.X & cursor.X < l.Vertex2.X)
                         {
                             ModelState.ActiveFrame = m;
                             ModelState.CurrentType = PartCode.Option4;
                             return;
                         }
                     }
-                    if (cursor.Y > l.p4.Y - DefaultDimensions.DefaultMargin
-                        & cursor.Y < l.p4.Y + DefaultDimensions.DefaultMargin)
+                    if (cursor.Y > l.Vertex4.Y - DefaultDimensions.DefaultMargin
+                        & cursor.Y < l.Vertex4.Y + DefaultDimensions.DefaultMargin)
                     {
-                        if (cursor.X > l.p4.X & cursor.X < l.p3.X)
+                        if (cursor.X > l.Vertex4.X & cursor.X < l.Vertex3.X)
                         {
                             ModelState.ActiveFrame = m;
                             ModelState.CurrentType = PartCode.Option5;

@@ -78,7 +78,7 @@ namespace BravaTia.Sulythietke
                 {
                     if (ModelState.ArcPart.FrameKind == FrameThickness)
                     {
-                        if (!IsShapeCodeSupported(rtCdrthay.Sash.Style, rt.Shape))
+                        if (!IsShapeCodeSupported(rtCdrthay.Sash.ShapeType, rt.Shape))
                         {
                             DrawingWarnings.WarnShapeCodeNotCuttable();
                             return;
@@ -147,13 +147,13 @@ namespace BravaTia.Sulythietke
                                     {
                                         // Step5 is the tolerance for treating a joint's PointD as
                                         // lying on the panel's inner bottom edge.
-                                        if (IsYNear(clone_1x.PointD, rt.InnerPoint4, Step5))
+                                        if (IsYNear(clone_1x.CornerD, rt.InnerPoint4, Step5))
                                         {
-                                            var pA = clone_1x.PointC;
-                                            var pB = clone_1x.PointD;
+                                            var pA = clone_1x.CornerC;
+                                            var pB = clone_1x.CornerD;
                                             var pC = new PointF(clone_1x.Point3.X, pA.Y);
                                             var pD = new PointF(clone_1x.Point4.X, pB.Y);
-                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.PointA, clone_1x.PointB, pA, pB, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
+                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.CornerA, clone_1x.CornerB, pA, pB, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
                                             updatedJoints.Add(z1);
                                         }
                                         else
@@ -174,34 +174,34 @@ namespace BravaTia.Sulythietke
                                         // and PointC is not already level with Point3. The
                                         // following branch is the mirror case for PointD and
                                         // Point4.
-                                        if (IsYNear(clone_1x.PointD, rt.InnerPoint4, Step5) &
-                                            IsNear(clone_1x.PointC, ModelState.ArcPart.EndPoint, Step5) &
-                                            !IsYNear(clone_1x.PointC, clone_1x.Point3, Step5))
+                                        if (IsYNear(clone_1x.CornerD, rt.InnerPoint4, Step5) &
+                                            IsNear(clone_1x.CornerC, ModelState.ArcPart.EndPoint, Step5) &
+                                            !IsYNear(clone_1x.CornerC, clone_1x.Point3, Step5))
                                         {
                                             // PointC and PointD are passed in swapped order to the
                                             // constructor for both matched cases, and the new
                                             // corners take their Y from them.
-                                            var pB = clone_1x.PointC;
-                                            var pA = clone_1x.PointD;
+                                            var pB = clone_1x.CornerC;
+                                            var pA = clone_1x.CornerD;
 
                                             var pC = new PointF(clone_1x.Point3.X, pB.Y);
                                             var pD = new PointF(clone_1x.Point4.X, pA.Y);
 
-                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.PointA, clone_1x.PointB, pB, pA, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
+                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.CornerA, clone_1x.CornerB, pB, pA, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
                                             updatedJoints.Add(z1);
                                         }
-                                        else if (IsYNear(clone_1x.PointD, rt.InnerPoint4, Step5) &
-                                          IsNear(ModelState.ArcPart.EndPoint, clone_1x.PointD,
+                                        else if (IsYNear(clone_1x.CornerD, rt.InnerPoint4, Step5) &
+                                          IsNear(ModelState.ArcPart.EndPoint, clone_1x.CornerD,
                                           Step5) &
-                                          !IsYNear(clone_1x.PointD, clone_1x.Point4, Step5))
+                                          !IsYNear(clone_1x.CornerD, clone_1x.Point4, Step5))
                                         {
-                                            var pB = clone_1x.PointC;
-                                            var pA = clone_1x.PointD;
+                                            var pB = clone_1x.CornerC;
+                                            var pA = clone_1x.CornerD;
 
                                             var pC = new PointF(clone_1x.Point3.X, pB.Y);
                                             var pD = new PointF(clone_1x.Point4.X, pA.Y);
 
-                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.PointA, clone_1x.PointB, pB, pA, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
+                                            DoorElement z1 = new DoorElement(clone_1x.ShapeSource, clone_1x.CornerA, clone_1x.CornerB, pB, pA, clone_1x.Point1, clone_1x.Point2, pC, pD, clone_1x.TopThickness, clone_1x.RightThickness, clone_1x.BottomThickness, clone_1x.LeftThickness, clone_1x.InnerTopOffset, clone_1x.InnerRightOffset, clone_1x.InnerBottomOffset, clone_1x.InnerLeftOffset, clone_1x.Reveal, clone_1x.FrameKind, clone_1x.ProfileCode, clone_1x.ThicknessCode, clone_1x.NepWidth, clone_1x.FrameDepth, clone_1x.Material, clone_1x.DoorCode, clone_1x.CountResult, clone_1x.Height3, clone_1x.PartType, clone_1x.ElementState, clone_1x.IsVisible);
                                             updatedJoints.Add(z1);
                                         }
                                         else
@@ -257,13 +257,13 @@ namespace BravaTia.Sulythietke
                             // both halves lose their glazing. Left2 under the same condition
                             // clears only the second half.
                             if (pKieuthanh == Right2 &
-                                 rt.Flipped && (float)Math.Round(rt.InnerPoint4.Y - rt.Thickness3, 0) == (float)Math.Round(cl.PointD.Y, 0))
+                                 rt.Flipped && (float)Math.Round(rt.InnerPoint4.Y - rt.Thickness3, 0) == (float)Math.Round(cl.CornerD.Y, 0))
                             {
                                 firstPart.Glazing = null;
                                 secondPart.Glazing = null;
                             }
                             if (pKieuthanh == Left2 &
-                                 rt.Flipped && (float)Math.Round(rt.InnerPoint4.Y - rt.Thickness3, 0) == (float)Math.Round(cl.PointD.Y, 0))
+                                 rt.Flipped && (float)Math.Round(rt.InnerPoint4.Y - rt.Thickness3, 0) == (float)Math.Round(cl.CornerD.Y, 0))
                             {
                                 secondPart.Glazing = null;
                             }

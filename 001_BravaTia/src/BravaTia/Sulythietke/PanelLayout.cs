@@ -15,7 +15,7 @@ namespace BravaTia.Sulythietke
             string tendungdung = "NepOpMD52";
             // Profile choice is read from the first leaf's first frame only, so
             // Leaves[0].Frames[0] must exist or this throws before the bounds check.
-            var modelVersion = assembly.Leaves[0].Frames[0].ModelVersion;
+            var modelVersion = assembly.Leaves[0].Frames[0].Tag;
             // The checks run in order and a later match overwrites an earlier one, so a version
             // string containing both "MDK65XF" and "MDK55" ends up with thickness 50.
             if (modelVersion.Contains("MDK65XF"))
@@ -46,8 +46,8 @@ namespace BravaTia.Sulythietke
                         // from the click, so it always spans the full sash width.
                         PointF start = new PointF(daynep.TopLeft.X, point.Y);
                         PointF end = new PointF(daynep.TopRight.X, point.Y);
-                        PointF p1 = new PointF(daynep.p1.X, point.Y);
-                        PointF p2 = new PointF(daynep.p2.X, point.Y);
+                        PointF p1 = new PointF(daynep.Vertex1.X, point.Y);
+                        PointF p2 = new PointF(daynep.Vertex2.X, point.Y);
                         ThanhphanHecua.Mullion mullion = new ThanhphanHecua.Mullion(daynep, start, end,
                 p1, p2,
             chieudayDung, tendungdung);
@@ -79,10 +79,10 @@ namespace BravaTia.Sulythietke
                         {
                             PointF start = new PointF(mullion.Start.X, point.Y);
                             PointF end = new PointF(mullion.End.X, point.Y);
-                            PointF p1 = new PointF(mullion.pM1.X, point.Y);
-                            PointF p2 = new PointF(mullion.pM2.X, point.Y);
+                            PointF p1 = new PointF(mullion.MidPointA.X, point.Y);
+                            PointF p2 = new PointF(mullion.MidPointB.X, point.Y);
                             ThanhphanHecua.Mullion movedMullion
-                           = new ThanhphanHecua.Mullion(mullion.OwnerSash, start, end,
+                           = new ThanhphanHecua.Mullion(mullion.Partner, start, end,
                 p1, p2, mullion.Thickness, mullion.Code);
                             movedMullion.IsSelected = true;
                             // The break right after Remove and Add is required: changing the list

@@ -372,7 +372,7 @@ namespace BravaTia.Sulythietke
                                 // A flipped panel keeps its flip only in the bottom half, and only
                                 // when its Point4.Y sits exactly on the assembly's Vertex4.Y. This
                                 // is an exact float comparison.
-                                if (panel.Flipped && assembly.Geometry.Vertex4.Y == panel.Point4.Y)
+                                if (panel.Flipped && assembly.Geometry.BottomLeft.Y == panel.Point4.Y)
                                 {
                                     bottomPanel = new DoorPanel5(leaf.Sash, leftPoint,
                                    rightPoint, panel.CornerC, panel.CornerD,
@@ -461,7 +461,7 @@ namespace BravaTia.Sulythietke
                                 // flipped. This joint takes its shape from
                                 // bottomPanel.InnerOuterShape rather than from qk.ShapeSource, and
                                 // only its inner corners 3 and 4 are moved.
-                                if (panel.Flipped && assembly.Geometry.Vertex4.Y == panel.Point4.Y)
+                                if (panel.Flipped && assembly.Geometry.BottomLeft.Y == panel.Point4.Y)
                                 {
                                     PointF movedPoint3 = new PointF(bottomPanel.InnerPoint3.X, bottomPanel.InnerPoint3.Y - panel.Thickness3);
                                     PointF movedPoint4 = new PointF(bottomPanel.InnerPoint4.X, bottomPanel.InnerPoint4.Y - panel.Thickness3);

@@ -125,7 +125,7 @@ namespace BravaTia.Sulythietke
             // If the panel's PointB lines up in X with the handle part's KeyPoint2 (within Step1),
             // the right side is fixed. The bar on the left, at PointA, is moved instead. Otherwise
             // the bar at PointB is moved.
-            if (GeometryHelper.IsXNear(ModelState.PanelPart.PointB, ModelState.HandlePart.KeyPoint2, StepValues.Step1))
+            if (GeometryHelper.IsXNear(ModelState.PanelPart.CornerB, ModelState.HandlePart.Point2, StepValues.Step1))
             {
                 anchoredAtEnd = true;
             }
@@ -288,7 +288,7 @@ namespace BravaTia.Sulythietke
             bool anchoredAtEnd = false;
             // If PointD lines up in Y with KeyPoint4, the bottom edge stays fixed and the bar at
             // the top, at PointA, is moved.
-            if (GeometryHelper.IsYNear(ModelState.PanelPart.PointD, ModelState.HandlePart.KeyPoint4, StepValues.Step5))
+            if (GeometryHelper.IsYNear(ModelState.PanelPart.CornerD, ModelState.HandlePart.Point4, StepValues.Step5))
             {
                 anchoredAtEnd = true;
             }
@@ -447,7 +447,7 @@ namespace BravaTia.Sulythietke
                         // Y-range test are always evaluated. The Y-range test requires
                         // StartPoint.Y <= EndPoint.Y for the bar.
                         if (
-                            GeometryHelper.IsXNear(bar.StartPoint, ModelState.PanelPart.PointA, StepValues.Step1)
+                            GeometryHelper.IsXNear(bar.StartPoint, ModelState.PanelPart.CornerA, StepValues.Step1)
                             & (bar.StartPoint.Y <= ModelState.PanelPart.Center.Y
                             & ModelState.PanelPart.Center.Y <= bar.EndPoint.Y))
                         {
@@ -467,7 +467,7 @@ namespace BravaTia.Sulythietke
                     if (bar.Orientation == Fit.Option2)
                     {
                         if (
-                           GeometryHelper.IsXNear(ModelState.PanelPart.PointB, bar.StartPoint, StepValues.Step1)
+                           GeometryHelper.IsXNear(ModelState.PanelPart.CornerB, bar.StartPoint, StepValues.Step1)
                            & (bar.StartPoint.Y <= ModelState.PanelPart.Center.Y
                            & ModelState.PanelPart.Center.Y <= bar.EndPoint.Y))
                         {
@@ -494,8 +494,8 @@ namespace BravaTia.Sulythietke
                 if (anchoredAtEnd)
                 {
                     if (
-                        GeometryHelper.IsNear(item.PointB, ModelState.PanelPart.PointB, StepValues.Step5)
-                        & GeometryHelper.IsNear(item.PointC, ModelState.PanelPart.PointC, StepValues.Step5))
+                        GeometryHelper.IsNear(item.CornerB, ModelState.PanelPart.CornerB, StepValues.Step5)
+                        & GeometryHelper.IsNear(item.CornerC, ModelState.PanelPart.CornerC, StepValues.Step5))
                     {
                         item.IsHighlighted = true;
                         ModelState.PanelPart = item;
@@ -505,8 +505,8 @@ namespace BravaTia.Sulythietke
                 else
                 {
                     if (
-                        GeometryHelper.IsNear(item.PointA, ModelState.PanelPart.PointA, StepValues.Step5)
-                        & GeometryHelper.IsNear(item.PointD, ModelState.PanelPart.PointD, StepValues.Step5))
+                        GeometryHelper.IsNear(item.CornerA, ModelState.PanelPart.CornerA, StepValues.Step5)
+                        & GeometryHelper.IsNear(item.CornerD, ModelState.PanelPart.CornerD, StepValues.Step5))
                     {
                         item.IsHighlighted = true;
                         ModelState.PanelPart = item;
@@ -529,7 +529,7 @@ namespace BravaTia.Sulythietke
                     if (bar.Orientation == Fit.Option1)
                     {
                         if (
-                            GeometryHelper.IsYNear(bar.StartPoint, ModelState.PanelPart.PointA, StepValues.Step5)
+                            GeometryHelper.IsYNear(bar.StartPoint, ModelState.PanelPart.CornerA, StepValues.Step5)
                             & (bar.StartPoint.X <= ModelState.PanelPart.Center.X
                             & ModelState.PanelPart.Center.X <= bar.EndPoint.X))
                         {
@@ -548,7 +548,7 @@ namespace BravaTia.Sulythietke
                     if (bar.Orientation == Fit.Option1)
                     {
                         if (
-                           GeometryHelper.IsYNear(ModelState.PanelPart.PointD, bar.StartPoint, StepValues.Step5)
+                           GeometryHelper.IsYNear(ModelState.PanelPart.CornerD, bar.StartPoint, StepValues.Step5)
                            & (bar.StartPoint.X <= ModelState.PanelPart.Center.X
                            & ModelState.PanelPart.Center.X <= bar.EndPoint.X))
                         {
@@ -572,8 +572,8 @@ namespace BravaTia.Sulythietke
                 if (anchoredAtEnd)
                 {
                     if (
-                        GeometryHelper.IsNear(item.PointC, ModelState.PanelPart.PointC, StepValues.Step5)
-                        & GeometryHelper.IsNear(item.PointD, ModelState.PanelPart.PointD, StepValues.Step5))
+                        GeometryHelper.IsNear(item.CornerC, ModelState.PanelPart.CornerC, StepValues.Step5)
+                        & GeometryHelper.IsNear(item.CornerD, ModelState.PanelPart.CornerD, StepValues.Step5))
                     {
                         item.IsHighlighted = true;
                         ModelState.PanelPart = item;
@@ -583,8 +583,8 @@ namespace BravaTia.Sulythietke
                 else
                 {
                     if (
-                        GeometryHelper.IsNear(item.PointA, ModelState.PanelPart.PointA, StepValues.Step5)
-                        & GeometryHelper.IsNear(item.PointB, ModelState.PanelPart.PointB, StepValues.Step5))
+                        GeometryHelper.IsNear(item.CornerA, ModelState.PanelPart.CornerA, StepValues.Step5)
+                        & GeometryHelper.IsNear(item.CornerB, ModelState.PanelPart.CornerB, StepValues.Step5))
                     {
                         item.IsHighlighted = true;
                         ModelState.PanelPart = item;

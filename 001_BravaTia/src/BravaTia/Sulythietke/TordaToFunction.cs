@@ -326,8 +326,8 @@ namespace BravaTia.Sulythietke
                             // receives it.
                             if (axis == Profile.Option9)
                             {
-                                PointF start = new PointF(point.X, element.PointA.Y);
-                                PointF end = new PointF(point.X, element.PointD.Y);
+                                PointF start = new PointF(point.X, element.CornerA.Y);
+                                PointF end = new PointF(point.X, element.CornerD.Y);
                                 PointF corner = new PointF(point.X, element.Point1.Y);
                                 PointF pivot = new PointF(point.X, element.Point4.Y);
                                 var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, Fit.XAxis,
@@ -338,8 +338,8 @@ namespace BravaTia.Sulythietke
 
                             if (axis == Profile.Option10)
                             {
-                                PointF start = new PointF(element.PointA.X, point.Y);
-                                PointF end = new PointF(element.PointB.X, point.Y);
+                                PointF start = new PointF(element.CornerA.X, point.Y);
+                                PointF end = new PointF(element.CornerB.X, point.Y);
                                 PointF corner = new PointF(element.Point1.X, point.Y);
                                 PointF pivot = new PointF(element.Point2.X, point.Y);
                                 var section = new PanelComponent(element.ShapeSource, start, end, corner, pivot, frame.Tag, profileName, pwdK, Fit.YAxis,
@@ -371,8 +371,8 @@ namespace BravaTia.Sulythietke
                                 {
                                     if (component.Orientation == Fit.XAxis)
                                     {
-                                        PointF start = new PointF(point.X, element.PointA.Y);
-                                        PointF end = new PointF(point.X, element.PointD.Y);
+                                        PointF start = new PointF(point.X, element.CornerA.Y);
+                                        PointF end = new PointF(point.X, element.CornerD.Y);
                                         PointF corner = new PointF(point.X, element.Point1.Y);
                                         PointF pivot = new PointF(point.X, element.Point4.Y);
                                         var movedSection = new PanelComponent(element.ShapeSource, start, end, corner, pivot,
@@ -391,8 +391,8 @@ namespace BravaTia.Sulythietke
                                     }
                                     if (component.Orientation == Fit.YAxis)
                                     {
-                                        PointF start = new PointF(element.PointA.X, point.Y);
-                                        PointF end = new PointF(element.PointB.X, point.Y);
+                                        PointF start = new PointF(element.CornerA.X, point.Y);
+                                        PointF end = new PointF(element.CornerB.X, point.Y);
                                         PointF corner = new PointF(element.Point1.X, point.Y);
                                         PointF pivot = new PointF(element.Point2.X, point.Y);
                                         var movedSection = new PanelComponent(element.ShapeSource, start, end, corner, pivot,

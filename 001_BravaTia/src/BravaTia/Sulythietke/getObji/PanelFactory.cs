@@ -146,7 +146,7 @@ namespace BravaTia.Sulythietke.getObji
                 {
                     // Resets the flag on Option1 joint handles that CreateAdjustedPanel sets; this
                     // changes the old panel's joints in place.
-                    if (ivc.ElementState == MullionStyle.Option1) ivc.Handle._15688117742538 = false;
+                    if (ivc.ElementState == MullionStyle.Option1) ivc.Handle.HasScrews = false;
                 }
                 foreach (var oval in ikb.Joints)
                 {
@@ -198,7 +198,7 @@ namespace BravaTia.Sulythietke.getObji
                 {
                     if (ivc.ElementState == MullionStyle.Option1)
                     {
-                        ivc.Handle._15688117742538 = true; //Ocvao khong ve
+                        ivc.Handle.HasScrews = true; //Ocvao khong ve
                     }
                     ivc.Glazing = null; //Xoa ban the
                 }

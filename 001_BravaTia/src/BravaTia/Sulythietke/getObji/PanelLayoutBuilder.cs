@@ -31,8 +31,8 @@ namespace BravaTia.Sulythietke.getObji
                 // Outer points take Y from PointA and PointD, inner points from Point1 and Point4.
                 // The bar therefore runs between both the outer and the inner top and bottom edges
                 // of the source.
-                PointF topPoint = new PointF(location.X, source.PointA.Y);
-                PointF bottomPoint = new PointF(location.X, source.PointD.Y);
+                PointF topPoint = new PointF(location.X, source.CornerA.Y);
+                PointF bottomPoint = new PointF(location.X, source.CornerD.Y);
                 PointF pK2uy = new PointF(location.X, source.Point1.Y);
                 PointF pK3uy = new PointF(location.X, source.Point4.Y);
                 // These are the bar dimensions as passed in. The leaf is rebuilt below with values
@@ -57,7 +57,7 @@ namespace BravaTia.Sulythietke.getObji
                 // The left half keeps A and D, gets the bar's top and bottom as its right corners,
                 // and uses the bar's vertices 1 and 4 as inner right corners. It must be built
                 // after MainPart, since it reads those vertices.
-                FirstEdge = new DoorElement(source.ShapeSource, source.PointA, topPoint, bottomPoint, source.PointD, source.Point1, MainPart.SecondaryVertex1, MainPart.SecondaryVertex4, source.Point4,
+                FirstEdge = new DoorElement(source.ShapeSource, source.CornerA, topPoint, bottomPoint, source.CornerD, source.Point1, MainPart.SecondaryVertex1, MainPart.SecondaryVertex4, source.Point4,
                     source.TopThickness, source.RightThickness, source.BottomThickness, source.LeftThickness, source.InnerTopOffset, source.InnerRightOffset, source.InnerBottomOffset,
                     source.InnerLeftOffset, source.Reveal, source.FrameKind, source.ProfileCode, source.ThicknessCode, source.NepWidth,
                     source.FrameDepth, source.Material, source.DoorCode, source.SlotCount, source.Height3, source.PartType,
@@ -65,7 +65,7 @@ namespace BravaTia.Sulythietke.getObji
                 // The right half mirrors the left: bar top and bottom become its left corners, and
                 // the bar's vertices 2 and 3 become its inner left corners. All thickness and
                 // profile data is copied from the source.
-                SecondEdge = new DoorElement(source.ShapeSource, topPoint, source.PointB, source.PointC, bottomPoint, MainPart.SecondaryVertex2, source.Point2, source.Point3, MainPart.SecondaryVertex3,
+                SecondEdge = new DoorElement(source.ShapeSource, topPoint, source.CornerB, source.CornerC, bottomPoint, MainPart.SecondaryVertex2, source.Point2, source.Point3, MainPart.SecondaryVertex3,
                     source.TopThickness, source.RightThickness, source.BottomThickness, source.LeftThickness, source.InnerTopOffset, source.InnerRightOffset, source.InnerBottomOffset,
                     source.InnerLeftOffset, source.Reveal, source.FrameKind, source.ProfileCode, source.ThicknessCode, source.NepWidth,
                     source.FrameDepth, source.Material, source.DoorCode, source.SlotCount, source.Height3, source.PartType,
@@ -78,8 +78,8 @@ namespace BravaTia.Sulythietke.getObji
             // lower half.
             if (pKieuthanh == Fit.Left2)
             {
-                PointF leftPoint = new PointF(source.PointA.X, location.Y);
-                PointF rightPoint = new PointF(source.PointB.X, location.Y);
+                PointF leftPoint = new PointF(source.CornerA.X, location.Y);
+                PointF rightPoint = new PointF(source.CornerB.X, location.Y);
                 PointF pK2ux = new PointF(source.Point1.X, location.Y);
                 PointF pK3ux = new PointF(source.Point2.X, location.Y);
                 MainPart = new DoorLeaf(source.ShapeSource, leftPoint, rightPoint, pK2ux, pK3ux,
@@ -95,14 +95,14 @@ namespace BravaTia.Sulythietke.getObji
                 // The upper half keeps A and B. The bar's right and left points become its lower
                 // corners in C, D order, and the bar's vertices 2 and 1 become its inner lower
                 // corners.
-                FirstEdge = new DoorElement(source.ShapeSource, source.PointA, source.PointB, rightPoint, leftPoint, source.Point1, source.Point2, MainPart.SecondaryVertex2, MainPart.SecondaryVertex1,
+                FirstEdge = new DoorElement(source.ShapeSource, source.CornerA, source.CornerB, rightPoint, leftPoint, source.Point1, source.Point2, MainPart.SecondaryVertex2, MainPart.SecondaryVertex1,
                     source.TopThickness, source.RightThickness, source.BottomThickness, source.LeftThickness, source.InnerTopOffset, source.InnerRightOffset, source.InnerBottomOffset,
                     source.InnerLeftOffset, source.Reveal, source.FrameKind, source.ProfileCode, source.ThicknessCode, source.NepWidth,
                     source.FrameDepth, source.Material, source.DoorCode, source.SlotCount, source.Height3, source.PartType,
                     source.ElementState, source.IsVisible);
                 // The lower half takes the bar's left and right points as A and B, and the bar's
                 // vertices 4 and 3 as its inner upper corners.
-                SecondEdge = new DoorElement(source.ShapeSource, leftPoint, rightPoint, source.PointC, source.PointD, MainPart.SecondaryVertex4, MainPart.SecondaryVertex3, source.Point3, source.Point4,
+                SecondEdge = new DoorElement(source.ShapeSource, leftPoint, rightPoint, source.CornerC, source.CornerD, MainPart.SecondaryVertex4, MainPart.SecondaryVertex3, source.Point3, source.Point4,
                     source.TopThickness, source.RightThickness, source.BottomThickness, source.LeftThickness, source.InnerTopOffset, source.InnerRightOffset, source.InnerBottomOffset,
                     source.InnerLeftOffset, source.Reveal, source.FrameKind, source.ProfileCode, source.ThicknessCode, source.NepWidth,
                     source.FrameDepth, source.Material, source.DoorCode, source.SlotCount, source.Height3, source.PartType,

@@ -61,8 +61,8 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         float position = location.Y;
                         List<float> coords = new List<float>();
-                        float lower = sash.Point1.Y;
-                        float upper = sash.Point4.Y;
+                        float lower = sash.Vertex1.Y;
+                        float upper = sash.Vertex4.Y;
                         coords.Add(lower);
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
@@ -92,8 +92,8 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         float position = location.X;
                         List<float> coords = new List<float>();
-                        float lower = sash.Point1.X;
-                        float upper = sash.Point2.X;
+                        float lower = sash.Vertex1.X;
+                        float upper = sash.Vertex2.X;
                         coords.Add(lower);
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
@@ -132,8 +132,8 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         float position = segment.StartPoint.Y;
                         List<float> coords = new List<float>();
-                        float lower = sash.Point1.Y;
-                        float upper = sash.Point4.Y;
+                        float lower = sash.Vertex1.Y;
+                        float upper = sash.Vertex4.Y;
                         coords.Add(lower);
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
@@ -163,8 +163,8 @@ namespace BravaTia.Sulythietke.getObji
                     {
                         float position = segment.StartPoint.X;
                         List<float> coords = new List<float>();
-                        float lower = sash.Point1.X;
-                        float upper = sash.Point2.X;
+                        float lower = sash.Vertex1.X;
+                        float upper = sash.Vertex2.X;
                         coords.Add(lower);
                         coords.Add(upper);
                         foreach (SlidingLeaf panel in leaf.Panels)
