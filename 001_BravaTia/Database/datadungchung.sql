@@ -9,7 +9,7 @@ CREATE TABLE L_kieuvtp (makieu INTEGER PRIMARY KEY, tenkieu TEXT);
 CREATE TABLE L_maukinh (mamaukinh INTEGER PRIMARY KEY, maukinh TEXT);
 CREATE TABLE M_khokinh (makhokinh INTEGER PRIMARY KEY, tenkhokinh TEXT, w LONG, h LONG);
 CREATE TABLE L_kieupk (makieuPk TEXT, tenkieu TEXT);
-CREATE TABLE N_Nantt (maNantt INTEGER PRIMARY KEY);
+CREATE TABLE N_Nantt (maNantt INTEGER PRIMARY KEY, maProfile TEXT);
 CREATE TABLE O_kenhom (
     make TEXT, kihieu TEXT, tenke TEXT, dongia SINGLE, machem TEXT, mavitbat1 LONG, slvitbat1 LONG,
     mavitbat2 LONG, slvitbat2 LONG, thutu LONG);

@@ -10,5 +10,5 @@ public enum DoorType
     eCanhcuaT,
     eNepkinh,
     ePhaocua,
-    FrameThickness
+    FrameThickness = eKhungbaoN_
 }

@@ -28,7 +28,15 @@ namespace System.Data.OleDb
             while (i < sql.Length)
             {
                 char c = sql[i];
-                if (c == '\'' || c == '"')
+                if (c == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    // a "--" comment (schema scripts) is passed on to its line end unchanged
+                    int end = sql.IndexOf('\n', i);
+                    end = end < 0 ? sql.Length : end;
+                    sb.Append(sql, i, end - i);
+                    i = end;
+                }
+                else if (c == '\'' || c == '"')
                 {
                     int end = i + 1;
                     while (end < sql.Length && (sql[end] != c || (end + 1 < sql.Length && sql[end + 1] == c)))

@@ -163,16 +163,16 @@ namespace BravaTia.Tests
         public void SharedDataQueriesTakeJoinsAndUnicodeAliases()
         {
             string path = NewDatabase("datadungchung");
-            OleDbDataAccess.ExecuteInTransaction("insert into L_maukinh(mamaukinh, maukinh) values(1, 'Trắng')", path);
+            OleDbDataAccess.ExecuteInTransaction("insert into L_maukinh(mamaukinh, maukinh) values(2, 'Trắng')", path);
             OleDbDataAccess.ExecuteInTransaction("insert into M_khokinh(makhokinh, tenkhokinh, w, h) values(2, 'Kính 5 ly', 2440, 3660)", path);
-            OleDbDataAccess.ExecuteInTransaction("insert into N_danhsachkinh(madsKinh, Kihieu, tenkinh, loaikinh, chieudaykinh, mamaukinh, gia_m2, makhokinh) values(3, 'K5', 'Kính trắng', 'Đơn', 5, 1, 250000, 2)", path);
+            OleDbDataAccess.ExecuteInTransaction("insert into N_danhsachkinh(madsKinh, Kihieu, tenkinh, loaikinh, chieudaykinh, mamaukinh, gia_m2, makhokinh) values(3, 'K5', 'Kính trắng', 'Đơn', 5, 2, 250000, 2)", path);
             using (var connection = OleDbConnectionFactory.CreateConnection(path))
             {
                 connection.Open();
-                DataTable stock = TableQueries.LoadGlassStock(Visibility.Option1, connection);
-                Assert.Equal(new object[] { "Kính 5 ly", 2440, 3660 }, new object[] { (string)stock.Rows[0]["Tên kính"], (int)stock.Rows[0]["Rộng"], (int)stock.Rows[0]["Cao"] });
-                DataTable glass = TableQueries.LoadGlassList(Visibility.Option1, connection);
-                Assert.Equal(new object[] { 3, 5f, "Trắng", 2440 }, new object[] { (int)glass.Rows[0]["madskinh"], (float)glass.Rows[0]["chieudaykinh"], (string)glass.Rows[0]["maukinh"], (int)glass.Rows[0]["w"] });
+                DataRow stock = TableQueries.LoadGlassStock(Visibility.Option1, connection).Select("[Rộng] = 2440")[0];
+                Assert.Equal(new object[] { "Kính 5 ly", 2440, 3660 }, new object[] { (string)stock["Tên kính"], (int)stock["Rộng"], (int)stock["Cao"] });
+                DataRow glass = TableQueries.LoadGlassList(Visibility.Option1, connection).Select("madskinh = 3")[0];
+                Assert.Equal(new object[] { 3, 5f, "Trắng", 2440 }, new object[] { (int)glass["madskinh"], (float)glass["chieudaykinh"], (string)glass["maukinh"], (int)glass["w"] });
                 Assert.Equal("", (string)TableQueries.LoadQuoteFormulas(Visibility.Option1, connection).Rows[0]["congthuc"]);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -72,13 +71,24 @@ namespace BravaTia.Tests
                     bmp.Save(ms, ImageFormat.Png);
                     png = ms.ToArray();
                 }
-                using (OleDbConnection con = OleDbConnectionFactory.CreateProductConnection())
+                var inserts = new[]
+                {
+                    ("insert into N_groupItemBc(maGroupItem,tenGroupItem,Expanded) values(@a,@b,@c)", new[] { new object[] { 2, "Cửa đi", true }, new object[] { 1, "Cửa sổ", false } }),
+                    ("insert into N_Bocuaanh(madsbocua,maGroupItem,anhbuttonItem,textButtonItem) values(@a,@b,@c,@d)",
+                        new[] { new object[] { 9, 2, png, "Xếp trượt" }, new object[] { 5, 1, png, "Lùa" }, new object[] { 7, 2, png, "Mở quay" } }),
+                };
+                using (var con = OleDbConnectionFactory.CreateProductConnection())
                 {
                     con.Open();
-                    foreach (object[] row in new[] { new object[] { 2, "Cửa đi", true }, new object[] { 1, "Cửa sổ", false } })
-                        Insert(con, "insert into N_groupItemBc(maGroupItem,tenGroupItem,Expanded) values(@a,@b,@c)", row);
-                    foreach (object[] row in new[] { new object[] { 9, 2, png, "Xếp trượt" }, new object[] { 5, 1, png, "Lùa" }, new object[] { 7, 2, png, "Mở quay" } })
-                        Insert(con, "insert into N_Bocuaanh(madsbocua,maGroupItem,anhbuttonItem,textButtonItem) values(@a,@b,@c,@d)", row);
+                    foreach (var (sql, rows) in inserts)
+                        foreach (object[] row in rows)
+                            using (var cmd = con.CreateCommand())
+                            {
+                                cmd.CommandText = sql;
+                                for (int i = 0; i < row.Length; i++)
+                                    cmd.Parameters.AddWithValue("@p" + i, row[i]);
+                                cmd.ExecuteNonQuery();
+                            }
                 }
                 using (var form = new ButtonItemForm())
                 {
@@ -97,16 +107,6 @@ namespace BravaTia.Tests
             {
                 DataTables.TordaToDbPath = saved;
                 File.Delete(db);
-            }
-        }
-
-        static void Insert(OleDbConnection con, string sql, object[] values)
-        {
-            using (var cmd = new OleDbCommand(sql, con))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cmd.ExecuteNonQuery();
             }
         }
 

@@ -27,7 +27,7 @@ namespace BravaTia.Tests
         [Fact]
         public void GridPositionsForSevenDoorsInFiveColumnsFillTwoRows()
         {
-            List<Dimension> slots = ServerApi.FetchRecordList(User, Session, 5, 190, 180, 7, Url);
+            List<Api.Dimension> slots = ServerApi.FetchRecordList(User, Session, 5, 190, 180, 7, Url);
             Assert.Equal(10, slots.Count);
             Assert.Equal(new PointF(190, 180), new PointF(slots[6].Width, slots[6].Height));
             Assert.Equal(new PointF(760, 180), new PointF(slots[9].Width, slots[9].Height));

@@ -24,7 +24,9 @@ namespace BravaTia.Tests
                 dir = Path.GetDirectoryName(dir);
             string file = Path.Combine(Path.GetTempPath(), "bravatia-" + Guid.NewGuid().ToString("N") + ".dbdo");
             File.WriteAllBytes(file, new byte[0]);
-            Execute(file, File.ReadAllText(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")));
+            // without the one blank catalogue row the start needs, so that each test lays its own catalogue
+            Execute(file, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")),
+                @"INSERT INTO (L_kieuHecua|L_kieuProfile|N_profile|N_danhsachkhungbao|L_vatlieu|L_maukinh|M_khokinh|N_danhsachkinh)\b[^;]*;", ""));
             return file;
         }
 
@@ -33,7 +35,8 @@ namespace BravaTia.Tests
             using (var conn = OleDbConnectionFactory.CreateConnection(db))
             {
                 conn.Open();
-                var cmd = new OleDbCommand(sql, conn);
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = sql;
                 foreach (object v in values)
                     cmd.Parameters.AddWithValue("@p", v);
                 cmd.ExecuteNonQuery();
@@ -192,8 +195,8 @@ namespace BravaTia.Tests
             using (var conn = OleDbConnectionFactory.CreateProductConnection())
             {
                 conn.Open();
-                OleDbTransaction transaction = conn.BeginTransaction();
-                OleDbCommand command = conn.CreateCommand();
+                var transaction = conn.BeginTransaction();
+                var command = conn.CreateCommand();
                 command.Transaction = transaction;
                 DataImporter.InsertFrameTypes(Query(source, "SELECT L_kieuHecua.* FROM L_kieuHecua"), new DataTable(), command);
                 DataImporter.InsertFrameRecord(frames.Rows[0], command);

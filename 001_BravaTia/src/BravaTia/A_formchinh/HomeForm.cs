@@ -34,12 +34,18 @@ namespace BravaTia.A_formchinh
             // No ends the application.
             if (CheckLicence() == false)
             {
-                SmallMsg.Msge.thbbq(ProjectSettings.ApiClient._10802506);
+                // Under Mono, Yes throws when no browser can be started; it returns as on Windows.
+                try { SmallMsg.Msge.thbbq(ProjectSettings.ApiClient._10802506); } catch (System.ComponentModel.Win32Exception) { }
             }
         }
 
         private void HomeForm_Shown(object sender, EventArgs e)
         {
+            // No on the licence prompt has closed this form already (Mono still raises Shown).
+            if (this.IsDisposed)
+            {
+                return;
+            }
             this.Cursor = Cursors.WaitCursor;
             LoadProject();
             MainWindow mainWindow = new MainWindow();

@@ -1408,7 +1408,8 @@ namespace BravaTia.A_formchinh
                     }
 
                     // Sua database
-                    int tempId = Sql_Bll.NextIdProvider.NextIdFromList(projectFrames);
+                    // The temporary id is taken over every door, library samples included, so it is free.
+                    int tempId = Sql_Bll.NextIdProvider.NextIdByQuery(Visibility.Option0, Sql_Dal.OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath));
                     using (OleDbConnection conn = Sql_Dal.OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath))
                     {
                         conn.Open();
@@ -1495,7 +1496,8 @@ namespace BravaTia.A_formchinh
                     }
 
                     // Sua database
-                    int tempId = Sql_Bll.NextIdProvider.NextIdFromList(projectFrames);
+                    // The temporary id is taken over every door, library samples included, so it is free.
+                    int tempId = Sql_Bll.NextIdProvider.NextIdByQuery(Visibility.Option0, Sql_Dal.OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath));
                     using (OleDbConnection conn =Sql_Dal.OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath))
                     {
                         conn.Open();

@@ -116,11 +116,11 @@ namespace BravaTia.B_Admin
             selectedId = int.Parse(dgvBocua.Rows[rowIndex].Cells[0].Value.ToString());
             txtmadsbocua.Text = selectedId.ToString();
             txtMagroup.Text = dgvBocua.Rows[rowIndex].Cells[1].Value.ToString();
-            // Cell 3 is anhbuttonItem and cell 4 is textButtonItem, following the column order of
-            // the SELECT in LoadData. Reordering that query breaks these indexes.
-            MemoryStream ms = new MemoryStream((Byte[])dgvBocua.Rows[rowIndex].Cells[3].Value);
+            // The picture and caption are read from the bound row by name: Mono's grid makes no
+            // column for a byte[] field, so cell indexes past it would shift.
+            MemoryStream ms = new MemoryStream((Byte[])((DataTable)dgvBocua.DataSource).Rows[rowIndex]["anhbuttonItem"]);
             pictureBox1.Image = Image.FromStream(ms);
-            txtTextbuttonItem.Text = dgvBocua.Rows[rowIndex].Cells[4].Value.ToString();
+            txtTextbuttonItem.Text = ((DataTable)dgvBocua.DataSource).Rows[rowIndex]["textButtonItem"].ToString();
         }
 
         private void btnLammoi_Click(object sender, EventArgs e)

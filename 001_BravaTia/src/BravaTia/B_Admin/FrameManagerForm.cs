@@ -96,19 +96,19 @@ namespace BravaTia.B_Admin
         }
         private void ShowRow(int rowIndex)
         {
-            // Cells 0 to 6 follow the column order of the SELECT in LoadData; index 3 is the
-            // hidden group name, so the picture is at 4 and the caption at 5. Reordering that
-            // SELECT shifts every index here.
+            // Cells 0 to 2 follow the column order of the SELECT in LoadData. The picture, caption
+            // and note are read from the bound row by name: Mono's grid makes no column for a
+            // byte[] field, so cell indexes past it would shift.
             _madskhungbao = int.Parse(dgvKhungbao.Rows[rowIndex].Cells[0].Value.ToString());
             txtmadskb.Text = _madskhungbao.ToString();
             txtLoaikb.Text = dgvKhungbao.Rows[rowIndex].Cells[1].Value.ToString();
             txtMagroup.Text = dgvKhungbao.Rows[rowIndex].Cells[2].Value.ToString();
             // The stream is left open because Image.FromStream keeps reading from it for the life
             // of the image; disposing it here would break later drawing of pictureBox1.Image.
-            MemoryStream stream = new MemoryStream((byte[])dgvKhungbao.Rows[rowIndex].Cells[4].Value);
+            MemoryStream stream = new MemoryStream((byte[])((DataTable)dgvKhungbao.DataSource).Rows[rowIndex]["anhbuttonItem"]);
             pictureBox1.Image = Image.FromStream(stream);
-            txtTextbuttonItem.Text = dgvKhungbao.Rows[rowIndex].Cells[5].Value.ToString();
-            txtGhichu.Text = dgvKhungbao.Rows[rowIndex].Cells[6].Value.ToString();
+            txtTextbuttonItem.Text = ((DataTable)dgvKhungbao.DataSource).Rows[rowIndex]["textButtonItem"].ToString();
+            txtGhichu.Text = ((DataTable)dgvKhungbao.DataSource).Rows[rowIndex]["ghichu"].ToString();
         }
 
         private void btnLammoi_Click(object sender, EventArgs e)

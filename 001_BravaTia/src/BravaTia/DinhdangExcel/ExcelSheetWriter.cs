@@ -133,9 +133,9 @@ namespace BravaTia.DinhdangExcel
             string month = parts[1];
             string year = parts[2];
             string text = "Ngày " + day + " Tháng " + month + " Năm " + year;
-            // The text is put in column D but the whole row is merged from A to H, so Excel shows
-            // the value at the merge's top-left cell A; alignment 4 is right.
-            sheet.Cells[row, 4] = text;
+            // The whole row is merged from A to H and a merge keeps only its top-left cell, so the
+            // text goes in A; alignment 4 is right.
+            sheet.Cells[row, 1] = text;
 
             sheet.Range["A" + row.ToString(), "H" + row.ToString()].MergeCells = true;
             sheet.Range["A" + row.ToString(), "H" + row.ToString()].Font.Italic = true;

@@ -92,7 +92,7 @@ namespace BravaTia.DinhdangExcel
             pSheet.Range["H" + pRow.ToString()].NumberFormat = "#,###";
         }
         /// <summary>
-        /// The date text is written to D but the merge covers A:H, unlike the other two layouts.
+        /// The date text goes in A, the first cell of the A:H merge, unlike the other two layouts.
         /// </summary>
         public static void WriteDateRow(int pRow, _Worksheet pSheet)
         {
@@ -103,7 +103,7 @@ namespace BravaTia.DinhdangExcel
             string month = parts[1];
             string year = parts[2];
             string dateText = "Ngày " + day + " Tháng " + month + " Năm " + year;
-            pSheet.Cells[pRow, 4] = dateText;
+            pSheet.Cells[pRow, 1] = dateText;
             pSheet.Range["A" + pRow.ToString(), "H" + pRow.ToString()].MergeCells = true;
             pSheet.Range["A" + pRow.ToString(), "H" + pRow.ToString()].Font.Italic = true;
             pSheet.Range["A" + pRow.ToString(), "H" + pRow.ToString()].HorizontalAlignment = 4;

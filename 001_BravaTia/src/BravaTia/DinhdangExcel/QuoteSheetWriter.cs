@@ -227,9 +227,8 @@ namespace BravaTia.DinhdangExcel
 
             // Tạo chuỗi ngày tháng năm
             string dateText = $"Ngày {day} Tháng {month} Năm {year}";
-            // The text goes in column B, but A:F is merged, so the merged cell keeps only A's
-            // contents. The date stays visible only if A is empty.
-            sheet.Cells[row, 2] = dateText;
+            // A:F is merged and the merged cell keeps only A's contents, so the text goes in A.
+            sheet.Cells[row, 1] = dateText;
             sheet["A" + row.ToString(), "F" + row.ToString()].MergeCells = true;
             sheet["A" + row.ToString(), "F" + row.ToString()].Font.Italic = true;
             sheet["A" + row.ToString(), "F" + row.ToString()].HorizontalAlignment = AlignRight;

@@ -181,7 +181,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                             }
                             #endregion
                             #region Nếu có tim kiếng
-                            if (element.Handle.GlassInsert != null)
+                            if (element.Handle.Accessories != null)
                             {
                                 features.Add(Fitting.Option25);
                             }

@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using LabelledIndex = BravaTia.ThanhphanHecua.LabelledIndex;
+// The tests read the quote lists (steel, priced profiles) that this internal builder makes.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("BravaTia.Tests")]
 namespace BravaTia.SolieuSanxuat_DtBaogia
 {
     /// <summary>

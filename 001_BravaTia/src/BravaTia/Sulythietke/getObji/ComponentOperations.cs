@@ -608,7 +608,7 @@ namespace BravaTia.Sulythietke.getObji
                 //Tạo 3D Ocửa nằm riêng
                 if (element.ElementState == MullionStyle.Latch)
                 {
-                    // The companion is mirrored only for Latch elements. The state is tested on
+                    // The companion is copied only for Latch elements. The state is tested on
                     // the source, so the Option6 change above has no effect on this check.
                     DoorPanel5 companion = ElementEditor.CloneElement(copy.ShapeSource, element.Companion);
                     copy.Companion = companion;

@@ -156,7 +156,7 @@ namespace BravaTia.Sulythietke.getObji
                            _lo_cuaso_ngang.ComputeCentroid().Y < divider.EndPoint.Y)
                         {
                             // When the segment's end meets the divider (within Step1 on X), its
-                            // hinge end is moved to the neighbour's first inner X. The end check
+                            // hinge end is moved to the neighbour's first corner X. The end check
                             // comes first, so a segment whose two ends both meet the divider only
                             // takes this branch.
                             if (GeometryHelper.IsXNear(_lo_cuaso_ngang.EndPoint, divider.StartPoint, StepValues.Step1) == true)
@@ -236,8 +236,8 @@ namespace BravaTia.Sulythietke.getObji
                                 PointF p1 = _lo_cuaso_ngang.StartPoint;
                                 PointF pMK1_ = _lo_cuaso_ngang.EndPoint;
                                 // When the start meets the divider, this branch uses the
-                                // neighbour's fourth inner point. The end-meets case above uses
-                                // the first inner point.
+                                // neighbour's fourth corner. The end-meets case above uses
+                                // the first corner.
                                 PointF p2 = new PointF(_lo_cuaso_ngang.ComputeCentroid().X, neighbour.Vertex4.Y);
                                 PointF pMK2_ = _lo_cuaso_ngang.HingeEnd;
 

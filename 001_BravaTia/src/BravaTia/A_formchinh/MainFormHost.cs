@@ -1,0 +1,912 @@
+using BravaTia.AthongsoPgrid;
+using BravaTia.Sulythietke;
+using BravaTia.ThanhphanHecua;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BravaTia.A_formchinh
+{
+    /// <summary>
+    /// The design window: a canvas on which the current door (CurrentAssembly) is drawn and edited
+    /// through the commands of Sulythietke, the frame and door-leaf toolbox from the catalogue, the
+    /// property grid of the selected part, and Save, which writes the door into folder 1 of the
+    /// project and hands the new picture back to MainWindow.
+    /// </summary>
+    public partial class MainFormHost : Form
+    {
+        #region Khởi tạo
+        // Two lines of the last drawing warning (DrawingWarnings.SetWarningMessages).
+        public static List<string> _48087657690048 = new List<string>();
+        public static DoorAssembly CurrentAssembly;
+        // Hides or shows MainWindow, and rebuilds its project pictures after a save.
+        public HideFormDelegate _23093342781066;
+        public LoadAnhHc_Delegate _83292428851127;
+
+        private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame }
+        private CanvasTool tool = CanvasTool.Select;
+        // Catalogue id that the DoorSet and InnerFrame tools place.
+        private int placeId;
+        // Sizes of a new design before a frame type is applied.
+        private SystemSettings newSettings = new SystemSettings { Code = "", Quantity = 1, Description = "" };
+        // Pixel position of the model origin and model units per pixel, from the server.
+        private PointF viewOrigin;
+        private float viewRatio;
+        private EdgeDimensions viewEdges;
+        private PointF downPoint;
+        private PointF dragPoint;
+        private bool moved;
+        private List<DoorAssembly> undoList = new List<DoorAssembly>();
+        private List<DoorAssembly> redoList = new List<DoorAssembly>();
+
+        public MainFormHost()
+        {
+            this.InitializeComponent();
+        }
+        #endregion
+
+        #region Events
+        private void MainFormHost_Load(object sender, EventArgs e)
+        {
+            _48087657690048 = new List<string>();
+            CanvasHelper.EnableDrawingOptions();
+            ClearSelection();
+            this.BuildToolbox();
+
+            CurrentAssembly = null;
+            // On marks an existing door, opened from the database so that nothing changes in the
+            // project list until it is saved.
+            if (MainWindow.currentMode == Flag.On)
+            {
+                using (OleDbConnection conn = Sql_Dal.OleDbConnectionFactory.CreateProductConnection())
+                {
+                    conn.Open();
+                    CurrentAssembly = Sql_Bll.DoorSqlLoader.LoadDoor(MainWindow.selectedDoorId, conn);
+                }
+                this.Text = "Sửa hệ cửa : " + CurrentAssembly.Code;
+            }
+            _23093342781066?.Invoke(FormTarget.Option0);
+            this.RefreshDesign();
+        }
+
+        private void MainFormHost_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            _23093342781066?.Invoke(FormTarget.Hien);
+        }
+
+        private void MainFormHost_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (this.pgrid.ContainsFocus)
+            {
+                return;
+            }
+            if (e.KeyCode == Keys.Delete && CurrentAssembly != null)
+            {
+                this.RunCommand(() => CommandDispatcher.Dispatch(ModelState.CurrentType, CurrentAssembly));
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                this.SetTool(this.btnSelect, CanvasTool.Select);
+            }
+            else if (e.Control && e.KeyCode == Keys.Z)
+            {
+                this.Undo();
+            }
+            else if (e.Control && e.KeyCode == Keys.Y)
+            {
+                this.Redo();
+            }
+            else if (e.Control && e.KeyCode == Keys.S)
+            {
+                this.SaveDesign();
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            this.SaveDesign();
+        }
+
+        private void btnUndo_Click(object sender, EventArgs e)
+        {
+            this.Undo();
+        }
+
+        private void btnRedo_Click(object sender, EventArgs e)
+        {
+            this.Redo();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnSnap_Click(object sender, EventArgs e)
+        {
+            // PointSnapForm opens beside the last mouse position and keeps its choices in
+            // DrawingFlags.
+            ModelState.LastMousePoint = Cursor.Position;
+            using (C_TabThietke.PointSnapForm form = new C_TabThietke.PointSnapForm())
+            {
+                form.ShowDialog();
+            }
+        }
+
+        private void tool_Click(object sender, EventArgs e)
+        {
+            CanvasTool chosen = CanvasTool.Select;
+            if (sender == this.btnFrameVertical) chosen = CanvasTool.FrameVertical;
+            if (sender == this.btnFrameHorizontal) chosen = CanvasTool.FrameHorizontal;
+            if (sender == this.btnMullionVertical) chosen = CanvasTool.MullionVertical;
+            if (sender == this.btnMullionHorizontal) chosen = CanvasTool.MullionHorizontal;
+            if (sender == this.btnDiagonal) chosen = CanvasTool.Diagonal;
+            if (sender == this.btnSplitLine) chosen = CanvasTool.SplitLine;
+            if (sender == this.btnCoverStrip) chosen = CanvasTool.CoverStrip;
+            this.SetTool((ToolStripButton)sender, chosen);
+        }
+
+        // Frame toolbox: a frame type (loaikb 0) makes the design's frame, or replaces the selected
+        // frame; an inner frame (loaikb 1) is placed into the glass clicked next.
+        private void frameButton_Click(object sender, EventArgs e)
+        {
+            int frameId = int.Parse(((Control)sender).Name);
+            DataRow row = DataTables.Table09.Select("madskhungbao=" + frameId)[0];
+            if (Convert.ToInt32(row["loaikb"]) == 1)
+            {
+                this.placeId = frameId;
+                this.SetTool(null, CanvasTool.InnerFrame);
+                return;
+            }
+            if (CurrentAssembly != null && ModelState.CurrentType == PartCode.eKhungbaoN_)
+            {
+                this.RunCommand(() => DoorDesignEditor.ApplyPanelPreset(frameId, CurrentAssembly));
+                return;
+            }
+            this.ApplyFrameType(frameId);
+        }
+
+        // Door-leaf toolbox: the set is placed into the glass clicked next.
+        private void leafButton_Click(object sender, EventArgs e)
+        {
+            this.placeId = int.Parse(((Control)sender).Name);
+            this.SetTool(null, CanvasTool.DoorSet);
+        }
+
+        private void picCanvas_Resize(object sender, EventArgs e)
+        {
+            this.UpdateView();
+            this.picCanvas.Invalidate();
+        }
+
+        private void picCanvas_Paint(object sender, PaintEventArgs e)
+        {
+            DoorAssembly assembly = CurrentAssembly;
+            if (assembly == null || this.viewRatio <= 0)
+            {
+                return;
+            }
+            Graphics g = e.Graphics;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            g.TranslateTransform(this.viewOrigin.X, this.viewOrigin.Y);
+            g.ScaleTransform(1f / this.viewRatio, 1f / this.viewRatio);
+            // BuildGrid needs a frame of at least 100 by 100.
+            if (assembly.Geometry.Width >= 100 && assembly.Geometry.Height >= 100)
+            {
+                using (Pen gridPen = new Pen(Color.Gainsboro, 0))
+                {
+                    foreach (DuongHinhhoc.LineSegment line in CanvasHelper.BuildGrid(assembly.Geometry))
+                    {
+                        g.DrawLine(gridPen, line.StartPoint, line.EndPoint);
+                    }
+                }
+            }
+            SulyBanve.DoorElevationRenderer.DrawFrameOn(assembly, g, DrawStyles.SnowBrush, true, this.viewRatio, this.viewOrigin, new PointF(0, 0),
+                new List<PointLabel>(), new List<PointLabel>(), this.viewEdges, 9);
+            if (ModelState.IsDragging && this.tool == CanvasTool.Diagonal)
+            {
+                g.DrawLine(Pens.Red, this.downPoint, this.dragPoint);
+            }
+        }
+
+        private void picCanvas_MouseDown(object sender, MouseEventArgs e)
+        {
+            DoorAssembly a = CurrentAssembly;
+            if (a == null || this.viewRatio <= 0 || e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            // The keys (Delete) go to the canvas again, not to the grid.
+            this.ActiveControl = null;
+            PointF p = this.ToModel(e.Location);
+            ModelState.LastMousePoint = this.picCanvas.PointToScreen(e.Location);
+            this.downPoint = p;
+            this.dragPoint = p;
+            this.moved = false;
+            switch (this.tool)
+            {
+                case CanvasTool.Select:
+                    HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
+                    ModelState.IsDragging = IsMovable(ModelState.CurrentType);
+                    this.RefreshDesign();
+                    break;
+                case CanvasTool.FrameVertical:
+                    this.Place(() => SplitFrame(p, Profile.Option4, Fit.XAxis, a));
+                    break;
+                case CanvasTool.FrameHorizontal:
+                    this.Place(() => SplitFrame(p, Profile.Option3, Fit.YAxis, a));
+                    break;
+                case CanvasTool.MullionVertical:
+                    this.Place(() => AddMullion(p, Profile.Option6, Fit.XAxis, a));
+                    break;
+                case CanvasTool.MullionHorizontal:
+                    this.Place(() => AddMullion(p, Profile.Option7, Fit.YAxis, a));
+                    break;
+                case CanvasTool.SplitLine:
+                    this.Place(() => DimensionEditor.AddDimension(p, 10f, a));
+                    break;
+                case CanvasTool.CoverStrip:
+                    this.Place(() => Sulythietke.PanelLayout.AddMullion(p, a));
+                    break;
+                case CanvasTool.Diagonal:
+                    // The glass (or its bar) under the press is selected; the bar is drawn on release.
+                    HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
+                    ModelState.IsDragging = ModelState.CurrentType == PartCode.Option13 || ModelState.CurrentType == PartCode.Option16
+                        || ModelState.CurrentType == PartCode.Option17;
+                    break;
+                case CanvasTool.DoorSet:
+                    this.Place(() => PlaceInGlass(p, a, () => DoorEditor.UpdatePieceLayout(this.placeId, true, 0f, a)));
+                    break;
+                case CanvasTool.InnerFrame:
+                    this.Place(() => PlaceInGlass(p, a, () => PlanEditor.InsertCounterpart(this.placeId, a)));
+                    break;
+            }
+        }
+
+        private void picCanvas_MouseMove(object sender, MouseEventArgs e)
+        {
+            DoorAssembly a = CurrentAssembly;
+            if (a == null || this.viewRatio <= 0)
+            {
+                return;
+            }
+            PointF p = this.ToModel(e.Location);
+            if (ModelState.IsDragging && e.Button == MouseButtons.Left)
+            {
+                this.moved = true;
+                this.dragPoint = p;
+                if (this.tool == CanvasTool.Diagonal)
+                {
+                    this.picCanvas.Invalidate();
+                }
+                return;
+            }
+            if (this.tool == CanvasTool.Select)
+            {
+                CursorResolver.ResolveCursor(p, Profile.Option12, HingeCount.Option1, a);
+                this.picCanvas.Cursor = CursorFor(ModelState.CurrentMode);
+            }
+        }
+
+        private void picCanvas_MouseUp(object sender, MouseEventArgs e)
+        {
+            DoorAssembly a = CurrentAssembly;
+            if (a == null || !ModelState.IsDragging)
+            {
+                return;
+            }
+            ModelState.IsDragging = false;
+            PointF p = this.ToModel(e.Location);
+            if (this.tool == CanvasTool.Diagonal)
+            {
+                // The end snaps onto a diagonal bar under the pointer, if there is one.
+                PointF snap = CanvasHelper.ResolveSnapPoint(p, p, a);
+                if (snap != ModelState.InvalidPoint)
+                {
+                    p = snap;
+                }
+                PointF start = this.downPoint;
+                this.Place(() =>
+                {
+                    Sulythietke.Dimension profile = GlassMullionProfile(a);
+                    DesignHelper.RemoveSelectedBar(start, p, profile.Name, profile.Thickness, a);
+                });
+            }
+            else if (this.moved)
+            {
+                this.RunCommand(() => MoveSelected(p, a));
+            }
+        }
+
+        private void pgrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+        {
+            string name = e.ChangedItem.PropertyDescriptor.Name;
+            object value = e.ChangedItem.Value;
+            object item = this.pgrid.SelectedObject;
+            if (item is SystemSettings)
+            {
+                this.ChangeSystemSettings((SystemSettings)item, name);
+                return;
+            }
+            this.RunCommand(() => ChangePart(item, name, value, CurrentAssembly));
+        }
+        #endregion
+
+        #region Ham phu tro
+        private void SetTool(ToolStripButton button, CanvasTool chosen)
+        {
+            this.tool = chosen;
+            foreach (ToolStripItem item in this.toolMain.Items)
+            {
+                if (item is ToolStripButton)
+                {
+                    ((ToolStripButton)item).Checked = item == button;
+                }
+            }
+            this.picCanvas.Cursor = chosen == CanvasTool.Select ? Cursors.Default : Cursors.Cross;
+        }
+
+        private static void ClearSelection()
+        {
+            ModelState.CurrentType = PartCode.Option0;
+            ModelState.CurrentMode = PartCode.Option0;
+            ModelState.IsDragging = false;
+            ModelState.PostPart = null;
+            ModelState.PanelPart = null;
+            ModelState.FramePartB = null;
+            ModelState.SashPart = null;
+            ModelState.ArcPart = null;
+            ModelState.ActiveSelection = null;
+            ModelState.FrameList.Clear();
+            ModelState.PanelList.Clear();
+        }
+
+        private void BuildToolbox()
+        {
+            this.tabFrames.Controls.Clear();
+            this.tabLeaves.Controls.Clear();
+            this.tabFrames.Controls.Add(this.BuildExplorerBar(DataTables.Table08, DataTables.Table09, "madskhungbao", this.frameButton_Click));
+            this.tabLeaves.Controls.Add(this.BuildExplorerBar(DataTables.Table12, DataTables.Table14, "madsbocua", this.leafButton_Click));
+        }
+
+        // One group per catalogue group row and one button per picture row, named by its id, as
+        // the admin preview of FrameManagerForm builds them.
+        private DevComponents.DotNetBar.ExplorerBar BuildExplorerBar(DataTable groups, DataTable items, string idColumn, EventHandler click)
+        {
+            DevComponents.DotNetBar.ExplorerBar explorerBar = new DevComponents.DotNetBar.ExplorerBar();
+            B_Admin.BarStyler.StyleExplorerBar(explorerBar);
+            foreach (DataRow group in groups.Rows)
+            {
+                DevComponents.DotNetBar.ExplorerBarGroupItem groupItem = new DevComponents.DotNetBar.ExplorerBarGroupItem();
+                B_Admin.BarStyler.StyleGroupItem(groupItem, group["maGroupItem"].ToString(), (string)group["tenGroupItem"], (bool)group["Expanded"]);
+                foreach (DataRow row in items.Select("maGroupItem=" + group["maGroupItem"], idColumn + " ASC"))
+                {
+                    DevComponents.DotNetBar.ButtonItem buttonItem = new DevComponents.DotNetBar.ButtonItem();
+                    B_Admin.BarStyler.StyleButtonItem(buttonItem, row[idColumn].ToString(), (string)row["textButtonItem"],
+                        SulyBanve.ImageCodec.ToImage((byte[])row["anhbuttonItem"]));
+                    buttonItem.Click += click;
+                    groupItem.SubItems.Add(buttonItem);
+                }
+                explorerBar.Groups.Add(groupItem);
+            }
+            return explorerBar;
+        }
+
+        // A new frame of the chosen type at the size in the grid. The type is given to
+        // FrameFactory through ProjectSettings.ThongsoInfo, which then goes back to the project's
+        // default frame type.
+        private void ApplyFrameType(int frameId)
+        {
+            SystemSettings st = CurrentAssembly == null ? this.newSettings : SettingsOf(CurrentAssembly);
+            if (st.WaitingWidth < 300)
+            {
+                DrawingWarnings.WarnWidthTooSmall();
+                this.RefreshDesign();
+                return;
+            }
+            if (st.WaitingHeight < 300)
+            {
+                DrawingWarnings.WarnHeightTooSmall();
+                this.RefreshDesign();
+                return;
+            }
+            ThongsoTable.MaterialProfile projectFrame = ProjectSettings.ThongsoInfo;
+            ProjectSettings.ThongsoInfo = ThongsoTable.ProfileLookup.GetDoorSetDetails(frameId);
+            try
+            {
+                int trimVariant = 0;
+                int leafVariant = DrawStyles.StyleCodeA;
+                if (CurrentAssembly != null)
+                {
+                    trimVariant = CurrentAssembly.TrimVariant;
+                    leafVariant = CurrentAssembly.LeafVariant;
+                }
+                DoorAssembly frame = FrameFactory.CreateFrame(st.Code, st.Quantity, st.WaitingWidth, st.WaitingHeight, st.HorizontalGap, st.VerticalGap,
+                    st.Description, trimVariant, leafVariant, 0, MainWindow.currentMode);
+                if (CurrentAssembly != null)
+                {
+                    frame.Number = CurrentAssembly.Number;
+                    this.undoList.Add(CurrentAssembly);
+                    this.redoList.Clear();
+                }
+                CurrentAssembly = frame;
+            }
+            finally
+            {
+                ProjectSettings.ThongsoInfo = projectFrame;
+            }
+            ClearSelection();
+            this.RefreshDesign();
+        }
+
+        private static SystemSettings SettingsOf(DoorAssembly a)
+        {
+            return new SystemSettings
+            {
+                Code = a.Code,
+                Quantity = a.Index,
+                WaitingWidth = a.Width,
+                WaitingHeight = a.Height,
+                HorizontalGap = a.OffsetX,
+                VerticalGap = a.OffsetY,
+                Description = a.Comment
+            };
+        }
+
+        // Runs one edit of the design, keeping a copy for Undo; the command may replace
+        // CurrentAssembly (WallSplitter).
+        private void RunCommand(Action command)
+        {
+            if (CurrentAssembly == null)
+            {
+                return;
+            }
+            this.undoList.Add(CurrentAssembly.DeepCopy());
+            this.redoList.Clear();
+            try
+            {
+                command();
+            }
+            catch (Exception ex)
+            {
+                MessageDialogs.errorMsgg(ex.Message);
+            }
+            this.RefreshDesign();
+        }
+
+        // A placing tool only locates the part it builds on, so nothing stays selected after it.
+        private void Place(Action command)
+        {
+            this.RunCommand(() =>
+            {
+                command();
+                ModelState.CurrentType = PartCode.Option0;
+            });
+        }
+
+        private void Undo()
+        {
+            if (this.undoList.Count == 0)
+            {
+                return;
+            }
+            this.redoList.Add(CurrentAssembly);
+            CurrentAssembly = this.undoList[this.undoList.Count - 1];
+            this.undoList.RemoveAt(this.undoList.Count - 1);
+            ClearSelection();
+            this.RefreshDesign();
+        }
+
+        private void Redo()
+        {
+            if (this.redoList.Count == 0)
+            {
+                return;
+            }
+            this.undoList.Add(CurrentAssembly);
+            CurrentAssembly = this.redoList[this.redoList.Count - 1];
+            this.redoList.RemoveAt(this.redoList.Count - 1);
+            ClearSelection();
+            this.RefreshDesign();
+        }
+
+        private void RefreshDesign()
+        {
+            this.lblWarning.Text = string.Join(Environment.NewLine, _48087657690048);
+            _48087657690048 = new List<string>();
+            this.UpdateView();
+            this.picCanvas.Invalidate();
+            this.pgrid.SelectedObject = this.BuildProperties();
+            if (this.pgrid.SelectedObject is FrameSettings)
+            {
+                CanvasHelper.ExpandPropertyItem(this.pgrid, "Thanh khung bao");
+            }
+        }
+
+        // The canvas transform, fitted by the server as for the project pictures
+        // (DoorElevationRenderer.RenderFrameBitmap), with room for the dimensions.
+        private void UpdateView()
+        {
+            DoorAssembly a = CurrentAssembly;
+            this.viewRatio = 0;
+            if (a == null || this.picCanvas.Width < 50 || this.picCanvas.Height < 50)
+            {
+                return;
+            }
+            float width = a.GlassWidth;
+            float height = a.GlassHeight;
+            float sashDepth = FrameEditor.GetSashDepth(a);
+            if (sashDepth > 0)
+            {
+                width = a.GlassWidth + 2 * sashDepth;
+                height = a.GlassHeight + 2 * sashDepth;
+            }
+            Api.SizeMeasure measure = Api.ServerApi.RequestGridPanel(ProjectSettings.ClientKey, ProjectSettings.SettingTextC, 1920,
+                width, height, 5f, 2 * ProjectSettings.DefaultSashSize, this.picCanvas.Width, this.picCanvas.Height,
+                ModelState.OriginPoint, ProjectSettings.ProductCodeA);
+            if (measure == null)
+            {
+                return;
+            }
+            this.viewRatio = measure.Margin;
+            this.viewOrigin = new PointF(measure.Anchor.X + sashDepth / this.viewRatio, measure.Anchor.Y + sashDepth / this.viewRatio);
+            // The clear-opening dimensions of the selected glass.
+            this.viewEdges = ModelState.CurrentType == PartCode.Option13 ? DoorEditor.FindPieceShape(a) : null;
+        }
+
+        private PointF ToModel(Point pixel)
+        {
+            return new PointF((pixel.X - this.viewOrigin.X) * this.viewRatio, (pixel.Y - this.viewOrigin.Y) * this.viewRatio);
+        }
+
+        private static bool IsMovable(PartCode code)
+        {
+            return code == PartCode.Option1 || code == PartCode.Option3 || code == PartCode.Option7 || code == PartCode.Option8
+                || code == PartCode.Option18 || code == PartCode.Option19 || code == PartCode.Option20 || code == PartCode.Option21;
+        }
+
+        private static Cursor CursorFor(PartCode code)
+        {
+            switch (code)
+            {
+                case PartCode.Option0:
+                    return Cursors.Default;
+                case PartCode.Option8:
+                case PartCode.Option19:
+                case PartCode.Option20:
+                case PartCode.Option32:
+                    return Cursors.VSplit;
+                case PartCode.Option1:
+                case PartCode.Option3:
+                case PartCode.Option7:
+                case PartCode.Option18:
+                case PartCode.Option21:
+                case PartCode.Option33:
+                    return Cursors.HSplit;
+                default:
+                    return Cursors.Hand;
+            }
+        }
+
+        // Frame mullion: splits the frame under the point with the frame type's mullion profile.
+        private static void SplitFrame(PointF p, Profile axis, Fit fit, DoorAssembly a)
+        {
+            HitTester.HitTestFrames(HingeCount.Option1, p, fit, a);
+            if (ModelState.PostPart == null)
+            {
+                return;
+            }
+            Sulythietke.Fitting profile = PanelSplitter.GetPanelProfile(ModelState.PostPart.Index);
+            PanelSplitter.SplitPanel(p, axis, profile.Name, profile.Offset, a);
+        }
+
+        // Glass mullion: splits the glass under the point with the frame's or door set's mullion
+        // profile.
+        private static void AddMullion(PointF p, Profile axis, Fit fit, DoorAssembly a)
+        {
+            HitTester.HitTestItems(HingeCount.Option1, fit, p, a);
+            if (ModelState.PanelPart == null)
+            {
+                return;
+            }
+            Sulythietke.Dimension profile = GlassMullionProfile(a);
+            DoorEditor2.CutAtPoint(p, axis, profile.Name, profile.Depth, profile.Thickness, a);
+        }
+
+        // The mullion profile of the door set whose leaf holds the selected glass, else of the
+        // frame type of the frame that holds it.
+        private static Sulythietke.Dimension GlassMullionProfile(DoorAssembly a)
+        {
+            if (ModelState.PanelPart.FrameKind == DoorType.eCanhcuaN || ModelState.PanelPart.FrameKind == DoorType.eCanhcuaT)
+            {
+                return DoorEditor2.LoadSashProfile(ModelState.ActiveTrim.SectionCount);
+            }
+            foreach (DoorAssembly3 leaf in a.Leaves)
+            {
+                foreach (DoorPanel5 frame in leaf.Frames)
+                {
+                    if (frame.Joints.Contains(ModelState.PanelPart))
+                    {
+                        return DoorEditor2.LoadFrameProfile(frame.Index);
+                    }
+                }
+            }
+            return DoorEditor2.LoadFrameProfile(ModelState.PostPart.Index);
+        }
+
+        private static void PlaceInGlass(PointF p, DoorAssembly a, Action place)
+        {
+            HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
+            if (ModelState.CurrentType == PartCode.Option13)
+            {
+                place();
+            }
+        }
+
+        // Drag of the selected part in the select tool.
+        private static void MoveSelected(PointF p, DoorAssembly a)
+        {
+            switch (ModelState.CurrentType)
+            {
+                case PartCode.Option1:
+                    DimensionEditor.MoveDimension(p, a);
+                    break;
+                case PartCode.Option3:
+                    Sulythietke.PanelLayout.ReplaceSelected(p, a);
+                    break;
+                case PartCode.Option7:
+                case PartCode.Option8:
+                    PanelSplitter.PrepareSelectedPanel(p, a);
+                    break;
+                case PartCode.Option18:
+                case PartCode.Option19:
+                    DoorEditor2.SelectAt(p, a);
+                    break;
+                case PartCode.Option20:
+                case PartCode.Option21:
+                    Sulythietke.SectionEditor.MoveSectionLine(p, a);
+                    break;
+            }
+        }
+
+        // The grid object of the selected part; the door's own settings when nothing is selected.
+        private object BuildProperties()
+        {
+            DoorAssembly a = CurrentAssembly;
+            if (a == null)
+            {
+                return this.newSettings;
+            }
+            switch (ModelState.CurrentType)
+            {
+                case PartCode.Option1:
+                    return new SplitLine { Y = ModelState.SashPart.PivotPoint1.Y, Gap = ModelState.SashPart.Height };
+                case PartCode.Option7:
+                    return new FrameTransomHorizontal { Width = ModelState.FramePartB.SpanLength, PositionY = ModelState.FramePartB.AnchorPoint.Y, Profile = ModelState.FramePartB.Name };
+                case PartCode.Option8:
+                    return new FrameMullionVertical { Height = ModelState.FramePartB.SpanLength, PositionX = ModelState.FramePartB.AnchorPoint.X, Profile = ModelState.FramePartB.Name };
+                case PartCode.Option18:
+                    return new DoorTransom { Width = ModelState.ArcPart.NormalWidth, PositionY = ModelState.ArcPart.ComputeCentroid().Y, Profile = ModelState.ArcPart.FinishCode };
+                case PartCode.Option19:
+                    return new MullionSettings { Height = ModelState.ArcPart.NormalHeight, PositionX = ModelState.ArcPart.ComputeCentroid().X, ProfileName = ModelState.ArcPart.FinishCode };
+                case PartCode.eKhungbaoN_:
+                    DoorPanel5 frame = ModelState.PostPart;
+                    int shape = ModelState.ActiveFrame == null ? 1 : ModelState.ActiveFrame.Sash.ShapeType;
+                    FrameSettings fs = new FrameSettings
+                    {
+                        FrameListId = frame.Index,
+                        Chieurong_ = frame.Width,
+                        Chieucao_ = frame.Height,
+                        JoinType = frame.Shape.ToString().Substring(1),
+                        ViewDirection = frame.Placement.ToString().Trim('e', '_'),
+                        Congtn_ = frame.Offset,
+                        Caodotren_ = frame.CornerA.Y,
+                        BottomHeight = frame.CornerD.Y,
+                        mahinhdang_ = shape
+                    };
+                    fs.lst_ThanhProfileTs = Sulythietke.getObji.ParameterGridBuilder.BuildParameterGrid(frame.StyleKey1, frame.StyleKey2, frame.StyleKey3,
+                        frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Handles, shape);
+                    return fs;
+                case PartCode.Option13:
+                    return new FrameGlass
+                    {
+                        GlassListId = ModelState.PanelPart.ProfileCode.ToString(),
+                        Chieurong_ = ModelState.PanelPart.ContentWidth,
+                        Chieucao_ = ModelState.PanelPart.ContentHeight
+                    };
+                default:
+                    return SettingsOf(a);
+            }
+        }
+
+        private void ChangeSystemSettings(SystemSettings st, string name)
+        {
+            DoorAssembly a = CurrentAssembly;
+            // Before a frame type is applied the values are only kept for it.
+            if (a == null)
+            {
+                return;
+            }
+            switch (name)
+            {
+                case "Code":
+                    a.Code = st.Code;
+                    break;
+                case "Quantity":
+                    a.Index = st.Quantity;
+                    break;
+                case "Description":
+                    a.Comment = st.Description;
+                    break;
+                case "WaitingWidth":
+                    if (st.WaitingWidth < 300)
+                    {
+                        DrawingWarnings.WarnWidthTooSmall();
+                    }
+                    else if (!DrawingWarnings.ValidateArchShape(st.WaitingWidth - a.OffsetX, a.GlassHeight, a))
+                    {
+                        this.RunCommand(() => WallSplitter.SplitHorizontal(st.WaitingWidth, a.OffsetX, a));
+                        return;
+                    }
+                    break;
+                case "WaitingHeight":
+                    if (st.WaitingHeight < 300)
+                    {
+                        DrawingWarnings.WarnHeightTooSmall();
+                    }
+                    else if (!DrawingWarnings.ValidateArchShape(a.GlassWidth, st.WaitingHeight - a.OffsetY, a))
+                    {
+                        this.RunCommand(() => WallSplitter.SplitVertical(st.WaitingHeight, a.OffsetY, a));
+                        return;
+                    }
+                    break;
+                case "HorizontalGap":
+                    this.RunCommand(() => WallSplitter.SplitHorizontal(a.Width, st.HorizontalGap, a));
+                    return;
+                case "VerticalGap":
+                    this.RunCommand(() => WallSplitter.SplitVertical(a.Height, st.VerticalGap, a));
+                    return;
+            }
+            this.RefreshDesign();
+        }
+
+        private static void ChangePart(object item, string name, object value, DoorAssembly a)
+        {
+            switch (name)
+            {
+                case "Y":
+                    DimensionEditor.MoveDimension(new PointF(ModelState.SashPart.PivotPoint1.X, (float)value), a);
+                    break;
+                case "Gap":
+                    DimensionEditor.ChangeDimensionHeight((float)value, a);
+                    break;
+                case "PositionX":
+                    if (item is FrameMullionVertical)
+                        PanelSplitter.PrepareSelectedPanel(new PointF((float)value, ModelState.FramePartB.AnchorPoint.Y), a);
+                    else
+                        DoorEditor2.SelectAt(new PointF((float)value, ModelState.ArcPart.ComputeCentroid().Y), a);
+                    break;
+                case "PositionY":
+                    if (item is FrameTransomHorizontal)
+                        PanelSplitter.PrepareSelectedPanel(new PointF(ModelState.FramePartB.AnchorPoint.X, (float)value), a);
+                    else
+                        DoorEditor2.SelectAt(new PointF(ModelState.ArcPart.ComputeCentroid().X, (float)value), a);
+                    break;
+                case "Profile":
+                case "ProfileName":
+                    if (item is FrameMullionVertical || item is FrameTransomHorizontal)
+                        PanelSplitter.ApplyPanelFinish((string)value, a);
+                    else
+                        DoorEditor2.SetSegmentProfile((string)value, a);
+                    break;
+                case "FrameListId":
+                    DoorDesignEditor.ApplyPanelPreset((int)value, a);
+                    break;
+                case "Chieurong_":
+                    if (item is FrameSettings)
+                        DoorDesignEditor.DragSegmentHorizontally((float)value, ModelState.CurrentType, a);
+                    else
+                        DoorEditor.DragHorizontal((float)value, ModelState.CurrentType, a);
+                    break;
+                case "Chieucao_":
+                    if (item is FrameSettings)
+                        DoorDesignEditor.DragSegmentVertically((float)value, ModelState.CurrentType, a);
+                    else
+                        DoorEditor.DragVertical((float)value, ModelState.CurrentType, a);
+                    break;
+                case "JoinType":
+                    DoorDesignEditor.SetSegmentType((string)value, a);
+                    break;
+                case "ViewDirection":
+                    DoorDesignEditor.SetSegmentFinish((string)value, a);
+                    break;
+                case "Congtn_":
+                    DoorDesignEditor.SetSegmentDepth((float)value, a);
+                    break;
+                case "Caodotren_":
+                    DoorDesignEditor.StretchSegmentEdge(PartCode.Option11, new PointF(0, (float)value), a);
+                    break;
+                case "BottomHeight":
+                    DoorDesignEditor.StretchSegmentEdge(PartCode.Option12, new PointF(0, (float)value), a);
+                    break;
+                case "GlassListId":
+                    DoorEditor.ApplyPieceSettings(int.Parse((string)value), a);
+                    break;
+                case "DoorSetId":
+                    DoorEditor.UpdatePieceLayout((int)value, true, 0f, a);
+                    break;
+                case "InnerFrameId":
+                    PlanEditor.InsertCounterpart((int)value, a);
+                    break;
+            }
+        }
+
+        // Save: pictures of the door, then the door into folder 1 of the project (an edited door
+        // replaces its rows under the same id), then back to MainWindow with its list and pictures.
+        private void SaveDesign()
+        {
+            DoorAssembly a = CurrentAssembly;
+            if (a == null)
+            {
+                return;
+            }
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                Image anhhc = SulyBanve.DoorElevationRenderer.RenderFrameBitmap(a, new Size(ThanhphanBanve.DoorLayoutSizes.LayoutBlock1Width, ThanhphanBanve.DoorLayoutSizes.LayoutBlock1Height), false, DrawStyles.SnowBrush);
+                Bitmap anhZoom = SulyBanve.DoorElevationRenderer.RenderFrameBitmap(a, new Size(ThanhphanBanve.DoorLayoutSizes.LayoutBlock3Width, ThanhphanBanve.DoorLayoutSizes.LayoutBlock3Height), true, DrawStyles.SnowBrush);
+                a.PreviewImage = SulyBanve.ImageCodec.ToPngBytes(anhhc);
+                a.ImageData = SulyBanve.ImageCodec.ToPngBytes(anhZoom);
+
+                if (MainWindow.currentMode == Flag.On)
+                {
+                    Sql_Bll.HecuaDeleter.DeleteHecuaById(a.Number, DataTables.TordaToDbPath);
+                }
+                using (OleDbConnection conn = Sql_Dal.OleDbConnectionFactory.CreateConnection(DataTables.TordaToDbPath))
+                {
+                    conn.Open();
+                    OleDbTransaction trans = conn.BeginTransaction();
+                    try
+                    {
+                        using (OleDbCommand cmd = conn.CreateCommand())
+                        {
+                            cmd.Transaction = trans;
+                            Sql_Bll.HecuaSqlWriter.SaveHecua(a, a.Number, a.Index, 1, cmd);
+                        }
+                        trans.Commit();
+                    }
+                    catch
+                    {
+                        trans.Rollback();
+                        throw;
+                    }
+                }
+
+                // The list keeps a copy, so later edits show there only when saved again.
+                int i = MainWindow.projectFrames.FindIndex(f => f.Number == a.Number);
+                if (i >= 0)
+                {
+                    MainWindow.projectFrames[i] = a.DeepCopy();
+                }
+                else
+                {
+                    MainWindow.projectFrames.Add(a.DeepCopy());
+                }
+                MainWindow.selectedDoorId = a.Number;
+                _83292428851127?.Invoke();
+                this.Cursor = Cursors.Default;
+                this.Close();
+                return;
+            }
+            catch (Exception ex)
+            {
+                MessageDialogs.errorUpdateDatabase(ex.Message);
+            }
+            this.Cursor = Cursors.Default;
+        }
+        #endregion
+    }
+}
