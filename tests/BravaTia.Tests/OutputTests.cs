@@ -250,6 +250,28 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
         }
 
         [Fact]
+        public void QuotedMaterialCostPricesEachProfileByItsRunLengthAndWeight()
+        {
+            using (MainWindow window = Window())
+            {
+                // Only the profiles keep a price; G is the material cost of one unit.
+                Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update K_congthucBaogia set congthuc = 'G' where ma = 1", DataTables.CommonDataDbPath);
+                Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_danhsachkinh set gia_m2 = 0", DataTables.CommonDataDbPath);
+                Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_vattuphu set giavtp = 0", DataTables.CommonDataDbPath);
+                Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_dsphukien set giaPhukien1 = 0, giaPhukien2 = 0, giaPhukien3 = 0, giaPhukien4 = 0", DataTables.CommonDataDbPath);
+                DataLoader.LoadAllData();
+                var script = new Dictionary<string, Action<Form>>
+                {
+                    ["QuotationForm"] = f => { Click(f, "btnBaogia"); f.Close(); },
+                    ["QuoteTypeForm"] = f => Click(f, "OK_buttonX1"),
+                };
+                Assert.Empty(Run(window, "menuQuotation_Click", script));
+                // K1: 2 x 1200 + 2 x 1500 at 1.2 kg/m; C1: 2 x 1096 + 2 x 1396 at 1 kg/m; 100,000 a kg.
+                Assert.Equal("1,146,400", Row(Sheet("baogia"), "1")[9]);
+            }
+        }
+
+        [Fact]
         public void ProfileSummaryCutsTheFrameBarsFromStockBars()
         {
             using (MainWindow window = Window())

@@ -200,8 +200,8 @@ namespace BravaTia.B_TabCaidat
             // becomes "125,000" under en-US. float.Parse in the add and edit handlers accepts the
             // group separator when the text is read back.
             txtGiaKinh.Text = String.Format("{0:#,#.}", gia_transform);
-            // The id is stored as text and matched against the combo's ValueMember.
-            cboKhoKinh.SelectedValue = dgvDanhsachkinh.Rows[rowIndex].Cells[8].Value.ToString();
+            // The id is matched against the combo's ValueMember, so it keeps the column's type.
+            cboKhoKinh.SelectedValue = dgvDanhsachkinh.Rows[rowIndex].Cells[8].Value;
             
         }
 

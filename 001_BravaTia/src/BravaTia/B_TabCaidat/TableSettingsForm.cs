@@ -111,7 +111,7 @@ namespace BravaTia.B_TabCaidat
                                 command.Parameters.AddWithValue("@" + _keyColumn, row[_keyColumn]);
                                 OleDbDataAccess.ExecuteCommand("UPDATE [" + _tableName + "] SET " + sets + " WHERE [" + _keyColumn + "] = ?", command);
                             }
-                            else if (row.RowState == DataRowState.Added)
+                            else if (row.RowState == DataRowState.Added && !IsBlank(row))
                             {
                                 // A new row gets the next integer key when none was typed.
                                 if (row[_keyColumn] == DBNull.Value && _rows.Columns[_keyColumn].DataType == typeof(int))
@@ -142,6 +142,20 @@ namespace BravaTia.B_TabCaidat
                     return false;
                 }
             }
+        }
+
+        /// <summary>The grid's new-row line is committed too when Lưu is pressed on it; left
+        /// blank, it is no row to write.</summary>
+        private bool IsBlank(DataRow row)
+        {
+            foreach (string column in _tableColumns)
+            {
+                if (!string.Equals(column, _keyColumn, StringComparison.OrdinalIgnoreCase) && row[column] != DBNull.Value)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         private int NextKey()

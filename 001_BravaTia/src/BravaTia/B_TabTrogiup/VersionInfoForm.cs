@@ -24,7 +24,11 @@ namespace BravaTia.B_TabTrogiup
 
         private void VersionInfoForm_Load(object sender, EventArgs e)
         {
-            lblPhienban.Text = "Phiên bản dữ liệu : " + SqlLookup.QueryFirstInt(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+            // The shared data may carry no version row; the label then shows none.
+            if (TableQueries.LoadVersion(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection()).Rows.Count > 0)
+            {
+                lblPhienban.Text = "Phiên bản dữ liệu : " + SqlLookup.QueryFirstInt(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+            }
             // A failed call has already been reported by ServerApi; the notice then stays empty.
             Api.NamedItem notice = Api.ServerApi.FetchDefaultRecord(ProjectSettings.ProductCodeA);
             if (notice != null)

@@ -108,7 +108,7 @@ namespace BravaTia.B_TabXuatdulieu
                     SheetWriter.WriteSignatureBlock("Thiết kế", songaylapht + 25, worksheet1);
                     SheetWriter.WriteBlankDateLine(songaylapht + 30, worksheet1);
                     SheetWriter.WriteSignatureBlock("Khách hàng", songaylapht + 31, worksheet1);
-                    string ghichu_NguoiTaoTk = Company_ + ", Địa chỉ : " + diaChi_ + ", Sdt : " + SdtKH + ", Mail : " + email_;
+                    string ghichu_NguoiTaoTk = Company_ + ", Địa chỉ : " + diaChi_ + ", Sdt : " + Sdt_ + ", Mail : " + email_;
                     SheetWriter.WriteTwoColumnRow("Thiết kế", ghichu_NguoiTaoTk, songaylapht + 36, worksheet1);
                     string ghichu_NguoiNhapYc = tenKH + "-" + toaNhaKh + ", Địa chỉ : " + diaChiKh + ", Sdt : " + SdtKH;
                     SheetWriter.WriteTwoColumnRow("Khách hàng", ghichu_NguoiNhapYc, songaylapht + 37, worksheet1);

@@ -61,8 +61,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         }
 
         /// <summary>
-        /// Like MergeProfilesByName, but each part weight is multiplied by its line count first:
-        /// weight 1.2 × count 5 plus 0.8 × count 2 gives 7.6.
+        /// Like MergeProfilesByName: Weight is the total run length (part length × line count,
+        /// 1200 × 2 plus 1500 × 2 gives 5400) and Length the profile's weight per metre.
         /// </summary>
         public static List<Material> PartLinesToMaterials(List<PartLine> partLines)
         {
@@ -95,9 +95,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         if (id == ton.Part.Description)
                         {
                             mau = ton.Part.Code;
-                            soluong = soluong + (ton.Part.Weight * soluongphukien); // Lay tong so luong
+                            soluong = soluong + (ton.Part.Length * soluongphukien); // Lay tong so luong
                             tenpk = ton.Part.Description;
-                            trongluongpk = ton.Part.Length;
+                            trongluongpk = ton.Part.Weight;
                             dongia = ton.Part.UnitPrice;
                         }
                     }
