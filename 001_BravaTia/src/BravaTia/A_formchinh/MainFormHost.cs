@@ -219,8 +219,10 @@ namespace BravaTia.A_formchinh
             {
                 return;
             }
-            // The keys (Delete) go to the canvas again, not to the grid.
-            this.ActiveControl = null;
+            // The keys (Delete) go to the canvas again, not to the grid: the focus goes back to
+            // the toolbox, where the form starts it (the canvas takes no focus, and Mono ignores
+            // a null ActiveControl).
+            this.ActiveControl = this.tabToolbox;
             PointF p = this.ToModel(e.Location);
             ModelState.LastMousePoint = this.picCanvas.PointToScreen(e.Location);
             this.downPoint = p;
