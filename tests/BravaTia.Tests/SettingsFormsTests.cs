@@ -104,6 +104,59 @@ namespace BravaTia.Tests
         }
 
         [Fact]
+        public void GlassSizeFormWritesNoRowForTheBlankNewLine()
+        {
+            DataTables.CommonDataDbPath = NewDatabase("datadungchung");
+            Execute(DataTables.CommonDataDbPath, "INSERT INTO M_khokinh VALUES (1, 'Khổ 1', 2000, 3000)");
+            using (var form = new GlassSizeForm())
+            {
+                form.Show();
+                DataTable rows = (DataTable)Control<DataGridView>(form, "dgvRows").DataSource;
+                rows.Rows[0]["w"] = 2100;
+                // Lưu pressed while the grid stands on its empty new-row line commits that line too.
+                rows.Rows.Add();
+                Click(form, "btnLuu_Click");
+            }
+            DataTable saved = Query(DataTables.CommonDataDbPath, "SELECT * FROM M_khokinh");
+            Assert.Single(saved.Rows);
+            Assert.Equal(2100, saved.Rows[0]["w"]);
+        }
+
+        [Fact]
+        public void GlassSettingsFormEditKeepsTheGlassOnItsStockSheet()
+        {
+            DataTables.CommonDataDbPath = NewDatabase("datadungchung");
+            Execute(DataTables.CommonDataDbPath, "INSERT INTO L_maukinh VALUES (1, 'Trắng')");
+            Execute(DataTables.CommonDataDbPath, "INSERT INTO M_khokinh VALUES (1, 'Khổ 1', 2000, 3000), (2, 'Khổ 2', 2440, 3660)");
+            Execute(DataTables.CommonDataDbPath, "INSERT INTO N_danhsachkinh VALUES (43, 'K8', 'Kính 8 ly', 'Cường lực', 8, 1, 300, 2)");
+            DataTables.Table30 = Sql_Bll.TableQueries.LoadGlassColors(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+            DataTables.Table32 = Sql_Bll.TableQueries.LoadGlassStock(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+            DataTables.Table31 = Sql_Bll.TableQueries.LoadGlassList(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+            using (var form = new GlassSettingsForm())
+            {
+                form.Show();
+                Assert.Equal(2, Control<ComboBox>(form, "cboKhoKinh").SelectedValue);
+                Control<TextBox>(form, "txtGiaKinh").Text = "350";
+                Click(form, "btnSua_Click");
+            }
+            DataRow saved = Query(DataTables.CommonDataDbPath, "SELECT * FROM N_danhsachkinh").Rows[0];
+            Assert.Equal(350f, saved["gia_m2"]);
+            Assert.Equal(2, saved["makhokinh"]);
+        }
+
+        [Fact]
+        public void VersionFormShowsTheServerNoticeWhenTheDataHasNoVersionRow()
+        {
+            DataTables.CommonDataDbPath = NewDatabase("datadungchung");
+            ProjectSettings.ProductCodeA = System.Configuration.ConfigurationManager.AppSettings["ServerUrl"];
+            using (var form = new B_TabTrogiup.VersionInfoForm())
+            {
+                form.Show();
+                Assert.NotEqual("", Control<TextBox>(form, "txtThongbao").Text);
+            }
+        }
+
+        [Fact]
         public void CompanyInfoFormWritesTheCompanyRow()
         {
             DataTables.ThongsoDbPath = NewDatabase("thongtinDN");

@@ -45,6 +45,9 @@ namespace BravaTia.B_Admin
             {
                 MessageDialogs.errorMsgg(status.Message);
                 Application.Exit();
+                // The caller would go on after ShowDialog (replace the database, restart); the
+                // process ends here so nothing more runs after the refusal.
+                Environment.Exit(0);
                 return;
             }
             bgrwCopydulieu.RunWorkerAsync();

@@ -45,7 +45,7 @@ namespace BravaTia.B_TabCaidat
                 string makhungbao = (string)frameListTable.Rows[0]["mahe"];
                 // Codes starting with "CNLT" are turned away here, before the licensing call,
                 // because that system is calculated separately.
-                if (makhungbao.Substring(0, 4) == "CNLT")
+                if (makhungbao.StartsWith("CNLT"))
                 {
                     MessageDialogs.errorMsgg("Bạn không thể thêm hệ cửa nhựa lõi thép vì hệ này được tính toán riêng biệt !");
                     return;
@@ -67,6 +67,9 @@ namespace BravaTia.B_TabCaidat
                     {
                         MessageDialogs.errorMsgg(kiemtra.Message);
                         Application.Exit();
+                        // The caller would go on after ShowDialog (reload, success notice); the
+                        // process ends here so nothing more runs after the refusal.
+                        Environment.Exit(0);
                         return;
                     }
                 }
