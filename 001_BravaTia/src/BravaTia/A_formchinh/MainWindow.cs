@@ -1321,9 +1321,9 @@ namespace BravaTia.A_formchinh
                 // falls to 0.
                 if (ma1 == projectFrames[0].Number)
                 {
+                    kihieu = projectFrames[0].Code;
                     if (projectFrames.Count > 1)
                     {
-                        kihieu = projectFrames[0].Code;
                         mahienk = projectFrames[1].Number;
                     }
                 }
@@ -1804,9 +1804,9 @@ namespace BravaTia.A_formchinh
                     // rule as DeleteSelectedFrame.
                     if (ma1 == (int)table.Rows[0][0])
                     {
+                        kihieu = (string)table.Rows[0]["kihieuHc"];
                         if (table.Rows.Count > 1)
                         {
-                            kihieu = (string)table.Rows[0]["kihieuHc"];
                             mahienk = (int)table.Rows[1][0];
                         }
                     }
