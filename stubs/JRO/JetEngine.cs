@@ -2,7 +2,7 @@
 // database into a new file. Here the databases are SQLite files (see stubs/OleDb): CompactDatabase
 // writes a compacted copy of the source file (VACUUM INTO) to the destination. Only the
 // "Data Source" of each connection string is used.
-using System;
+using System.Data.Common;
 using Mono.Data.Sqlite;
 
 namespace JRO
@@ -31,15 +31,10 @@ namespace JRO
             }
         }
 
+        // Throws ArgumentException when the connection string names no Data Source.
         private static string DataSource(string connectionString)
         {
-            foreach (string part in (connectionString ?? "").Split(';'))
-            {
-                int eq = part.IndexOf('=');
-                if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-                    return part.Substring(eq + 1).Trim();
-            }
-            throw new ArgumentException("The connection string names no Data Source.");
+            return (string)new DbConnectionStringBuilder { ConnectionString = connectionString }["Data Source"];
         }
     }
 }

@@ -314,7 +314,7 @@ namespace Microsoft.Office.Interop.Excel
             this.sheet = sheet;
         }
 
-        // A picture saved with the document keeps the file's bytes, so the file may go afterwards.
+        // The picture's file must exist when it is added.
         public Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top, float Width, float Height)
         {
             string path = Application.LocalPath(Filename);
@@ -322,7 +322,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 throw new COMException("The specified file wasn't found.");
             }
-            Shape shape = new Shape(sheet, Filename, SaveWithDocument != MsoTriState.msoFalse ? File.ReadAllBytes(path) : null, Left, Top, Width, Height);
+            Shape shape = new Shape(sheet, Filename, Left, Top, Width, Height);
             List.Add(shape);
             sheet.Changed();
             return shape;
@@ -333,14 +333,12 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Worksheet sheet;
         internal readonly string Filename;
-        internal readonly byte[] Picture;
         internal readonly float Left, Top, Width, Height;
 
-        internal Shape(Worksheet sheet, string filename, byte[] picture, float left, float top, float width, float height)
+        internal Shape(Worksheet sheet, string filename, float left, float top, float width, float height)
         {
             this.sheet = sheet;
             Filename = filename;
-            Picture = picture;
             Left = left;
             Top = top;
             Width = width;

@@ -11,8 +11,6 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbCommand : IDisposable
     {
-        public OleDbCommand() : this("", null, null) { }
-
         public OleDbCommand(string cmdText, OleDbConnection connection) : this(cmdText, connection, null) { }
 
         public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction)

@@ -4,6 +4,7 @@
 // program, so it wins over the framework's OleDb types.
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -12,8 +13,6 @@ namespace System.Data.OleDb
     {
         internal SqliteConnection Inner;
         internal OleDbTransaction Pending;
-
-        public OleDbConnection() { }
 
         public OleDbConnection(string connectionString)
         {
@@ -32,13 +31,8 @@ namespace System.Data.OleDb
         {
             get
             {
-                foreach (string part in (ConnectionString ?? "").Split(';'))
-                {
-                    int eq = part.IndexOf('=');
-                    if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-                        return part.Substring(eq + 1).Trim();
-                }
-                return "";
+                object source;
+                return new DbConnectionStringBuilder { ConnectionString = ConnectionString }.TryGetValue("Data Source", out source) ? (string)source : "";
             }
         }
 

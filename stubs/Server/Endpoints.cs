@@ -10,6 +10,7 @@ using System.Linq;
 using BravaTia.Api;
 using Newtonsoft.Json;
 
+// Namespaces that the linked Api files name in using lines.
 namespace BravaTia.DuongHinhhoc { }
 namespace BravaTia.AthongsoPgrid { }
 

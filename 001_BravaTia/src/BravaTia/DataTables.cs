@@ -88,10 +88,6 @@ namespace BravaTia
         public static string TordaToDbPath = Path.Combine(Application.StartupPath, "TordaTo.dbdo"); 
         public static string CommonDataDbPath = Path.Combine(Application.StartupPath, "datadungchung.dbdo");  
         public static string ColorDataDbPath = Path.Combine(Application.StartupPath, "datamau.dbdo"); 
-        /// <summary>
-        /// The product database is the working file that CreateProductConnection opens.
-        /// </summary>
-        public static string ProductDbPath => TordaToDbPath;
          
 
     }

@@ -46,8 +46,8 @@ namespace BravaTia
             // by DecryptText.
             string productCodeText = "bm_eI_TY_WB_Bw_27_B8_u5_YS_ha_Vw_==_";
 
-            // The key must be a valid AES key length in UTF-8, or startup throws before any form
-            // appears.
+            // The key must be a valid AES key length in UTF-8; otherwise neither text is decoded
+            // and both fields keep their defaults.
             try
             {
             ProjectSettings.ProductCodeB = GeometryHelper.DecryptText(ProjectSettings.ApiKey, productCodeText);

@@ -280,7 +280,7 @@ namespace BravaTia.B_TabCaidat
         {
             InsertRow(row, table, TargetColumns(row.Table, table, command), command);
         }
-        private static void InsertRow(DataRow row, string table, List<string> columns, OleDbCommand command)
+        internal static void InsertRow(DataRow row, string table, List<string> columns, OleDbCommand command)
         {
             command.Parameters.Clear();
             string names = "";

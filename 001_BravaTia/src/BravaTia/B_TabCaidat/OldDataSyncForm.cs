@@ -461,15 +461,19 @@ namespace BravaTia.B_TabCaidat
                                         if (mainId == sourceId)
                                         {
                                             string kihieu = (string)mainTable.Rows[j]["kihieu"];
-                                            string ten = (string)mainTable.Rows[j]["ten"];
-                                            float giavtp = (float)mainTable.Rows[j]["giavtp"];
+                                            string tengoi = (string)mainTable.Rows[j]["tengoi"];
+                                            string mausac = (string)mainTable.Rows[j]["mausac"];
                                             string donvi = (string)mainTable.Rows[j]["donvi"];
-                                            oleDbCommand.CommandText = "update N_vattuphu set kihieu = @kihieu, ten = @ten, giavtp = @giavtp, donvi = @donvi where mavtphu = @mavtphu ";
+                                            float phukienL1 = (float)mainTable.Rows[j]["phukienL1"];
+                                            float phukienL2 = (float)mainTable.Rows[j]["phukienL2"];
+                                            oleDbCommand.CommandText = "update N_dsphukien set Kihieu = @kihieu, tengoi = @tengoi, mausac = @mausac, donvi = @donvi, phukienL1 = @phukienL1, phukienL2 = @phukienL2 where madspk = @madspk ";
                                             oleDbCommand.Parameters.Add("@kihieu", OleDbType.VarChar).Value = kihieu;
-                                            oleDbCommand.Parameters.Add("@ten", OleDbType.VarChar).Value = ten;
-                                            oleDbCommand.Parameters.Add("@giavtp", OleDbType.Single).Value = giavtp;
+                                            oleDbCommand.Parameters.Add("@tengoi", OleDbType.VarChar).Value = tengoi;
+                                            oleDbCommand.Parameters.Add("@mausac", OleDbType.VarChar).Value = mausac;
                                             oleDbCommand.Parameters.Add("@donvi", OleDbType.VarChar).Value = donvi;
-                                            oleDbCommand.Parameters.Add("@mavtphu", OleDbType.Integer).Value = mainId;
+                                            oleDbCommand.Parameters.Add("@phukienL1", OleDbType.Single).Value = phukienL1;
+                                            oleDbCommand.Parameters.Add("@phukienL2", OleDbType.Single).Value = phukienL2;
+                                            oleDbCommand.Parameters.Add("@madspk", OleDbType.Integer).Value = mainId;
                                             oleDbCommand.ExecuteNonQuery();
                                             oleDbCommand.Parameters.Clear();
                                             break;

@@ -119,15 +119,7 @@ namespace BravaTia.B_TabCaidat
                                     row[_keyColumn] = nextKey;
                                     nextKey++;
                                 }
-                                string names = "";
-                                string marks = "";
-                                foreach (string column in _tableColumns)
-                                {
-                                    names += (names == "" ? "" : ", ") + "[" + column + "]";
-                                    marks += (marks == "" ? "" : ", ") + "?";
-                                    command.Parameters.AddWithValue("@" + column, row[column]);
-                                }
-                                OleDbDataAccess.ExecuteCommand("INSERT INTO [" + _tableName + "] (" + names + ") VALUES (" + marks + ")", command);
+                                DataImporter.InsertRow(row, _tableName, _tableColumns, command);
                             }
                         }
                         command.Parameters.Clear();

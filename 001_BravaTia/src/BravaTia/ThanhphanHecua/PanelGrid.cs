@@ -14,7 +14,6 @@ namespace BravaTia.ThanhphanHecua
     /// </summary>
     public class PanelGrid
     {
-        public DoorOutline Body;
         public string Code;
         public float Spacing;
         public float Thickness;
@@ -23,7 +22,6 @@ namespace BravaTia.ThanhphanHecua
         bool selected;
         public PanelGrid(DoorOutline body, PointF pA, PointF pB, PointF pC, PointF pD, string code, float spacing, float thickness, Fit direction)
         {
-            Body = body;
             Code = code;
             Spacing = spacing;
             Thickness = thickness;
