@@ -328,6 +328,11 @@ namespace BravaTia.A_formchinh
             string name = e.ChangedItem.PropertyDescriptor.Name;
             object value = e.ChangedItem.Value;
             object item = this.pgrid.SelectedObject;
+            // A T1…T8 bar row of the frame hands its own bar to the edit.
+            if (e.ChangedItem.Parent != null && e.ChangedItem.Parent.Value is FrameBar)
+            {
+                item = e.ChangedItem.Parent.Value;
+            }
             if (item is SystemSettings)
             {
                 this.ChangeSystemSettings((SystemSettings)item, name);
@@ -717,7 +722,8 @@ namespace BravaTia.A_formchinh
                     {
                         GlassListId = ModelState.PanelPart.ProfileCode.ToString(),
                         Chieurong_ = ModelState.PanelPart.ContentWidth,
-                        Chieucao_ = ModelState.PanelPart.ContentHeight
+                        Chieucao_ = ModelState.PanelPart.ContentHeight,
+                        CutGlass = ModelState.PanelPart.IsVisible
                     };
                 default:
                     return SettingsOf(a);
@@ -799,7 +805,13 @@ namespace BravaTia.A_formchinh
                     break;
                 case "Profile":
                 case "ProfileName":
-                    if (item is FrameMullionVertical || item is FrameTransomHorizontal)
+                    if (item is FrameBar)
+                    {
+                        // The bar of an outer frame, else of an inner frame.
+                        DoorDesignEditor.ApplyProfileSpec(((FrameBar)item).KihieuThanh_, value + "-false", a);
+                        PlanEditor.ApplyProfile(((FrameBar)item).KihieuThanh_, value + "-false", a);
+                    }
+                    else if (item is FrameMullionVertical || item is FrameTransomHorizontal)
                         PanelSplitter.ApplyPanelFinish((string)value, a);
                     else
                         DoorEditor2.SetSegmentProfile((string)value, a);
@@ -842,6 +854,37 @@ namespace BravaTia.A_formchinh
                     break;
                 case "InnerFrameId":
                     PlanEditor.InsertCounterpart((int)value, a);
+                    break;
+                case "Pano_":
+                    DoorEditor.ApplyPieceCode((string)value, ModelState.CurrentType, a);
+                    break;
+                case "Nantrangtri_":
+                    DoorEditor.ApplyZoneSpec((string)value, ModelState.CurrentType, a);
+                    break;
+                case "Chiakinh_":
+                    DoorEditor.SplitSelectedPiece((string)value, a);
+                    break;
+                case "Congkinh_":
+                    // "top:right:bottom:left:mode", the four offsets given twice as the other
+                    // plus/minus commands give them to congkinh.
+                    string[] o = ((string)value).Split(':');
+                    DoorEditor.ApplyPieceOffsets(string.Join(":", o[0], o[1], o[2], o[3], o[0], o[1], o[2], o[3], o[4]), a);
+                    break;
+                case "CutGlass":
+                    DoorEditor.SetPieceFlag((bool)value, a);
+                    break;
+                case "doPolyline_":
+                    // A cancelled drawing hands back an empty figure.
+                    if (!((DuongHinhhoc.Figure)value).IsEmpty)
+                        PolylineTool.AttachPolylines((DuongHinhhoc.Figure)value, a);
+                    break;
+                case "Bchan_":
+                    DoorDesignEditor.SwapSegmentVariant((bool)value, a);
+                    PlanEditor.CopyElement((bool)value, a);
+                    break;
+                case "Hochan_":
+                    DoorDesignEditor.ResizeSegment((float)value, a);
+                    PlanEditor.OffsetElement((float)value, a);
                     break;
             }
         }

@@ -48,9 +48,10 @@ namespace BravaTia.AthongsoPgrid
             // every WingGapSettings in use.
             var descriptor = (ReadOnlyAttribute)System.ComponentModel.TypeDescriptor.GetProperties(GetType())[PropertyName].Attributes[typeof(ReadOnlyAttribute)];
 
-            // ReadOnlyAttribute has no setter, so its private field is written by reflection; if
-            // that field name changes, this line throws.
-            descriptor.GetType().GetField("isReadOnly", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance).SetValue(descriptor, !IsReadOnly);
+            // ReadOnlyAttribute has no setter, so its private field is written by reflection; Mono
+            // names that field <IsReadOnly>k__BackingField.
+            (descriptor.GetType().GetField("isReadOnly", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance)
+                ?? descriptor.GetType().GetField("<IsReadOnly>k__BackingField", global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance)).SetValue(descriptor, !IsReadOnly);
         }
 
 
