@@ -11,6 +11,7 @@ namespace BravaTia.AthongsoPgrid
 	/// A frame bar shown in the property grid: its profile code is chosen with a picker, and the
 	/// bar symbol and cut list stay hidden.
 	/// </summary>
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class FrameBar
 	{
 		[Browsable(false)]
