@@ -18,16 +18,28 @@ namespace BravaTia.Server
     {
         public static void Main(string[] args)
         {
-            int port = args.Length > 0 ? int.Parse(args[0]) : 8765;
+            Start(args.Length > 0 ? int.Parse(args[0]) : 8765);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>Listens at the port and answers each request on the thread pool until the listener is closed (the tests host it so).</summary>
+        public static HttpListener Start(int port)
+        {
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             Console.WriteLine("Server stand-in listening on http://127.0.0.1:" + port + "/");
-            while (true)
-            {
-                HttpListenerContext context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Handle(context));
-            }
+            listener.BeginGetContext(Accept, listener);
+            return listener;
+        }
+
+        private static void Accept(IAsyncResult result)
+        {
+            var listener = (HttpListener)result.AsyncState;
+            if (!listener.IsListening) return;
+            HttpListenerContext context = listener.EndGetContext(result);
+            listener.BeginGetContext(Accept, listener);
+            Handle(context);
         }
 
         private static void Handle(HttpListenerContext context)

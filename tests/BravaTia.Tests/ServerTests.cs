@@ -9,7 +9,7 @@ namespace BravaTia.Tests
 {
     /// <summary>
     /// The program's ServerApi against the server stand-in (stubs/Server) at the ServerUrl setting of
-    /// 001_BravaTia/App.config; CI starts the stand-in before the tests.
+    /// 001_BravaTia/App.config; the run hosts the stand-in (ServerStandIn).
     /// </summary>
     public class ServerTests
     {

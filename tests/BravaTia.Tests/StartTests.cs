@@ -16,7 +16,7 @@ namespace BravaTia.Tests
     /// <summary>
     /// The start (issue 9) behind the licence check: HomeForm's loading of fresh databases made from
     /// 001_BravaTia/Database/*.sql, the main window it opens, and the licence status, against the
-    /// server stand-in at the ServerUrl setting (CI starts it before the tests).
+    /// server stand-in at the ServerUrl setting (hosted for the run by ServerStandIn).
     /// </summary>
     public class StartTests
     {
