@@ -37,6 +37,9 @@ CREATE TABLE N_vattuphu (
 
 -- Row read by position: the quote formula.
 INSERT INTO K_congthucBaogia VALUES (1, '');
+-- The built-in quote coefficients: keys below 9 are refused for edit and delete; new ones start at 9.
+INSERT INTO K_hesoBaogia VALUES (1, '', '', 0), (2, '', '', 0), (3, '', '', 0), (4, '', '', 0), (5, '', '', 0),
+    (6, '', '', 0), (7, '', '', 0), (8, '', '', 0);
 -- Rows the start reads: the material of the default profile and the project's glass
 -- (1_congtrinh.madskinh = 1) with its colour and stock sheet.
 INSERT INTO L_vatlieu VALUES (1, '', 0);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -219,12 +220,36 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
                     ["QuoteTypeForm"] = f => Click(f, "OK_buttonX1"),
                 };
                 Assert.Empty(Run(window, "menuQuotation_Click", script));
-                Assert.Equal("A", DataTables.Table27.Rows[0]["Kihieu"]);
+                Assert.Equal("A", DataTables.Table27.Rows[8]["Kihieu"]);
                 string[][] cells = Sheet("baogia");
                 Assert.Equal("BÁO GIÁ CHI TIẾT", cells[0][0]);
                 // 1.8 m2 at A = 1000 a unit, for one D1 and two D2.
                 Assert.Equal(new[] { "2", "D2", "Cửa sổ 2", "1200", "1500", "1.80", "2", "3.60", "1,000", "1,800", "3,600" }, Row(cells, "2"));
                 Assert.Equal(new[] { "Tổng cộng", "", "", "5.4", "", "", "3", "", "", "5,400" }, Row(cells, "Tổng cộng"));
+            }
+        }
+
+        [Fact]
+        public void CoefficientAddedAfterTheBuiltInOnesCanBeEditedAndDeleted()
+        {
+            using (MainWindow window = Window())
+            {
+                var edited = new List<string>();
+                var script = new Dictionary<string, Action<Form>>
+                {
+                    ["QuotationForm"] = f => { Click(f, "btnHeso"); f.Close(); },
+                    ["CoefficientForm"] = f =>
+                    {
+                        Type(f, "txtKyhieu", "A"); Type(f, "txtGia", "1000"); Click(f, "btnThemMoi");
+                        Type(f, "txtKyhieu", "B"); Click(f, "btnSua");
+                        DataRow last = DataTables.Table27.Rows[DataTables.Table27.Rows.Count - 1];
+                        edited.Add(last["maheso"] + " " + last["Kihieu"]);
+                        Click(f, "guna2Button5"); Click(f, "guna2Button6");
+                    },
+                };
+                Assert.Empty(Run(window, "menuQuotation_Click", script));
+                Assert.Equal(new[] { "9 B" }, edited);
+                Assert.Equal(8, DataTables.Table27.Rows.Count);
             }
         }
 
