@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BravaTia.A_formchinh
@@ -527,10 +528,8 @@ namespace BravaTia.A_formchinh
             this.UpdateView();
             this.picCanvas.Invalidate();
             this.pgrid.SelectedObject = this.BuildProperties();
-            if (this.pgrid.SelectedObject is FrameSettings)
-            {
-                CanvasHelper.ExpandPropertyItem(this.pgrid, "Thanh khung bao");
-            }
+            // The bar rows of a frame or an inner frame open at once.
+            CanvasHelper.ExpandPropertyItem(this.pgrid, "Thanh khung bao");
         }
 
         // The canvas transform, fitted by the server as for the project pictures
@@ -712,22 +711,51 @@ namespace BravaTia.A_formchinh
                         Congtn_ = frame.Offset,
                         Caodotren_ = frame.CornerA.Y,
                         BottomHeight = frame.CornerD.Y,
-                        mahinhdang_ = shape
+                        mahinhdang_ = shape,
+                        lst_ThanhProfileTs = BarsOf(frame, shape)
                     };
-                    fs.lst_ThanhProfileTs = Sulythietke.getObji.ParameterGridBuilder.BuildParameterGrid(frame.StyleKey1, frame.StyleKey2, frame.StyleKey3,
-                        frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Handles, shape);
                     return fs;
+                case PartCode.eKhungbaoT:
+                    DoorPanel5 inner = ModelState.PostPart;
+                    return new InnerFrame { Chieurong_ = inner.Width, Chieucao_ = inner.Height, lst_ThanhProfile = BarsOf(inner, 1) };
                 case PartCode.Option13:
+                    string[] rows = GlassRows(ModelState.PanelPart);
                     return new FrameGlass
                     {
                         GlassListId = ModelState.PanelPart.ProfileCode.ToString(),
                         Chieurong_ = ModelState.PanelPart.ContentWidth,
                         Chieucao_ = ModelState.PanelPart.ContentHeight,
-                        CutGlass = ModelState.PanelPart.IsVisible
+                        CutGlass = ModelState.PanelPart.IsVisible,
+                        Pano_ = rows[0],
+                        Nantrangtri_ = rows[1],
+                        Congkinh_ = rows[2],
+                        InnerFrameId = ModelState.PanelPart.Companion == null ? 0 : ModelState.PanelPart.Companion.Index
                     };
                 default:
                     return SettingsOf(a);
             }
+        }
+
+        // The T1…T8 bars of a frame or inner frame.
+        private static List<FrameBar> BarsOf(DoorPanel5 frame, int shape)
+        {
+            return Sulythietke.getObji.ParameterGridBuilder.BuildParameterGrid(frame.StyleKey1, frame.StyleKey2, frame.StyleKey3,
+                frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Handles, shape);
+        }
+
+        // The pano ("code_Dung"/"code_Ngang"), the decorative bars ("code:(verticalXhorizontal)")
+        // and the four plus/minus values ("top:right:bottom:left") that a pane holds, in the forms
+        // its rows take.
+        private static string[] GlassRows(DoorElement pane)
+        {
+            PanelGrid pano = pane.Bracket;
+            List<EdgePanelComponent> bars = pane.Grips;
+            return new[]
+            {
+                pano == null ? null : pano.Code + (pano.Direction == Fit.Right2 ? "_Dung" : "_Ngang"),
+                bars.Count == 0 ? null : bars[0].Label + ":(" + bars.Count(b => b.Orientation == Fit.Right2) + "X" + bars.Count(b => b.Orientation == Fit.Left2) + ")",
+                string.Join(":", pane.TopThickness, pane.RightThickness, pane.BottomThickness, pane.LeftThickness)
+            };
         }
 
         private void ChangeSystemSettings(SystemSettings st, string name)
