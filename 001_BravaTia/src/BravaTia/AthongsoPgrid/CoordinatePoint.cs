@@ -5,6 +5,7 @@ namespace BravaTia.AthongsoPgrid
 	/// <summary>
 	/// A coordinate point whose X and Y are both read-only; Label is hidden and names the row.
 	/// </summary>
+	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class CoordinatePoint
 	{
 		[Browsable(false)]
