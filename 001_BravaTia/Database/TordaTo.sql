@@ -248,7 +248,7 @@ CREATE TABLE O_boLienkettuong (
 CREATE TABLE O_boKhungdankinh (
     madaidien TEXT, maThanh1 TEXT, maThanh2 TEXT, maThanh3 TEXT, maThanh4 TEXT, wNep SINGLE);
 CREATE TABLE O_congcatDoFillet (maDoFillet TEXT, congCatdo SINGLE);
-CREATE TABLE O_NepOpNgoai (maNepOpngoai TEXT, maopdukinh TEXT);
+CREATE TABLE O_NepOpNgoai (maProfile TEXT, maNepOpngoai TEXT, maopdukinh TEXT);
 CREATE TABLE O_matdungkinh (maProfile TEXT, maNepOpngoai TEXT, maKenoidai TEXT, maBolienket LONG);
 
 -- Accessories, kits, glass and auxiliary materials: loaded from datadungchung.dbdo; the old-data

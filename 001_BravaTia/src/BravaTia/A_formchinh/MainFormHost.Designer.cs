@@ -28,6 +28,7 @@ namespace BravaTia.A_formchinh
             this.btnDiagonal = new System.Windows.Forms.ToolStripButton();
             this.btnSplitLine = new System.Windows.Forms.ToolStripButton();
             this.btnCoverStrip = new System.Windows.Forms.ToolStripButton();
+            this.btnCell = new System.Windows.Forms.ToolStripButton();
             this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnSnap = new System.Windows.Forms.ToolStripButton();
             this.btnClose = new System.Windows.Forms.ToolStripButton();
@@ -59,6 +60,7 @@ namespace BravaTia.A_formchinh
             this.btnDiagonal,
             this.btnSplitLine,
             this.btnCoverStrip,
+            this.btnCell,
             this.toolSeparator2,
             this.btnSnap,
             this.btnClose});
@@ -144,6 +146,13 @@ namespace BravaTia.A_formchinh
             this.btnCoverStrip.Name = "btnCoverStrip";
             this.btnCoverStrip.Text = "Nẹp ngang";
             this.btnCoverStrip.Click += new System.EventHandler(this.tool_Click);
+            // 
+            // btnCell
+            // 
+            this.btnCell.Image = global::BravaTia.Properties.Resources.vachkinh30;
+            this.btnCell.Name = "btnCell";
+            this.btnCell.Text = "Ô cửa";
+            this.btnCell.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnSnap
             // 
@@ -248,6 +257,7 @@ namespace BravaTia.A_formchinh
         private System.Windows.Forms.ToolStripButton btnDiagonal;
         private System.Windows.Forms.ToolStripButton btnSplitLine;
         private System.Windows.Forms.ToolStripButton btnCoverStrip;
+        private System.Windows.Forms.ToolStripButton btnCell;
         private System.Windows.Forms.ToolStripSeparator toolSeparator2;
         private System.Windows.Forms.ToolStripButton btnSnap;
         private System.Windows.Forms.ToolStripButton btnClose;

@@ -27,7 +27,7 @@ namespace BravaTia.A_formchinh
         public HideFormDelegate _23093342781066;
         public LoadAnhHc_Delegate _83292428851127;
 
-        private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame }
+        private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame, Cell }
         private CanvasTool tool = CanvasTool.Select;
         // Catalogue id that the DoorSet and InnerFrame tools place.
         private int placeId;
@@ -147,6 +147,7 @@ namespace BravaTia.A_formchinh
             if (sender == this.btnDiagonal) chosen = CanvasTool.Diagonal;
             if (sender == this.btnSplitLine) chosen = CanvasTool.SplitLine;
             if (sender == this.btnCoverStrip) chosen = CanvasTool.CoverStrip;
+            if (sender == this.btnCell) chosen = CanvasTool.Cell;
             this.SetTool((ToolStripButton)sender, chosen);
         }
 
@@ -232,7 +233,16 @@ namespace BravaTia.A_formchinh
             switch (this.tool)
             {
                 case CanvasTool.Select:
-                    HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
+                case CanvasTool.Cell:
+                    // A new pick starts from nothing selected. The cell tool picks window cells; a
+                    // double click picks the whole leaf set under the pointer.
+                    ClearSelection();
+                    if (this.tool == CanvasTool.Cell)
+                        HitTester.HandlePointerPress(HingeCount.Option0, Profile.Option11, p, a);
+                    else if (e.Clicks == 2)
+                        HitTester.HitTestPanels(p, a);
+                    else
+                        HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
                     ModelState.IsDragging = IsMovable(ModelState.CurrentType);
                     this.RefreshDesign();
                     break;
@@ -329,8 +339,10 @@ namespace BravaTia.A_formchinh
             string name = e.ChangedItem.PropertyDescriptor.Name;
             object value = e.ChangedItem.Value;
             object item = this.pgrid.SelectedObject;
-            // A T1…T8 bar row of the frame hands its own bar to the edit.
-            if (e.ChangedItem.Parent != null && e.ChangedItem.Parent.Value is FrameBar)
+            // A T1…T8 bar row of a frame or leaf, a row of the leaf layout and a point of a cell hand
+            // their own object to the edit.
+            if (e.ChangedItem.Parent != null && (e.ChangedItem.Parent.Value is FrameBar || e.ChangedItem.Parent.Value is LeafLayout
+                || e.ChangedItem.Parent.Value is CoordinatePoint))
             {
                 item = e.ChangedItem.Parent.Value;
             }
@@ -528,8 +540,15 @@ namespace BravaTia.A_formchinh
             this.UpdateView();
             this.picCanvas.Invalidate();
             this.pgrid.SelectedObject = this.BuildProperties();
-            // The bar rows of a frame or an inner frame open at once.
+            // The bar rows of a frame, an inner frame or a leaf open at once.
             CanvasHelper.ExpandPropertyItem(this.pgrid, "Thanh khung bao");
+            CanvasHelper.ExpandPropertyItem(this.pgrid, "Thanh cánh cửa");
+            // The size check of the grid (ProfilePresetDialog) lists the sizes of the part shown.
+            object shown = this.pgrid.SelectedObject;
+            System.ComponentModel.PropertyDescriptorCollection shownRows = System.ComponentModel.TypeDescriptor.GetProperties(shown,
+                new Attribute[] { System.ComponentModel.BrowsableAttribute.Yes });
+            DrawingMessages.SetMessages(shownRows[0].Category, string.Join(", ", shownRows.Cast<System.ComponentModel.PropertyDescriptor>()
+                .Where(r => r.PropertyType == typeof(float)).Select(r => r.DisplayName.Trim() + ": " + r.GetValue(shown))));
         }
 
         // The canvas transform, fitted by the server as for the project pictures
@@ -695,8 +714,20 @@ namespace BravaTia.A_formchinh
                 case PartCode.Option8:
                     return new FrameMullionVertical { Height = ModelState.FramePartB.SpanLength, PositionX = ModelState.FramePartB.AnchorPoint.X, Profile = ModelState.FramePartB.Name };
                 case PartCode.Option18:
+                    // A glass mullion of the frame, else of a leaf.
+                    if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
+                        return new FrameTransomHorizontal { Width = ModelState.ArcPart.NormalWidth, PositionY = ModelState.ArcPart.ComputeCentroid().Y, Profile = ModelState.ArcPart.FinishCode };
                     return new DoorTransom { Width = ModelState.ArcPart.NormalWidth, PositionY = ModelState.ArcPart.ComputeCentroid().Y, Profile = ModelState.ArcPart.FinishCode };
                 case PartCode.Option19:
+                    if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
+                        return new FrameMullionVertical
+                        {
+                            Height = ModelState.ArcPart.NormalHeight,
+                            PositionX = ModelState.ArcPart.ComputeCentroid().X,
+                            Profile = ModelState.ArcPart.FinishCode,
+                            OverlapsFrame = ModelState.ArcPart.IsRebated,
+                            bCatchankb_ = ModelState.ArcPart.ExtendFirst
+                        };
                     return new MullionSettings { Height = ModelState.ArcPart.NormalHeight, PositionX = ModelState.ArcPart.ComputeCentroid().X, ProfileName = ModelState.ArcPart.FinishCode };
                 case PartCode.eKhungbaoN_:
                     DoorPanel5 frame = ModelState.PostPart;
@@ -712,12 +743,13 @@ namespace BravaTia.A_formchinh
                         Caodotren_ = frame.CornerA.Y,
                         BottomHeight = frame.CornerD.Y,
                         mahinhdang_ = shape,
+                        BarChankb_ = FootOf(frame),
                         lst_ThanhProfileTs = BarsOf(frame, shape)
                     };
                     return fs;
                 case PartCode.eKhungbaoT:
                     DoorPanel5 inner = ModelState.PostPart;
-                    return new InnerFrame { Chieurong_ = inner.Width, Chieucao_ = inner.Height, lst_ThanhProfile = BarsOf(inner, 1) };
+                    return new InnerFrame { Chieurong_ = inner.Width, Chieucao_ = inner.Height, BarChankb_ = FootOf(inner), lst_ThanhProfile = BarsOf(inner, 1) };
                 case PartCode.Option13:
                     string[] rows = GlassRows(ModelState.PanelPart);
                     return new FrameGlass
@@ -731,16 +763,95 @@ namespace BravaTia.A_formchinh
                         Congkinh_ = rows[2],
                         InnerFrameId = ModelState.PanelPart.Companion == null ? 0 : ModelState.PanelPart.Companion.Index
                     };
+                case PartCode.Option14:
+                    // The glass of an inner frame, whose leaf set is placed from here.
+                    return new GlassParameters
+                    {
+                        GlassCode = ModelState.PanelPart.ProfileCode.ToString(),
+                        Chieurong_ = ModelState.PanelPart.ContentWidth,
+                        Chieucao_ = ModelState.PanelPart.ContentHeight
+                    };
+                case PartCode.Option15:
+                    string[] leafRows = GlassRows(ModelState.PanelPart);
+                    return new DoorGlass
+                    {
+                        GlassListId = ModelState.PanelPart.ProfileCode.ToString(),
+                        Chieurong_ = ModelState.PanelPart.ContentWidth,
+                        Chieucao_ = ModelState.PanelPart.ContentHeight,
+                        Pano_ = leafRows[0],
+                        Nantrangtri_ = leafRows[1],
+                        Congkinh_ = leafRows[2]
+                    };
+                case PartCode.Option24:
+                    DoorDrawing set = ModelState.ActiveTrim;
+                    return new DoorSettings
+                    {
+                        ProfileName = set.CornerA.ProfileCode,
+                        LatchDirection = set.Options.ToString().Substring(1),
+                        kieughep_Cc = ((CutPattern)set.StyleCode).ToString().Substring(1),
+                        Accessory = set.Profile,
+                        Layout = LayoutOf(set)
+                    };
+                case PartCode.Option29:
+                    // A leaf set in an inner frame.
+                    return new LeafSettings { ProfileName = ModelState.ActiveTrim.CornerA.ProfileCode, Accessory = ModelState.ActiveTrim.Profile, Layout = LayoutOf(ModelState.ActiveTrim) };
+                case PartCode.Option25:
+                case PartCode.Option26:
+                case PartCode.Option27:
+                case PartCode.Option28:
+                    return LeafOf<AthongsoPgrid.DoorLeaf>(ModelState.HandlePart);
+                case PartCode.Option30:
+                case PartCode.Option31:
+                    return LeafOf<DoorLeafVariant>(ModelState.HandlePart);
+                case PartCode.Option36:
+                    ThanhphanBanve.DoorSymbol accessory = SulyBanve.ShapeEditor.SelectedSegment;
+                    return new AccessorySettings { madsPhukien_ = accessory.PartCode, OffsetX = accessory.Origin.X, OffsetY = accessory.Origin.Y };
+                case PartCode.Option2:
+                    DoorAssembly3 cell = ModelState.ActiveFrame;
+                    return new WindowCell
+                    {
+                        Shape = cell.Sash.ShapeType,
+                        Caodotren_ = cell.Sash.TopLeft.Y,
+                        BottomHeight = cell.Sash.BottomLeft.Y,
+                        Chieurong_ = cell.Sash.Width,
+                        bNepopngoaiOc_ = cell.Hinges != null,
+                        ChandanPhaoOc_ = cell.Lock == null ? null : cell.Lock.Label,
+                        Molding = cell.Handle == null ? null : cell.Handle.Label,
+                        lst_Toado = DoorFrameEditor.GetPointLabels(a.GlassHeight)
+                    };
                 default:
+                    // With the cell tool and no cell picked, the number of cells.
+                    if (this.tool == CanvasTool.Cell)
+                        return new WindowCountSettings { ChonSlOcua_ = a.Leaves.Count.ToString() };
                     return SettingsOf(a);
             }
         }
 
-        // The T1…T8 bars of a frame or inner frame.
+        // The foot and the T1…T8 bars of a frame or inner frame.
+        private static WingGapSettings FootOf(DoorPanel5 frame)
+        {
+            return new WingGapSettings { Bchan_ = frame.Flipped, Hochan_ = frame.Thickness3 };
+        }
+
         private static List<FrameBar> BarsOf(DoorPanel5 frame, int shape)
         {
             return Sulythietke.getObji.ParameterGridBuilder.BuildParameterGrid(frame.StyleKey1, frame.StyleKey2, frame.StyleKey3,
                 frame.StyleKey4, frame.StyleKey5, frame.StyleKey6, frame.StyleKey7, frame.StyleKey8, frame.Handles, shape);
+        }
+
+        // The leaf layout of a leaf set: its catalogue set, equal leaves and left-leaf width.
+        private static LeafLayout LayoutOf(DoorDrawing set)
+        {
+            return new LeafLayout { leafCount = set.SectionCount, EqualLeaves = set.IsFixed, LeftLeafWidth = set.FrameWidth };
+        }
+
+        // A leaf with its opening kind and its T1…T4 bars.
+        private static T LeafOf<T>(DoorAssembly2 leaf) where T : AthongsoPgrid.DoorLeaf, new()
+        {
+            T grid = new T { Width = leaf.Width, Height = leaf.Height, CurveType = leaf.Direction.ToString().Substring(1) };
+            grid.lst_ThanhProfile = Sulythietke.getObji.ParameterGridBuilder.BuildParameterGrid(leaf.ProfileCode, leaf.FrameCode, leaf.SashCode,
+                leaf.HandleCode, leaf.HingeCode, leaf.LockCode, leaf.GlassCode, leaf.TrimCode, new List<DoorPanel2>(), 1);
+            return grid;
         }
 
         // The pano ("code_Dung"/"code_Ngang"), the decorative bars ("code:(verticalXhorizontal)")
@@ -813,20 +924,25 @@ namespace BravaTia.A_formchinh
         {
             switch (name)
             {
+                case "X":
                 case "Y":
-                    DimensionEditor.MoveDimension(new PointF(ModelState.SashPart.PivotPoint1.X, (float)value), a);
+                    // A point of a window cell, else the split line.
+                    if (item is CoordinatePoint)
+                        DoorFrameEditor.SetPointCoordinate(((CoordinatePoint)item).Label, name, (float)value, a);
+                    else
+                        DimensionEditor.MoveDimension(new PointF(ModelState.SashPart.PivotPoint1.X, (float)value), a);
                     break;
                 case "Gap":
                     DimensionEditor.ChangeDimensionHeight((float)value, a);
                     break;
                 case "PositionX":
-                    if (item is FrameMullionVertical)
+                    if (ModelState.CurrentType == PartCode.Option8)
                         PanelSplitter.PrepareSelectedPanel(new PointF((float)value, ModelState.FramePartB.AnchorPoint.Y), a);
                     else
                         DoorEditor2.SelectAt(new PointF((float)value, ModelState.ArcPart.ComputeCentroid().Y), a);
                     break;
                 case "PositionY":
-                    if (item is FrameTransomHorizontal)
+                    if (ModelState.CurrentType == PartCode.Option7)
                         PanelSplitter.PrepareSelectedPanel(new PointF(ModelState.FramePartB.AnchorPoint.X, (float)value), a);
                     else
                         DoorEditor2.SelectAt(new PointF(ModelState.ArcPart.ComputeCentroid().X, (float)value), a);
@@ -835,11 +951,14 @@ namespace BravaTia.A_formchinh
                 case "ProfileName":
                     if (item is FrameBar)
                     {
-                        // The bar of an outer frame, else of an inner frame.
+                        // The bar of an outer frame, of an inner frame, of a leaf, or of a leaf of
+                        // a leaf set in an inner frame: each command acts on its own part only.
                         DoorDesignEditor.ApplyProfileSpec(((FrameBar)item).KihieuThanh_, value + "-false", a);
                         PlanEditor.ApplyProfile(((FrameBar)item).KihieuThanh_, value + "-false", a);
+                        ConnectionEditor.ApplyPatternCodes(ModelState.CurrentType, ((FrameBar)item).KihieuThanh_, value + "-false", a);
+                        OpeningSettingApplier.ApplyOpeningSetting(ModelState.CurrentType, ((FrameBar)item).KihieuThanh_, value + "-false", a);
                     }
-                    else if (item is FrameMullionVertical || item is FrameTransomHorizontal)
+                    else if (ModelState.CurrentType == PartCode.Option7 || ModelState.CurrentType == PartCode.Option8)
                         PanelSplitter.ApplyPanelFinish((string)value, a);
                     else
                         DoorEditor2.SetSegmentProfile((string)value, a);
@@ -850,12 +969,18 @@ namespace BravaTia.A_formchinh
                 case "Chieurong_":
                     if (item is FrameSettings)
                         DoorDesignEditor.DragSegmentHorizontally((float)value, ModelState.CurrentType, a);
+                    else if (item is DoorGlass)
+                        SelectionEditor.MoveSelectionHorizontally((float)value, ModelState.CurrentType, a);
+                    else if (item is WindowCell)
+                        DoorFrameEditor.ShiftSelectedHandle((float)value, a);
                     else
                         DoorEditor.DragHorizontal((float)value, ModelState.CurrentType, a);
                     break;
                 case "Chieucao_":
                     if (item is FrameSettings)
                         DoorDesignEditor.DragSegmentVertically((float)value, ModelState.CurrentType, a);
+                    else if (item is DoorGlass)
+                        SelectionEditor.MoveSelectionVertically((float)value, ModelState.CurrentType, a);
                     else
                         DoorEditor.DragVertical((float)value, ModelState.CurrentType, a);
                     break;
@@ -869,13 +994,22 @@ namespace BravaTia.A_formchinh
                     DoorDesignEditor.SetSegmentDepth((float)value, a);
                     break;
                 case "Caodotren_":
-                    DoorDesignEditor.StretchSegmentEdge(PartCode.Option11, new PointF(0, (float)value), a);
-                    break;
                 case "BottomHeight":
-                    DoorDesignEditor.StretchSegmentEdge(PartCode.Option12, new PointF(0, (float)value), a);
+                    PartCode edge = name == "Caodotren_" ? PartCode.Option11 : PartCode.Option12;
+                    if (item is WindowCell)
+                    {
+                        // The cell's top or bottom edge, as a drag of that edge gives it.
+                        ModelState.CurrentType = name == "Caodotren_" ? PartCode.Option4 : PartCode.Option5;
+                        DoorFrameEditor.ResizeSelectedPanel(ModelState.CurrentType, new PointF(0, (float)value), a);
+                    }
+                    else
+                        DoorDesignEditor.StretchSegmentEdge(edge, new PointF(0, (float)value), a);
                     break;
+                // The rows of a frame glass and of a leaf glass: each command acts on its own kind
+                // of glass only.
                 case "GlassListId":
                     DoorEditor.ApplyPieceSettings(int.Parse((string)value), a);
+                    SelectionEditor.ApplySettingsToSelection(int.Parse((string)value), a);
                     break;
                 case "DoorSetId":
                     DoorEditor.UpdatePieceLayout((int)value, true, 0f, a);
@@ -885,9 +1019,13 @@ namespace BravaTia.A_formchinh
                     break;
                 case "Pano_":
                     DoorEditor.ApplyPieceCode((string)value, ModelState.CurrentType, a);
+                    SelectionEditor.ApplyLabelToSelection((string)value, ModelState.CurrentType, a);
+                    DoorDesignUpdater.ApplyParameterValue((string)value, a);
                     break;
                 case "Nantrangtri_":
                     DoorEditor.ApplyZoneSpec((string)value, ModelState.CurrentType, a);
+                    SelectionEditor.ApplyPositionToSelection((string)value, ModelState.CurrentType, a);
+                    DoorDesignUpdater.SetComponentSize((string)value, ModelState.CurrentType, a);
                     break;
                 case "Chiakinh_":
                     DoorEditor.SplitSelectedPiece((string)value, a);
@@ -897,6 +1035,8 @@ namespace BravaTia.A_formchinh
                     // plus/minus commands give them to congkinh.
                     string[] o = ((string)value).Split(':');
                     DoorEditor.ApplyPieceOffsets(string.Join(":", o[0], o[1], o[2], o[3], o[0], o[1], o[2], o[3], o[4]), a);
+                    SelectionEditor.ApplyGeometryToSelection((string)value, ModelState.CurrentType, a);
+                    DoorDesignUpdater.ReplaceWithCircle((string)value, ModelState.CurrentType, a);
                     break;
                 case "CutGlass":
                     DoorEditor.SetPieceFlag((bool)value, a);
@@ -914,6 +1054,62 @@ namespace BravaTia.A_formchinh
                     DoorDesignEditor.ResizeSegment((float)value, a);
                     PlanEditor.OffsetElement((float)value, a);
                     break;
+                case "OverlapsFrame":
+                    PanelEditor.ResizeOpening((bool)value, a);
+                    break;
+                case "bCatchankb_":
+                    PanelEditor.MoveOpening((bool)value, a);
+                    break;
+                case "DoorSetButton":
+                    SelectionPatcher.ApplyToSelectedElement((int)value, true, 0f, a);
+                    break;
+                case "LatchDirection":
+                    DoorBuilder.ApplyOrientation(a, (string)value);
+                    break;
+                case "kieughep_Cc":
+                    DoorBuilder.RebuildDoorWithCorner(a, (string)value);
+                    break;
+                case "Accessory":
+                    DoorBuilder.LinkMatchingPanel((AnchoredGridCell)value, a);
+                    break;
+                case "Layout":
+                case "EqualLeaves":
+                case "LeftLeafWidth":
+                    // The leaf set rebuilt with the layout: in a frame glass, else in an inner
+                    // frame.
+                    LeafLayout layout = value as LeafLayout ?? (LeafLayout)item;
+                    DoorEditor.UpdatePieceLayout(layout.leafCount, layout.EqualLeaves, layout.LeftLeafWidth, a);
+                    SelectionPatcher.ApplyToSelectedElement(layout.leafCount, layout.EqualLeaves, layout.LeftLeafWidth, a);
+                    break;
+                case "CurveType":
+                    ConnectionEditor.ApplyEndCondition(ModelState.CurrentType, "", (string)value, a);
+                    break;
+                case "OffsetX":
+                case "OffsetY":
+                    PointF at = SulyBanve.ShapeEditor.SelectedSegment.Origin;
+                    SulyBanve.ShapeEditor.SplitSegmentAtPoint(name == "OffsetX" ? new PointF((float)value, at.Y) : new PointF(at.X, (float)value), a);
+                    break;
+                case "ChonSlOcua_":
+                    DoorFrameEditor.SetPanelCount(name, (string)value, a);
+                    break;
+                case "Shape":
+                    DoorFrameEditor.SplitPanel((int)value, a);
+                    break;
+                case "bNepopngoaiOc_":
+                    DoorFrameEditor.SetOuterTrim((bool)value, a);
+                    break;
+                // The cell's moulding foot and moulding, each made new with the picked profile.
+                case "ChandanPhaoOc_":
+                    DoorFrameEditor.SetDiagonalProfile((string)value, a);
+                    break;
+                case "Molding":
+                    DoorFrameEditor.SetSashProfile((string)value, a);
+                    break;
+            }
+            // A cell stays picked after its edits (the commands that move a cell join pick that).
+            if (item is WindowCell || item is CoordinatePoint)
+            {
+                ModelState.CurrentType = PartCode.Option2;
             }
         }
 

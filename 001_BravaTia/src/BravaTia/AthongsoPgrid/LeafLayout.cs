@@ -61,7 +61,9 @@ namespace BravaTia.AthongsoPgrid
         {
             // Throws if the named property does not exist or has no ReadOnlyAttribute.
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)TypeDescriptor.GetProperties(GetType())[propertyName].Attributes[typeof(ReadOnlyAttribute)];
-            attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(attribute, !enabled);
+            // Mono names that field <IsReadOnly>k__BackingField.
+            (attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)).SetValue(attribute, !enabled);
         }
     }
 }

@@ -220,6 +220,7 @@ namespace BravaTia.Sulythietke
                                                         // passed to congkinh are identical.
                                                         var replacement = PaneOffsetter.congkinh(obj, offsetA, offsetB, offsetC, offsetD, offsetA, offsetB, offsetC, offsetD);
                                                         corner.Hardware[index] = replacement;
+                                                        ModelState.PanelPart = replacement;
                                                     }
                                                     // Returns on the first match whatever the mode, so
                                                     // later matches are never reached.

@@ -811,6 +811,7 @@ namespace BravaTia.Sulythietke
                                         {
                                             ThanhphanHecua.DoorElement replacement = Sulythietke.getObji.PaneOffsetter.congkinh(item, left, top, right, bottom, left, top, right, bottom);
                                             portA.Hardware[indexA] = replacement;
+                                            ModelState.PanelPart = replacement;
                                             // Returns right after writing into the list. Setting a
                                             // List<T> element invalidates the running enumerator,
                                             // and a further MoveNext would throw.
@@ -832,6 +833,7 @@ namespace BravaTia.Sulythietke
                                         {
                                             ThanhphanHecua.DoorElement replacement = Sulythietke.getObji.PaneOffsetter.congkinh(item, left, top, right, bottom, left, top, right, bottom);
                                             portB.Hardware[indexB] = replacement;
+                                            ModelState.PanelPart = replacement;
                                             return;
                                         }
                                         indexB++;
