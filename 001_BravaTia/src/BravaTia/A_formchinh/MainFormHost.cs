@@ -709,10 +709,39 @@ namespace BravaTia.A_formchinh
             {
                 case PartCode.Option1:
                     return new SplitLine { Y = ModelState.SashPart.PivotPoint1.Y, Gap = ModelState.SashPart.Height };
+                #region Thanh
+                // The bars, each filled from the ModelState field that HitTester sets for it:
+                // frame joins (C_noikhungKb), cover strips, recessed mullions, diagonal mullions,
+                // polyline mullions and the glass pieces they leave, Nantt bars and mouldings.
                 case PartCode.Option7:
-                    return new FrameTransomHorizontal { Width = ModelState.FramePartB.SpanLength, PositionY = ModelState.FramePartB.AnchorPoint.Y, Profile = ModelState.FramePartB.Name };
+                    return new HorizontalFrameJoin { Width = ModelState.FramePartB.SpanLength, PositionY = ModelState.FramePartB.AnchorPoint.Y, Profile = ModelState.FramePartB.Name };
                 case PartCode.Option8:
-                    return new FrameMullionVertical { Height = ModelState.FramePartB.SpanLength, PositionX = ModelState.FramePartB.AnchorPoint.X, Profile = ModelState.FramePartB.Name };
+                    return new VerticalFrameJoin { Height = ModelState.FramePartB.SpanLength, PositionX = ModelState.FramePartB.AnchorPoint.X, Profile = ModelState.FramePartB.Name };
+                case PartCode.Option3:
+                    return new HorizontalCoverStrip { PositionY = ModelState.ActiveSelection.Start.Y, Profile = ModelState.ActiveSelection.Code };
+                case PartCode.Option20:
+                    return new VerticalMullionSettings { Height = ModelState.SashFramePart.Height, OffsetX = ModelState.SashFramePart.CornerPoint.X, Profile = ModelState.SashFramePart.LabelText };
+                case PartCode.Option21:
+                    return new HorizontalMullionSettings { Width = ModelState.SashFramePart.Width, OffsetY = ModelState.SashFramePart.CornerPoint.Y, Profile = ModelState.SashFramePart.LabelText };
+                case PartCode.Option22:
+                    // The ends as the grid shows them, Y counted up from the bottom.
+                    return new DiagonalMullionSettings { Profile = ModelState.CornerPart.Kind,
+                        lst_Toado = DesignHelper.BuildGridParameters(a.GlassHeight, ModelState.CornerPart.AnchorStart, ModelState.CornerPart.AnchorEnd) };
+                case PartCode.Option23:
+                    return new PolylineMullionSettings { Profile = ModelState.JoinPart.Category };
+                case PartCode.Option17:
+                    return new PolylineGlassSettings { GlassCode = ModelState.TrimPartA.Id.ToString() };
+                case PartCode.Option32:
+                    return new VerticalNanttSettings { Height = ModelState.ConnectorPart.Height, OffsetX = ModelState.ConnectorPart.MidPointA.X, Profile = ModelState.ConnectorPart.Label };
+                case PartCode.Option33:
+                    return new HorizontalNanttSettings { Width = ModelState.ConnectorPart.Width, OffsetY = ModelState.ConnectorPart.MidPointA.Y, Profile = ModelState.ConnectorPart.Label };
+                case PartCode.Option35:
+                    return new MouldingSettings { Width = ModelState.ActiveSash.OuterProfile.Width, Height = ModelState.ActiveSash.OuterProfile.Height,
+                        Somatphao_ = ModelState.ActiveSash.Style.ToString().Substring(1), Profile = ModelState.ActiveSash.Label };
+                case PartCode.Option34:
+                    return new MouldingFootSettings { Width = ModelState.GlassPart.InnerProfile.Width, Height = ModelState.GlassPart.InnerProfile.Height,
+                        FootFaceCount = ModelState.GlassPart.Material.ToString().Substring(1), Profile = ModelState.GlassPart.Label };
+                #endregion
                 case PartCode.Option18:
                     // A glass mullion of the frame, else of a leaf.
                     if (ModelState.ArcPart.FrameKind == DoorType.FrameThickness)
@@ -920,8 +949,74 @@ namespace BravaTia.A_formchinh
             this.RefreshDesign();
         }
 
+        // The rows of a bar: X or Y moves it with the command that drags it, the profile and
+        // face rows rebuild it, the check buttons change nothing. False for the parts that are
+        // not bars.
+        private static bool ChangeBar(object item, string name, object value, DoorAssembly a)
+        {
+            bool move = name.StartsWith("Position") || name.StartsWith("Offset");
+            switch (ModelState.CurrentType)
+            {
+                case PartCode.Option7:
+                case PartCode.Option8:
+                    if (name == "Profile")
+                        PanelSplitter.ApplyPanelFinish((string)value, a);
+                    if (move)
+                        PanelSplitter.PrepareSelectedPanel(Moved(ModelState.FramePartB.AnchorPoint, name, value), a);
+                    return true;
+                case PartCode.Option3:
+                    // No command changes a cover strip's profile.
+                    if (move)
+                        Sulythietke.PanelLayout.ReplaceSelected(Moved(ModelState.ActiveSelection.GetCenter(), name, value), a);
+                    return true;
+                case PartCode.Option20:
+                case PartCode.Option21:
+                    if (name == "Profile")
+                        Sulythietke.SectionEditor.UpdateSectionThickness((string)value, a);
+                    if (move)
+                        Sulythietke.SectionEditor.MoveSectionLine(Moved(SulyToado.PointCalculator.Midpoint(ModelState.SashFramePart.CornerPoint, ModelState.SashFramePart.PivotPoint), name, value), a);
+                    return true;
+                case PartCode.Option22:
+                    if (item is CoordinatePoint)
+                        DesignHelper.UpdateCrossBarCoordinate(((CoordinatePoint)item).Label, name, (float)value, a);
+                    return true;
+                case PartCode.Option17:
+                    if (name == "doPolylinee_" && !((DuongHinhhoc.Figure)value).IsEmpty)
+                        PolylineTool.DetachPolylines((DuongHinhhoc.Figure)value, a);
+                    return true;
+                case PartCode.Option32:
+                case PartCode.Option33:
+                    if (move)
+                        SegmentSelector.SelectSegmentAt(Moved(ModelState.ConnectorPart.GetCenter(), name, value), a);
+                    return true;
+                case PartCode.Option35:
+                    if (name == "Profile")
+                        FrameEditor.SetSashMaterial((string)value, a);
+                    if (name == "Somatphao_")
+                        FrameEditor.SetSashType((string)value, a);
+                    return true;
+                case PartCode.Option34:
+                    if (name == "Profile")
+                        FrameEditor.SetFrameMaterial((string)value, a);
+                    if (name == "FootFaceCount")
+                        FrameEditor.SetFrameType((string)value, a);
+                    return true;
+            }
+            return false;
+        }
+
+        // The point p with the coordinate that a row "…X" or "…Y" names set to the value.
+        private static PointF Moved(PointF p, string name, object value)
+        {
+            return name.EndsWith("X") ? new PointF((float)value, p.Y) : new PointF(p.X, (float)value);
+        }
+
         private static void ChangePart(object item, string name, object value, DoorAssembly a)
         {
+            if (ChangeBar(item, name, value, a))
+            {
+                return;
+            }
             switch (name)
             {
                 case "X":
@@ -936,16 +1031,10 @@ namespace BravaTia.A_formchinh
                     DimensionEditor.ChangeDimensionHeight((float)value, a);
                     break;
                 case "PositionX":
-                    if (ModelState.CurrentType == PartCode.Option8)
-                        PanelSplitter.PrepareSelectedPanel(new PointF((float)value, ModelState.FramePartB.AnchorPoint.Y), a);
-                    else
-                        DoorEditor2.SelectAt(new PointF((float)value, ModelState.ArcPart.ComputeCentroid().Y), a);
+                    DoorEditor2.SelectAt(new PointF((float)value, ModelState.ArcPart.ComputeCentroid().Y), a);
                     break;
                 case "PositionY":
-                    if (ModelState.CurrentType == PartCode.Option7)
-                        PanelSplitter.PrepareSelectedPanel(new PointF(ModelState.FramePartB.AnchorPoint.X, (float)value), a);
-                    else
-                        DoorEditor2.SelectAt(new PointF(ModelState.ArcPart.ComputeCentroid().X, (float)value), a);
+                    DoorEditor2.SelectAt(new PointF(ModelState.ArcPart.ComputeCentroid().X, (float)value), a);
                     break;
                 case "Profile":
                 case "ProfileName":
@@ -958,8 +1047,6 @@ namespace BravaTia.A_formchinh
                         ConnectionEditor.ApplyPatternCodes(ModelState.CurrentType, ((FrameBar)item).KihieuThanh_, value + "-false", a);
                         OpeningSettingApplier.ApplyOpeningSetting(ModelState.CurrentType, ((FrameBar)item).KihieuThanh_, value + "-false", a);
                     }
-                    else if (ModelState.CurrentType == PartCode.Option7 || ModelState.CurrentType == PartCode.Option8)
-                        PanelSplitter.ApplyPanelFinish((string)value, a);
                     else
                         DoorEditor2.SetSegmentProfile((string)value, a);
                     break;
