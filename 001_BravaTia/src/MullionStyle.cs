@@ -1,5 +1,6 @@
 /// <summary>
-/// Option0 to Option6 are numbered 0 to 6 in order; Latch and eLA follow.
+/// Option0 to Option6 are numbered 0 to 6 in order. Latch is the glass that holds an inner frame
+/// (its Companion), the state PlanEditor.InsertCounterpart sets; eLA follows as 8.
 /// </summary>
 public enum MullionStyle
 {
@@ -10,6 +11,6 @@ public enum MullionStyle
     Option4,
     Option5,
     Option6,
-    Latch,
-    eLA
+    Latch = Option2,
+    eLA = 8
 }

@@ -790,7 +790,8 @@ namespace BravaTia.A_formchinh
                         Pano_ = rows[0],
                         Nantrangtri_ = rows[1],
                         Congkinh_ = rows[2],
-                        InnerFrameId = ModelState.PanelPart.Companion == null ? 0 : ModelState.PanelPart.Companion.Index
+                        InnerFrameId = ModelState.PanelPart.Companion == null ? 0 : ModelState.PanelPart.Companion.Index,
+                        DoorSetId = ModelState.PanelPart.Handle == null ? 0 : ModelState.PanelPart.Handle.SectionCount
                     };
                 case PartCode.Option14:
                     // The glass of an inner frame, whose leaf set is placed from here.
@@ -798,7 +799,8 @@ namespace BravaTia.A_formchinh
                     {
                         GlassCode = ModelState.PanelPart.ProfileCode.ToString(),
                         Chieurong_ = ModelState.PanelPart.ContentWidth,
-                        Chieucao_ = ModelState.PanelPart.ContentHeight
+                        Chieucao_ = ModelState.PanelPart.ContentHeight,
+                        DoorSetButton = ModelState.PanelPart.Handle == null ? 1 : ModelState.PanelPart.Handle.SectionCount
                     };
                 case PartCode.Option15:
                     string[] leafRows = GlassRows(ModelState.PanelPart);

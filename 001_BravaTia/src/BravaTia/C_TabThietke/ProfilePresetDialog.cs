@@ -9,8 +9,8 @@ namespace BravaTia.C_TabThietke
     /// <summary>
     /// The dialog behind the check and polyline buttons of the property grid. ModelState.CurrentStyle
     /// picks the layout: Option1 takes the points of a polyline mullion (X, Y rows) and gives them
-    /// as a Figure of straight segments; the other layouts list the selected glass's size and the
-    /// last drawing warnings (_48087657690048, written by DrawingMessages.SetMessages).
+    /// as a Figure of straight segments; the other layouts list the sizes of the part picked last
+    /// (_48087657690048, written by DrawingMessages.SetMessages).
     /// </summary>
     public class ProfilePresetDialog : CatalogueDialog
     {
@@ -35,10 +35,6 @@ namespace BravaTia.C_TabThietke
             {
                 Text = "Kiểm tra kích thước";
                 points.Columns.Add("Nội dung", typeof(string));
-                if (ModelState.PanelPart != null)
-                {
-                    points.Rows.Add("Kính: " + Math.Round(ModelState.PanelPart.ContentWidth, 1) + " x " + Math.Round(ModelState.PanelPart.ContentHeight, 1));
-                }
                 foreach (string message in _48087657690048) points.Rows.Add(message);
             }
             rowGrid.DataSource = points;
