@@ -717,6 +717,9 @@ namespace BravaTia.A_formchinh
                     return new HorizontalFrameJoin { Width = ModelState.FramePartB.SpanLength, PositionY = ModelState.FramePartB.AnchorPoint.Y, Profile = ModelState.FramePartB.Name };
                 case PartCode.Option8:
                     return new VerticalFrameJoin { Height = ModelState.FramePartB.SpanLength, PositionX = ModelState.FramePartB.AnchorPoint.X, Profile = ModelState.FramePartB.Name };
+                case PartCode.Option6:
+                    // The join between window cells (cell tool).
+                    return new WindowVerticalJoin { PositionX = ModelState.FramePartA.AnchorPoint.X, Profile = ModelState.FramePartA.Name };
                 case PartCode.Option3:
                     return new HorizontalCoverStrip { PositionY = ModelState.ActiveSelection.Start.Y, Profile = ModelState.ActiveSelection.Code };
                 case PartCode.Option20:
@@ -966,6 +969,12 @@ namespace BravaTia.A_formchinh
                     if (move)
                         PanelSplitter.PrepareSelectedPanel(Moved(ModelState.FramePartB.AnchorPoint, name, value), a);
                     return true;
+                case PartCode.Option6:
+                    if (name == "Profile")
+                        FrameConnectionEditor.ChangeConnection((string)value, a);
+                    if (move)
+                        FrameConnectionEditor.MoveConnection(Moved(ModelState.FramePartA.AnchorPoint, name, value), a);
+                    return true;
                 case PartCode.Option3:
                     // No command changes a cover strip's profile.
                     if (move)
@@ -1084,7 +1093,6 @@ namespace BravaTia.A_formchinh
                     break;
                 case "Caodotren_":
                 case "BottomHeight":
-                    PartCode edge = name == "Caodotren_" ? PartCode.Option11 : PartCode.Option12;
                     if (item is WindowCell)
                     {
                         // The cell's top or bottom edge, as a drag of that edge gives it.
@@ -1092,7 +1100,7 @@ namespace BravaTia.A_formchinh
                         DoorFrameEditor.ResizeSelectedPanel(ModelState.CurrentType, new PointF(0, (float)value), a);
                     }
                     else
-                        DoorDesignEditor.StretchSegmentEdge(edge, new PointF(0, (float)value), a);
+                        DoorDesignEditor.StretchSegmentEdge(name == "Caodotren_" ? PartCode.Option11 : PartCode.Option12, new PointF(0, (float)value), a);
                     break;
                 // The rows of a frame glass and of a leaf glass: each command acts on its own kind
                 // of glass only.
