@@ -26,10 +26,12 @@ namespace BravaTia.C_TabThietke
             if (ModelState.CurrentStyle == global::Layout.Option1)
             {
                 Text = "Tạo đố Polyline";
-                points.Columns.Add("X", typeof(float));
-                points.Columns.Add("Y", typeof(float));
                 rowGrid.ReadOnly = false;
                 rowGrid.AllowUserToAddRows = true;
+                // Unbound: under Mono a grid bound to a table edits only its first new row.
+                rowGrid.Columns.Add("X", "X");
+                rowGrid.Columns.Add("Y", "Y");
+                return;
             }
             else
             {
@@ -45,10 +47,10 @@ namespace BravaTia.C_TabThietke
             if (ModelState.CurrentStyle != global::Layout.Option1) return true;
             rowGrid.EndEdit();
             List<PointF> vertices = new List<PointF>();
-            foreach (DataRow row in points.Rows)
+            foreach (System.Windows.Forms.DataGridViewRow row in rowGrid.Rows)
             {
-                if (row["X"] != DBNull.Value && row["Y"] != DBNull.Value)
-                    vertices.Add(new PointF((float)row["X"], (float)row["Y"]));
+                if (row.Cells[0].Value != null && row.Cells[1].Value != null)
+                    vertices.Add(new PointF(Convert.ToSingle(row.Cells[0].Value), Convert.ToSingle(row.Cells[1].Value)));
             }
             if (vertices.Count < 2) return false;
             List<Arc> segments = new List<Arc>();
@@ -56,7 +58,8 @@ namespace BravaTia.C_TabThietke
             {
                 segments.Add(new Arc(vertices[i], vertices[i + 1]));
             }
-            resultFigure = new Figure(segments);
+            // Points on one line make one bar.
+            resultFigure = new Figure(Sulythietke.PolylineTool.MergeSegments(segments));
             return true;
         }
     }
