@@ -28,6 +28,8 @@ namespace BravaTia.A_formchinh
             this.btnDiagonal = new System.Windows.Forms.ToolStripButton();
             this.btnSplitLine = new System.Windows.Forms.ToolStripButton();
             this.btnCoverStrip = new System.Windows.Forms.ToolStripButton();
+            this.btnMultiSelect = new System.Windows.Forms.ToolStripButton();
+            this.btnMerge = new System.Windows.Forms.ToolStripButton();
             this.btnCell = new System.Windows.Forms.ToolStripButton();
             this.toolSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnSnap = new System.Windows.Forms.ToolStripButton();
@@ -60,6 +62,8 @@ namespace BravaTia.A_formchinh
             this.btnDiagonal,
             this.btnSplitLine,
             this.btnCoverStrip,
+            this.btnMultiSelect,
+            this.btnMerge,
             this.btnCell,
             this.toolSeparator2,
             this.btnSnap,
@@ -146,6 +150,19 @@ namespace BravaTia.A_formchinh
             this.btnCoverStrip.Name = "btnCoverStrip";
             this.btnCoverStrip.Text = "Nẹp ngang";
             this.btnCoverStrip.Click += new System.EventHandler(this.tool_Click);
+            // 
+            // btnMultiSelect
+            // 
+            this.btnMultiSelect.Image = global::BravaTia.Properties.Resources.choose;
+            this.btnMultiSelect.Name = "btnMultiSelect";
+            this.btnMultiSelect.Text = "Chọn nhiều";
+            this.btnMultiSelect.Click += new System.EventHandler(this.tool_Click);
+            // 
+            // btnMerge
+            // 
+            this.btnMerge.Name = "btnMerge";
+            this.btnMerge.Text = "Gộp kính";
+            this.btnMerge.Click += new System.EventHandler(this.btnMerge_Click);
             // 
             // btnCell
             // 
@@ -257,6 +274,8 @@ namespace BravaTia.A_formchinh
         private System.Windows.Forms.ToolStripButton btnDiagonal;
         private System.Windows.Forms.ToolStripButton btnSplitLine;
         private System.Windows.Forms.ToolStripButton btnCoverStrip;
+        private System.Windows.Forms.ToolStripButton btnMultiSelect;
+        private System.Windows.Forms.ToolStripButton btnMerge;
         private System.Windows.Forms.ToolStripButton btnCell;
         private System.Windows.Forms.ToolStripSeparator toolSeparator2;
         private System.Windows.Forms.ToolStripButton btnSnap;

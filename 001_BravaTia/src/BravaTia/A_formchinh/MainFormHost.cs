@@ -27,7 +27,7 @@ namespace BravaTia.A_formchinh
         public HideFormDelegate _23093342781066;
         public LoadAnhHc_Delegate _83292428851127;
 
-        private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame, Cell }
+        private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame, MultiSelect, Cell }
         private CanvasTool tool = CanvasTool.Select;
         // Catalogue id that the DoorSet and InnerFrame tools place.
         private int placeId;
@@ -147,8 +147,19 @@ namespace BravaTia.A_formchinh
             if (sender == this.btnDiagonal) chosen = CanvasTool.Diagonal;
             if (sender == this.btnSplitLine) chosen = CanvasTool.SplitLine;
             if (sender == this.btnCoverStrip) chosen = CanvasTool.CoverStrip;
+            if (sender == this.btnMultiSelect) chosen = CanvasTool.MultiSelect;
             if (sender == this.btnCell) chosen = CanvasTool.Cell;
             this.SetTool((ToolStripButton)sender, chosen);
+        }
+
+        // Joins the glass panes picked with "Chọn nhiều" into one.
+        private void btnMerge_Click(object sender, EventArgs e)
+        {
+            this.RunCommand(() =>
+            {
+                DoorEditor.MergeSelectedPieces(CurrentAssembly);
+                ClearSelection();
+            });
         }
 
         // Frame toolbox: a frame type (loaikb 0) makes the design's frame, or replaces the selected
@@ -206,8 +217,21 @@ namespace BravaTia.A_formchinh
                     }
                 }
             }
+            // The bar names T1…T8 of a selected frame and the ends pM1, pM2 of a selected
+            // diagonal bar, as the grid rows name them.
+            List<PointLabel> tags = new List<PointLabel>();
+            if (ModelState.CurrentType == PartCode.eKhungbaoN_)
+            {
+                DoorOutline s = ModelState.PostPart.ShapeSource;
+                tags = Sulythietke.getObji.TagLayout.BuildTagsForPattern(s.ShapeType, s.Vertex1, s.Vertex2, s.Vertex3, s.Vertex4, s.Vertex5, s.Vertex6, s.Vertex7, s.Vertex8,
+                    s.Vertex9, s.Vertex10, s.Vertex11, s.Vertex12, s.Radius, s.CenterX, s.CenterY, s.Radius2, s.Center2X, s.Center2Y, ModelState.PostPart.Handles);
+            }
+            if (ModelState.CurrentType == PartCode.Option22)
+            {
+                tags = Sulythietke.getObji.TagLayout.CreateMarkerTags(ModelState.CornerPart);
+            }
             SulyBanve.DoorElevationRenderer.DrawFrameOn(assembly, g, DrawStyles.SnowBrush, true, this.viewRatio, this.viewOrigin, new PointF(0, 0),
-                new List<PointLabel>(), new List<PointLabel>(), this.viewEdges, 9);
+                tags, new List<PointLabel>(), this.viewEdges, 9);
             if (ModelState.IsDragging && this.tool == CanvasTool.Diagonal)
             {
                 g.DrawLine(Pens.Red, this.downPoint, this.dragPoint);
@@ -233,16 +257,29 @@ namespace BravaTia.A_formchinh
             switch (this.tool)
             {
                 case CanvasTool.Select:
-                case CanvasTool.Cell:
-                    // A new pick starts from nothing selected. The cell tool picks window cells; a
-                    // double click picks the whole leaf set under the pointer.
+                    // A new pick starts from nothing selected. A double click picks the whole leaf
+                    // set under the pointer.
                     ClearSelection();
-                    if (this.tool == CanvasTool.Cell)
-                        HitTester.HandlePointerPress(HingeCount.Option0, Profile.Option11, p, a);
-                    else if (e.Clicks == 2)
+                    if (e.Clicks == 2)
                         HitTester.HitTestPanels(p, a);
                     else
                         HitTester.HandlePointerPress(HingeCount.Option1, Profile.Option11, p, a);
+                    ModelState.IsDragging = IsMovable(ModelState.CurrentType);
+                    this.RefreshDesign();
+                    break;
+                case CanvasTool.MultiSelect:
+                    // Each press adds a glass pane, or a mullion, to the selection.
+                    HitTester.SelectFrameAtPoint(HingeCount.Option1, Profile.Option11, p, a);
+                    ModelState.IsDragging = IsMovable(ModelState.CurrentType);
+                    this.RefreshDesign();
+                    break;
+                case CanvasTool.Cell:
+                    // The top or bottom edge of a window cell, else the cell or the join between
+                    // two cells.
+                    ClearSelection();
+                    HitTester.HandlePointerPress(HingeCount.Option0, Profile.Option12, p, a);
+                    if (ModelState.CurrentType == PartCode.Option0)
+                        HitTester.HandlePointerPress(HingeCount.Option0, Profile.Option11, p, a);
                     ModelState.IsDragging = IsMovable(ModelState.CurrentType);
                     this.RefreshDesign();
                     break;
@@ -297,9 +334,9 @@ namespace BravaTia.A_formchinh
                 }
                 return;
             }
-            if (this.tool == CanvasTool.Select)
+            if (this.tool == CanvasTool.Select || this.tool == CanvasTool.Cell)
             {
-                CursorResolver.ResolveCursor(p, Profile.Option12, HingeCount.Option1, a);
+                CursorResolver.ResolveCursor(p, Profile.Option12, this.tool == CanvasTool.Cell ? HingeCount.Option0 : HingeCount.Option1, a);
                 this.picCanvas.Cursor = CursorFor(ModelState.CurrentMode);
             }
         }
@@ -367,6 +404,10 @@ namespace BravaTia.A_formchinh
                 }
             }
             this.picCanvas.Cursor = chosen == CanvasTool.Select ? Cursors.Default : Cursors.Cross;
+            // A multi-selection lasts while its tool is on, and keeps its highlight so long.
+            ModelState.FrameList.Clear();
+            ModelState.PanelList.Clear();
+            ModelState.IsDrawing = chosen == CanvasTool.MultiSelect;
         }
 
         private static void ClearSelection()
@@ -590,7 +631,9 @@ namespace BravaTia.A_formchinh
         private static bool IsMovable(PartCode code)
         {
             return code == PartCode.Option1 || code == PartCode.Option3 || code == PartCode.Option7 || code == PartCode.Option8
-                || code == PartCode.Option18 || code == PartCode.Option19 || code == PartCode.Option20 || code == PartCode.Option21;
+                || code == PartCode.Option18 || code == PartCode.Option19 || code == PartCode.Option20 || code == PartCode.Option21
+                || code == PartCode.Option4 || code == PartCode.Option5 || code == PartCode.Option6 || code == PartCode.Option22
+                || code == PartCode.Option32 || code == PartCode.Option33 || code == PartCode.Option36;
         }
 
         private static Cursor CursorFor(PartCode code)
@@ -605,6 +648,8 @@ namespace BravaTia.A_formchinh
                 case PartCode.Option32:
                     return Cursors.VSplit;
                 case PartCode.Option1:
+                case PartCode.Option4:
+                case PartCode.Option5:
                 case PartCode.Option3:
                 case PartCode.Option7:
                 case PartCode.Option18:
@@ -689,10 +734,30 @@ namespace BravaTia.A_formchinh
                 case PartCode.Option18:
                 case PartCode.Option19:
                     DoorEditor2.SelectAt(p, a);
+                    // The other mullions picked with "Chọn nhiều" follow onto the same line.
+                    if (ModelState.FrameList.Count > 1)
+                        DoorEditor2.SelectAlongAxis(ModelState.CurrentType == PartCode.Option19 ? Fit.XAxis : Fit.YAxis, a);
                     break;
                 case PartCode.Option20:
                 case PartCode.Option21:
                     Sulythietke.SectionEditor.MoveSectionLine(p, a);
+                    break;
+                case PartCode.Option4:
+                case PartCode.Option5:
+                    DoorFrameEditor.ResizeSelectedPanel(ModelState.CurrentType, p, a);
+                    break;
+                case PartCode.Option6:
+                    FrameConnectionEditor.MoveConnection(p, a);
+                    break;
+                case PartCode.Option22:
+                    DesignHelper.MoveCrossBar(p, ModelState.CornerPart, DesignHelper.FindMergedPolyline(ModelState.CornerPart, a), a);
+                    break;
+                case PartCode.Option32:
+                case PartCode.Option33:
+                    SegmentSelector.SelectSegmentAt(p, a);
+                    break;
+                case PartCode.Option36:
+                    SulyBanve.ShapeEditor.SplitSegmentAtPoint(p, a);
                     break;
             }
         }
@@ -840,7 +905,10 @@ namespace BravaTia.A_formchinh
                 case PartCode.Option36:
                     ThanhphanBanve.DoorSymbol accessory = SulyBanve.ShapeEditor.SelectedSegment;
                     return new AccessorySettings { madsPhukien_ = accessory.PartCode, OffsetX = accessory.Origin.X, OffsetY = accessory.Origin.Y };
+                case PartCode.Option4:
+                case PartCode.Option5:
                 case PartCode.Option2:
+                    // A cell, also when picked by its top or bottom edge.
                     DoorAssembly3 cell = ModelState.ActiveFrame;
                     return new WindowCell
                     {
