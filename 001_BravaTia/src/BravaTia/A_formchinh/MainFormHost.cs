@@ -86,7 +86,12 @@ namespace BravaTia.A_formchinh
             }
             if (e.KeyCode == Keys.Delete && CurrentAssembly != null)
             {
-                this.RunCommand(() => CommandDispatcher.Dispatch(ModelState.CurrentType, CurrentAssembly));
+                // The removed part is no longer there to show in the grid.
+                this.RunCommand(() =>
+                {
+                    CommandDispatcher.Dispatch(ModelState.CurrentType, CurrentAssembly);
+                    ClearSelection();
+                });
             }
             else if (e.KeyCode == Keys.Escape)
             {
