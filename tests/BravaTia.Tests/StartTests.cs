@@ -146,6 +146,20 @@ namespace BravaTia.Tests
         }
 
         [Fact]
+        public void TextDroppedFromAnotherProgramLeavesTheProjectAsItWas()
+        {
+            StartWithTwoDoors();
+            using (var window = new MainWindow())
+            {
+                window.Show();
+                var drop = new DragEventArgs(new DataObject(DataFormats.Text, "cửa sổ"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                typeof(MainWindow).GetMethod("pnlProject_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, drop });
+                Assert.Equal(new[] { "1", "2" }, Doors(window).Select(p => p.Name));
+                Assert.Equal(Cursors.Default, window.Cursor);
+            }
+        }
+
+        [Fact]
         public void LicenceStatusShowsTheServersRefusal()
         {
             Assert.False((bool)Call(typeof(HomeForm), null, "CheckLicence"));

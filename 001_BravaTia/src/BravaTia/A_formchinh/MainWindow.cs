@@ -360,7 +360,14 @@ namespace BravaTia.A_formchinh
             OleDbConnection conn = Sql_Dal.OleDbConnectionFactory.CreateProductConnection();
             conn.Open();
             // The dropped text is the library sample id set in pictam_MouseDown.
-            int bocuaId = int.Parse((string)e.Data.GetData(DataFormats.Text));
+            int bocuaId;
+            if (!int.TryParse(e.Data.GetData(DataFormats.Text) as string, out bocuaId))
+            {
+                conn.Close();
+                conn.Dispose();
+                this.Cursor = Cursors.Default;
+                return;
+            }
             // Lay so kehienthingoaitroi
             int makieuHienthi = Sql_Bll.NextIdProvider.NextIdByQuery(Visibility.Option1, conn);
 
@@ -1429,6 +1436,8 @@ namespace BravaTia.A_formchinh
                         {
                             trans.Rollback();
                             MessageDialogs.errorUpdateDatabase(ex.Message);
+                            this.Cursor = Cursors.Default;
+                            return;
                         }
                     }
 
@@ -1517,6 +1526,8 @@ namespace BravaTia.A_formchinh
                         {
                             trans.Rollback();
                             MessageDialogs.errorUpdateDatabase(ex.Message);
+                            this.Cursor = Cursors.Default;
+                            return;
                         }
                     }
 
