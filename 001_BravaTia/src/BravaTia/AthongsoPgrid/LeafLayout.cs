@@ -28,6 +28,7 @@ namespace BravaTia.AthongsoPgrid
         [Browsable(true)]
         [ReadOnly(false)]
         [DisplayName(" Cánh bằng nhau")]
+        [RefreshProperties(RefreshProperties.All)]
         public bool EqualLeaves
         {
             get { return equalLeaves; }
