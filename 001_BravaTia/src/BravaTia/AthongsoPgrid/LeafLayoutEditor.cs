@@ -22,10 +22,13 @@ namespace BravaTia.AthongsoPgrid
 		{
 			using (DoorSetPickerForm form = new DoorSetPickerForm())
 			{
-				// The current leaf count preselects the door in the picker; a null value throws
-				// here.
-				int count = ((LeafLayout) value).leafCount;
-                form.SelectedDoorId = count;
+				// The current leaf count preselects the door in the picker; a null value
+				// preselects nothing.
+				if (value != null)
+				{
+					int count = ((LeafLayout) value).leafCount;
+					form.SelectedDoorId = count;
+				}
 				form.ShowDialog();
 				if (form.IsConfirmed == true)
 				{
