@@ -102,10 +102,14 @@ namespace BravaTia.B_Admin
             if (currentMode == Profile.Option13)
             {
                 dgvBocua.ClearSelection();
-                dgvBocua.Rows[targetRowIndex].Selected = true;
-                dgvBocua.FirstDisplayedScrollingRowIndex = firstDisplayedRowIndex;
-                ShowRow(targetRowIndex);
-                currentRowIndex = targetRowIndex;
+                if (dgvBocua.Rows.Count > 0)
+                {
+                    targetRowIndex = Math.Min(targetRowIndex, dgvBocua.Rows.Count - 1);
+                    dgvBocua.Rows[targetRowIndex].Selected = true;
+                    dgvBocua.FirstDisplayedScrollingRowIndex = Math.Min(firstDisplayedRowIndex, dgvBocua.Rows.Count - 1);
+                    ShowRow(targetRowIndex);
+                    currentRowIndex = targetRowIndex;
+                }
                 currentMode = Profile.Unset;
             }
         }
@@ -232,6 +236,7 @@ namespace BravaTia.B_Admin
             }
             catch (Exception ex)
             {
+                currentMode = Profile.Unset;
                 MessageBox.Show(ex.Message);
                 // The message is shown first, then the exception is rethrown to the caller.
                 throw;
@@ -240,29 +245,37 @@ namespace BravaTia.B_Admin
 
         private void btnSua_Click(object sender, EventArgs e)
         {
-            currentMode = Profile.Option12;
-            // Capture the row and scroll position now, because LoadData rebinds the grid and both
-            // would be lost.
-            targetRowIndex = currentRowIndex;
-            firstDisplayedRowIndex = dgvBocua.FirstDisplayedScrollingRowIndex;
-            int madsbocua = int.Parse(txtmadsbocua.Text);
-            int maGroupItem = int.Parse(txtMagroup.Text);
-            byte[] imageBytes = ImageCodec.ToPngBytes(new Bitmap(pictureBox1.Image));
-            string anhUrl = txtTextbuttonItem.Text;
-
-            string sql = "UPDATE N_Bocuaanh SET madsbocua = @madsbocua, maGroupItem = @maGroupItem,anhbuttonItem = @anhbuttonItem, textButtonItem = @textButtonItem  where madsbocua = @madsbocua";
-            using (OleDbConnection conn = OleDbConnectionFactory.CreateProductConnection())
+            try
             {
-                conn.Open();
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                cmd.Parameters.Add("@madsbocua", OleDbType.Integer).Value = madsbocua;
-                cmd.Parameters.Add("@maGroupItem", OleDbType.Integer).Value = maGroupItem;
-                cmd.Parameters.Add("@anhbuttonItem", OleDbType.LongVarBinary).Value = imageBytes;
-                cmd.Parameters.Add("@textButtonItem", OleDbType.VarChar).Value = anhUrl;
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
+                currentMode = Profile.Option12;
+                // Capture the row and scroll position now, because LoadData rebinds the grid and both
+                // would be lost.
+                targetRowIndex = currentRowIndex;
+                firstDisplayedRowIndex = dgvBocua.FirstDisplayedScrollingRowIndex;
+                int madsbocua = int.Parse(txtmadsbocua.Text);
+                int maGroupItem = int.Parse(txtMagroup.Text);
+                byte[] imageBytes = ImageCodec.ToPngBytes(new Bitmap(pictureBox1.Image));
+                string anhUrl = txtTextbuttonItem.Text;
+
+                string sql = "UPDATE N_Bocuaanh SET madsbocua = @madsbocua, maGroupItem = @maGroupItem,anhbuttonItem = @anhbuttonItem, textButtonItem = @textButtonItem  where madsbocua = @madsbocua";
+                using (OleDbConnection conn = OleDbConnectionFactory.CreateProductConnection())
+                {
+                    conn.Open();
+                    OleDbCommand cmd = new OleDbCommand(sql, conn);
+                    cmd.Parameters.Add("@madsbocua", OleDbType.Integer).Value = madsbocua;
+                    cmd.Parameters.Add("@maGroupItem", OleDbType.Integer).Value = maGroupItem;
+                    cmd.Parameters.Add("@anhbuttonItem", OleDbType.LongVarBinary).Value = imageBytes;
+                    cmd.Parameters.Add("@textButtonItem", OleDbType.VarChar).Value = anhUrl;
+                    cmd.ExecuteNonQuery();
+                    cmd.Dispose();
+                }
+                LoadData();
             }
-            LoadData();
+            catch (Exception ex)
+            {
+                currentMode = Profile.Unset;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
