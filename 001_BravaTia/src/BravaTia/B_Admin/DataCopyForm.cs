@@ -76,7 +76,7 @@ namespace BravaTia.B_Admin
                     using (OleDbCommand command = targetConnection.CreateCommand())
                     {
                         command.Transaction = transaction;
-                        progressBarX1.Value = 0;
+                        bgrwCopydulieu.ReportProgress(0);
                         // i is the number of steps below (17). Progress is j*100/i with integer
                         // division, e.g. step 1 gives 5%, step 8 gives 47%, and step 17 gives
                         // exactly 100%.
@@ -116,7 +116,7 @@ namespace BravaTia.B_Admin
                             MessageDialogs.errorMsgg("Đây là data phụ. Bạn chỉ có thể thêm vào cùng với database bằng tính năng Thêm data !");
                             transaction.Rollback();
                             ViewFlags.FlagC = true;
-                            this.Close();
+                            this.BeginInvoke((MethodInvoker)(() => this.Close()));
                             return;
                         }
                         else
