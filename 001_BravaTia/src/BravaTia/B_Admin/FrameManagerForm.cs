@@ -87,10 +87,14 @@ namespace BravaTia.B_Admin
             if (_mode == Profile.Option13)
             {
                 dgvKhungbao.ClearSelection();
-                dgvKhungbao.Rows[_targetRow].Selected = true;
-                dgvKhungbao.FirstDisplayedScrollingRowIndex = _firstDisplayedRow;
-                ShowRow(_targetRow);
-                _currentRow = _targetRow;
+                if (dgvKhungbao.Rows.Count > 0)
+                {
+                    _targetRow = Math.Min(_targetRow, dgvKhungbao.Rows.Count - 1);
+                    dgvKhungbao.Rows[_targetRow].Selected = true;
+                    dgvKhungbao.FirstDisplayedScrollingRowIndex = Math.Min(_firstDisplayedRow, dgvKhungbao.Rows.Count - 1);
+                    ShowRow(_targetRow);
+                    _currentRow = _targetRow;
+                }
                 _mode = Profile.Unset;
             }
         }
@@ -177,10 +181,9 @@ namespace BravaTia.B_Admin
         {
             try
             {
-                // Set before parsing so that if parsing or the insert throws, mode stays Option1
-                // and the next LoadData still jumps to the last row.
+                // Set before parsing; the catch below resets it if parsing or the insert throws.
                 _mode = Profile.Option1;
-                _madskhungbao = int.Parse(txtmadskb.Text);
+                int madskhungbao = int.Parse(txtmadskb.Text);
                 int loaikb = int.Parse(txtLoaikb.Text);
                 int maGroup = int.Parse(txtMagroup.Text);
                 // The picture is copied into a new Bitmap and stored as PNG; a null image, after
@@ -197,7 +200,7 @@ namespace BravaTia.B_Admin
                     myCon.Open();
                     OleDbCommand myCmd = new OleDbCommand(sql, myCon);
 
-                    myCmd.Parameters.Add("@madskhungbao", OleDbType.Integer).Value = _madskhungbao;
+                    myCmd.Parameters.Add("@madskhungbao", OleDbType.Integer).Value = madskhungbao;
                     myCmd.Parameters.Add("@loaikb", OleDbType.Integer).Value = loaikb;
                     myCmd.Parameters.Add("@maGroupItem", OleDbType.Integer).Value = maGroup;
                     myCmd.Parameters.Add("@anhbuttonItem", OleDbType.LongVarBinary).Value = imageBytes;
@@ -211,55 +214,64 @@ namespace BravaTia.B_Admin
             }
             catch (Exception ex)
             {
+                _mode = Profile.Unset;
                 MessageBox.Show(ex.Message);
             }
         }
 
         private void btnSua_Click(object sender, EventArgs e)
         {   
-            _mode = Profile.Option12;
-            // Captured before the UPDATE so LoadData can reselect the same row and scroll position
-            // afterwards.
-            _targetRow = _currentRow;
-            _firstDisplayedRow = dgvKhungbao.FirstDisplayedScrollingRowIndex;
-
-            int _madskhungbao = int.Parse(txtmadskb.Text);
-            int loaikb = int.Parse(txtLoaikb.Text);
-            int maGroup = int.Parse(txtMagroup.Text);
-            Byte[] imageBytes = SulyBanve.ImageCodec.ToPngBytes(new Bitmap(pictureBox1.Image));
-
-            string txtTenbuttonItem = txtTextbuttonItem.Text;
-            string ghichu = txtGhichu.Text;
-
-            // The key is both matched and rewritten with the same parameter, so an edit cannot
-            // change madskhungbao; typing a different number updates that other entry instead. OLE
-            // DB binds parameters by position, so the repeated name is sent as the first value
-            // again.
-            string sql = "UPDATE N_khungbaoanh SET madskhungbao = @madskhungbao, loaikb=@loaikb, maGroupItem = @maGroupItem, anhbuttonItem = @anhbuttonItem, textButtonItem = @textButtonItem, ghichu = @ghichu " +
-                                 " where madskhungbao = @madskhungbao";
-            using (OleDbConnection myCon = OleDbConnectionFactory.CreateProductConnection())
+            try
             {
-                myCon.Open();
-                OleDbCommand myCmd = new OleDbCommand(sql, myCon);
+                _mode = Profile.Option12;
+                // Captured before the UPDATE so LoadData can reselect the same row and scroll position
+                // afterwards.
+                _targetRow = _currentRow;
+                _firstDisplayedRow = dgvKhungbao.FirstDisplayedScrollingRowIndex;
 
-                myCmd.Parameters.Add("@madskhungbao", OleDbType.Integer).Value = _madskhungbao;
-                myCmd.Parameters.Add("@loaikb", OleDbType.TinyInt).Value = loaikb;
-                myCmd.Parameters.Add("@maGroupItem", OleDbType.Integer).Value = maGroup;
-                myCmd.Parameters.Add("@anhbuttonItem", OleDbType.LongVarBinary).Value = imageBytes;
-                myCmd.Parameters.Add("@textButtonItem", OleDbType.VarChar).Value = txtTenbuttonItem;
-                myCmd.Parameters.Add("@ghichu", OleDbType.VarChar).Value = ghichu;
+                int _madskhungbao = int.Parse(txtmadskb.Text);
+                int loaikb = int.Parse(txtLoaikb.Text);
+                int maGroup = int.Parse(txtMagroup.Text);
+                Byte[] imageBytes = SulyBanve.ImageCodec.ToPngBytes(new Bitmap(pictureBox1.Image));
 
-                myCmd.ExecuteNonQuery();
-                myCmd.Dispose();
+                string txtTenbuttonItem = txtTextbuttonItem.Text;
+                string ghichu = txtGhichu.Text;
+
+                // The key is both matched and rewritten with the same parameter, so an edit cannot
+                // change madskhungbao; typing a different number updates that other entry instead. OLE
+                // DB binds parameters by position, so the repeated name is sent as the first value
+                // again.
+                string sql = "UPDATE N_khungbaoanh SET madskhungbao = @madskhungbao, loaikb=@loaikb, maGroupItem = @maGroupItem, anhbuttonItem = @anhbuttonItem, textButtonItem = @textButtonItem, ghichu = @ghichu " +
+                                     " where madskhungbao = @madskhungbao";
+                using (OleDbConnection myCon = OleDbConnectionFactory.CreateProductConnection())
+                {
+                    myCon.Open();
+                    OleDbCommand myCmd = new OleDbCommand(sql, myCon);
+
+                    myCmd.Parameters.Add("@madskhungbao", OleDbType.Integer).Value = _madskhungbao;
+                    myCmd.Parameters.Add("@loaikb", OleDbType.TinyInt).Value = loaikb;
+                    myCmd.Parameters.Add("@maGroupItem", OleDbType.Integer).Value = maGroup;
+                    myCmd.Parameters.Add("@anhbuttonItem", OleDbType.LongVarBinary).Value = imageBytes;
+                    myCmd.Parameters.Add("@textButtonItem", OleDbType.VarChar).Value = txtTenbuttonItem;
+                    myCmd.Parameters.Add("@ghichu", OleDbType.VarChar).Value = ghichu;
+
+                    myCmd.ExecuteNonQuery();
+                    myCmd.Dispose();
+                }
+                LoadData();
             }
-            LoadData();
+            catch (Exception ex)
+            {
+                _mode = Profile.Unset;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
         {
             _mode = Profile.Option13;
             // After a delete the row above takes the selection, clamped to 0 when the first row is
-            // removed. If the deleted row was the only one, LoadData's Rows[0] throws.
+            // removed. If the deleted row was the only one, no row is selected.
             _targetRow = Math.Max(_currentRow-1, 0);
             _firstDisplayedRow = dgvKhungbao.FirstDisplayedScrollingRowIndex;
             // The key deleted is the one loaded by the last ShowRow, not the text box, so editing
