@@ -263,9 +263,14 @@ namespace BravaTia.B_TabCaidat
                 // reloading the grid resets both. HienthiDatagridview uses them to restore the
                 // view.
                 savedFirstRowIndex = dgvAccessoryKits.FirstDisplayedScrollingRowIndex;
-                // txtMaBpk is disabled, so its text comes only from ShowRowDetails. It always
-                // holds the id of the row last shown.
-                int kitId = int.Parse(txtMaBpk.Text);
+                // txtMaBpk is disabled, so its text comes only from ShowRowDetails. It holds the
+                // id of the row last shown, or is blank when no row has been shown.
+                int kitId;
+                if (!int.TryParse(txtMaBpk.Text, out kitId))
+                {
+                    this.Cursor = Cursors.Default;
+                    return;
+                }
                 string kitName = txtTenBpk.Text;
 
                 // Checks run in slot order and stop at the first unknown code, so only one slot is
