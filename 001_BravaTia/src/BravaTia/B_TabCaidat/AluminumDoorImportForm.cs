@@ -28,7 +28,7 @@ namespace BravaTia.B_TabCaidat
         public AluminumDoorImportForm()
         {
             InitializeComponent();
-            // FlagE is reset here and set again by either stage's catch block, so after the form
+            // FlagE is reset here and set again whenever a stage fails, so after the form
             // closes it shows whether any database stage failed.
             ViewFlags.FlagE = false;
         }
@@ -106,8 +106,19 @@ namespace BravaTia.B_TabCaidat
             // only after the catalogue rows have been committed, and SaveDoorsAsync writes only
             // what LoadDoorsAsync collected.
             await ImportCatalogAsync(progress1);
-            await LoadDoorsAsync(progress2);
-            await SaveDoorsAsync(progress3);
+            if (ViewFlags.FlagE == false)
+            {
+                try
+                {
+                    await LoadDoorsAsync(progress2);
+                    await SaveDoorsAsync(progress3);
+                }
+                catch (Exception ex)
+                {
+                    ViewFlags.FlagE = true;
+                    MessageDialogs.errorMsgg(ex.Message);
+                }
+            }
             Close();
         }
         /// <summary>
@@ -136,7 +147,7 @@ namespace BravaTia.B_TabCaidat
                         {
                             command.Transaction = transaction;
 
-                            progressBarX1.Value = 0;
+                            progress.Report(0);
                             int step = 0;
 
                             currentStep = "Thêm kiểu Hệ cửa";
