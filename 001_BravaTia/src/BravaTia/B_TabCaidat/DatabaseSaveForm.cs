@@ -31,9 +31,17 @@ namespace BravaTia.B_TabCaidat
             InitializeComponent();
         }
 
-        private void frmThemData_Load(object sender, EventArgs e)
+        private async void frmThemData_Load(object sender, EventArgs e)
         {
-            RunCopyAsync();
+            try
+            {
+                await RunCopyAsync();
+            }
+            catch (Exception ex)
+            {
+                MessageDialogs.errorMsgg("Xảy ra lỗi khi sao chép dữ liệu : " + ex.Message);
+                Close();
+            }
         }
         #region mới code ngày 28/5/2024
 
