@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using BravaTia.Sql_Dal;
 using BravaTia.Sql_Bll;
@@ -171,24 +172,24 @@ namespace BravaTia.B_TabCaidat
 					this.savedRow = this.currentRow;
 					this.firstDisplayedRow = this.dgvBocua.FirstDisplayedScrollingRowIndex;
 					// The numeric boxes accept only filtered keystrokes, but an empty box, or text
-					// such as a lone separator, still makes Parse throw. The cursor is then left
-					// on WaitCursor.
-					int num = int.Parse(this.txtMaBc.Text);
+					// such as a lone separator, still fails to parse. The save then stops with a
+					// message and the cursor is restored.
+					int num;
+					float num2, num3, num4, num5, num6, num7, num8, num9;
+					int num10;
+					if (!int.TryParse(this.txtMaBc.Text, out num) || !float.TryParse(this.txtChomkhung1.Text, out num2) || !float.TryParse(this.txtChomkhung2.Text, out num3) || !float.TryParse(this.txtChomkhung3.Text, out num4) || !float.TryParse(this.txtChomkhung4.Text, out num5) || !float.TryParse(this.txtKhehocanhcanh.Text, out num6) || !float.TryParse(this.txtCongtn.Text, out num7) || !float.TryParse(this.txtCongpd.Text, out num8) || !float.TryParse(this.txtCongcatkinh.Text, out num9) || !int.TryParse(this.txtMaBpk.Text, out num10))
+					{
+						this.refreshCb = Profile.Unset;
+						this.Cursor = Cursors.Default;
+						MessageDialogs.errorMsgg("Giá trị nhập vào không hợp lệ. Bạn vui lòng kiểm tra lại !");
+						return;
+					}
 					// Single quotes are doubled so a name containing an apostrophe stays inside
 					// the SQL string literal.
 					string text = this.txtTenBocua.Text.Replace("'", "''");
-					float num2 = float.Parse(this.txtChomkhung1.Text);
-					float num3 = float.Parse(this.txtChomkhung2.Text);
-					float num4 = float.Parse(this.txtChomkhung3.Text);
-					float num5 = float.Parse(this.txtChomkhung4.Text);
-					float num6 = float.Parse(this.txtKhehocanhcanh.Text);
-					float num7 = float.Parse(this.txtCongtn.Text);
-					float num8 = float.Parse(this.txtCongpd.Text);
-					float num9 = float.Parse(this.txtCongcatkinh.Text);
-					int num10 = int.Parse(this.txtMaBpk.Text);
-					// The float values are written with the current culture. A decimal comma would
-					// therefore put extra commas into the SQL text.
-					OleDbDataAccess.ExecuteInTransaction("update N_danhsachbocua set mieuta = '" + text + "',chomkhung1 =" + num2.ToString() + ",chomkhung2 =" + num3.ToString() + ",chomkhung3 =" + num4.ToString() + ",chomkhung4 =" + num5.ToString() + ", khehocanhcanh = " + num6.ToString() + ", congtn =" + num7.ToString() + ", congpd = " + num8.ToString() + ", congcatkinh = " + num9.ToString() + ", madsbopk = " + num10.ToString() + " where madsbocua = " + num.ToString() + " ", DataTables.TordaToDbPath);
+					// The float values are written with the invariant culture, so the SQL text
+					// always uses a decimal point.
+					OleDbDataAccess.ExecuteInTransaction("update N_danhsachbocua set mieuta = '" + text + "',chomkhung1 =" + num2.ToString(CultureInfo.InvariantCulture) + ",chomkhung2 =" + num3.ToString(CultureInfo.InvariantCulture) + ",chomkhung3 =" + num4.ToString(CultureInfo.InvariantCulture) + ",chomkhung4 =" + num5.ToString(CultureInfo.InvariantCulture) + ", khehocanhcanh = " + num6.ToString(CultureInfo.InvariantCulture) + ", congtn =" + num7.ToString(CultureInfo.InvariantCulture) + ", congpd = " + num8.ToString(CultureInfo.InvariantCulture) + ", congcatkinh = " + num9.ToString(CultureInfo.InvariantCulture) + ", madsbopk = " + num10.ToString() + " where madsbocua = " + num.ToString() + " ", DataTables.TordaToDbPath);
 					// The shared cache in DataTables.Table13 is reloaded after the update, so
 					// other forms that read it also see the new values.
 					DataTables.Table13 = TableQueries.LoadWindowList(Visibility.Option0, OleDbConnectionFactory.CreateProductConnection());
