@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -130,17 +131,21 @@ namespace BravaTia.B_TabCaidat
             {
                 Cursor = Cursors.WaitCursor;//đổi biểu tượng conh chuột
                 string tenkhungbao = txtTenKb.Text;
-                float congcatkinh = float.Parse(txtCongcatkinh.Text);
-                float congkinh1 = float.Parse(txtCongkinh1.Text);
-                float congkinh2 = float.Parse(txtCongkinh2.Text);
-                float congkinh3 = float.Parse(txtCongkinh3.Text);
-                float congkinh4 = float.Parse(txtCongkinh4.Text);
+                float congcatkinh, congkinh1, congkinh2, congkinh3, congkinh4;
+                if (!float.TryParse(txtCongcatkinh.Text, out congcatkinh) | !float.TryParse(txtCongkinh1.Text, out congkinh1)
+                    | !float.TryParse(txtCongkinh2.Text, out congkinh2) | !float.TryParse(txtCongkinh3.Text, out congkinh3)
+                    | !float.TryParse(txtCongkinh4.Text, out congkinh4))
+                {
+                    Cursor = Cursors.Default;
+                    MessageDialogs.errorMsgg("Cộng cắt kính, cộng kính phải là số !");
+                    return;
+                }
                 OleDbDataAccess.ExecuteInTransaction("update N_danhsachkhungbao set mieuta = '" + tenkhungbao.Replace("'", "''") + "'" +
-                    ", congcatkinh =" + congcatkinh.ToString() + "" +
-                    ", congkinh1 =" + congkinh1.ToString() + "" +
-                    ", congkinh2 =" + congkinh2.ToString() + "" +
-                    ", congkinh3 =" + congkinh3.ToString() + "" +
-                    ", congkinh4 =" + congkinh4.ToString() + "" +
+                    ", congcatkinh =" + congcatkinh.ToString(CultureInfo.InvariantCulture) + "" +
+                    ", congkinh1 =" + congkinh1.ToString(CultureInfo.InvariantCulture) + "" +
+                    ", congkinh2 =" + congkinh2.ToString(CultureInfo.InvariantCulture) + "" +
+                    ", congkinh3 =" + congkinh3.ToString(CultureInfo.InvariantCulture) + "" +
+                    ", congkinh4 =" + congkinh4.ToString(CultureInfo.InvariantCulture) + "" +
                     " where madskhungbao = " + idma.ToString() + " ", DataTables.TordaToDbPath);
                 // Setting this flag before the reload makes HienthiDatagridview reselect the
                 // edited row and restore the scroll position, instead of leaving the grid on the
