@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using BravaTia.Sql_Bll;
 using BravaTia.Sql_Dal;
@@ -152,10 +153,13 @@ namespace BravaTia.B_TabCaidat
             // After a delete, _targetRow already points at the row above the removed one.
             if (_state == Profile.Option13)
             {
-                dgvDanhsachkinh.Rows[_targetRow].Selected = true;
-                dgvDanhsachkinh.FirstDisplayedScrollingRowIndex = _firstDisplayedRow;
-                ShowGlassInfo(_targetRow);
-                _currentRow = _targetRow;
+                if (dgvDanhsachkinh.Rows.Count > _targetRow)
+                {
+                    dgvDanhsachkinh.Rows[_targetRow].Selected = true;
+                    dgvDanhsachkinh.FirstDisplayedScrollingRowIndex = _firstDisplayedRow;
+                    ShowGlassInfo(_targetRow);
+                    _currentRow = _targetRow;
+                }
                 _state = Profile.Unset;
             }
             // After the sheet-size editor closes, the same row is reselected and scrolled to the
@@ -247,7 +251,7 @@ namespace BravaTia.B_TabCaidat
                 float giaKinh = float.Parse(txtGiaKinh.Text);
                 int maKhoKinh = int.Parse(cboKhoKinh.SelectedValue.ToString());
                 // Insert into kinh
-                OleDbDataAccess.ExecuteInTransaction("insert into N_danhsachkinh(madsKinh,Kihieu,tenkinh,loaikinh,chieudaykinh,mamaukinh,gia_m2,makhokinh) values(" + anotherdem.ToString() + ",'" + kihieu + "','" + tenGoi + "','" + loaiKinh + "'," + chieuDay.ToString() + "," + _selectedColorId.ToString() + "," + giaKinh.ToString() + ","+ maKhoKinh.ToString() + ")", DataTables.CommonDataDbPath);
+                OleDbDataAccess.ExecuteInTransaction("insert into N_danhsachkinh(madsKinh,Kihieu,tenkinh,loaikinh,chieudaykinh,mamaukinh,gia_m2,makhokinh) values(" + anotherdem.ToString() + ",'" + kihieu + "','" + tenGoi + "','" + loaiKinh + "'," + chieuDay.ToString(CultureInfo.InvariantCulture) + "," + _selectedColorId.ToString() + "," + giaKinh.ToString(CultureInfo.InvariantCulture) + ","+ maKhoKinh.ToString() + ")", DataTables.CommonDataDbPath);
                 // Update panel infor kính
                 _selectedGlassId = anotherdem;
                 // The table is reloaded after the write so the grid shows the stored rows and the
@@ -285,7 +289,7 @@ namespace BravaTia.B_TabCaidat
                 float giaKinh = float.Parse(txtGiaKinh.Text);
                 int maKhoKinh = int.Parse(cboKhoKinh.SelectedValue.ToString());
                 // Update kinh
-                OleDbDataAccess.ExecuteInTransaction("update N_danhsachkinh set Kihieu = '" + kihieu + "', tenkinh ='" + tenGoi + "',loaikinh ='" + loaiKinh + "',chieudaykinh ='" + chieuDay.ToString() + "',mamaukinh = " + maMauKinh.ToString() + ",gia_m2 = " + giaKinh.ToString() + ",makhokinh = " + maKhoKinh.ToString() + " where madsKinh = " + _selectedGlassId.ToString() + " ", DataTables.CommonDataDbPath);
+                OleDbDataAccess.ExecuteInTransaction("update N_danhsachkinh set Kihieu = '" + kihieu + "', tenkinh ='" + tenGoi + "',loaikinh ='" + loaiKinh + "',chieudaykinh ='" + chieuDay.ToString(CultureInfo.InvariantCulture) + "',mamaukinh = " + maMauKinh.ToString() + ",gia_m2 = " + giaKinh.ToString(CultureInfo.InvariantCulture) + ",makhokinh = " + maKhoKinh.ToString() + " where madsKinh = " + _selectedGlassId.ToString() + " ", DataTables.CommonDataDbPath);
                 // Update infor kinh
                 DataTables.Table31 = TableQueries.LoadGlassList(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
                 // Update datagridview
@@ -310,8 +314,8 @@ namespace BravaTia.B_TabCaidat
                 OleDbDataAccess.ExecuteInTransaction("delete from N_danhsachkinh where madsKinh = " + _selectedGlassId.ToString() + " ", DataTables.CommonDataDbPath);
                 // The row above the deleted one becomes the new selection. It is read from the
                 // grid before the reload, while the old rows are still bound.
-                _selectedGlassId = int.Parse(dgvDanhsachkinh.Rows[_currentRow - 1].Cells[0].Value.ToString());
-                _targetRow = _currentRow - 1;
+                _targetRow = Math.Max(_currentRow - 1, 0);
+                _selectedGlassId = int.Parse(dgvDanhsachkinh.Rows[_targetRow].Cells[0].Value.ToString());
                 _firstDisplayedRow = dgvDanhsachkinh.FirstDisplayedScrollingRowIndex;
                 DataTables.Table31 = TableQueries.LoadGlassList(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
                 HienthiDatagridview(_selectedColorId);
