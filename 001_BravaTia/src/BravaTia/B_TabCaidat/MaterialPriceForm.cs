@@ -104,28 +104,36 @@ namespace BravaTia.B_TabCaidat
             if (txtTenVatlieu.TextLength > 0 & txtGiaVatlieu.TextLength > 0)
             {
                 this.Cursor = Cursors.WaitCursor;
-                // Set before the grid is rebound so RowEnter is suppressed, and so
-                // HienthiDatagridview reselects indexrowchange afterwards.
-                action = Profile.Option12;
-                indexrowchange = indexrow;
-                float grpsp = float.Parse(txtGiaVatlieu.Text);
-                // InvariantCulture keeps a dot as the decimal separator in the SQL text whatever
-                // the user's regional settings.
-                OleDbDataAccess.ExecuteInTransaction("update L_vatlieu set dongia = " + grpsp.ToString(CultureInfo.InvariantCulture) + " where maVl = " + mavatlieu_.ToString(CultureInfo.InvariantCulture) + " ", DataTables.CommonDataDbPath);
-                // Table01 must be reloaded before hienthithongtin copies it, or the grid would
-                // show the old price.
-                DataTables.Table01 = TableQueries.LoadMaterials(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
-                DataTables.Table15 = TableQueries.LoadProfilesWithPrice(Visibility.Option0, OleDbConnectionFactory.CreateProductConnection());
-                // Table17 is a four-column projection of Table15, so it is rebuilt after Table15
-                // to pick up the new prices.
-                DataTables.Table17 = DataTables.Table15.DefaultView.ToTable(false, new string[]{
-                "maProfile",
-                "tenProfile",
-                "titrong",
-                "dongia"});
-                hienthithongtin();
-                HienthiDatagridview();
-                this.Cursor = Cursors.Default;
+                try
+                {
+                    // Set before the grid is rebound so RowEnter is suppressed, and so
+                    // HienthiDatagridview reselects indexrowchange afterwards.
+                    action = Profile.Option12;
+                    indexrowchange = indexrow;
+                    float grpsp = float.Parse(txtGiaVatlieu.Text);
+                    // InvariantCulture keeps a dot as the decimal separator in the SQL text whatever
+                    // the user's regional settings.
+                    OleDbDataAccess.ExecuteInTransaction("update L_vatlieu set dongia = " + grpsp.ToString(CultureInfo.InvariantCulture) + " where maVl = " + mavatlieu_.ToString(CultureInfo.InvariantCulture) + " ", DataTables.CommonDataDbPath);
+                    // Table01 must be reloaded before hienthithongtin copies it, or the grid would
+                    // show the old price.
+                    DataTables.Table01 = TableQueries.LoadMaterials(Visibility.Option0, OleDbConnectionFactory.CreateLogConnection());
+                    DataTables.Table15 = TableQueries.LoadProfilesWithPrice(Visibility.Option0, OleDbConnectionFactory.CreateProductConnection());
+                    // Table17 is a four-column projection of Table15, so it is rebuilt after Table15
+                    // to pick up the new prices.
+                    DataTables.Table17 = DataTables.Table15.DefaultView.ToTable(false, new string[]{
+                    "maProfile",
+                    "tenProfile",
+                    "titrong",
+                    "dongia"});
+                    hienthithongtin();
+                    HienthiDatagridview();
+                    this.Cursor = Cursors.Default;
+                }
+                finally
+                {
+                    action = Profile.Unset;
+                    this.Cursor = Cursors.Default;
+                }
             }
             else
             {
