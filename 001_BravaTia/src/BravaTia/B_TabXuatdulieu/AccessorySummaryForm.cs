@@ -72,6 +72,12 @@ namespace BravaTia.B_TabXuatdulieu
         /// </summary>
         private void bgrWorker_thphukien_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageDialogs.errorExportExcel(e.Error.Message);
+                this.Close();
+                return;
+            }
             string templatePath = Application.StartupPath + @"\Templates_Excel\tonghopphukien.xlsx";
             Excel._Application excelApp = new Microsoft.Office.Interop.Excel.Application();
             excelApp.Visible = true;
