@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -250,6 +251,38 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
                 Assert.Empty(Run(window, "menuQuotation_Click", script));
                 Assert.Equal(new[] { "9 B" }, edited);
                 Assert.Equal(8, DataTables.Table27.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void CoefficientTypedWithADecimalCommaIsStoredAsItsValue()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+            try
+            {
+                using (MainWindow window = Window())
+                {
+                    var stored = new List<float>();
+                    var script = new Dictionary<string, Action<Form>>
+                    {
+                        ["QuotationForm"] = f => { Click(f, "btnHeso"); f.Close(); },
+                        ["CoefficientForm"] = f =>
+                        {
+                            Type(f, "txtKyhieu", "A"); Type(f, "txtGia", "1,5"); Click(f, "btnThemMoi");
+                            stored.Add((float)DataTables.Table27.Rows[DataTables.Table27.Rows.Count - 1]["giatri"]);
+                            Type(f, "txtGia", "2,5"); Click(f, "btnSua");
+                            stored.Add((float)DataTables.Table27.Rows[DataTables.Table27.Rows.Count - 1]["giatri"]);
+                            Click(f, "guna2Button6");
+                        },
+                    };
+                    Assert.Empty(Run(window, "menuQuotation_Click", script));
+                    Assert.Equal(new[] { 1.5f, 2.5f }, stored);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using BravaTia.Sql_Bll;
@@ -150,10 +151,10 @@ namespace BravaTia.B_TabXuatdulieu
                 int Maheso = ma + 1; float Giatri = float.Parse(txtGia.Text);
                 string Kyhieu = txtKyhieu.Text, Ghichu = txtTengoi.Text;
                 // Single quotes are doubled so names containing apostrophes stay inside the SQL
-                // string literal. Giatri.ToString() uses the current culture, so the SQL number
-                // depends on the decimal separator in effect.
+                // string literal. Giatri is written with the invariant culture, so the SQL number
+                // always uses a period as the decimal separator.
                 string query = "insert into K_hesoBaogia(maheso,Kihieu,tenheso,giatri) " +
-                    "values(" + Maheso.ToString() + ",'" + Kyhieu.Replace("'", "''") + "','" + Ghichu.Replace("'", "''") + "'," + Giatri.ToString() + ")";
+                    "values(" + Maheso.ToString() + ",'" + Kyhieu.Replace("'", "''") + "','" + Ghichu.Replace("'", "''") + "'," + Giatri.ToString(CultureInfo.InvariantCulture) + ")";
                 OleDbDataAccess.ExecuteInTransaction(query, DataTables.CommonDataDbPath);
                 DataTables.Table27 = TableQueries.LoadQuoteFactors(DatabaseSettings.ConnectionString, OleDbConnectionFactory.CreateLogConnection());
                 this.Maheso = Maheso;
@@ -180,7 +181,7 @@ namespace BravaTia.B_TabXuatdulieu
                     songayht2 = songayht;
                     Tong_bang_row = guna2DataGridView1.FirstDisplayedScrollingRowIndex;
                     string Kyhieu = txtKyhieu.Text, Ghichu = txtTengoi.Text; float Giatri = float.Parse(txtGia.Text);
-                    string query = "update K_hesoBaogia set Kihieu = '" + Kyhieu.Replace("'", "''") + "', tenheso ='" + Ghichu.Replace("'", "''") + "',giatri =" + Giatri.ToString() +
+                    string query = "update K_hesoBaogia set Kihieu = '" + Kyhieu.Replace("'", "''") + "', tenheso ='" + Ghichu.Replace("'", "''") + "',giatri =" + Giatri.ToString(CultureInfo.InvariantCulture) +
                         " where maheso = " + Maheso.ToString() + " ";
                     OleDbDataAccess.ExecuteInTransaction(query, DataTables.CommonDataDbPath);
                     DataTables.Table27 = TableQueries.LoadQuoteFactors(DatabaseSettings.ConnectionString, OleDbConnectionFactory.CreateLogConnection());
