@@ -142,8 +142,8 @@ namespace BravaTia.B_TabXuatdulieu
                 File.Delete(tempFilePath);
 
                 //kẻ bảng
-                worksheet["A7", "C12"].HorizontalAlignment = 3;
-                worksheet["A13", "C13"].HorizontalAlignment = 3;
+                worksheet.get_Range("A7", "C12").HorizontalAlignment = 3;
+                worksheet.get_Range("A13", "C13").HorizontalAlignment = 3;
                 ExcelHeaderSection.WriteCaptionRow("Profile", 19, worksheet);
                 ExcelHeaderSection.WriteItemLine("Mã profile", "Tên gọi", "Kích thước", "Số lượng", "Góc cắt", "Đơn vị", "Màu sắc", 20, worksheet);
                 // Rows 19 and 20 hold the profile caption and column headings, so data starts at
@@ -205,7 +205,7 @@ namespace BravaTia.B_TabXuatdulieu
                 ExportAreaItem(quoteBuilder.Totals.Options);
                 // Borders cover everything from the first caption row to the last written row, so
                 // this must run after every section has moved currentRow.
-                worksheet["A19", "I" + (currentRow - 1).ToString()].Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
+                worksheet.get_Range("A19", "I" + (currentRow - 1).ToString()).Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
             }
             catch (Exception exception)
             {
