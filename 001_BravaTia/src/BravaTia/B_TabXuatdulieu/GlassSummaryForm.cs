@@ -181,6 +181,7 @@ namespace BravaTia.B_TabXuatdulieu
                     // pieces.
                     if (list4.Count >= ProjectSettings.DefaultWidth)
                     {
+                        assemblies = new List<Assembly>();
                         foreach (List<Component> item6 in GlassCuttingPlanner.SplitIntoBatches(list4, ProjectSettings.DefaultWidth))
                         {
                             List<Assembly> list_bag_mat3 = BuildLayouts(item6, origin_Kho_kinh2, list6, manhkinh2, new List<Assembly>(), w_saw_blade, sanxuat_speed, sanxuat_technology, sanxuat_work_speed, sanxuat_startPoint);
@@ -212,6 +213,8 @@ namespace BravaTia.B_TabXuatdulieu
             catch (Exception ex)
             {
                 MessageDialogs.errorMsgg(ex.Message);
+                e.Cancel = true;
+                bgrWorker_thkinh.CancelAsync();
             }
         }
 
