@@ -338,8 +338,8 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
                 string[][] parts = Sheet("tonghop_Profile");
                 Assert.Equal(new[] { "K1", "Khung bao", "", "D1", "1200 (ngang)", "", "45 x 45", "2" }, Row(parts, "K1"));
                 // Six bars of 1200 and six of 1500 take three stock bars of 5800 (kerf 5), priced by
-                // weight: 1.2 x 6 x 3 = 21.6 at 100,000.
-                Assert.Equal(new[] { "K1", "Khung bao", "", "3", "21.60", "100,000", "2,160,000" }, Sheet("tonghop_Profile", "Sheet3")[7]);
+                // weight of the stock bars: 1.2 x 5.8 x 3 = 20.88 at 100,000.
+                Assert.Equal(new[] { "K1", "Khung bao", "", "3", "20.88", "100,000", "2,088,000" }, Sheet("tonghop_Profile", "Sheet3")[7]);
             }
         }
 

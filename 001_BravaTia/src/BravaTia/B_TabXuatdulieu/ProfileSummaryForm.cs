@@ -229,9 +229,9 @@ namespace BravaTia.B_TabXuatdulieu
                 float size = _item.Size;
                 float unitPrice = _item.UnitPrice;
                 int _SLthanh = _item.Quantity;
-                // The length total is Size × 6 × bar count, rounded to 2 decimals. For example 1.2
-                // × 6 × 5 = 36.
-                float _tongMetdai = (float)Math.Round(size * 6 * _SLthanh, 2);
+                // The length total is Size × bar length in metres × bar count, rounded to 2
+                // decimals. For example with 6000 mm bars 1.2 × 6 × 5 = 36.
+                float _tongMetdai = (float)Math.Round(size * (barLength / 1000f) * _SLthanh, 2);
                 // The amount is unit price times this rounded length, so the rounding carries into
                 // the totals.
                 float _ThanhTien = unitPrice * _tongMetdai;
