@@ -4,6 +4,8 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlHAlign { xlHAlignCenter = -4108 }
 
+    public enum XlVAlign { xlVAlignTop = -4160 }
+
     public enum XlLineStyle { xlContinuous = 1 }
 
     public enum XlPageOrientation { xlPortrait = 1 }

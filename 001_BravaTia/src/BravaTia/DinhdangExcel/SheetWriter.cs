@@ -113,7 +113,7 @@ namespace BravaTia.DinhdangExcel
             sheet["M" + row.ToString(), "M" + (row + 3).ToString()].MergeCells = true;
             sheet["N" + row.ToString(), "O" + (row + 3).ToString()].MergeCells = true;
             sheet["N" + row.ToString(), "O" + (row + 3).ToString()].WrapText = true;
-            sheet["M" + row.ToString(), "O" + (row + 3).ToString()].VerticalAlignment = System.Drawing.ContentAlignment.TopLeft;
+            sheet["M" + row.ToString(), "O" + (row + 3).ToString()].VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignTop;
         }
         public static void WriteTwoColumnRow(string label, string value, int row, Microsoft.Office.Interop.Excel._Worksheet sheet)
         {
