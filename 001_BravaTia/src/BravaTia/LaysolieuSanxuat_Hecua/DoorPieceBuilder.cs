@@ -1376,7 +1376,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                 refngoaithat.Name, refngoaithat.Thickness, refngoaithat.Orientation);
                             // On the last bar both halves are final and go to the result. Earlier
                             // bars keep the lower half pending for the next bar. Panels never
-                            // straddled by any bar stay in the working list and are not returned.
+                            // straddled by any bar stay in the working list and are added at the end.
                             if (refngang == lstngang.Last())
                             {
                                 lst.Add(refo1);
@@ -1398,6 +1398,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             }
 
 
+            lst.AddRange(lstngoaithat);
             return lst;
         }
 
@@ -1423,8 +1424,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         foreach (SlidingLeaf refngoaithat in lstngoaithatchung)
                         {
                             // Only these orientations are split. Option1 panels are added whole
-                            // from the original model below. Panels of any other orientation that
-                            // no bar crosses are not returned.
+                            // from the original model below. Panels of any other orientation left
+                            // in the working list are added after the bars.
                             if ((refngoaithat.Orientation == Fit.Option2) || (refngoaithat.Orientation == Fit.Option3))
                                 if (refngoaithat.MidPointA.Y < refngang.Center.Y & refngang.Center.Y < refngoaithat.MidPointB.Y)
                                 {
@@ -1452,6 +1453,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                     break;
                                 }
                         }
+                    }
+                }
+                foreach (SlidingLeaf refconlai in lstngoaithatchung)
+                {
+                    if (refconlai.Orientation != Fit.Option1)
+                    {
+                        lstngoaithat.Add(refconlai);
                     }
                 }
             }
@@ -1538,7 +1546,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                                         refngoaithat.Segments, refngoaithat.Thickness2, refngoaithat.Inset
                                         );
                                     // As in the other splitters, only the last bar finalises both
-                                    // halves. Frames never straddled by a bar are not returned.
+                                    // halves. Frames left in the working list are added after the bars.
                                     if (refngang == lstngang.Last())
                                     {
                                         lstngoaithat.Add(refo1);
@@ -1567,6 +1575,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                     }
                 }
+                lstngoaithat.AddRange(lstngoaithatchung);
             }
 
 
