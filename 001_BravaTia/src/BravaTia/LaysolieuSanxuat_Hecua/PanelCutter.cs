@@ -124,8 +124,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float a16 = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(p4, p5, pK5);
                 float a18 = GeometryMeasure.AngleAtVertexRounded(pK5, p5, p7);
-                float k12 = GeometryMeasure.AngleAtVertexRounded(p2, p6, pK6);
-                float k13 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p7);
+                float k12 = GeometryMeasure.AngleAtVertexRounded(p7, p6, pK6);
+                float k13 = GeometryMeasure.AngleAtVertexRounded(pK6, p6, p2);
                 float z12 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p5);
                 float z13 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
 
@@ -313,7 +313,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 L4 = MathUtil.DistanceRoundedAlt(p10, p1);
                 L7 = MathUtil.DistanceRoundedAlt(p9, p10);
 
-                float a16 = GeometryMeasure.AngleAtVertexRounded(p4, p1, pK1);
+                float a16 = GeometryMeasure.AngleAtVertexRounded(p10, p1, pK1);
                 float a17 = GeometryMeasure.AngleAtVertexRounded(pK1, p1, p2);
                 float a11 = GeometryMeasure.AngleAtVertexRounded(p1, p2, pK2);
                 float a12 = GeometryMeasure.AngleAtVertexRounded(pK2, p2, p9);
@@ -1604,13 +1604,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             {
                 // Shape 94's compound side 5 is the straight p4→p5 followed by the arc p5→p6. Its
                 // arc end takes the circle-based angle at p6.
-                L2 = MathUtil.DistanceRoundedAlt(p2, p3);
+                L2 = MathUtil.DistanceRoundedAlt(p6, p3);
                 L3 = MathUtil.DistanceRoundedAlt(p3, p4);
                 float kh1 = MathUtil.DistanceRoundedAlt(p4, p5);
                 float kh2 = CircleArcs.ArcLengthRounded(R, p5, p6);
                 L5 = kh1 + kh2;
 
-                // Side 2 here is measured as p2→p3, but its angle at p3 is taken against p6.
+                // Side 2 here is measured as p6→p3, so its angle at p3 is taken against p6.
                 float a18 = GeometryMeasure.AngleAtVertexRounded(p6, p3, pK3);
                 float a13 = GeometryMeasure.AngleAtVertexRounded(pK3, p3, p4);
                 float a14 = GeometryMeasure.AngleAtVertexRounded(p3, p4, pK4);
