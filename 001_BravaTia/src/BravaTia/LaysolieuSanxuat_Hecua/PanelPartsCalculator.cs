@@ -1258,7 +1258,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 						num = MathUtil.DistanceRoundedAlt(point52, point53);
 						num2 = MathUtil.DistanceRoundedAlt(point56, point50) + pCongpd / 2f;
 						num3 = MathUtil.DistanceRoundedAlt(p3, p4);
-						num4 = MathUtil.DistanceRoundedAlt(point51, point54);
+						num4 = MathUtil.DistanceRoundedAlt(point51, new PointF(p5.X, point54.Y));
 						num5 = CircleArcs.ArcLengthRounded(R, p5, point57);
 						num6 = CircleArcs.ArcLengthRounded(R, point58, p8);
 						float num325 = 90f;
