@@ -176,10 +176,8 @@ namespace BravaTia.Sql_Bll
             for (int i = 0; i < makpTable.Count; i++)
             {
                 string typeCode = makpTable[i];
-                // LIKE with wildcards on both sides matches any type code containing this one,
-                // e.g. "PK1" also matches "PK10". A kit can then be imported once for each
-                // matching code, so the result may hold duplicate rows here.
-                DataRow[] selectedRows = kitTable.Select("makieuPk LIKE '%" + typeCode + "%'");
+                // Exact match on the type code, so each kit is imported once, under its own code.
+                DataRow[] selectedRows = kitTable.Select("makieuPk = '" + typeCode + "'");
 
                 foreach (DataRow row in selectedRows)
                 {
