@@ -343,7 +343,7 @@ namespace BravaTia.SulyBanve
                 if (measure == null) { return null; }
                 origin = measure.Anchor;
                 ratio = measure.Margin;
-                if (sashDepth>0)
+                if (sashDepth>0 && !(ModelState.RotationY>0))
                 {
                     // The origin moves inward by the sash depth converted to pixels (depth /
                     // ratio), so glass coordinates start inside the grown border. For example,
@@ -371,7 +371,7 @@ namespace BravaTia.SulyBanve
                 if (measure == null) { return null; }
                 origin = measure.Anchor;
                 ratio = measure.Margin;
-                if (sashDepth > 0)
+                if (sashDepth > 0 && !(ModelState.RotationY > 0))
                 {
                     origin = new PointF(origin.X + sashDepth / ratio, origin.Y + sashDepth / ratio);
                 }
