@@ -69,7 +69,7 @@ namespace BravaTia.SulyBanve
                                                 }
                                                 else if (SelectedSegment.MainPath.IsVisible(ds.PointB) || SelectedSegment.SecondPath.IsVisible(ds.PointB))
                                                 {
-                                                    ThanhphanBanve.ArcSegment movedEnd = new ThanhphanBanve.ArcSegment(ds.PointA, pt, ds.Radius, ds.Kind, ds.Style, ds.Accessory, ds.Weight, ds.Layer, 1);
+                                                    ThanhphanBanve.ArcSegment movedEnd = new ThanhphanBanve.ArcSegment(new PointF(pt.X, ds.PointA.Y), pt, ds.Radius, ds.Kind, ds.Style, ds.Accessory, ds.Weight, ds.Layer, 1);
                                                     segments.Add(movedEnd);
                                                     continue;
                                                 }
