@@ -143,8 +143,8 @@ namespace BravaTia.SulyDuonghinhhoc
             // By the law of cosines, the chord c = 2R*sin(theta/2) gives theta = acos(1 -
             // c^2/(2R^2)). Example: R = 1 and c = sqrt(2) gives theta = pi/2, so the length is
             // 1.571. The result is always the minor arc (theta <= pi). A chord longer than 2R,
-            // through float error, makes acos return NaN.
-            float centralAngle = (float)Math.Acos(1 - (chord * chord) / (2 * pR * pR)); // góc ở tâm của cung đang xét
+            // through float error, is treated as a diameter (theta = pi).
+            float centralAngle = (float)Math.Acos(Math.Max(-1.0, 1 - (chord * chord) / (2 * pR * pR))); // góc ở tâm của cung đang xét
             float innerAngle = centralAngle; // góc trong
             float arcLength = pR * innerAngle; // độ dài cung góc(anpha).
             return arcLength;
