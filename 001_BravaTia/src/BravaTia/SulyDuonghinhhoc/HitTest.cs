@@ -147,8 +147,8 @@ namespace BravaTia.SulyDuonghinhhoc
 
         /// <summary>
         /// Tests a circle whose diameter is pG-pH. The difference of squared distances is compared
-        /// with Step1 in squared units, and only from above, so every point inside the circle
-        /// passes too.
+        /// with Step1 in squared units, in absolute value, so points well inside or outside the
+        /// circle do not pass.
         /// </summary>
         public static bool IsPointOnCircleThrough(PointF point, PointF pG, PointF pH)
         {
@@ -158,7 +158,7 @@ namespace BravaTia.SulyDuonghinhhoc
             float num4 = g.X;
             float num5 = g.Y;
             float a = MathUtil.Distance(g, pG);
-            if (Math.Round((double)((((((x - num4) * (x - num4)) + ((num2 - num5) * (num2 - num5))) - (a * a)))), 1) <= StepValues.Step1)
+            if (Math.Abs(Math.Round((double)((((((x - num4) * (x - num4)) + ((num2 - num5) * (num2 - num5))) - (a * a)))), 1)) <= StepValues.Step1)
             {
                 return true;
             }
