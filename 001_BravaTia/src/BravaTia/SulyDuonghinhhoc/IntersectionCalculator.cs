@@ -247,7 +247,7 @@ namespace BravaTia.SulyDuonghinhhoc
 
         /// <summary>
         /// Intersects two full circles. It returns nothing when they are too far apart (d &gt; r1 +
-        /// r2) or one lies inside the other (d &lt; |r1 − r2|), and otherwise always returns two
+        /// r2), one lies inside the other (d &lt; |r1 − r2|) or they share a centre, and otherwise always returns two
         /// points.
         /// </summary>
         public static List<PointF> ComputeCircleCircleIntersection(float r1, PointF pTam1, float r2, PointF pTamm2)
@@ -256,7 +256,7 @@ namespace BravaTia.SulyDuonghinhhoc
             float x1 = pTamm2.X, y1 = pTamm2.Y;
 
             float d = (float)Math.Sqrt(Math.Pow(x1 - x0, 2) + Math.Pow(y1 - y0, 2));
-            if (d > (r1 + r2) || d < Math.Abs(r1 - r2))
+            if (d == 0 || d > (r1 + r2) || d < Math.Abs(r1 - r2))
             {
                 return new List<PointF>();
             }
@@ -415,9 +415,12 @@ namespace BravaTia.SulyDuonghinhhoc
                 {
                     GeometryHelper.RemoveClosePoints(points, StepValues.Step30);
                     EndpointPair reducedPair = FindBoundingSegment(p1, p2, points);
-                    points = new List<PointF>();
-                    points.Add(reducedPair.StartPoint);
-                    points.Add(reducedPair.EndPoint);
+                    if (reducedPair != null)
+                    {
+                        points = new List<PointF>();
+                        points.Add(reducedPair.StartPoint);
+                        points.Add(reducedPair.EndPoint);
+                    }
                 }
             }
 
@@ -477,8 +480,8 @@ namespace BravaTia.SulyDuonghinhhoc
 
         /// <summary>
         /// Does the same as IntersectLineWithShapes over both lists combined, but merges with the
-        /// tighter Step1 and then always narrows three or more points to the pair around the
-        /// midpoint.
+        /// tighter Step1 and then narrows three or more points to the pair around the
+        /// midpoint, when such a pair exists.
         /// </summary>
         public static List<PointF> IntersectLineWithCombinedShapes(PointF p1, PointF p2, List<BravaTia.DuongHinhhoc.Arc> firstShapes, List<BravaTia.DuongHinhhoc.Arc> secondShapes)
         {
@@ -532,9 +535,12 @@ namespace BravaTia.SulyDuonghinhhoc
             if (points.Count >= 3)
             {
                 EndpointPair pair = FindBoundingSegment(p1, p2, points);
-                points = new List<PointF>();
-                points.Add(pair.StartPoint);
-                points.Add(pair.EndPoint);
+                if (pair != null)
+                {
+                    points = new List<PointF>();
+                    points.Add(pair.StartPoint);
+                    points.Add(pair.EndPoint);
+                }
             }
             return points;
         }
