@@ -105,7 +105,10 @@ namespace BravaTia.SulyDuonghinhhoc
                         // Of the two circle hits, the one nearest the current start becomes the
                         // new start.
                         List<PointF> startCandidates = IntersectionCalculator.IntersectLineWithCircle(current.Start, current.End, previous.Radius, previous.Center);
-                        pA = PointTools.NearestPoint(current.Start, startCandidates);
+                        if (startCandidates.Count > 0)
+                        {
+                            pA = PointTools.NearestPoint(current.Start, startCandidates);
+                        }
                     }
 
                     if (next.Kind == Priority.Option0)
@@ -115,7 +118,10 @@ namespace BravaTia.SulyDuonghinhhoc
                     else
                     {
                         List<PointF> endCandidates = IntersectionCalculator.IntersectLineWithCircle(current.Start, current.End, next.Radius, next.Center);
-                        pB = PointTools.NearestPoint(current.End, endCandidates);
+                        if (endCandidates.Count > 0)
+                        {
+                            pB = PointTools.NearestPoint(current.End, endCandidates);
+                        }
                     }
 
                     trimmed = new Arc(pA, pB);
@@ -128,13 +134,19 @@ namespace BravaTia.SulyDuonghinhhoc
                     if (previous.Kind == Priority.Option0)
                     {
                         List<PointF> startCandidates = IntersectionCalculator.IntersectLineWithCircle(previous.Start, previous.End, current.Radius, current.Center);
-                        pA = PointTools.NearestPoint(current.Start, startCandidates);
+                        if (startCandidates.Count > 0)
+                        {
+                            pA = PointTools.NearestPoint(current.Start, startCandidates);
+                        }
                     }
 
                     if (next.Kind == Priority.Option0)
                     {
                         List<PointF> endCandidates = IntersectionCalculator.IntersectLineWithCircle(next.Start, next.End, current.Radius, current.Center);
-                        pB = PointTools.NearestPoint(current.End, endCandidates);
+                        if (endCandidates.Count > 0)
+                        {
+                            pB = PointTools.NearestPoint(current.End, endCandidates);
+                        }
                     }
 
 
