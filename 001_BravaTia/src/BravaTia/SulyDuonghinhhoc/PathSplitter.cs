@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -19,8 +20,7 @@ namespace BravaTia.SulyDuonghinhhoc
                 if (HitTest.IsPointOnSegment(ptDau, segment.Start, segment.End, StepValues.Step1))
                 {
                     // Only default-kind segments, meaning straight lines, are split here. Arcs
-                    // that pass through the point are copied whole, so a cut endpoint lying on an
-                    // arc leaves no vertex there.
+                    // that hold the point on the arc itself are split in the branch below.
                     if (segment.Kind == default(Priority))
                     {
                         Arc firstPart = new Arc(segment.Start, ptDau);
@@ -32,6 +32,12 @@ namespace BravaTia.SulyDuonghinhhoc
                     {
                         splitAtStart.Add(segment);
                     }
+                }
+                else if ((segment.Kind == Priority.Option2 || segment.Kind == Priority.Option1) &&
+                    HitTest.IsPointOnArcDefault(ptDau, segment))
+                {
+                    splitAtStart.Add(new Arc(segment.Start, ptDau, segment.Radius, segment.Center, segment.Kind));
+                    splitAtStart.Add(new Arc(ptDau, segment.End, segment.Radius, segment.Center, segment.Kind));
                 }
                 else
                 {
@@ -57,6 +63,12 @@ namespace BravaTia.SulyDuonghinhhoc
                     {
                         splitAtEnd.Add(segment);
                     }
+                }
+                else if ((segment.Kind == Priority.Option2 || segment.Kind == Priority.Option1) &&
+                    HitTest.IsPointOnArcDefault(ptCuoi, segment))
+                {
+                    splitAtEnd.Add(new Arc(segment.Start, ptCuoi, segment.Radius, segment.Center, segment.Kind));
+                    splitAtEnd.Add(new Arc(ptCuoi, segment.End, segment.Radius, segment.Center, segment.Kind));
                 }
                 else
                 {
@@ -436,12 +448,13 @@ namespace BravaTia.SulyDuonghinhhoc
                         break;
                     }
                 }
-                else if (segment.Kind == Priority.Option3)
+                else if (segment.Kind == Priority.Option3 && IsOnCircle(startPoint, segment))
                 {
-                    // A circle is replaced by the result for the start point alone.
-                    // BuildArcSegments yields nothing for a single point, so the list becomes
-                    // empty.
-                    result = BuildArcSegments(segment, new List<PointF>() { startPoint });
+                    // A circle holding the start point is replaced in place by its arcs between
+                    // the start and end points.
+                    List<Arc> circleParts = BuildArcSegments(segment, new List<PointF>() { startPoint, endPoint });
+                    result.RemoveAt(i);
+                    result.InsertRange(i, circleParts);
                     break;
                 }
             }
@@ -477,9 +490,11 @@ namespace BravaTia.SulyDuonghinhhoc
                         break;
                     }
                 }
-                else if (segment.Kind == Priority.Option3)
+                else if (segment.Kind == Priority.Option3 && IsOnCircle(endPoint, segment))
                 {
-                    result = BuildArcSegments(segment, new List<PointF>() { endPoint });
+                    List<Arc> circleParts = BuildArcSegments(segment, new List<PointF>() { startPoint, endPoint });
+                    result.RemoveAt(i);
+                    result.InsertRange(i, circleParts);
                     break;
                 }
             }
@@ -491,6 +506,11 @@ namespace BravaTia.SulyDuonghinhhoc
         {
             List<Arc> result = CutAtEndpoints(path, pair);
             return result;
+        }
+
+        private static bool IsOnCircle(PointF point, Arc circle)
+        {
+            return Math.Abs(MathUtil.Distance(point, circle.Center) - circle.Radius) <= StepValues.Step1;
         }
 
         public static List<Arc> SplitArcAtPoints(Arc pCungtron, List<PointF> points)
