@@ -128,6 +128,10 @@ namespace BravaTia.SulyDuonghinhhoc
             {
                 position = MeasureUnit.Option10;
             }
+            else if (pVe.X <= p1.X & p1.Y <= pVe.Y & pVe.Y <= p4.Y)
+            {
+                position = MeasureUnit.Option11;
+            }
             else
             {
 
