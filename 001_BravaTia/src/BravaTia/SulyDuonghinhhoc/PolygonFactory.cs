@@ -35,9 +35,8 @@ namespace BravaTia.SulyDuonghinhhoc
                 PointF pp1 = new PointF(ppM1.X, ppM1.Y - pW / 2);
                 PointF pp2 = new PointF(ppM2.X, ppM2.Y - pW / 2);
                 PointF pp3 = new PointF(ppM2.X, ppM2.Y + pW / 2);
-                // pp4 is built from pp1.X and pp3.Y, so it only lands at ppM1.Y + pW/2 because
-                // pp1.X equals ppM1.X.
-                PointF pp4 = new PointF(pp1.X, pp3.Y);
+                // pp4 is built from ppM1, so it lands at ppM1.Y + pW/2, below the first point.
+                PointF pp4 = new PointF(ppM1.X, ppM1.Y + pW / 2);
                 phcn = new DuongHinhhoc.RectangleShape(pp1, pp2, pp3, pp4);
             }
             return phcn;
