@@ -35,9 +35,13 @@ namespace BravaTia.Sulythietke
                                         {
                                             // A divider is replaced by a bar that spans the gap
                                             // between its two sides. The divider itself is removed
-                                            // afterwards.
+                                            // afterwards, once the bar is made.
+                                            int barCountBefore = element.Bars.Count;
                                             SplitCrossDivider(pmouseDown, pmouseUp, panel.Tag, kind, pwdK, element, divider.Source, divider.Path);
-                                            element.Dividers.Remove(divider);
+                                            if (element.Bars.Count > barCountBefore)
+                                            {
+                                                element.Dividers.Remove(divider);
+                                            }
                                             return;
                                         }
                                     }
@@ -48,8 +52,12 @@ namespace BravaTia.Sulythietke
                                     {
                                         if (object.ReferenceEquals(outline, ModelState.TrimPartA))
                                         {
+                                            int pieceCountBefore = element.Bars.Count;
                                             SplitGlassPane(pmouseDown, pmouseUp, panel.Tag, kind, pwdK, element, outline.Points, outline.Path);
-                                            element.Bars.Remove(outline);
+                                            if (element.Bars.Count > pieceCountBefore)
+                                            {
+                                                element.Bars.Remove(outline);
+                                            }
                                             return;
                                         }
                                     }
@@ -119,9 +127,9 @@ namespace BravaTia.Sulythietke
                 // The pane is cut along both bar faces, not along the centre line, so the two
                 // pieces leave a gap exactly as wide as the bar.
                 List<List<DuongHinhhoc.Arc>> pieces = SulyDuonghinhhoc.PathSplitter.SplitByCutLine(ppTtr1k, ppTpr1k, pwdK, segmentA, segmentB, outlineSegments);
-                // A non-empty result is read as exactly two pieces. The original outline is not
+                // A result of at least two pieces uses the first two. The original outline is not
                 // removed here; the caller removes it after this returns.
-                if (pieces.Count > 0)
+                if (pieces.Count >= 2)
                 {
                     List <BravaTia.DuongHinhhoc.Arc> firstPiece = pieces[0];
                     List <BravaTia.DuongHinhhoc.Arc> secondPiece = pieces[1];
@@ -407,6 +415,10 @@ namespace BravaTia.Sulythietke
                                 // The move is done as a delete plus a new split. Both pieces and
                                 // the bar are removed, and then the given outline is split again
                                 // along the shifted line.
+                                if (!outline.Path.IsVisible(SulyToado.PointCalculator.Midpoint(newEnd, newStart)))
+                                {
+                                    return;
+                                }
                                 kc.Bars.Remove(firstOutline);
                                 kc.Bars.Remove(secondOutline);
                                 kc.Labels.Remove(c);
@@ -467,14 +479,39 @@ namespace BravaTia.Sulythietke
                 }
 
                 // The bar is rebuilt by deleting it and redrawing it between the new ends with the
-                // same kind and width. If the delete is refused, a second bar is still drawn.
+                // same kind and width. If the delete is refused, no new bar is drawn.
                 DeleteCrossBar(ModelState.CornerPart, assembly);
-                RemoveSelectedBar(pStart, pEnd, kind, width, assembly);
+                if (!ContainsCrossBar(crossBar, assembly))
+                {
+                    RemoveSelectedBar(pStart, pEnd, kind, width, assembly);
+                }
             }
             catch (System.Exception ex)
             {
                 DrawingWarnings.ShowWarningMessage(ex.Message);
             }
+        }
+
+        private static bool ContainsCrossBar(BravaTia.ThanhphanHecua.ConnectorShape crossBar, BravaTia.ThanhphanHecua.DoorAssembly assembly)
+        {
+            foreach (BravaTia.ThanhphanHecua.DoorAssembly3 j in assembly.Leaves)
+            {
+                foreach (BravaTia.ThanhphanHecua.DoorPanel5 k in j.Frames)
+                {
+                    foreach (BravaTia.ThanhphanHecua.DoorElement kc in k.Joints)
+                    {
+                        foreach (BravaTia.ThanhphanHecua.ConnectorShape c in kc.Labels)
+                        {
+                            if (c == crossBar)
+                            {
+                                return true;
+                            }
+                        }
+                    }
+                }
+            }
+
+            return false;
         }
         /// <summary>
         /// Previews the outline that deleting the bar would produce. It works on clones, so the
@@ -505,6 +542,10 @@ namespace BravaTia.Sulythietke
                                 BravaTia.ThanhphanHecua.OffsetOutline firstOutline = FindOutlineByEdge(kc.Bars, segmentA);
                                 var segmentB = crossBar.SegmentB;
                                 var secondOutline = FindOutlineByEdge(kc.Bars, segmentB);
+                                if (firstOutline == null || secondOutline == null)
+                                {
+                                    return null;
+                                }
 
                                 var firstRotated = RotateToEdge(segmentA, firstOutline.Clone());
                                 var secondRotated = RotateToEdge(segmentB, secondOutline.Clone());
