@@ -24,8 +24,8 @@ namespace BravaTia.Sulythietke
                 var pMK1 = new PointF(assembly.Geometry.TopLeft.X, point.Y);
                 var pMK2 = new PointF(assembly.Geometry.TopRight.X, point.Y);
 
-                // The new line is created with a fixed height of 10.
-                var dimension = new DoorProfile(pMK1, pMK2, 10f);
+                // The new line is created with the requested height.
+                var dimension = new DoorProfile(pMK1, pMK2, height);
 
                 assembly.Trims.Add(dimension);
 
