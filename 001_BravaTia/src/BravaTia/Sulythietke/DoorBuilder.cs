@@ -472,8 +472,8 @@ namespace BravaTia.Sulythietke
 			ThongsoTable.ParameterSet parameters = ThongsoTable.ProfileLookup.GetWindowSetDetails(setId, systemCode);
 			bool isInOpening = false;
 			float offset = 0f;
-			// Every later line depends on SubFrameA and on BuildDetailParts returning a cell,
-			// because CornerA and gridCell are used without null checks.
+			// CornerA exists only when SubFrameA does, and BuildDetailParts may return no cell,
+			// so both are checked before use.
 			DoorDrawing drawing = new DoorDrawing(element.ShapeSource, element.Point1, element.Point2, element.Point3, element.Point4, isInOpening, offset, parameters.Margin, parameters.Discount, parameters.Surcharge, parameters.LaborRate, parameters.OverheadRate, systemCode, setId, parameters.ThicknessId, parameters.ShapeId, parameters.FinishId, false, 0f, 0f, 0f, "", "", DirectionType.eHuong1);
 			if (drawing.SubFrameA != null)
 			{
@@ -495,11 +495,17 @@ namespace BravaTia.Sulythietke
 				drawing.CornerA = assembly;
 			}
 			GridCell gridCell = DoorPartBuilder.BuildDetailParts(drawing, parameters.Rows, parameters.Columns);
-			AnchoredGridCell anchoredCell = new AnchoredGridCell(SealType.Option0, gridCell.GridX, gridCell.GridY, gridCell.Points);
-			drawing.Profile = anchoredCell;
-			drawing.CornerA.IsSelected = true;
+			if (gridCell != null)
+			{
+				AnchoredGridCell anchoredCell = new AnchoredGridCell(SealType.Option0, gridCell.GridX, gridCell.GridY, gridCell.Points);
+				drawing.Profile = anchoredCell;
+			}
 			ModelState.ActiveTrim = drawing;
-			ModelState.HandlePart = drawing.CornerA;
+			if (drawing.CornerA != null)
+			{
+				drawing.CornerA.IsSelected = true;
+				ModelState.HandlePart = drawing.CornerA;
+			}
 			element.ElementState = MullionStyle.Option1;
 			element.Handle = drawing;
 			element.Glazing = null;
