@@ -540,7 +540,7 @@ namespace BravaTia.Sulythietke
                 last.BottomThickness,
                 first.LeftThickness,
                 first.InnerTopOffset,
-                first.InnerRightOffset,
+                last.InnerRightOffset,
                 first.InnerBottomOffset,
                 first.InnerLeftOffset,
                 first.Reveal,
