@@ -564,7 +564,7 @@ namespace BravaTia.Sulythietke
                         // that both cuts stay square and equal. For example, a gap of 100 with
                         // Vertex1 at (0,0) puts the first centre at (100,100), P5 at (0,100) and
                         // P6 at (100,0).
-                        float num2 = p.Y - p6.Y;
+                        float num2 = p.Y - p2.Y;
                         float hinhGhep_H3_ = num2;
                         PointF p9 = sash.Vertex1;
                         PointF p10 = sash.Vertex2;
