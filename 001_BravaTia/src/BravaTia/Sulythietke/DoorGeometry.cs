@@ -325,8 +325,9 @@ namespace BravaTia.Sulythietke
                 Arc ad2 = new Arc(p7, p8);
                 Arc ad3 = new Arc(p8, p9);
                 Arc ad4 = new Arc(p9, p10);
-                Arc ad5 = new Arc(p4, p1);
-                segments = new List<Arc>() { ad1, ad2, ad3, ad4, ad5 };
+                Arc ad5 = new Arc(p10, p4);
+                Arc ad6 = new Arc(p4, p1);
+                segments = new List<Arc>() { ad1, ad2, ad3, ad4, ad5, ad6 };
             }
             if (iInt1 == 32)
             {
@@ -340,7 +341,7 @@ namespace BravaTia.Sulythietke
             if (iInt1 == 33)
             {
                 Arc ad1 = new Arc(p7, p8);
-                Arc ad2 = new Arc(p8, p3);
+                Arc ad2 = new Arc(p8, p9);
                 Arc ad3 = new Arc(p9, p10);
                 Arc ad4 = new Arc(p10, p4);
                 Arc ad5 = new Arc(p4, p7);
@@ -743,10 +744,11 @@ namespace BravaTia.Sulythietke
                         if (element.Handle != null)
                         {
                             DoorDrawing drawing = element.Handle;
-                            DoorAssembly2 cornerAssembly = drawing.CornerA;
-                            // One corner charge is built from CornerA's ProfileCode and the
-                            // drawing's ModelCode, and it is reused for all four corners.
-                            CutCharge cornerCharge = SelectParameterSet(glassThickness, cornerAssembly.ProfileCode, drawing.ModelCode);
+                            DoorAssembly2 cornerAssembly = drawing.CornerA ?? drawing.CornerB ?? drawing.CornerC ?? drawing.CornerD;
+                            // One corner charge is built from the first present corner's ProfileCode
+                            // (CornerA when it exists) and the drawing's ModelCode, and it is
+                            // reused for all four corners.
+                            CutCharge cornerCharge = cornerAssembly != null ? SelectParameterSet(glassThickness, cornerAssembly.ProfileCode, drawing.ModelCode) : null;
                             if (drawing.CornerA != null) { foreach (DoorElement cornerElement in drawing.CornerA.Hardware) { SetElementParameter(cornerElement, glassId, glassThickness, cornerCharge); } }
                             if (drawing.CornerB != null) { foreach (DoorElement cornerElement in drawing.CornerB.Hardware) { SetElementParameter(cornerElement, glassId, glassThickness, cornerCharge); } }
                             if (drawing.CornerC != null) { foreach (DoorElement cornerElement in drawing.CornerC.Hardware) { SetElementParameter(cornerElement, glassId, glassThickness, cornerCharge); } }
