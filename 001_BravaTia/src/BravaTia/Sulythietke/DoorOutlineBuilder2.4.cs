@@ -49,7 +49,7 @@ namespace BravaTia.Sulythietke
                     var seg7 = SegmentFactory.SegmentToPointYX(pT7, p7.X, pT7.Y);
                     var seg8 = SegmentFactory.SegmentToPointYX(pT8, p8.X, pT8.Y);
 
-                    pDHinhhoc = new List<LineSegment> { segYX1, seg7, segXY3, segXY4, seg9, seg8, segXY3, segXY4 };
+                    pDHinhhoc = new List<LineSegment> { segYX1, seg7, segXY3, segXY4, seg9, seg8 };
                 }
                 if (pmahinhdang == 3)
                 {
