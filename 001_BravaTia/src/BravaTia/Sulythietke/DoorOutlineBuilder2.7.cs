@@ -45,7 +45,7 @@ namespace BravaTia.Sulythietke
             {
                 LineSegment p50p5 = new LineSegment(pT5, p5), p60p6 = new LineSegment(pT6, p6), p70p7 = new LineSegment(pT7, p7);
 
-                kqht = new List<LineSegment>() { p20p2, p20p2, p30p3, p437p4, p50p5, p70p7, p60p6 };
+                kqht = new List<LineSegment>() { p20p2, p30p3, p437p4, p50p5, p70p7, p60p6 };
             }
             // Covers codes 50 to 53 only. Each code in this block picks its own p7 segment.
             if (pmahinhdang >= 50 & pmahinhdang <= 53)
