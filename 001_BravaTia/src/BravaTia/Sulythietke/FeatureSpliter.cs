@@ -280,8 +280,11 @@ namespace BravaTia.Sulythietke
                 }
                 index++;
             }
-            // If no segment matched, moved is still null here, and that null is passed on to the
-            // trim and cut calls.
+            // If no segment matched, moved is still null here, and the sash is left untouched.
+            if (moved == null)
+            {
+                return;
+            }
             List<DoorLeaf> segments = SegmentListEditor.TrimSegments(pCanhcua.InnerOuterShape, pCanhcua.Sashes, ModelState.ArcPart, moved);
             List<DoorElement> hardware = ComponentOperations.CutComponentsAtBounds(pCanhcua.InnerOuterShape, pCanhcua.Hardware, ModelState.ArcPart, moved);
             pCanhcua.Sashes = segments;
