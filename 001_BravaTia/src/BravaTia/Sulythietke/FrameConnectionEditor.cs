@@ -348,7 +348,7 @@ namespace BravaTia.Sulythietke
                         CircumCircle thempdt = new CircumCircle(tamnho, po1, po2);
                         float r = thempdt.Radius;
                         PointF themm = new PointF(thempdt.CenterX, thempdt.CenterY);
-                        currentSash = new SashPanel(p, p1, p2, p3, pm1, pm2, pm3, pm4, brL3.Vertex5, brL3.Vertex6, brL3.Vertex7, brL3.Vertex8, brL3.Vertex9, brL3.Vertex10, brL3.Vertex11, brL3.Vertex12, brL3.ShapeType, r, themm, 0, ModelState.OriginPoint);
+                        currentSash = new SashPanel(p, p1, p2, p3, pm1, pm2, pm3, pm4, po1, brL3.Vertex6, brL3.Vertex7, po2, brL3.Vertex9, brL3.Vertex10, brL3.Vertex11, brL3.Vertex12, brL3.ShapeType, r, themm, 0, ModelState.OriginPoint);
                     }
                     if (brL3.ShapeType == 64)
                     {
