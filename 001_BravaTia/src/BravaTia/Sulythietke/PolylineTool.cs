@@ -129,7 +129,8 @@ namespace BravaTia.Sulythietke
         }
         /// <summary>
         /// Builds the rail profile and the two regions it splits the boundary into. A single
-        /// straight segment is rejected with a message and an empty list. Otherwise the list always
+        /// straight segment is rejected with a message and an empty list, and a single segment of
+        /// another unhandled kind is rejected with an empty list. Otherwise the list always
         /// has three items, in the order rail, outer figure, inner figure.
         /// </summary>
         public static System.Collections.Generic.List<object> BuildPolylines(string tag,string category,float pwDoK, System.Collections.Generic.List<BravaTia.DuongHinhhoc.Arc> path, System.Collections.Generic.List<BravaTia.DuongHinhhoc.Arc> boundary)
@@ -138,7 +139,7 @@ namespace BravaTia.Sulythietke
             BravaTia.DuongHinhhoc.Figure innerFigure = null;
             BravaTia.ThanhphanHecua.DoorFrame threeDSectionProfile = null;
             // A single segment is accepted only when it is curved. Other kinds leave all three
-            // values null, but the list still has three items.
+            // values null, and an empty list is returned.
             if (path.Count == 1)
             {
                 if (path[0].Kind == 0)
@@ -168,6 +169,8 @@ namespace BravaTia.Sulythietke
                     outerFigure = new BravaTia.DuongHinhhoc.Figure(boundary, outerSegments);
                     innerFigure = new BravaTia.DuongHinhhoc.Figure(innerSegments);
                 }
+                if (threeDSectionProfile == null)
+                    return new System.Collections.Generic.List<object>();
             }
             else
             {
