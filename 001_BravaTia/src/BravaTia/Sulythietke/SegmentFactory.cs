@@ -72,8 +72,12 @@ namespace BravaTia.Sulythietke
             // The horizontal line is passed as slope 0 and intercept pTY, so the candidates are
             // where y equals pTY.
             List<PointF> listp = CircleLineIntersections(ptx, pty, R, 0, pTY);
-            // The first intersection is the default; index 1 is read without a count check, so a
-            // line at pTY that misses or only touches the circle can throw here.
+            // The first intersection is the default; a line at pTY that misses the circle, or only
+            // touches it when the right side is requested, returns an empty segment.
+            if (listp.Count == 0 || (pvitri == Anchor.eBenphai && listp.Count < 2))
+            {
+                return new LineSegment();
+            }
             PointF pTc = listp[0];
             if (pvitri == Anchor.eBenphai)
             {
@@ -90,6 +94,10 @@ namespace BravaTia.Sulythietke
             List<PointF> listp = CircleLineIntersections(ptx, pty, RT, 0, pY);
             // Same selection as SegmentToCircleAtY, with the argument order swapped so the y
             // coordinate comes before the centre.
+            if (listp.Count == 0 || (pvitri == Anchor.eBenphai && listp.Count < 2))
+            {
+                return new LineSegment();
+            }
             PointF pTc = listp[0];
             if (pvitri == Anchor.eBenphai)
             {
