@@ -53,12 +53,11 @@ namespace BravaTia.Sulythietke
                             PointF P22 = leaf.Vertex3;
                             ROONG2 = new DoorPanel2(pp01, pp02, pp03, pp04, P22, P11, shape, label, pwT3, pwK3, extraWidth, SegmentPosition.eGiua_);
 
-                            // The pieces are appended at the end rather than inserted at I. After
-                            // this the list is no longer ordered by X, and later index-based
-                            // passes see it in that order.
+                            // The pieces are inserted at I, so the list stays ordered by X for
+                            // later index-based passes.
                             segments.RemoveAt(I);
-                            segments.Add(ROONG1);
-                            segments.Add(ROONG2);
+                            segments.Insert(I, ROONG1);
+                            segments.Insert(I + 1, ROONG2);
                             return;
                         }
                         // A middle segment keeps both of its own outer ends; only the gap in
@@ -77,8 +76,8 @@ namespace BravaTia.Sulythietke
                             ROONG2 = new DoorPanel2(pp01, pp02, pp03, pp04, P22, P11, shape, label, pwT3, pwK3, extraWidth, SegmentPosition.eGiua_);
 
                             segments.RemoveAt(I);
-                            segments.Add(ROONG1);
-                            segments.Add(ROONG2);
+                            segments.Insert(I, ROONG1);
+                            segments.Insert(I + 1, ROONG2);
                             return;
                         }
                         // The last segment's right piece ends at pp03 and is marked eCuoi_. A list
@@ -140,7 +139,7 @@ namespace BravaTia.Sulythietke
                     }
                     segments.RemoveAt(I);
                     segments.RemoveAt(I);
-                    segments.Add(ROONG);
+                    segments.Insert(I, ROONG);
                     return;
                 }
             }
@@ -187,12 +186,12 @@ namespace BravaTia.Sulythietke
                             ROONG2 = new DoorPanel2(_Roong1.HingeTop, _Roong1.LatchTop, _Roong1.LatchBottom, _Roong1.HingeBottom, replacement.Vertex3, _Roong1.OuterThird, _Roong1.Shape, _Roong1.Label, _Roong1.OuterWidth, _Roong1.InnerWidth, _Roong1.ExtraWidth, SegmentPosition.eCuoi_);
                         }
                     }
-                    // The two rebuilt pieces are appended at the end, so the list order by X is
-                    // not kept here.
+                    // The two rebuilt pieces are inserted at I, so the list order by X is
+                    // kept here.
                     segments.RemoveAt(I);
                     segments.RemoveAt(I);
-                    segments.Add(ROONG1);
-                    segments.Add(ROONG2);
+                    segments.Insert(I, ROONG1);
+                    segments.Insert(I + 1, ROONG2);
                     return;
                 }
             }
