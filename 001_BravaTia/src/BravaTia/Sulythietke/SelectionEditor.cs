@@ -840,6 +840,44 @@ namespace BravaTia.Sulythietke
                                     }
                                 }
                             }
+                            if (drawing.CornerC != null)
+                            {
+                                ThanhphanHecua.DoorAssembly2 portC = drawing.CornerC;
+                                if (portC.Bounds.Contains(ModelState.PanelPart.Center))
+                                {
+                                    int indexC = 0;
+                                    foreach (ThanhphanHecua.DoorElement item in portC.Hardware)
+                                    {
+                                        if (item == ModelState.PanelPart)
+                                        {
+                                            ThanhphanHecua.DoorElement replacement = Sulythietke.getObji.PaneOffsetter.congkinh(item, left, top, right, bottom, left, top, right, bottom);
+                                            portC.Hardware[indexC] = replacement;
+                                            ModelState.PanelPart = replacement;
+                                            return;
+                                        }
+                                        indexC++;
+                                    }
+                                }
+                            }
+                            if (drawing.CornerD != null)
+                            {
+                                ThanhphanHecua.DoorAssembly2 portD = drawing.CornerD;
+                                if (portD.Bounds.Contains(ModelState.PanelPart.Center))
+                                {
+                                    int indexD = 0;
+                                    foreach (ThanhphanHecua.DoorElement item in portD.Hardware)
+                                    {
+                                        if (item == ModelState.PanelPart)
+                                        {
+                                            ThanhphanHecua.DoorElement replacement = Sulythietke.getObji.PaneOffsetter.congkinh(item, left, top, right, bottom, left, top, right, bottom);
+                                            portD.Hardware[indexD] = replacement;
+                                            ModelState.PanelPart = replacement;
+                                            return;
+                                        }
+                                        indexD++;
+                                    }
+                                }
+                            }
                         }
                     }
                 }
