@@ -97,7 +97,7 @@ namespace BravaTia.Sulythietke.getObji
         {
             DoorDrawing mirrored = new DoorDrawing(outline, source.KeyPoint1, source.KeyPoint2, source.KeyPoint3, source.KeyPoint4, source.IsOutward, source.LeftGap, source.TopGap, source.RightGap, source.BottomGap, source.InnerWidth, source.Depth, source.ModelCode, source.SectionCount, source.PanelCount, source.FrameType, source.StyleCode, source.IsFixed, source.FrameWidth, source.OffsetX, source.OffsetY, source.Tag, source.Note, source.Options);
             //pT A cc1 hao
-            if (source.SubFrameA != null)
+            if (source.SubFrameA != null && mirrored.SubFrameA != null)
             {
                 DoorAssembly2 sourceCornerA = source.CornerA;
                 // Every corner is built with the eBenphai side and that corner's own side type
@@ -106,21 +106,21 @@ namespace BravaTia.Sulythietke.getObji
                                                                  mirrored.SideTypeA);
             }
             //pT A cc2 hao
-            if (source.SubFrameB != null)
+            if (source.SubFrameB != null && mirrored.SubFrameB != null)
             {
                 DoorAssembly2 sourceCornerB = source.CornerB;
                 mirrored.CornerB = ComponentTransformer.BuildComponent(mirrored, sourceCornerB, mirrored.SubFrameB, Anchor.eBenphai,
                                                                  mirrored.SideTypeB);
             }
             //pT A cc3 hao
-            if (source.SubFrameC != null)
+            if (source.SubFrameC != null && mirrored.SubFrameC != null)
             {
                 DoorAssembly2 sourceCornerC = source.CornerC;
                 mirrored.CornerC = ComponentTransformer.BuildComponent(mirrored, sourceCornerC, mirrored.SubFrameC, Anchor.eBenphai,
                                                                  mirrored.SideTypeC);
             }
             //pT A cc4 hao
-            if (source.SubFrameD != null)
+            if (source.SubFrameD != null && mirrored.SubFrameD != null)
             {
                 DoorAssembly2 sourceCornerD = source.CornerD;
                 mirrored.CornerD = ComponentTransformer.BuildComponent(mirrored, sourceCornerD, mirrored.SubFrameD, Anchor.eBenphai,
