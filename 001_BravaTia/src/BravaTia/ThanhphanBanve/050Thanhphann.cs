@@ -578,8 +578,8 @@ public class DrawnElement
             pGrs.DrawLine(pen, nearPoint, anchor);
 
             DoorElevationRenderer.DrawHingeCaps(pGrs, brush, nearPoint, farPoint, capWidth, capHeight, Kind, pScale);
-            // The number after the diameter sign is the radius, not twice the radius.
-            string diameterText = "Φ " + Math.Round(radius, 1).ToString();
+            // The number after the diameter sign is twice the radius.
+            string diameterText = "Φ " + Math.Round(2 * radius, 1).ToString();
             
             DoorElevationRenderer.DrawAngledLeaderLabel(pGrs, pScale, pViewStart, pViewEnd, diameterText, center, nearPoint, anchor);
         }
