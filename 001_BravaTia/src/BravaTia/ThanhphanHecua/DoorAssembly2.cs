@@ -482,7 +482,7 @@ namespace BravaTia.ThanhphanHecua
                                                     FrameFirst, FrameSecond, FrameThird, FrameFourth, FrameFifth, FrameSixth, FrameSeventh, FrameEighth, FrameNinth, FrameTenth, FrameEleventh, FrameTwelfth,
                                                     BuiltShape.Center, BuiltShape.Radius, InnerShape.Radius,
                                                     InnerLayout.Center2,
-                                                    InnerLayout.Radius2, InnerLayout.Radius2, Style);
+                                                    BuiltShape.Radius2, InnerLayout.Radius2, Style);
                 }
                 else
                 {
