@@ -314,11 +314,13 @@ namespace BravaTia.ThanhphanHecua
             // Must run after all the fields above are set, because it reads them from this object.
             Accessories = SegmentBuilder.BuildDimensionSegments(this);
 
-            // Reduces to: IsFixed, or FrameWidth equal to zero. SubFrameA is then dereferenced, so
-            // it throws if Result.Top was null.
-            if ((IsFixed)
+            // Reduces to: IsFixed, or FrameWidth equal to zero. Skipped when Result.Top was null,
+            // so FrameWidth then keeps its value.
+            if ((SubFrameA != null)
+                &&
+                ((IsFixed)
                 |
-                ((!IsFixed) & (FrameWidth == 0)))
+                ((!IsFixed) & (FrameWidth == 0))))
             {
                 FrameWidth =
                     SubFrameA.Width;
