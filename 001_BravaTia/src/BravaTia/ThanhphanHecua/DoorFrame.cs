@@ -57,6 +57,7 @@ namespace BravaTia.ThanhphanHecua
             this.Boundaries = boundaries;
 
             this.OuterSegments = new List<Arc>();
+            this.OuterConnectors = new List<Arc>();
             this.InnerSegments = new List<Arc>();
             this.AllSegments = new List<Arc>();
 
@@ -369,7 +370,7 @@ namespace BravaTia.ThanhphanHecua
         public List<Component> GetDimensions()
         {
             List<Component> lst = new List<Component>();
-            for (int i = 0; i < SourceSegments.Count; i++)
+            for (int i = 0; i < SourceSegments.Count && i < OuterSegments.Count && i < InnerSegments.Count; i++)
             {
                 Arc p = SourceSegments[i];
                 Arc p1 = OuterSegments[i];
@@ -406,7 +407,7 @@ namespace BravaTia.ThanhphanHecua
 
             // A second pass adds a diagonal entry for each Option3 piece. Its corner list grows to
             // five or six points when the piece sits at an end that has a corner point.
-            for (int i = 0; i < SourceSegments.Count; i++)
+            for (int i = 0; i < SourceSegments.Count && i < OuterSegments.Count && i < InnerSegments.Count; i++)
             {
                 if (SourceSegments[i].Kind == Priority.Option3)
                 {
