@@ -2498,8 +2498,8 @@ namespace BravaTia.ThanhphanHecua
             }
         }
         /// <summary>
-        /// The else-if chain picks 9, 5 or 17. The separate test after it then applies case 5
-        /// whenever Vertex7.X lies within 100 units of Vertex1.X, replacing that choice.
+        /// The else-if chain picks 9, 5 or 17. When none of them matches, the last test applies
+        /// case 5 whenever Vertex7.X lies within 100 units of Vertex1.X.
         /// </summary>
         private void RefineCase7(DoorOutline source)
         {
@@ -2516,7 +2516,7 @@ namespace BravaTia.ThanhphanHecua
                 ApplyCase17(source);
             }
             // The 100 here is a fixed distance in drawing units, not a StepValues tolerance.
-            if (Vertex7.X >= Vertex1.X - 100 && Vertex7.X <= Vertex1.X + 100)
+            else if (Vertex7.X >= Vertex1.X - 100 && Vertex7.X <= Vertex1.X + 100)
             {
                 ApplyCase5(source);
             }
@@ -2659,7 +2659,7 @@ namespace BravaTia.ThanhphanHecua
                 ApplyCase35(source);
                 return;
             }
-            if (Vertex12.Y <= Vertex1.Y + StepValues.UnitStep & Vertex9.Y > Vertex2.Y)
+            if (Vertex12.Y > Vertex1.Y & Vertex9.Y <= Vertex2.Y + StepValues.UnitStep)
             {
                 ApplyCase34(source);
             }
