@@ -10,6 +10,7 @@ namespace BravaTia.fSulyCatkinh
 		public static ProjectItems FillRegions(List<Component> pieces, List<Panel2> regions)
 		{
 			ProjectItems items = new ProjectItems();
+			List<Component> placed = new List<Component>();
 			foreach (Component piece in pieces)
 			{
 				foreach (Panel2 region in regions)
@@ -21,6 +22,7 @@ namespace BravaTia.fSulyCatkinh
 						{
 							items.Frames.Add(frame);
 							items.Panels.AddRange(frame.Fittings);
+							placed.Add(piece);
 							regions.Remove(region);
 							if (frame.Panels.Count > 0)
 							{
@@ -34,6 +36,10 @@ namespace BravaTia.fSulyCatkinh
 				}
 			}
 			items.Sheets = regions;
+			foreach (Component piece in placed)
+			{
+				pieces.Remove(piece);
+			}
 			return items;
 		}
 
@@ -1063,6 +1069,7 @@ namespace BravaTia.fSulyCatkinh
 					plan.Stock.AddRange(filled.Frames);
 					plan.Strips.AddRange(filled.Panels);
 					regions.AddRange(filled.Sheets);
+					pieces.AddRange(pendingPieces);
 					pendingPieces = new List<Component>();
 					pendingRegions = new List<Panel2>();
 				}
@@ -1351,10 +1358,11 @@ namespace BravaTia.fSulyCatkinh
 					}
 					if (!found)
 					{
-						// Sorting rebinds the local list. Pieces removed by CommitFit come off the
-						// sorted copy, and the plan's Pieces get that copy, while the caller's
-						// list is left as it was.
-						pieces = pieces.OrderByDescending(o => o.LongSide).ToList();
+						// Sorting reorders the caller's list in place, so pieces removed by
+						// CommitFit come off that same list, and the plan's Pieces get it too.
+						List<Component> sorted = pieces.OrderByDescending(o => o.LongSide).ToList();
+						pieces.Clear();
+						pieces.AddRange(sorted);
 						if (pieces[0].LongSide > sheet.ShortSide)
 						{
 							foreach (Panel2 region in regions)
@@ -1506,7 +1514,7 @@ namespace BravaTia.fSulyCatkinh
 						if (bestUsage != 1)
 						{
 							List<Component> remaining = pieces.ToList();
-							CuttingPlan candidate = PlaceBlocks(remaining, order.Panels, new CuttingPlan());
+							CuttingPlan candidate = PlaceBlocks(remaining, order.Panels.ToList(), new CuttingPlan());
 							float usage = (PieceMatcher.TotalRemnantSize(candidate.Stock) / sheet.Area);
 							// When every piece is placed, plans are compared by the largest
 							// leftover dimension rather than by usage, so the remaining offcut
@@ -1517,6 +1525,7 @@ namespace BravaTia.fSulyCatkinh
 								if (maxDimension > bestMax)
 								{
 									bestMax = maxDimension;
+									bestUsage = usage;
 									bestPlan = candidate;
 									// The order's own cut lines are added so the plan shows how
 									// the sheet was pre-divided.
@@ -1535,7 +1544,7 @@ namespace BravaTia.fSulyCatkinh
 						if (bestUsage != 1)
 						{
 							List<Component> remaining = pieces.ToList();
-							CuttingPlan candidate = PlaceBlocksFallback(remaining, order.Panels, sheet, new CuttingPlan());
+							CuttingPlan candidate = PlaceBlocksFallback(remaining, order.Panels.ToList(), sheet, new CuttingPlan());
 							float usage = (PieceMatcher.TotalRemnantSize(candidate.Stock) / sheet.Area);
 							if (remaining.Count == 0)
 							{
@@ -1543,6 +1552,7 @@ namespace BravaTia.fSulyCatkinh
 								if (maxDimension > bestMax)
 								{
 									bestMax = maxDimension;
+									bestUsage = usage;
 									bestPlan = candidate;
 									bestPlan.Strips.AddRange(order.Fittings.ToList());
 								}
@@ -1564,7 +1574,7 @@ namespace BravaTia.fSulyCatkinh
 					{
 						if (bestUsage != 1)
 						{
-							CuttingPlan candidate = PlaceBlocks(pieces.ToList(), order.Panels, new CuttingPlan());
+							CuttingPlan candidate = PlaceBlocks(pieces.ToList(), order.Panels.ToList(), new CuttingPlan());
 							float maxDimension = PieceMatcher.MaxDimension(candidate.Dimensions);
 							float secondDimension = PieceMatcher.SecondLargestDimension(candidate.Dimensions);
 							// When the first plan already placed everything, a candidate must
@@ -1590,7 +1600,7 @@ namespace BravaTia.fSulyCatkinh
 							break;
 						if (bestUsage != 1)
 						{
-							CuttingPlan candidate = PlaceBlocksFallback(pieces.ToList(), order.Panels, sheet, new CuttingPlan());
+							CuttingPlan candidate = PlaceBlocksFallback(pieces.ToList(), order.Panels.ToList(), sheet, new CuttingPlan());
 							float maxDimension = PieceMatcher.MaxDimension(candidate.Dimensions);
 							float secondDimension = PieceMatcher.SecondLargestDimension(candidate.Dimensions);
 							if (maxDimension > bestMax & candidate.Pieces.Count == 0 & candidate.Stock.Count == firstPlan.Stock.Count)
