@@ -59,7 +59,7 @@ namespace BravaTia.fSulycat_Profile
                             take = iSL / (batchCount - i);
                         }
                         else
-                            if (iSL / batchCount > 0)
+                            if (iSL / (batchCount - i) > 0)
                         {
                             take = iSL / (batchCount - i) + 1;
                         }
