@@ -183,9 +183,13 @@ namespace BravaTia.fSulycat_Profile
                     }
                 }
             }
+            if (llapTot.Count == 0 && plstParts.Count > 0)
+            {
+                llapTot = new List<PricedPart> { plstParts[0] };
+            }
             List<PricedPart> remaining = LayList_43556489348conlai(plstParts, llapTot);
-            // On an empty input nothing is added and recursion ends. If no candidate qualifies, an
-            // empty group is added and the same parts recurse.
+            // On an empty input nothing is added and recursion ends. If no candidate qualifies, the
+            // first part is taken as a group on its own and the rest recurse.
             if (plstParts.Count > 0)
             {
                 result.Add(llapTot);
