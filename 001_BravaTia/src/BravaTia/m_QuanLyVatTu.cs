@@ -98,7 +98,7 @@ namespace BravaTia
                             {
                                 take = remaining / (batchCount - i);
                             }
-                            else if (remaining / batchCount > 0)
+                            else if (remaining / (batchCount - i) > 0)
                             {
                                 take = remaining / (batchCount - i) + 1;
                             }
