@@ -49,9 +49,8 @@ namespace BravaTia.Sulythietke
                 dh p5p10 = new dh(pT5, p5);
                 dh p6p7 = new dh(pT6, p6);
                 dh p8p7 = new dh(pT7, p7);
-                // p2p8 is listed twice here, so this shape holds seven entries and that segment is
-                // drawn twice. p1p7 is not included.
-                segments = new List<dh> { p2p8, p2p8, p3p9, p4p10, p5p10, p8p7, p6p7 };
+                // p1p7 is not included.
+                segments = new List<dh> { p2p8, p3p9, p4p10, p5p10, p8p7, p6p7 };
             }
 
             // Codes 50..53 share the vertical drops from pT7 and pT9. Only code 50 (ptam9) and

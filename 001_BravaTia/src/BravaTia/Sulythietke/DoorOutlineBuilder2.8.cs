@@ -58,10 +58,7 @@ namespace BravaTia.Sulythietke
                 LineSegment pDuongH5T = new LineSegment(pT5, p5);
                 LineSegment pDuongH6T = new LineSegment(pT6, p6);
                 LineSegment pDuongH7T = new LineSegment(pT7, p7);
-                // The same segment instance appears twice in this list, so the list has seven
-                // entries with only six distinct segments; a caller that counts or mutates entries
-                // sees the repeat.
-                lstDuong = new List<LineSegment>() { pDuongH2T, pDuongH2T, pDuongH3T, pDuongH4T, pDuongH5T, pDuongH7T, pDuongH6T };
+                lstDuong = new List<LineSegment>() { pDuongH2T, pDuongH3T, pDuongH4T, pDuongH5T, pDuongH7T, pDuongH6T };
             }
             // The single & is a non-short-circuit logical AND on bools; with plain comparisons the
             // result is the same as &&.
