@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace BravaTia.B_TabCaidat
@@ -218,9 +219,9 @@ namespace BravaTia.B_TabCaidat
                 if (khongTrungKieuPk(_kh) == true)
                 {
                     // Text fields have single quotes doubled so a quote in a name or code cannot
-                    // end the SQL literal. Prices are appended as floats, so their text form
-                    // follows the current culture, the same culture float.Parse used above.
-                    BravaTia.Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_dsphukien set Kihieu = '" + _kh.Replace("'", "''") + "',tengoi ='" + _tengoi.Replace("'", "''") + "',mausac ='" + _mausac.Replace("'", "''") + "',donvi ='" + _donvi.Replace("'", "''") + "',giaPhukien1 = " + _giapkNhomCNTD + ",giaPhukien2 = " + _giapkNhomCNTC + ",giaPhukien3 = " + _giapkNhomCNLT + ",giaPhukien4 = " + _giapkNhomCNK + " where madspk = " + _currMadspk + " ", DataTables.CommonDataDbPath);
+                    // end the SQL literal. Prices are written with the invariant culture, so the
+                    // SQL text always uses a decimal point.
+                    BravaTia.Sql_Dal.OleDbDataAccess.ExecuteInTransaction("update N_dsphukien set Kihieu = '" + _kh.Replace("'", "''") + "',tengoi ='" + _tengoi.Replace("'", "''") + "',mausac ='" + _mausac.Replace("'", "''") + "',donvi ='" + _donvi.Replace("'", "''") + "',giaPhukien1 = " + _giapkNhomCNTD.ToString(CultureInfo.InvariantCulture) + ",giaPhukien2 = " + _giapkNhomCNTC.ToString(CultureInfo.InvariantCulture) + ",giaPhukien3 = " + _giapkNhomCNLT.ToString(CultureInfo.InvariantCulture) + ",giaPhukien4 = " + _giapkNhomCNK.ToString(CultureInfo.InvariantCulture) + " where madspk = " + _currMadspk + " ", DataTables.CommonDataDbPath);
                     // The state, row and scroll position are saved before the reload so that
                     // reloadDgvPhuKien can go back to the edited row.
                     _selectionState = SelectionState.Editing;
