@@ -210,10 +210,14 @@ namespace BravaTia.B_TabCaidat
                 string _donvi = txtDonvi.Text;
                 // Reading order: the CN box is price 3, RK is price 1, RC is price 2 and khac is
                 // price 4. This matches the columns that displayRowContentPhuKien fills.
-                float _giapkNhomCNLT = float.Parse(txtGiaPhukienCN.Text);
-                float _giapkNhomCNTD = float.Parse(txtGiaphukien_nhomRK.Text);
-                float _giapkNhomCNTC = float.Parse(txtGiaphukien_nhomRC.Text);
-                float _giapkNhomCNK = float.Parse(txtGiaphukien_khac.Text);
+                float _giapkNhomCNLT, _giapkNhomCNTD, _giapkNhomCNTC, _giapkNhomCNK;
+                if (!float.TryParse(txtGiaPhukienCN.Text, out _giapkNhomCNLT) | !float.TryParse(txtGiaphukien_nhomRK.Text, out _giapkNhomCNTD)
+                    | !float.TryParse(txtGiaphukien_nhomRC.Text, out _giapkNhomCNTC) | !float.TryParse(txtGiaphukien_khac.Text, out _giapkNhomCNK))
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageDialogs.errorMsgg("Giá phụ kiện phải là số !");
+                    return;
+                }
                 // The duplicate check runs before the write, so a code that another accessory
                 // already uses is refused and nothing is written.
                 if (khongTrungKieuPk(_kh) == true)
