@@ -371,8 +371,9 @@ namespace BravaTia.Sql_Bll
         }
 
         /// <summary>
-        /// Bars inside a leaf. Each is built with an extra width of 0 and DoorType.eKhungbaoN_. The
-        /// leaf's Tag, Thickness2 and Gap are taken as model code, edge width and visible depth.
+        /// Bars inside a leaf. Each is built with an edge width of 0 and DoorType.eKhungbaoN_. The
+        /// leaf's Tag, Thickness2 and Gap are taken as model code, frame width and visible depth, as
+        /// PanelEditor.InsertOpening builds them.
         /// </summary>
         private static List<DoorLeaf> LoadLeafFrames(
             int leafId, DoorPanel5 leaf, OleDbConnection connection)

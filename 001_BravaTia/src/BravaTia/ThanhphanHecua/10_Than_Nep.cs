@@ -253,14 +253,14 @@ namespace BravaTia.ThanhphanHecua
         {
             return BravaTia.SulyToado.PointCalculator.Midpoint(AnchorStart, AnchorEnd);
         }
-        public float Length()
+        public float InclinationDegrees()
         {
             return BravaTia.SulyDuonghinhhoc.GeometryMeasure.LineInclinationDegrees(AnchorStart, AnchorEnd);
         }
         public BravaTia.e_43556489348vaPhoi.Component GetEntry()
         {
 
-            return DiagonalDimensionCalculator.GetDiagonalDimension(Kind, Fit.Top, Midpoint(), Length(), SegmentA.GetPoints(), SegmentB.GetPoints(), PolygonPoints);
+            return DiagonalDimensionCalculator.GetDiagonalDimension(Kind, Fit.Top, Midpoint(), InclinationDegrees(), SegmentA.GetPoints(), SegmentB.GetPoints(), PolygonPoints);
 
         }
         public void Paint(Graphics pGrs, Category2 mode, SolidBrush brush)
