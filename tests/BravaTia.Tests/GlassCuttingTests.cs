@@ -23,7 +23,7 @@ namespace BravaTia.Tests
             // Seven like pieces in batches of two: four batches, none left empty.
             List<Component> panes = Enumerable.Repeat(new Component(500, 400, "K1"), 7).ToList();
             Assert.Equal(new[] { 2, 2, 2, 1 }, GlassCuttingPlanner.SplitIntoBatches(panes, 2).Select(b => b.Count));
-            List<e_43556489348vaPhoi.PricedPart> bars = Enumerable.Repeat(new e_43556489348vaPhoi.PricedPart(1200, 45, 45, default(Fit), "Khung bao", 1, "K1", 1, 1, ""), 7).ToList();
+            List<eProfilevaPhoi.PricedPart> bars = Enumerable.Repeat(new eProfilevaPhoi.PricedPart(1200, 45, 45, default(Fit), "Khung bao", 1, "K1", 1, 1, ""), 7).ToList();
             Assert.Equal(new[] { 2, 2, 2, 1 }, fSulycat_Profile.ItemListHelper.SplitIntoBatches(bars, 2).Select(b => b.Count));
         }
     }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using BravaTia.A_formchinh;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.eTamkinhvaKhokinh;
 using BravaTia.fSulycat_Profile;
 using BravaTia.fSulyCatkinh;
@@ -86,9 +86,9 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         public void ProfileCutListGivesEachFrameSideWithItsMitreAngles()
         {
             DoorAssembly door = Door(2, false);
-            List<PartQuantity> perUnit = DoorProductionBuilder.List_435564893480SL_1Hecua(door);
-            List<PartLine> lines = DoorProductionBuilder.List_43556489348SL_hecuaSL(door.Index,
-                DoorProductionBuilder.List_43556489348SL_1Hecua(door.Code, perUnit));
+            List<PartQuantity> perUnit = DoorProductionBuilder.CountPiecesPerUnit(door);
+            List<PartLine> lines = DoorProductionBuilder.ScalePiecesByDoorCount(door.Index,
+                DoorProductionBuilder.PricePiecesPerUnit(door.Code, perUnit));
             Assert.Equal(new[] { "KB60 1200 45/45 x4", "KB60 2100 45/45 x4" }, lines.Select(Cut).OrderBy(s => s));
             Assert.All(lines, l => Assert.Equal("Khung 60", l.Part.Name));
             Assert.Equal(Fit.Outer, lines.Single(l => l.Part.Length == 1200).Part.ProfileType);
@@ -119,7 +119,7 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             // (accessory code, quantity, Excel order, price level of the leaf set)
             Assert.Equal(new[] { "101 4 5 2", "102 8 6 2" },
                 DoorProductionBuilder.BuildReinforcementList(door).Select(b => b.Left + " " + b.Top + " " + b.Right + " " + b.Bottom).OrderBy(s => s));
-            List<PartLine> sash = DoorProductionBuilder.List_43556489348SL_1Hecua(door.Code, DoorProductionBuilder.List_435564893480SL_1Hecua(door))
+            List<PartLine> sash = DoorProductionBuilder.PricePiecesPerUnit(door.Code, DoorProductionBuilder.CountPiecesPerUnit(door))
                 .Where(l => l.Part.Description == "CC50").ToList();
             Assert.Equal(new[] { "CC50 1180 45/45 x2", "CC50 2080 45/45 x2" }, sash.Select(Cut).OrderBy(s => s));
         }
@@ -139,7 +139,7 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         public void AuxiliaryMaterialsAreCountedPerDoorAndScaledByTheDoorCount()
         {
             DoorAssembly door = Door(2, false);
-            ProductionBundle aux = DoorProductionBuilder.BuildMaterialSummary(door, DoorProductionBuilder.List_435564893480SL_1Hecua(door));
+            ProductionBundle aux = DoorProductionBuilder.BuildMaterialSummary(door, DoorProductionBuilder.CountPiecesPerUnit(door));
             // anchors: 2 per full 1000 of width and 2 per full 500 of height; screws: 3 per KB60 piece
             Assert.Equal(20, aux.Pieces.Single(p => p.ItemId == 412).Quantity);
             Assert.Equal(24, aux.Pieces.Single(p => p.ItemId == 201).Quantity);
@@ -153,7 +153,7 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             // frame type 14 (state Option7) records the area of the third leaf under item 1201
             DoorAssembly door = Door(2, true, 14, 11);
             DoorDrawing leaves = door.Leaves[0].Frames[0].Joints[0].Handle;
-            ProductionBundle aux = DoorProductionBuilder.BuildMaterialSummary(door, DoorProductionBuilder.List_435564893480SL_1Hecua(door));
+            ProductionBundle aux = DoorProductionBuilder.BuildMaterialSummary(door, DoorProductionBuilder.CountPiecesPerUnit(door));
             Assert.Equal(1201, aux.Options.Quantity);
             Assert.Equal(door.Index * leaves.CornerC.Area, aux.Options.Measure, 3);
         }
@@ -167,8 +167,8 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             Assert.Equal(5800, bar);
             Assert.Equal(5f, kerf);
 
-            List<PartLine> lines = DoorProductionBuilder.List_43556489348SL_hecuaSL(door.Index,
-                DoorProductionBuilder.List_43556489348SL_1Hecua(door.Code, DoorProductionBuilder.List_435564893480SL_1Hecua(door)));
+            List<PartLine> lines = DoorProductionBuilder.ScalePiecesByDoorCount(door.Index,
+                DoorProductionBuilder.PricePiecesPerUnit(door.Code, DoorProductionBuilder.CountPiecesPerUnit(door)));
             ItemGroup group = ItemListHelper.ToItemGroups(lines).Single();
             ProductLine plan = CuttingPlanBuilder.CreatePlan(group.Label, "Khung 60", 1.2f, 0, bar, kerf, group.Items);
             Assert.Equal(3, CuttingPlanBuilder.SumQuantities(plan.Details));

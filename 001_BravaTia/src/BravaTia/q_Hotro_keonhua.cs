@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia
 {
-    namespace e_43556489348vaPhoi
+    namespace eProfilevaPhoi
     {
         public class CutLayout
         {

@@ -1,5 +1,5 @@
 using BravaTia.DuongHinhhoc;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using System.Collections.Generic;
 
 namespace BravaTia.Api

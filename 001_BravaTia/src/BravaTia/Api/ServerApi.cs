@@ -1,4 +1,4 @@
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using BravaTia.A_formchinh;
 using BravaTia.DinhdangExcel;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.eTamkinhvaKhokinh;
 using BravaTia.LaysolieuSanxuat_Hecua;
 using BravaTia.SolieuSanxuat_DtBaogia;

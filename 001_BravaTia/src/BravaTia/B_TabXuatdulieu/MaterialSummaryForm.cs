@@ -56,7 +56,7 @@ namespace BravaTia.B_TabXuatdulieu
                 this.currentCode = hecua.Code;
                 // Each assembly is expanded into its components before its materials are summed,
                 // so the summary sees every part of that door or window.
-                var tphList = DoorProductionBuilder.List_435564893480SL_1Hecua(hecua);
+                var tphList = DoorProductionBuilder.CountPiecesPerUnit(hecua);
                 var thvtphecua = DoorProductionBuilder.BuildMaterialSummary(hecua, tphList);
                 pieces.AddRange(thvtphecua.Pieces);
                 lines.AddRange(thvtphecua.Lines);

@@ -10,7 +10,7 @@ using BravaTia.ThanhphanHecua;
 using BravaTia.LaysolieuSanxuat_Hecua;
 using BravaTia.DinhdangExcel;
 using BravaTia.fSulycat_Profile;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.SolieuSanxuat_DtBaogia;
 
 namespace BravaTia.B_TabXuatdulieu
@@ -87,7 +87,7 @@ namespace BravaTia.B_TabXuatdulieu
                 // Parts are sorted by profile code before they are rearranged and grouped, so
                 // parts of the same profile are planned together.
                 partLines = allParts.OrderBy(o => o.Part.Code).ToList();
-                partLines = CuttingPlanBuilder.Xapxeplai_list_43556489348SL(partLines);
+                partLines = CuttingPlanBuilder.GroupLinesByCategory(partLines);
                 groupedParts = ItemListHelper.GroupByDescription(partLines);
                 itemGroups = ItemListHelper.ToItemGroups(partLines);
                 productLines = new List<ProductLine>();

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using BravaTia.Api;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.DuongHinhhoc;
 using BravaTia.Sql_Dal;
 using BravaTia.ThanhphanHecua;

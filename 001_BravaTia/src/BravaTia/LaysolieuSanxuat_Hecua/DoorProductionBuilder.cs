@@ -1,4 +1,4 @@
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.eTamkinhvaKhokinh;
 using BravaTia.fSulycat_Profile;
 using BravaTia.Sql_Bll;
@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using Component = BravaTia.e_43556489348vaPhoi.Component;
+using Component = BravaTia.eProfilevaPhoi.Component;
 
 namespace BravaTia.LaysolieuSanxuat_Hecua
 {
@@ -125,7 +125,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// returns distinct components with their counts per unit; scaling by the order quantity
         /// happens elsewhere.
         /// </summary>
-        public static List<PartQuantity> List_435564893480SL_1Hecua(DoorAssembly door)
+        public static List<PartQuantity> CountPiecesPerUnit(DoorAssembly door)
         {
             List<Component> list = new List<Component>();
             List<PartQuantity> quantities = new List<PartQuantity>();
@@ -293,7 +293,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// Prices each counted piece from Table17 against the given order code. Counts stay per
         /// unit.
         /// </summary>
-        public static List<PartLine> List_43556489348SL_1Hecua(string MaDH, List<PartQuantity> Lst_PartQuantities)
+        public static List<PartLine> PricePiecesPerUnit(string MaDH, List<PartQuantity> Lst_PartQuantities)
         {
             List<PartLine> list = new List<PartLine>();
             foreach (PartQuantity item in Lst_PartQuantities)
@@ -327,7 +327,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// Multiplies every per-unit count by the number of units. For example, a count of 3 with 5
         /// units gives 15. The parts themselves are shared with the input, not copied.
         /// </summary>
-        public static List<PartLine> List_43556489348SL_hecuaSL(int SLhecua, List<PartLine> Lst_PartSL_1hecua)
+        public static List<PartLine> ScalePiecesByDoorCount(int SLhecua, List<PartLine> Lst_PartSL_1hecua)
         {
             List<PartLine> Lst_PartSL_hecua = new List<PartLine>();
             foreach (PartLine item in Lst_PartSL_1hecua)
@@ -1168,7 +1168,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             DataTable dt_profile_vitbat_nderong_vit_daylien_sl = DataTables.Table21;
             List<IdQuantityPair> _new_Lst_Model = new List<IdQuantityPair>();
             List<PartLine> _Lst_PartsSSC = new List<PartLine>();
-            _Lst_PartsSSC = List_43556489348SL_1Hecua(door.Code, Lst_PartQuantities);
+            _Lst_PartsSSC = PricePiecesPerUnit(door.Code, Lst_PartQuantities);
             foreach (PartLine item in _Lst_PartsSSC)
             {
                 string maProfile = item.Part.Description;

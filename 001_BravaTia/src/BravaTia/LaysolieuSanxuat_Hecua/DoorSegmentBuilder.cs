@@ -3,7 +3,7 @@ using System.Drawing;
 using BravaTia.DuongHinhhoc;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.LaysolieuSanxuat_Hecua
 {

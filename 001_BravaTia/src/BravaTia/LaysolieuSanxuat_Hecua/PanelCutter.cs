@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
 namespace BravaTia.LaysolieuSanxuat_Hecua

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Collections.Generic;
 using BravaTia.DuongHinhhoc;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
 

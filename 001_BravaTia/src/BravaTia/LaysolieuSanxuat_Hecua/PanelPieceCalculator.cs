@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.SulyToado;
 

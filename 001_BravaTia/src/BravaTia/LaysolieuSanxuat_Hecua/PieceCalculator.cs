@@ -18,7 +18,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// are used only by the arched cases (61 and up, and 81 and up). omitBottom drops piece 3
         /// whatever the case.
         /// </summary>
-        public static List<e_43556489348vaPhoi.Component> CalculatePieces(PointF p1, PointF p2, PointF p3, PointF p4, PointF p5, PointF p6, PointF p7, PointF p8, PointF p9, PointF p10, PointF p11, PointF p12, PointF pK1, PointF pK2, PointF pK3, PointF pK4, PointF pK5, PointF pK6, PointF pK7, PointF pK8, PointF pK9, PointF pK10, PointF pK11, PointF pK12, PointF pT1, PointF pT2, PointF pT3, PointF pT4, PointF pT5, PointF pT6, PointF pT7, PointF pT8, PointF pT9, PointF pT10, PointF pT11, PointF pT12, string code1, string code2, string code3, string code4,
+        public static List<eProfilevaPhoi.Component> CalculatePieces(PointF p1, PointF p2, PointF p3, PointF p4, PointF p5, PointF p6, PointF p7, PointF p8, PointF p9, PointF p10, PointF p11, PointF p12, PointF pK1, PointF pK2, PointF pK3, PointF pK4, PointF pK5, PointF pK6, PointF pK7, PointF pK8, PointF pK9, PointF pK10, PointF pK11, PointF pK12, PointF pT1, PointF pT2, PointF pT3, PointF pT4, PointF pT5, PointF pT6, PointF pT7, PointF pT8, PointF pT9, PointF pT10, PointF pT11, PointF pT12, string code1, string code2, string code3, string code4,
             string code5, string code6,
             string code7, string code8,
             PointF ptam, float R, float RK,
@@ -37,7 +37,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
             // Pieces start as null. The final filter checks the matching length, not the piece, so
             // a length above zero must always come with a built piece.
-            e_43556489348vaPhoi.Component piece1 = null,
+            eProfilevaPhoi.Component piece1 = null,
                 piece2 = null,
                 piece3 = null,
                 piece4 = null,
@@ -55,11 +55,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 length3 = MathUtil.DistanceRoundedAlt(pK3, pK4) + allowance + pCongpd;
                 length4 = MathUtil.DistanceRoundedAlt(p4, p1);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, 90f, 90f, Fit.Outer, code1, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, 90f, 90f, Fit.Outer, code1, quantity);
                 // In case 1 every end is a square 90° cut.
-                piece2 = new e_43556489348vaPhoi.Component(length2, 90f, 90f, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, 90f, 90f, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, 90f, 90f, Fit.Inner, code4, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, 90f, 90f, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, 90f, 90f, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, 90f, 90f, Fit.Inner, code4, quantity);
             }
             // Xác định dữ liệu cho ca 2
             if (caseNo == 2)
@@ -93,12 +93,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle11 = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
                 float angle12 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle8, angle11, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle12, angle9, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle10, angle3, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Outer, code5, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle6, angle1, Fit.Inner, code6, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle8, angle11, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle12, angle9, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle10, angle3, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Outer, code5, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle6, angle1, Fit.Inner, code6, quantity);
             }
             // Xác định dữ liệu cho ca 3
             if (caseNo == 3)
@@ -130,12 +130,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle11 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p5);
                 float angle12 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle10, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle8, angle11, Fit.Outer, code5, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle12, angle9, Fit.Inner, code6, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle10, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle8, angle11, Fit.Outer, code5, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle12, angle9, Fit.Inner, code6, quantity);
             }
             // Xác định dữ liệu cho ca 4
             if (caseNo == 4)
@@ -167,10 +167,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p5, p6, p3);
                 float angle6 = angle5;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle5, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle6, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle5, Fit.Center, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle5, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle6, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle5, Fit.Center, code5, quantity);
             }
             // Case 5 mirrors case 4 on the p7–p8 slope. The allowance is added in X (pK8.X +
             // allowance), not taken away, because the slope sits on the other side.
@@ -201,10 +201,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p4, p7, p8);
                 float angle6 = angle5;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle5, angle6, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle5, angle6, Fit.Center, code6, quantity);
             }
             if (caseNo == 6)
             {
@@ -240,11 +240,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p5, p6, pT6);
                 float angle9 = GeometryMeasure.AngleAtVertexRounded(pT6, p6, p2);
 
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle9, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle7, angle8, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle9, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle7, angle8, Fit.Center, code5, quantity);
             }
             // Case 7 is the mirror of case 6 on the p7–p8 slope, with half of the allowance moved
             // in +X.
@@ -277,11 +277,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                 // piece6 is built before piece2 to follow the outline, but the output order stays
                 // by slot.
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle8, angle9, Fit.Center, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle9, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle8, angle9, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle9, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 8)
             {
@@ -306,9 +306,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p5, p6, p3);
 
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
             }
             if (caseNo == 9)
             {
@@ -332,9 +332,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // piece's end.
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
 
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
             }
             if (caseNo == 10)
             {
@@ -366,12 +366,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
                 // The inner piece 2, centre piece 8 and inner piece 4 are chained through angle5
                 // and angle6, which hold the same value.
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 11)
             {
@@ -397,10 +397,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle6, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle6, angle5, Fit.Center, code7, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle5, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle6, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle6, angle5, Fit.Center, code7, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle5, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 12)
             {
@@ -432,11 +432,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p12, p11, pT11);
                 float angle9 = GeometryMeasure.AngleAtVertexRounded(ptB, p12, pT11);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle7, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle8, angle9, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle9, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle7, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle8, angle9, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle9, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 13)
             {
@@ -467,11 +467,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(ptB, pT9, p10);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pT10);
                 float angle9 = GeometryMeasure.AngleAtVertexRounded(p4, p10, pT10);
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle7, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle7, angle8, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle9, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle7, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle7, angle8, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle9, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 14)
             {
@@ -495,9 +495,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
 
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle4, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle3, angle4, Fit.Center, code8, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle4, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle3, angle4, Fit.Center, code8, quantity);
             }
             if (caseNo == 15)
             {
@@ -517,9 +517,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                 float angle4 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
 
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 16)
             {
@@ -558,10 +558,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.AngleAtVertexRounded(p3, p5, p6);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle5, angle6, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle5, angle6, Fit.Center, code5, quantity);
             }
             if (caseNo == 17)
             {
@@ -593,10 +593,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle6, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle6, angle5, Fit.Center, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle5, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle6, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle6, angle5, Fit.Center, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle5, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 18)
             {
@@ -637,12 +637,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8),
                       angle10 = GeometryMeasure.AngleAtVertexRounded(ptA, pT8, pT7);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle7, angle8, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle9, angle10, Fit.Center, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle5, angle6, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle7, angle8, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle9, angle10, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle5, angle6, Fit.Center, code5, quantity);
             }
             if (caseNo == 19)
             {
@@ -677,10 +677,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p5);
                 float angle4 = angle3;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle4, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle4, angle3, Fit.Center, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle3, angle1, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle1, angle2, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle4, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle4, angle3, Fit.Center, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle3, angle1, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle1, angle2, Fit.Center, code5, quantity);
             }
             if (caseNo == 20)
             {
@@ -722,12 +722,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pT12),
                       angle10 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle7, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle8, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle8, angle9, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle10, angle5, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle7, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle7, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle8, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle8, angle9, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle10, angle5, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle7, Fit.Center, code5, quantity);
             }
             //
 
@@ -767,12 +767,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10),
                       angle10 = GeometryMeasure.AngleAtVertexRounded(ptC, pT10, pT9);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle5, angle6, Fit.Center, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle7, angle8, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle9, angle10, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle10, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle5, angle6, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle7, angle8, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle9, angle10, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle10, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 22)
             {
@@ -807,10 +807,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
             }
             if (caseNo == 23)
             {
@@ -836,10 +836,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p1, p9, p10);
                 float angle6 = angle5;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle5, angle6, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle5, angle6, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 24)
             {
@@ -878,12 +878,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.AngleAtVertexRounded(pT11, p11, p12),
                       angle10 = GeometryMeasure.AngleAtVertexRounded(ptC, pT12, pT11);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle5, angle6, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle7, angle8, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle9, angle10, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle10, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle5, angle6, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle7, angle8, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle9, angle10, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle10, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 25)
             {
@@ -918,10 +918,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p9);
                 float angle4 = angle3;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle3, angle1, Fit.Outer, code1, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle1, angle2, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle4, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle4, angle3, Fit.Center, code8, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle3, angle1, Fit.Outer, code1, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle1, angle2, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle4, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle4, angle3, Fit.Center, code8, quantity);
             }
             if (caseNo == 26)
             {
@@ -962,11 +962,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle5 = GeometryMeasure.AngleAtVertexRounded(p6, p7, pT7);
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pT7, p7, p8);
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(ptE, pT8, pT7);
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle4, angle5, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle6, angle7, Fit.Center, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle7, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle4, angle5, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle6, angle7, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle7, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
             }
             if (caseNo == 27)
             {
@@ -1006,11 +1006,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p7, p8, p4);
                 float angle7 = angle6;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle5, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle7, angle6, Fit.Center, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle5, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle7, angle6, Fit.Center, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
             }
             if (caseNo == 28)
             {
@@ -1048,10 +1048,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
                 float angle4 = angle3;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle1, angle3, Fit.Inner, code1, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle3, angle4, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle2, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle2, angle1, Fit.Center, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle1, angle3, Fit.Inner, code1, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle3, angle4, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle2, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle2, angle1, Fit.Center, code5, quantity);
 
             }
             if (caseNo == 29)
@@ -1084,10 +1084,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p7);
                 float angle4 = angle3;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle4, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle4, angle3, Fit.Center, code7, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle3, angle1, Fit.Inner, code4, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle1, angle2, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle4, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle4, angle3, Fit.Center, code7, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle3, angle1, Fit.Inner, code4, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle1, angle2, Fit.Center, code6, quantity);
 
             }
             if (caseNo == 30)
@@ -1128,11 +1128,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(p2, p11, p12);
                 float angle7 = angle6;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle5, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle6, Fit.Inner, code2, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle6, angle7, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle7, angle3, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Center, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle5, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle6, Fit.Inner, code2, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle6, angle7, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle7, angle3, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Center, code5, quantity);
             }
             if (caseNo == 31)
             {
@@ -1171,11 +1171,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle6 = GeometryMeasure.AngleAtVertexRounded(p9, p10, p1);
                 float angle7 = angle6;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle5, angle7, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle7, angle6, Fit.Center, code7, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle5, angle7, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle7, angle6, Fit.Center, code7, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 32)
             {
@@ -1211,11 +1211,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pT11),
                       angle7 = GeometryMeasure.AngleAtVertexRounded(pT12, p12, p5);
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle3, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle5, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle7, angle4, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle3, Fit.Center, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle3, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle5, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle5, angle6, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle7, angle4, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle3, Fit.Center, code5, quantity);
             }
             if (caseNo == 33)
             {
@@ -1253,11 +1253,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle6 = GeometryMeasure.AngleAtVertexRounded(pT9, p9, p10),
                       angle7 = GeometryMeasure.AngleAtVertexRounded(ptG, pT10, pT9);
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle6, angle7, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle7, angle1, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle6, angle7, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle7, angle1, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle3, angle4, Fit.Center, code6, quantity);
 
             }
 
@@ -1298,11 +1298,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle6 = GeometryMeasure.AngleAtVertexRounded(pT11, p11, p12),
                       angle7 = GeometryMeasure.AngleAtVertexRounded(ptG, pT12, pT11);
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle6, angle7, Fit.Center, code8, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle7, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle6, angle7, Fit.Center, code8, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle7, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 35)
             {
@@ -1338,11 +1338,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, p2);
                 float angle7 = angle6;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece7 = new e_43556489348vaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle5, angle7, Fit.Outer, code3, quantity);
-                piece8 = new e_43556489348vaPhoi.Component(length8, angle7, angle6, Fit.Center, code8, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece7 = new eProfilevaPhoi.Component(length7, angle3, angle4, Fit.Center, code7, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle5, angle7, Fit.Outer, code3, quantity);
+                piece8 = new eProfilevaPhoi.Component(length8, angle7, angle6, Fit.Center, code8, quantity);
             }
             // Cases 50 to 53 are four-piece outlines like case 1, but they use other corner
             // points.
@@ -1363,10 +1363,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle8 = 90f;
 
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle7, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle8, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle7, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle8, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 51)
             {
@@ -1385,10 +1385,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
 
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle7, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle8, angle5, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle7, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle8, angle5, Fit.Inner, code4, quantity);
             }
             if (caseNo == 52)
             {
@@ -1407,10 +1407,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle8, angle5, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle7, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle8, angle5, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle7, Fit.Inner, code4, quantity);
             }
             if (caseNo == 53)
             {
@@ -1428,10 +1428,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
 
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
             }
             // Cases 61 and 62 share one branch: a straight bottom piece under a single arc.
             if (caseNo == 61 || caseNo == 62)
@@ -1451,10 +1451,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle3 = angle1,
                       angle4 = angle1;
                 //
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
                 // An arched piece has the Far role, which sets it apart from the straight Outer,
                 // Inner and Center pieces.
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle2, angle3, Fit.Far, code5, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle2, angle3, Fit.Far, code5, quantity);
             }
             // Cases 63 and 64 use an arch between two side pieces. The ends of the arc are moved
             // by half the allowance in X on each side.
@@ -1492,10 +1492,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, pK3),
                       angle8 = angle7;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
             }
 
             // In case 65 two arcs share the circle. length6 is set equal to length5, which treats
@@ -1523,10 +1523,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = angle1,
                       angle8 = angle2;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle5, angle4, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle7, angle6, Fit.Far, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle1, angle8, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle3, angle2, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle5, angle4, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle7, angle6, Fit.Far, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle1, angle8, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle3, angle2, Fit.Far, code5, quantity);
             }
             // Case 66 splits the arch into two arc pieces with straight pieces between them, each
             // arc trimmed at one end by half the allowance.
@@ -1568,12 +1568,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle11 = angle9,
                       angle12 = angle10;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle11, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle12, angle5, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle11, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle12, angle5, Fit.Far, code5, quantity);
             }
             //
             if (caseNo == 67)
@@ -1601,9 +1601,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK3),
                       angle6 = angle5;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             if (caseNo == 68)
             {
@@ -1626,9 +1626,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4),
                       angle6 = angle5;
                 //
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle1, Fit.Inner, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Outer, code4, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle4, angle5, Fit.Far, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle1, Fit.Inner, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Outer, code4, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle4, angle5, Fit.Far, code6, quantity);
             }
             if (caseNo == 69)
             {
@@ -1663,11 +1663,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK6, pK2),
                       angle10 = angle9;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle10, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle8, angle9, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle10, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle8, angle9, Fit.Far, code5, quantity);
             }
 
             if (caseNo == 70)
@@ -1703,11 +1703,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, pK3),
                       angle10 = angle9;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle10, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle10, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
             }
             if (caseNo == 71)
             {
@@ -1736,10 +1736,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, pK6),
                       angle8 = angle7;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle8, angle1, Fit.Outer, code1, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle8, angle1, Fit.Outer, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
             }
             if (caseNo == 72)
             {
@@ -1773,10 +1773,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4),
                       angle8 = angle7;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle6, angle7, Fit.Far, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle8, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle2, angle5, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle6, angle7, Fit.Far, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle8, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
 
             }
             if (caseNo == 73)
@@ -1815,11 +1815,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, pK8, pK3),
                       angle10 = angle9;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle10, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             if (caseNo == 74)
             {
@@ -1853,11 +1853,11 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4),
                       angle10 = angle9;
                 //
-                piece1 = new e_43556489348vaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
-                piece6 = new e_43556489348vaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle10, angle1, Fit.Inner, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Outer, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece1 = new eProfilevaPhoi.Component(length1, angle6, angle7, Fit.Outer, code1, quantity);
+                piece6 = new eProfilevaPhoi.Component(length6, angle8, angle9, Fit.Far, code6, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle10, angle1, Fit.Inner, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Outer, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             // Cases 81 and up use two circles. The arched piece is one length made of an arc on R,
             // a straight run, and an arc on R2.
@@ -1881,8 +1881,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle3 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p5),
                       angle4 = angle3;
                 //
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle2, angle3, Fit.Far, code5, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle1, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle2, angle3, Fit.Far, code5, quantity);
             }
             if (caseNo == 82)
             {
@@ -1910,9 +1910,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, pK8, pK3),
                       angle6 = angle5;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
 
             if (caseNo == 83)
@@ -1937,9 +1937,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = 90f,
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p5, p3);
                 float angle6 = angle5;
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle1, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle1, Fit.Far, code5, quantity);
             }
             if (caseNo == 84)
             {
@@ -1970,9 +1970,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = angle3,
                       angle5 = GeometryMeasure.AngleAtVertexRounded(pK8, ptB, p4);
                 float angle6 = angle5;
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
 
             if (caseNo == 85)
@@ -2000,9 +2000,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = 90f,
                       angle5 = GeometryMeasure.AngleAtVertexRounded(pK8, ptB, p4);
                 float angle6 = angle5;
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle2, angle5, Fit.Far, code5, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle1, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle2, angle5, Fit.Far, code5, quantity);
             }
 
             if (caseNo == 86)
@@ -2027,9 +2027,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
                 float angle6 = angle5;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             if (caseNo == 87)
             {
@@ -2052,9 +2052,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = angle3,
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);
                 float angle6 = angle5;
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle6, angle1, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle2, angle3, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             if (caseNo == 91)
             {
@@ -2094,10 +2094,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle8, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle7, Fit.Far, code5, quantity);
             }
 
             if (caseNo == 92)
@@ -2130,10 +2130,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle8, angle1, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle2, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle7, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle8, angle1, Fit.Far, code5, quantity);
             }
             if (caseNo == 93)
             {
@@ -2164,10 +2164,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle7 = 90f,
                       angle8 = 90f;
                 //
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle8, angle3, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle2, angle7, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle8, angle3, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle4, angle5, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle6, angle1, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle2, angle7, Fit.Far, code5, quantity);
             }
             if (caseNo == 94)
             {
@@ -2189,9 +2189,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = 90f,
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p6, p3);
                 float angle6 = angle5;
-                piece2 = new e_43556489348vaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle6, angle1, Fit.Inner, code2, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle4, angle5, Fit.Far, code5, quantity);
             }
             if (caseNo == 95)
             {
@@ -2213,9 +2213,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                       angle4 = 90f,
                       angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, p4);
                 float angle6 = angle5;
-                piece3 = new e_43556489348vaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-                piece4 = new e_43556489348vaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
-                piece5 = new e_43556489348vaPhoi.Component(length5, angle6, angle1, Fit.Far, code5, quantity);
+                piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
+                piece4 = new eProfilevaPhoi.Component(length4, angle4, angle5, Fit.Inner, code4, quantity);
+                piece5 = new eProfilevaPhoi.Component(length5, angle6, angle1, Fit.Far, code5, quantity);
             }
             //
             if (omitBottom)
@@ -2228,7 +2228,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
             // The slot order 1..8 is always the output order, whatever order the case built its
             // pieces in. A zero or negative length leaves its slot out.
-            List<e_43556489348vaPhoi.Component> pieces = new List<e_43556489348vaPhoi.Component>();
+            List<eProfilevaPhoi.Component> pieces = new List<eProfilevaPhoi.Component>();
             if (length1 > 0)
                 pieces.Add(piece1);
             if (length2 > 0)

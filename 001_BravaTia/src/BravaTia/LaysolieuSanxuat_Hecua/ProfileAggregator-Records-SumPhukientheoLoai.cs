@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.LaysolieuSanxuat_Hecua
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BravaTia.ThanhphanHecua;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.eTamkinhvaKhokinh;
 
 namespace BravaTia.LaysolieuSanxuat_Hecua
@@ -496,9 +496,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// Swaps Width and Thickness in place on each component; calling it twice gives back the
         /// original values.
         /// </summary>
-        public static void SwapDimensions(List<e_43556489348vaPhoi.Component> components)
+        public static void SwapDimensions(List<eProfilevaPhoi.Component> components)
         {
-            foreach (e_43556489348vaPhoi.Component component in components)
+            foreach (eProfilevaPhoi.Component component in components)
             {
                 float width = 0;
                 width = component.Width;

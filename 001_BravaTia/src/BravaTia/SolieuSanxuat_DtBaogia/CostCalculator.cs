@@ -1,6 +1,6 @@
 using BravaTia.Api;
 using BravaTia.eTamkinhvaKhokinh;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.LaysolieuSanxuat_Hecua;
 using BravaTia.Sql_Bll;
 

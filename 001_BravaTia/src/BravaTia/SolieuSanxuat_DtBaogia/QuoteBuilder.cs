@@ -1,5 +1,5 @@
 using BravaTia.eTamkinhvaKhokinh;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.fSulycat_Profile;
 using BravaTia.LaysolieuSanxuat_Hecua;
 using BravaTia.Sql_Bll;
@@ -55,10 +55,10 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
 
         public QuoteBuilder(DoorAssembly doorAssembly)
         {
-            List<PartQuantity> partQuantities = DoorProductionBuilder.List_435564893480SL_1Hecua(doorAssembly);
-            List<PartLine> singleDoorLines = DoorProductionBuilder.List_43556489348SL_1Hecua(doorAssembly.Code, partQuantities);
+            List<PartQuantity> partQuantities = DoorProductionBuilder.CountPiecesPerUnit(doorAssembly);
+            List<PartLine> singleDoorLines = DoorProductionBuilder.PricePiecesPerUnit(doorAssembly.Code, partQuantities);
             List<PartLine> extraLines = new List<PartLine>();
-            Items = DoorProductionBuilder.List_43556489348SL_hecuaSL(doorAssembly.Index, singleDoorLines);
+            Items = DoorProductionBuilder.ScalePiecesByDoorCount(doorAssembly.Index, singleDoorLines);
             Components = DoorProductionBuilder.CalculateHardwareList(doorAssembly, singleDoorLines);
             Accessories = DoorProductionBuilder.BuildReinforcementList(doorAssembly);
             ComponentGroups = DoorProductionBuilder.BuildGlassPanels(doorAssembly);

@@ -34,9 +34,9 @@ namespace BravaTia.ThanhphanHecua
             // This closes only the last figure added, the offset curve.
             Outline.CloseFigure();
         }
-        public List<BravaTia.e_43556489348vaPhoi.Component> GetDimensions()
+        public List<BravaTia.eProfilevaPhoi.Component> GetDimensions()
         {
-            List<BravaTia.e_43556489348vaPhoi.Component> lstR = new List<BravaTia.e_43556489348vaPhoi.Component>();
+            List<BravaTia.eProfilevaPhoi.Component> lstR = new List<BravaTia.eProfilevaPhoi.Component>();
             for (int i = 0; i < SourcePoints.Count; i++)
             {
                 BravaTia.DuongHinhhoc.Arc Item = SourcePoints[i];
@@ -53,7 +53,7 @@ namespace BravaTia.ThanhphanHecua
                     {
                         // Straight lines are always cut square at both ends, whatever the
                         // neighbouring pieces are.
-                        BravaTia.e_43556489348vaPhoi.Component lineEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, 90, 90, Fit.Bottom, Label, 8);
+                        BravaTia.eProfilevaPhoi.Component lineEntry = new BravaTia.eProfilevaPhoi.Component(dLength, 90, 90, Fit.Bottom, Label, 8);
                         lstR.Add(lineEntry);
                     }
                     if (Item.Kind == Priority.Arc || Item.Kind == Priority.Circle)
@@ -63,7 +63,7 @@ namespace BravaTia.ThanhphanHecua
                         // above is kept only if both of these calls return 45.
                         startAngle = BravaTia.SulyDuonghinhhoc.GeometryMeasure.IntersectionTriangleArea(Item.Center, Item.Radius, Item.Start, offsetArc.Start);
                         endAngle = BravaTia.SulyDuonghinhhoc.GeometryMeasure.IntersectionTriangleArea(Item.Center, Item.Radius, Item.End, offsetArc.End);
-                        BravaTia.e_43556489348vaPhoi.Component arcEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, startAngle, endAngle, Fit.Bottom, Label, 8);
+                        BravaTia.eProfilevaPhoi.Component arcEntry = new BravaTia.eProfilevaPhoi.Component(dLength, startAngle, endAngle, Fit.Bottom, Label, 8);
                         lstR.Add(arcEntry);
                     }
                 }
@@ -83,7 +83,7 @@ namespace BravaTia.ThanhphanHecua
                     // mitre for that corner, unlike the fixed 90 used for lines.
                     float dGoc1 = BravaTia.SulyDuonghinhhoc.GeometryMeasure.AngleAtVertex(Item.End, Item.Start, offsetArc.Start);
                     float dGoc2 = BravaTia.SulyDuonghinhhoc.GeometryMeasure.AngleAtVertex(Item.Start, Item.End, offsetArc.End);
-                    BravaTia.e_43556489348vaPhoi.Component segmentEntry = new BravaTia.e_43556489348vaPhoi.Component(dLength, dGoc1, dGoc2, Fit.Top, Label, 8);
+                    BravaTia.eProfilevaPhoi.Component segmentEntry = new BravaTia.eProfilevaPhoi.Component(dLength, dGoc1, dGoc2, Fit.Top, Label, 8);
                     lstR.Add(segmentEntry);
                 }
             }
@@ -257,7 +257,7 @@ namespace BravaTia.ThanhphanHecua
         {
             return BravaTia.SulyDuonghinhhoc.GeometryMeasure.LineInclinationDegrees(AnchorStart, AnchorEnd);
         }
-        public BravaTia.e_43556489348vaPhoi.Component GetEntry()
+        public BravaTia.eProfilevaPhoi.Component GetEntry()
         {
 
             return DiagonalDimensionCalculator.GetDiagonalDimension(Kind, Fit.Top, Midpoint(), InclinationDegrees(), SegmentA.GetPoints(), SegmentB.GetPoints(), PolygonPoints);

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using DevComponents.DotNetBar;
 using BravaTia.DuongHinhhoc;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.ThanhphanHecua
 {

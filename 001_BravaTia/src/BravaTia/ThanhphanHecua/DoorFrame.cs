@@ -7,7 +7,7 @@ using BravaTia.DuongHinhhoc;
 using BravaTia.SulyDuonghinhhoc;
 using BravaTia.Sulythietke;
 using BravaTia.SulyToado;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.ThanhphanHecua
 {

@@ -7,7 +7,7 @@ namespace BravaTia.ThanhphanHecua
 {
     public class DoorLeaf
     {
-        public e_43556489348vaPhoi.Component Material;
+        public eProfilevaPhoi.Component Material;
         public DoorOutline MainOutline;     // tong the uPVC can cua khung ho cua (tong the bao ngoai cua uPVC, thanh khung ho cua)
         public DoorOutline BaseGeometry;
         DoorOutline InnerOutline;	         // tong the cua uPVC can cua canh gia (tong the bao ngoai vi tri trong khung ho cua)

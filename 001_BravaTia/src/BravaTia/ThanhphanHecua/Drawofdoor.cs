@@ -8,7 +8,7 @@ using BravaTia.eTamkinhvaKhokinh;
 using BravaTia.ThanhphanHecua;
 using BravaTia.Sulythietke;
 using BravaTia.SulyDuonghinhhoc;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.ThanhphanHecua
 {
@@ -107,7 +107,7 @@ namespace BravaTia.ThanhphanHecua
         public bool Highlighted = default;
         public string Label = default;
         public GraphicsPath Polygon = new GraphicsPath();
-        public e_43556489348vaPhoi.Component Text;
+        public eProfilevaPhoi.Component Text;
 
         public LabeledPolygon(string label, PointF pp1, float pw, float ph)
             : base(pp1, pw, ph, ProfilePoint.Point1)
@@ -117,7 +117,7 @@ namespace BravaTia.ThanhphanHecua
             // The polygon is built once from the corners given at construction and is not rebuilt
             // if the rectangle changes later.
             Polygon.AddPolygon(Corners);
-            Text = new e_43556489348vaPhoi.Component(pw, 90, 90, Fit.Option1, Label, 7);
+            Text = new eProfilevaPhoi.Component(pw, 90, 90, Fit.Option1, Label, 7);
         }
 
         public void Draw(Graphics Grs, SolidBrush brush)

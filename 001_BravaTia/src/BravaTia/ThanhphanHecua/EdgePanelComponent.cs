@@ -1,7 +1,7 @@
 using System.Drawing;
 using DevComponents.DotNetBar;
 using BravaTia.DuongHinhhoc;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.ThongsoTable;
 
 namespace BravaTia.ThanhphanHecua

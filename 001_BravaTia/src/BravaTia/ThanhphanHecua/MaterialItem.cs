@@ -8,7 +8,7 @@ namespace BravaTia.ThanhphanHecua
     /// </summary>
     public class MaterialItem
     {
-        public BravaTia.e_43556489348vaPhoi.Component Layer;
+        public BravaTia.eProfilevaPhoi.Component Layer;
 
         public string Name;
 
@@ -23,7 +23,7 @@ namespace BravaTia.ThanhphanHecua
             Index = index;
             // The layer takes the weight and name as they are at construction, so later changes to
             // Weight or Name do not reach it.
-            Layer = new BravaTia.e_43556489348vaPhoi.Component(Weight, 90f, 90f, Fit.Option1, Name, 15);
+            Layer = new BravaTia.eProfilevaPhoi.Component(Weight, 90f, 90f, Fit.Option1, Name, 15);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace BravaTia.ThanhphanHecua
     /// </summary>
     public class ShadedDoorPart: ProfileBase
     {
-        public e_43556489348vaPhoi.Component Material;            // Thoat nuoc
+        public eProfilevaPhoi.Component Material;            // Thoat nuoc
         public float ShadeOffset;       // Khoang cach tu duong vao canh cua den day mieng thoat nuoc
         public string FinishCode;    // loai uPVC
         public float ShadeWidth;    // chieu ngang mieng thoat nuoc

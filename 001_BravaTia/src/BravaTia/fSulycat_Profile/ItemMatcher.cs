@@ -1,4 +1,4 @@
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using System;
 using System.Collections.Generic;
 using System.Linq;

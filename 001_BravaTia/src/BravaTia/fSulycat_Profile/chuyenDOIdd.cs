@@ -1,4 +1,4 @@
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 using BravaTia.fSulycat_Profile;
 using System;
 using System.Collections.Generic;

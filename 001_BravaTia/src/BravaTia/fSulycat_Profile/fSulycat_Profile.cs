@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BravaTia.e_43556489348vaPhoi;
+using BravaTia.eProfilevaPhoi;
 
 namespace BravaTia.fSulycat_Profile
 {
@@ -109,7 +109,7 @@ namespace BravaTia.fSulycat_Profile
             }
             // Near-full parts already have their own group and are left out of the combined
             // candidates.
-            plstParts = LayList_43556489348conlai(plstParts, listThua);
+            plstParts = RemainingPieces(plstParts, listThua);
             List<PricedPart> listCanGhep = new List<PricedPart>();
             foreach (PricedPart part in plstParts)
             {
@@ -187,7 +187,7 @@ namespace BravaTia.fSulycat_Profile
             {
                 llapTot = new List<PricedPart> { plstParts[0] };
             }
-            List<PricedPart> remaining = LayList_43556489348conlai(plstParts, llapTot);
+            List<PricedPart> remaining = RemainingPieces(plstParts, llapTot);
             // On an empty input nothing is added and recursion ends. If no candidate qualifies, the
             // first part is taken as a group on its own and the rest recurse.
             if (plstParts.Count > 0)
@@ -267,7 +267,7 @@ namespace BravaTia.fSulycat_Profile
         /// Removes one occurrence per entry of plstTachra, matched with ==, so duplicates in the
         /// source are kept once each time they are not taken.
         /// </summary>
-        public static List<PricedPart> LayList_43556489348conlai(List<PricedPart> plstBandau,
+        public static List<PricedPart> RemainingPieces(List<PricedPart> plstBandau,
             List<PricedPart> plstTachra)
         {
             List<PricedPart> remaining = plstBandau.ToList();
@@ -362,7 +362,7 @@ namespace BravaTia.fSulycat_Profile
         /// Reorders lines so all lines of a category sit together, categories in order of first
         /// appearance, keeping input order inside each category.
         /// </summary>
-        public static List<PartLine> Xapxeplai_list_43556489348SL(List<PartLine> plstPartSL)
+        public static List<PartLine> GroupLinesByCategory(List<PartLine> plstPartSL)
         {
             List<PartLine> sorted = new List<PartLine>();
             var categories = new List<string>();
