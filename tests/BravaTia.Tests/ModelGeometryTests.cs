@@ -130,8 +130,8 @@ namespace BravaTia.Tests
             Assert.False(bar.FramePath.IsVisible(300, 760));
 
             var grid = new PanelGrid(sash, new PointF(0, 0), new PointF(450, 0), new PointF(450, 1000), new PointF(0, 1000), "P", 100, 5, Fit.Right2);
-            Assert.Equal(5, grid._71604064702987.Count);
-            Assert.All(grid._71604064702987, cell => Assert.Equal(1010f, cell.Trim.Length));
+            Assert.Equal(5, grid.Laths.Count);
+            Assert.All(grid.Laths, cell => Assert.Equal(1010f, cell.Trim.Length));
         }
     }
 }

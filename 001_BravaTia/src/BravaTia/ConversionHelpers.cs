@@ -40,7 +40,7 @@ namespace BravaTia
         /// <summary>
         /// Keeps the list order; only the centres are copied.
         /// </summary>
-        public static List<PointF> Lst_13420047163_to_LstPointF(List<CircleHandle> handles)
+        public static List<PointF> LstHandle_to_LstPointF(List<CircleHandle> handles)
         {
             List<PointF> plstPointF = new List<PointF>();
             foreach (CircleHandle objs in handles)
@@ -53,7 +53,7 @@ namespace BravaTia
         /// <summary>
         /// One new handle is made for each point, in the same order.
         /// </summary>
-        public static List<CircleHandle> LstPointF_to_Lst_13420047163(List<PointF> points)
+        public static List<CircleHandle> LstPointF_to_LstHandle(List<PointF> points)
         {
             List<CircleHandle> handles = new List<CircleHandle>();
 

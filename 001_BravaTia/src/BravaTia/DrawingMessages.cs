@@ -68,9 +68,9 @@ namespace BravaTia
        /// </summary>
        public static void SetMessages(string firstMessage, string secondMessage)
         {
-            C_TabThietke.ProfilePresetDialog._48087657690048 = new System.Collections.Generic.List<string>();
-            C_TabThietke.ProfilePresetDialog._48087657690048.Add(firstMessage);
-            C_TabThietke.ProfilePresetDialog._48087657690048.Add(secondMessage);
+            C_TabThietke.ProfilePresetDialog.SizeMessages = new System.Collections.Generic.List<string>();
+            C_TabThietke.ProfilePresetDialog.SizeMessages.Add(firstMessage);
+            C_TabThietke.ProfilePresetDialog.SizeMessages.Add(secondMessage);
          }
     }
 }

@@ -214,9 +214,9 @@ namespace BravaTia
         /// </summary>
         public static void SetWarningMessages(string firstMessage, string secondMessage)
         {
-            MainFormHost._48087657690048 = new List<string>();
-            MainFormHost._48087657690048.Add(firstMessage);
-            MainFormHost._48087657690048.Add(secondMessage);
+            MainFormHost.WarningMessages = new List<string>();
+            MainFormHost.WarningMessages.Add(firstMessage);
+            MainFormHost.WarningMessages.Add(secondMessage);
         }
     }
 }

@@ -29,14 +29,14 @@ namespace BravaTia
         public static void DeduplicatePoints(List<CircleHandle> handles)
         {
 
-            List<PointF> points = ConversionHelpers.Lst_13420047163_to_LstPointF(handles);
+            List<PointF> points = ConversionHelpers.LstHandle_to_LstPointF(handles);
 
             // Removal works on the converted PointF list, not on the handles passed in.
             RemoveClosePoints(points, StepValues.Step1);
 
             // This reassigns only the local parameter, so the caller's list is not replaced by the
             // deduplicated one.
-            handles = ConversionHelpers.LstPointF_to_Lst_13420047163(points);
+            handles = ConversionHelpers.LstPointF_to_LstHandle(points);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace BravaTia.A_formchinh
     {
         #region Khởi tạo
         // Two lines of the last drawing warning (DrawingWarnings.SetWarningMessages).
-        public static List<string> _48087657690048 = new List<string>();
+        public static List<string> WarningMessages = new List<string>();
         public static DoorAssembly CurrentAssembly;
         // Hides or shows MainWindow, and rebuilds its project pictures after a save.
         public HideFormDelegate _23093342781066;
@@ -52,7 +52,7 @@ namespace BravaTia.A_formchinh
         #region Events
         private void MainFormHost_Load(object sender, EventArgs e)
         {
-            _48087657690048 = new List<string>();
+            WarningMessages = new List<string>();
             CanvasHelper.EnableDrawingOptions();
             ClearSelection();
             this.BuildToolbox();
@@ -581,8 +581,8 @@ namespace BravaTia.A_formchinh
 
         private void RefreshDesign()
         {
-            this.lblWarning.Text = string.Join(Environment.NewLine, _48087657690048);
-            _48087657690048 = new List<string>();
+            this.lblWarning.Text = string.Join(Environment.NewLine, WarningMessages);
+            WarningMessages = new List<string>();
             this.UpdateView();
             this.picCanvas.Invalidate();
             this.pgrid.SelectedObject = this.BuildProperties();

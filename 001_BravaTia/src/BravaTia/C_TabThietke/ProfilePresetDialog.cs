@@ -10,11 +10,11 @@ namespace BravaTia.C_TabThietke
     /// The dialog behind the check and polyline buttons of the property grid. ModelState.CurrentStyle
     /// picks the layout: Option1 takes the points of a polyline mullion (X, Y rows) and gives them
     /// as a Figure of straight segments; the other layouts list the sizes of the part picked last
-    /// (_48087657690048, written by DrawingMessages.SetMessages).
+    /// (SizeMessages, written by DrawingMessages.SetMessages).
     /// </summary>
     public class ProfilePresetDialog : CatalogueDialog
     {
-        public static List<string> _48087657690048 = new List<string>();
+        public static List<string> SizeMessages = new List<string>();
         public Figure resultFigure;
         public bool isClickOk { get { return accepted; } }
         private DataTable points;
@@ -37,7 +37,7 @@ namespace BravaTia.C_TabThietke
             {
                 Text = "Kiểm tra kích thước";
                 points.Columns.Add("Nội dung", typeof(string));
-                foreach (string message in _48087657690048) points.Rows.Add(message);
+                foreach (string message in SizeMessages) points.Rows.Add(message);
             }
             rowGrid.DataSource = points;
         }

@@ -255,7 +255,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }
@@ -270,7 +270,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }
@@ -678,7 +678,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     {
                         if (refDocua.ElementState == MullionStyle.Option4)
                         {
-                            foreach (GridCell2 chot in refDocua.Bracket._71604064702987)
+                            foreach (GridCell2 chot in refDocua.Bracket.Laths)
                             {
                                 lst.Add(chot.Trim);
                             }
@@ -1032,7 +1032,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }
@@ -1047,7 +1047,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }
@@ -1062,7 +1062,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }
@@ -1077,7 +1077,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
                                         if (cv.ElementState == MullionStyle.Option4)
                                         {
-                                            foreach (GridCell2 chot in cv.Bracket._71604064702987)
+                                            foreach (GridCell2 chot in cv.Bracket.Laths)
                                             {
                                                 lst.Add(chot.Trim);
                                             }

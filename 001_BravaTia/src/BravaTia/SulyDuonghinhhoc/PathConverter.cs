@@ -112,7 +112,7 @@ namespace BravaTia.SulyDuonghinhhoc
             return list;
         }
 
-        public static List<PointF> Lst_13420047163_to_lstToado(List<CircleHandle> handles)
+        public static List<PointF> LstHandle_to_lstToado(List<CircleHandle> handles)
         {
             List<PointF> list = new List<PointF>();
             foreach (CircleHandle handle in handles)

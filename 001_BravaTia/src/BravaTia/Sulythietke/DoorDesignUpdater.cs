@@ -279,7 +279,7 @@ namespace BravaTia.Sulythietke
                                                         // is being enumerated. The method returns
                                                         // immediately after this call, so if the list is
                                                         // changed, the enumerator is not advanced again.
-                                                        ElementReplacer.Delet_1316463649cc(obj, target, cornerA);
+                                                        ElementReplacer.SwapForHighlightedCopy(obj, target, cornerA);
                                                     }
 
                                                     return;
@@ -300,7 +300,7 @@ namespace BravaTia.Sulythietke
                                                 if (obj == target && obj == target)
                                                 {
                                                     {
-                                                        ElementReplacer.Delet_1316463649cc(obj, target, cornerB);
+                                                        ElementReplacer.SwapForHighlightedCopy(obj, target, cornerB);
                                                     }
 
                                                     return;

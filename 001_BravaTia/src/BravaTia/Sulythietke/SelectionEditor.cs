@@ -1050,7 +1050,7 @@ namespace BravaTia.Sulythietke
                                     {
                                         if (item == target)
                                         {
-                                            ElementReplacer.Delet_1316463649cc(item, target, portA);
+                                            ElementReplacer.SwapForHighlightedCopy(item, target, portA);
                                             // Returns at once because the corner's Hardware has
                                             // just been changed while it is being enumerated.
                                             return;
@@ -1067,7 +1067,7 @@ namespace BravaTia.Sulythietke
                                     {
                                         if (item == target)
                                         {
-                                            ElementReplacer.Delet_1316463649cc(item, target, portB);
+                                            ElementReplacer.SwapForHighlightedCopy(item, target, portB);
                                             return;
                                         }
                                     }
@@ -1082,7 +1082,7 @@ namespace BravaTia.Sulythietke
                                     {
                                         if (item == target)
                                         {
-                                            ElementReplacer.Delet_1316463649cc(item, target, portC);
+                                            ElementReplacer.SwapForHighlightedCopy(item, target, portC);
                                             return;
                                         }
                                     }
@@ -1097,7 +1097,7 @@ namespace BravaTia.Sulythietke
                                     {
                                         if (item == target)
                                         {
-                                            ElementReplacer.Delet_1316463649cc(item, target, portD);
+                                            ElementReplacer.SwapForHighlightedCopy(item, target, portD);
                                             return;
                                         }
                                     }

@@ -18,7 +18,7 @@ namespace BravaTia.ThanhphanHecua
         public float Spacing;
         public float Thickness;
         public Fit Direction;
-        public List<GridCell2> _71604064702987 = new List<GridCell2>();
+        public List<GridCell2> Laths = new List<GridCell2>();
         bool selected;
         public PanelGrid(DoorOutline body, PointF pA, PointF pB, PointF pC, PointF pD, string code, float spacing, float thickness, Fit direction)
         {
@@ -36,7 +36,7 @@ namespace BravaTia.ThanhphanHecua
                 RectangleF r = upright
                     ? new RectangleF(pA.X + at, pA.Y - Thickness, w, length)
                     : new RectangleF(pA.X - Thickness, pA.Y + at, length, w);
-                _71604064702987.Add(new GridCell2(r, new Component(length, 90, 90, Direction, Code, 7)));
+                Laths.Add(new GridCell2(r, new Component(length, 90, 90, Direction, Code, 7)));
             }
         }
 
@@ -48,7 +48,7 @@ namespace BravaTia.ThanhphanHecua
         public void Draw(Graphics pGrs, SolidBrush brush)
         {
             SolidBrush fill = selected ? AppBrushes.InactiveCaptionBrush : brush;
-            foreach (GridCell2 cell in _71604064702987)
+            foreach (GridCell2 cell in Laths)
             {
                 pGrs.FillPath(fill, cell.Path);
                 pGrs.DrawPath(AppPens.BlackPen, cell.Path);
