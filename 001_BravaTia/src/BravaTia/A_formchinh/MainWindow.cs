@@ -559,7 +559,7 @@ namespace BravaTia.A_formchinh
             if (projectFrames.Count > 0)
             {
                 this.Cursor = Cursors.WaitCursor;
-                B_TabXuatdulieu._49091211557 formTHtoanbo = new B_TabXuatdulieu._49091211557();
+                B_TabXuatdulieu.GasketSummaryForm formTHtoanbo = new B_TabXuatdulieu.GasketSummaryForm();
                 formTHtoanbo.ShowDialog();
                 this.Cursor = Cursors.Default;
             }

@@ -22,7 +22,7 @@ namespace BravaTia.B_TabXuatdulieu
     /// gasket, priced per metre from the auxiliary materials and written into
     /// Templates_Excel\tonghop_zoang.xlsx.
     /// </summary>
-    public class _49091211557 : Form
+    public class GasketSummaryForm : Form
     {
         private int currentRow;
         private List<DoorAssembly> doorAssemblies = new List<DoorAssembly>();
@@ -35,7 +35,7 @@ namespace BravaTia.B_TabXuatdulieu
         private Label lblCode;
         private BackgroundWorker bgrWorker_thzoang;
 
-        public _49091211557()
+        public GasketSummaryForm()
         {
             this.InitializeComponent();
             this.doorAssemblies = MainWindow.projectFrames;
@@ -175,7 +175,7 @@ namespace BravaTia.B_TabXuatdulieu
                 System.Drawing.GraphicsUnit.Point, 0);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Margin = new Padding(2);
-            this.Name = "_49091211557";
+            this.Name = "GasketSummaryForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Tổng hợp zoang nỉ";
             this.Load += this.Form_Load;
