@@ -19,7 +19,7 @@ using Xunit;
 namespace BravaTia.Tests
 {
     /// <summary>
-    /// The outputs (J23-J34) run from the main window's handlers on a project of two doors the
+    /// The outputs run from the main window's handlers on a project of two doors the
     /// program builds itself: FrameFactory makes two 1200 x 1500 frames of profile K1 (50 wide,
     /// mitred), D1 for one unit and D2 for two, and DoorBuilder hangs a leaf of profile C1 with
     /// accessory kit 1 (three hinges BL1) in each. Each output's workbook is read back from the

@@ -12,7 +12,7 @@ using Xunit;
 namespace BravaTia.Tests
 {
     /// <summary>
-    /// Settings, import and library forms (issue 12): each edits through its own handler and the
+    /// Settings, import and library forms: each edits through its own handler and the
     /// row is read back from fresh databases made from 001_BravaTia/Database/*.sql.
     /// </summary>
     public class SettingsFormsTests

@@ -14,7 +14,7 @@ using Xunit;
 namespace BravaTia.Tests
 {
     /// <summary>
-    /// The start (issue 9) behind the licence check: HomeForm's loading of fresh databases made from
+    /// The start behind the licence check: HomeForm's loading of fresh databases made from
     /// 001_BravaTia/Database/*.sql, the main window it opens, and the licence status, against the
     /// server stand-in at the ServerUrl setting (hosted for the run by ServerStandIn).
     /// </summary>
