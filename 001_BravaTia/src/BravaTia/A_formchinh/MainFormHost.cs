@@ -24,8 +24,8 @@ namespace BravaTia.A_formchinh
         public static List<string> WarningMessages = new List<string>();
         public static DoorAssembly CurrentAssembly;
         // Hides or shows MainWindow, and rebuilds its project pictures after a save.
-        public HideFormDelegate _23093342781066;
-        public LoadAnhHc_Delegate _83292428851127;
+        public HideFormDelegate HideForm;
+        public LoadAnhHc_Delegate LoadAnhHc;
 
         private enum CanvasTool { Select, FrameVertical, FrameHorizontal, MullionVertical, MullionHorizontal, Diagonal, SplitLine, CoverStrip, DoorSet, InnerFrame, MultiSelect, Cell }
         private CanvasTool tool = CanvasTool.Select;
@@ -69,13 +69,13 @@ namespace BravaTia.A_formchinh
                 }
                 this.Text = "Sửa hệ cửa : " + CurrentAssembly.Code;
             }
-            _23093342781066?.Invoke(FormTarget.Option0);
+            HideForm?.Invoke(FormTarget.Option0);
             this.RefreshDesign();
         }
 
         private void MainFormHost_FormClosed(object sender, FormClosedEventArgs e)
         {
-            _23093342781066?.Invoke(FormTarget.Hien);
+            HideForm?.Invoke(FormTarget.Hien);
         }
 
         private void MainFormHost_KeyDown(object sender, KeyEventArgs e)
@@ -1335,7 +1335,7 @@ namespace BravaTia.A_formchinh
                     MainWindow.projectFrames.Add(a.DeepCopy());
                 }
                 MainWindow.selectedDoorId = a.Number;
-                _83292428851127?.Invoke();
+                LoadAnhHc?.Invoke();
                 this.Cursor = Cursors.Default;
                 this.Close();
                 return;

@@ -247,8 +247,8 @@ namespace BravaTia.A_formchinh
             ModelState.FormState = new MainFormHost();
             // The editor can hide or show this window and can trigger a thumbnail rebuild through
             // these two delegates.
-            ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
-            ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate( this.RefreshProjectPictures);
+            ModelState.FormState.HideForm = new HideFormDelegate(this.OnEditorVisibilityChanged);
+            ModelState.FormState.LoadAnhHc = new LoadAnhHc_Delegate( this.RefreshProjectPictures);
             ModelState.FormState.ShowDialog();
 
             this.HighlightProjectItem(selectedDoorId);
@@ -1232,8 +1232,8 @@ namespace BravaTia.A_formchinh
                     this.Cursor = Cursors.WaitCursor;
                     currentMode = Flag.On;
                     ModelState.FormState = new MainFormHost();
-                    ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
-                    ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
+                    ModelState.FormState.HideForm = new HideFormDelegate(this.OnEditorVisibilityChanged);
+                    ModelState.FormState.LoadAnhHc = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
                     ModelState.FormState.ShowDialog();
 
                     this.HighlightProjectItem(selectedDoorId);
@@ -1302,8 +1302,8 @@ namespace BravaTia.A_formchinh
             // frame.
             currentMode = Flag.Off;
             ModelState.FormState = new MainFormHost();
-            ModelState.FormState._23093342781066 = new HideFormDelegate(this.OnEditorVisibilityChanged);
-            ModelState.FormState._83292428851127 = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
+            ModelState.FormState.HideForm = new HideFormDelegate(this.OnEditorVisibilityChanged);
+            ModelState.FormState.LoadAnhHc = new LoadAnhHc_Delegate(this.RefreshProjectPictures);
             ModelState.FormState.ShowDialog();
 
             this.HighlightProjectItem(selectedDoorId);
