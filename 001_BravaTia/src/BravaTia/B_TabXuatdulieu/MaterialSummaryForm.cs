@@ -90,6 +90,12 @@ namespace BravaTia.B_TabXuatdulieu
 
         private void bgrWorker_thvtp_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageDialogs.errorExportExcel(e.Error.Message);
+                this.Close();
+                return;
+            }
             var str = System.Windows.Forms.Application.StartupPath + "\\Templates_Excel\\tonghop_vattuphu.xlsx";
             // The Excel instance is made visible
             // before the workbook is filled, so the user sees rows appear, and it is left open
