@@ -127,7 +127,6 @@ namespace BravaTia.B_TabCaidat
                     "dongia"});
                     hienthithongtin();
                     HienthiDatagridview();
-                    this.Cursor = Cursors.Default;
                 }
                 finally
                 {

@@ -481,7 +481,7 @@ namespace BravaTia.Sulythietke
                 // The bar is rebuilt by deleting it and redrawing it between the new ends with the
                 // same kind and width. If the delete is refused, no new bar is drawn.
                 DeleteCrossBar(ModelState.CornerPart, assembly);
-                if (!ContainsCrossBar(crossBar, assembly))
+                if (!assembly.Leaves.SelectMany(j => j.Frames).SelectMany(k => k.Joints).Any(kc => kc.Labels.Contains(crossBar)))
                 {
                     RemoveSelectedBar(pStart, pEnd, kind, width, assembly);
                 }
@@ -492,27 +492,6 @@ namespace BravaTia.Sulythietke
             }
         }
 
-        private static bool ContainsCrossBar(BravaTia.ThanhphanHecua.ConnectorShape crossBar, BravaTia.ThanhphanHecua.DoorAssembly assembly)
-        {
-            foreach (BravaTia.ThanhphanHecua.DoorAssembly3 j in assembly.Leaves)
-            {
-                foreach (BravaTia.ThanhphanHecua.DoorPanel5 k in j.Frames)
-                {
-                    foreach (BravaTia.ThanhphanHecua.DoorElement kc in k.Joints)
-                    {
-                        foreach (BravaTia.ThanhphanHecua.ConnectorShape c in kc.Labels)
-                        {
-                            if (c == crossBar)
-                            {
-                                return true;
-                            }
-                        }
-                    }
-                }
-            }
-
-            return false;
-        }
         /// <summary>
         /// Previews the outline that deleting the bar would produce. It works on clones, so the
         /// stored pieces are left as they are. It returns null when the validator refuses or the
