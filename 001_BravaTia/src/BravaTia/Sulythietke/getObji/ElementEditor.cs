@@ -28,7 +28,7 @@ namespace BravaTia.Sulythietke.getObji
             DoorPanel5 obj_ = null;
             if (source.Companion != null)
             {
-                DoorPanel5 _003_base = source.Companion;
+                DoorPanel5 companion = source.Companion;
 
                 PointF pt1 = target.Point1;
                 PointF pt2 = target.Point2;
@@ -39,9 +39,9 @@ namespace BravaTia.Sulythietke.getObji
                 // between the companion's and the source's third points along X.
                 float _hover = -1;
                 Boolean _firstPt = false;
-                if (_003_base.StateCode == 3)
+                if (companion.StateCode == 3)
                 {
-                    _hover = _003_base.Point3.X - source.Point3.X;
+                    _hover = companion.Point3.X - source.Point3.X;
                 }
 
                 RectangleShape nd4p = PolygonFactory.OffsetRectangle(pt1, pt2, pt3, pt4, _hover, _hover, _hover, _hover, Placement.eNgoai_, _firstPt);
@@ -54,41 +54,41 @@ namespace BravaTia.Sulythietke.getObji
                 // with no inset between them.
                 obj_ = new DoorPanel5(target.ShapeSource, pt1, pt2, pt3, pt4,
                    pt1, pt2, pt3, pt4,
-                    _003_base.Width1, _003_base.InnerWidth1, _003_base.Width2, _003_base.InnerWidth2, _003_base.Width3, _003_base.InnerWidth3, _003_base.Width4, _003_base.InnerWidth4, _003_base.Width5, _003_base.InnerWidth5, _003_base.Width6, _003_base.InnerWidth6, _003_base.Width7, _003_base.InnerWidth7, _003_base.Width8, _003_base.InnerWidth8, _003_base.StyleKey1,
-                    _003_base.StyleKey2, _003_base.StyleKey3, _003_base.StyleKey4, _003_base.StyleKey5,
-                    _003_base.StyleKey6, _003_base.StyleKey7, _003_base.StyleKey8, _003_base.Placement,
-                    _003_base.Flipped, _003_base.Thickness3, _003_base.Index, _003_base.StateCode,
-                    _003_base.Tag, _003_base.Shape, _003_base.Offset, _003_base.Gap,
-                    _003_base.Segments, _003_base.Thickness2, _003_base.Inset);
+                    companion.Width1, companion.InnerWidth1, companion.Width2, companion.InnerWidth2, companion.Width3, companion.InnerWidth3, companion.Width4, companion.InnerWidth4, companion.Width5, companion.InnerWidth5, companion.Width6, companion.InnerWidth6, companion.Width7, companion.InnerWidth7, companion.Width8, companion.InnerWidth8, companion.StyleKey1,
+                    companion.StyleKey2, companion.StyleKey3, companion.StyleKey4, companion.StyleKey5,
+                    companion.StyleKey6, companion.StyleKey7, companion.StyleKey8, companion.Placement,
+                    companion.Flipped, companion.Thickness3, companion.Index, companion.StateCode,
+                    companion.Tag, companion.Shape, companion.Offset, companion.Gap,
+                    companion.Segments, companion.Thickness2, companion.Inset);
 
                 if (axis == Mode.Horizontal2)
                 {
                     // The scale is the ratio of the new inner width to the companion's. For
                     // example, 900 / 600 gives 1.5, and joints move by the shift of the first
                     // inner point.
-                    float _WK_ti_le = obj_.InnerTotalWidth / _003_base.InnerTotalWidth;
+                    float _WK_ti_le = obj_.InnerTotalWidth / companion.InnerTotalWidth;
                     PointF p1 = obj_.InnerPoint1;
-                    float _kc_di_chuyen = obj_.InnerPoint1.X - _003_base.InnerPoint1.X;
+                    float _kc_di_chuyen = obj_.InnerPoint1.X - companion.InnerPoint1.X;
 
-                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
+                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, companion.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
                     obj_.Joints = DsCuaSo;
                 }
                 if (axis == Mode.Vertical)
                 {
-                    float _WK_ti_le = obj_.InnerTotalHeight / _003_base.InnerTotalHeight;
+                    float _WK_ti_le = obj_.InnerTotalHeight / companion.InnerTotalHeight;
                     PointF p1 = obj_.InnerPoint1;
-                    float _kc_di_chuyen = obj_.InnerPoint1.Y - _003_base.InnerPoint1.Y;
+                    float _kc_di_chuyen = obj_.InnerPoint1.Y - companion.InnerPoint1.Y;
 
                     // On a flipped panel the Thickness3 band is taken out of both heights before
                     // the ratio is formed, so that band keeps its size. For example,
                     // (1000-100)/(700-100) gives 1.5 instead of 1000/700.
-                    if (_003_base.Flipped)
+                    if (companion.Flipped)
                     {
-                        float _nhung = _003_base.Thickness3;
-                        _WK_ti_le = (obj_.InnerTotalHeight - _nhung) / (_003_base.InnerTotalHeight - _nhung);
+                        float _nhung = companion.Thickness3;
+                        _WK_ti_le = (obj_.InnerTotalHeight - _nhung) / (companion.InnerTotalHeight - _nhung);
                     }
 
-                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
+                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, companion.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
                     obj_.Joints = DsCuaSo;
                 }
 
@@ -100,7 +100,7 @@ namespace BravaTia.Sulythietke.getObji
                     PointF p1 = ModelState.OriginPoint;
                     float _kc_di_chuyen = 0;
 
-                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, _003_base.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
+                    List<DoorElement> DsCuaSo = ComponentOperations.TransformComponents(obj_.InnerOuterShape, companion.Joints, axis, _WK_ti_le, p1, _kc_di_chuyen);
                     obj_.Joints = DsCuaSo;
                 }
             }
