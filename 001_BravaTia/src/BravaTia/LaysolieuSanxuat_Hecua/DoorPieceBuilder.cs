@@ -1699,7 +1699,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
         /// <summary>
         /// Builds the cut pieces for one door leaf. The two diagonal layouts use the simpler
-        /// four-point calculation. eCheoVuong with a positive value in _19795126914978 uses the arc
+        /// four-point calculation. eCheoVuong with a positive EdgeWidth uses the arc
         /// points. Everything else uses the inner points.
         /// </summary>
         private static List<Component> GetLeafPieces(DoorAssembly2 pCc, GlassType glassType)
