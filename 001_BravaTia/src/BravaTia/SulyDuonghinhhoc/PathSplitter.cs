@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -448,7 +447,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         break;
                     }
                 }
-                else if (segment.Kind == Priority.Option3 && IsOnCircle(startPoint, segment))
+                else if (segment.Kind == Priority.Option3 && HitTest.IsPointOnCircleDefault(startPoint, segment.Radius, segment.Center))
                 {
                     // A circle holding the start point is replaced in place by its arcs between
                     // the start and end points.
@@ -490,7 +489,7 @@ namespace BravaTia.SulyDuonghinhhoc
                         break;
                     }
                 }
-                else if (segment.Kind == Priority.Option3 && IsOnCircle(endPoint, segment))
+                else if (segment.Kind == Priority.Option3 && HitTest.IsPointOnCircleDefault(endPoint, segment.Radius, segment.Center))
                 {
                     List<Arc> circleParts = BuildArcSegments(segment, new List<PointF>() { startPoint, endPoint });
                     result.RemoveAt(i);
@@ -506,11 +505,6 @@ namespace BravaTia.SulyDuonghinhhoc
         {
             List<Arc> result = CutAtEndpoints(path, pair);
             return result;
-        }
-
-        private static bool IsOnCircle(PointF point, Arc circle)
-        {
-            return Math.Abs(MathUtil.Distance(point, circle.Center) - circle.Radius) <= StepValues.Step1;
         }
 
         public static List<Arc> SplitArcAtPoints(Arc pCungtron, List<PointF> points)
