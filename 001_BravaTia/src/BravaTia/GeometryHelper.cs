@@ -34,9 +34,11 @@ namespace BravaTia
             // Removal works on the converted PointF list, not on the handles passed in.
             RemoveClosePoints(points, StepValues.Step1);
 
-            // This reassigns only the local parameter, so the caller's list is not replaced by the
-            // deduplicated one.
-            handles = ConversionHelpers.LstPointF_to_LstHandle(points);
+            // The caller's list is refilled in place with the deduplicated handles.
+            List<CircleHandle> deduplicated = ConversionHelpers.LstPointF_to_LstHandle(points);
+            handles.Clear();
+            handles.AddRange(deduplicated);
+
         }
 
         /// <summary>

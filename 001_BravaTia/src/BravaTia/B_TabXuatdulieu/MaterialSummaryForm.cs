@@ -61,9 +61,13 @@ namespace BravaTia.B_TabXuatdulieu
                 pieces.AddRange(thvtphecua.Pieces);
                 lines.AddRange(thvtphecua.Lines);
                 orders.AddRange(thvtphecua.Orders);
-                // Only the last assembly's options survive the loop, so a single glass/area row is
-                // written for the whole project.
-                options = thvtphecua.Options;
+                // The options of all assemblies are added into one glass/area row for the whole
+                // project; every record carries the same lookup key.
+                if (options == null)
+                    options = thvtphecua.Options;
+                else if (thvtphecua.Options != null)
+                    options.Measure += thvtphecua.Options.Measure;
+
                 // Progress is reported after the assembly is processed, so the bar reaches 100
                 // only on the last one. For example, with 4 assemblies it shows 25, 50, 75, 100.
                 // The loop never runs when the list is empty, so it never divides by a zero count.

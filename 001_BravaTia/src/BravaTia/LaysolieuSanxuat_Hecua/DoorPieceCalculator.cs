@@ -115,15 +115,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p7, p9, pK9);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK9, p9, p8);
 
-                // B runs from the bend at p9 down to p8. The C and D slots are filled with the p9
-                // and p8 corner angles in place of square ends, so in this shape only G and H have
-                // two square ends.
+                // B runs from p8 down to p3. G and H meet at the bend p9, so they take the p7, p9
+                // and p8 corner angles, as in the mirrored shape 3.
                 AA = new Component(dai1, angle2, angle3, Fit.Outer, nameA, quantity);
-                BB = new Component(dai2, angle4, angle7, Fit.Inner, nameB, quantity);
-                CC = new Component(dai3, angle8, angle5, Fit.Outer, nameC, quantity);
-                DD = new Component(dai4, angle6, right1, Fit.Inner, nameD, quantity);
-                GG = new Component(dai41, right2, right3, Fit.Outer, nameG, quantity);
-                HH = new Component(dai6, right4, angle1, Fit.Inner, nameH, quantity);
+                BB = new Component(dai2, angle6, right1, Fit.Inner, nameB, quantity);
+                CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
+                DD = new Component(dai4, right4, angle1, Fit.Inner, nameD, quantity);
+                GG = new Component(dai41, angle4, angle7, Fit.Outer, nameG, quantity);
+                HH = new Component(dai6, angle8, angle5, Fit.Inner, nameH, quantity);
 
             }
             if (shapeType == 3)

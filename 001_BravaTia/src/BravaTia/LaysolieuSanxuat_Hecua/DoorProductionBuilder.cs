@@ -509,7 +509,10 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
             foreach (int matam in ma_tams)
             {
                 ComponentGroup item = BuildGlassGroup(matam, door);
-                new_Lst_groups.Add(item);
+                // A listed code whose panes are all hidden gives no group.
+                if (item != null)
+                    new_Lst_groups.Add(item);
+
             }
 
             return new_Lst_groups;
@@ -680,7 +683,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// <summary>
         /// Lists each distinct glass code in first-seen order by walking the same paths as
         /// BuildGlassGroup. Bar and corner codes are not filtered by size or visibility here, so a
-        /// code can appear with no panes and yield a null group.
+        /// code can appear with no panes and yield a null group, which BuildGlassGroups leaves out.
+
         /// </summary>
         public static List<int> GetGlassGroupIds(DoorAssembly door)
         {

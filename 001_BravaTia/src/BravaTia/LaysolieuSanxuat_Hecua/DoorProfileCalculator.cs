@@ -741,7 +741,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         temp3 = new Component(length3, angle6b, angle7a, Fit.Outer, code3, quantity);
                         temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
                         temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
-                        temp5 = new Component(length5, right2, angle5a, Fit.Outer, code6, quantity);
+                        temp5 = new Component(length5, right2, angle5a, Fit.Outer, code5, quantity);
+
                         temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }

@@ -101,13 +101,14 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float ang11 = GeometryMeasure.AngleAtVertexRounded(pT7, pT9, p9);
                 float ang12 = GeometryMeasure.AngleAtVertexRounded(p9, pT9, pT8);
                 seg1 = new Component(len1, ang2, ang7, Fit.Outer, code1, quantity);
-                // The pT9 angle is the end of slot 2 and the start of slot 3. A change to either
-                // angle at pT9 has to keep this pairing.
-                seg2 = new Component(len2, ang8, ang11, Fit.Inner, code2, quantity);
-                seg3 = new Component(len3, ang12, ang9, Fit.Outer, code3, quantity);
+                seg2 = new Component(len2, ang8, ang5, Fit.Inner, code2, quantity);
+                seg3 = new Component(len3, ang6, ang9, Fit.Outer, code3, quantity);
                 seg4 = new Component(len4, ang10, ang3, Fit.Inner, code4, quantity);
-                seg5 = new Component(len5, ang4, ang5, Fit.Outer, code5, quantity);
-                seg6 = new Component(len6, ang6, ang1, Fit.Inner, code6, quantity);
+                // The pT9 angle is the end of slot 5 and the start of slot 6. A change to either
+                // angle at pT9 has to keep this pairing.
+                seg5 = new Component(len5, ang4, ang11, Fit.Outer, code5, quantity);
+                seg6 = new Component(len6, ang12, ang1, Fit.Inner, code6, quantity);
+
             }
             // Shape 3 mirrors shape 2 on the other side. It uses pT7 and p7 as the joint, instead
             // of pT9 and p9.

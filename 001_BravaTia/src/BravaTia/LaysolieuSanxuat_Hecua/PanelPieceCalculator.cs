@@ -631,7 +631,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				piece1 = new Component(length1, angle5, angle6, Fit.Outer, pieceName1, quantity);
 				piece6 = new Component(length6, angle7, angle8, Fit.Center, pieceName6, quantity);
 				piece2 = new Component(length2, angle9, angle1, Fit.Inner, pieceName2, quantity);
-				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName4, quantity);
+				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
+
 				piece5 = new Component(length5, angle3, angle4, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 27)

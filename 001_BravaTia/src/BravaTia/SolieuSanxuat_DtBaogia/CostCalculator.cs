@@ -187,8 +187,9 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                         float componentArea = rc2.Area;
                         glassCost += pricePerSqm * componentArea;
                     }// foreach đơn giá kính
-                    glassCost += glassCost * spec.Height / 100;
                 }// foreach kính
+                glassCost += glassCost * spec.Height / 100;
+
             }// nếu khác null
 
             // tính token cho vật tư phụ

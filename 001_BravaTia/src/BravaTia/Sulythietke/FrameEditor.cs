@@ -14,8 +14,9 @@ namespace BravaTia.Sulythietke
                 ThanhphanHecua.PlainFrame newFrame = new ThanhphanHecua.PlainFrame(
                     frame.InnerProfile, frame.Label, frame.Thickness,
                                                       isOpen,
-                                                      frame.Material, CutPattern.eCheo);
+                                                      frame.Material, frame.Shape);
                 leaf.Lock = newFrame;
+
             }
             if (leaf.Handle != null)
             {

@@ -76,9 +76,10 @@ namespace BravaTia.Sulythietke
                 var daIndex = rtCdrthay.Sash;
                 foreach (DoorPanel5 rt in rtCdrthay.Frames)
                 {
-                    if (ModelState.ArcPart.FrameKind == FrameThickness)
+                    if (ModelState.ArcPart.FrameKind == FrameThickness && rt.Strokes.Contains(ModelState.ArcPart))
                     {
                         if (!IsShapeCodeSupported(rtCdrthay.Sash.ShapeType, rt.Shape))
+
                         {
                             DrawingWarnings.WarnShapeCodeNotCuttable();
                             return;

@@ -307,9 +307,8 @@ namespace BravaTia.Sulythietke
                     placement, flipped, thickness3,
                     index, stateCode, tag, shape,
                     offset, gap, segments, thickness2, inset);
-                // Unlike the horizontal branch, this branch passes mergedPanel.Inset where the
-                // other passes the first joint's Height3.
-                mergedPanel.Joints = new List<DoorElement>() { new DoorElement(mergedPanel.InnerOuterShape, mergedPanel.InnerPoint1,
+                mergedPanel.Joints
+ = new List<DoorElement>() { new DoorElement(mergedPanel.InnerOuterShape, mergedPanel.InnerPoint1,
                     mergedPanel.InnerPoint2, mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, mergedPanel.InnerPoint1, mergedPanel.InnerPoint2,
                     mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, topThickness, rightThickness, bottomThickness,
                     leftThickness, innerTopOffset, innerRightOffset, innerBottomOffset, innerLeftOffset,
@@ -317,7 +316,8 @@ namespace BravaTia.Sulythietke
                     firstPanel.Joints[0].ThicknessCode, firstPanel.Joints[0].NepWidth,
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
-                    mergedPanel.Inset, mergedPanel.State, MullionStyle.Option0,
+                    firstPanel.Joints[0].Height3, mergedPanel.State, MullionStyle.Option0,
+
                     isVisible) };
 
                 mergedPanel.Strokes = new List<DoorLeaf>();

@@ -328,8 +328,9 @@ namespace BravaTia.ThanhphanHecua
         }
 
         /// <summary>
-        /// A shallow copy with deep copies of the four corner assemblies. The joints list is
-        /// replaced on RightSketch, which the copy shares with this instance.
+        /// A shallow copy with deep copies of the four corner assemblies. The copy gets its own
+        /// RightSketch with copies of the joints; the segment list stays shared.
+
         /// </summary>
         public DoorDrawing Clone()
         {
@@ -369,7 +370,8 @@ namespace BravaTia.ThanhphanHecua
                     var mini2 = mini.Clone();
                     minilist.Add(mini2);
                 }
-                RightSketch.Joints = minilist;
+                anh.RightSketch = new LayoutResult(minilist, RightSketch.Segments);
+
             }
 
             return anh;

@@ -363,15 +363,13 @@ namespace BravaTia.ThanhphanHecua
 					}
 				}
 			}
-			// DrawFrame runs inside the joint loop, so the frame is painted once per joint and is
-			// painted over what the previous joint drew. With no joints the frame is not drawn at
-			// all.
 			if (this.State == Joint.Option6)
 			{
+				DrawFrame(pGrs,brush);
 				foreach(DoorElement element in Joints)
 				{
-					DrawFrame(pGrs,brush);
-					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
+					if(
+element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}

@@ -330,7 +330,12 @@ namespace BravaTia.Sulythietke.getObji
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
+                            if (element.Glazing == null)
+                            {
+                                newElement.Glazing = null;
+                            }
                             result.Add(newElement);
+
                         }
                     }
                     else if (GeometryHelper.IsYNear(element.CornerA, oldLeaf.StartPoint, StepValues.Step5))
