@@ -159,6 +159,73 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         }
 
         [Fact]
+        public void GlassGroupsLeaveOutAHiddenCodeAndTheQuoteMarksTheirGlassUpOnce()
+        {
+            // frame type 14 with three leaves; the middle leaf's panes get a second glass at the same price
+            DoorAssembly door = Door(2, true, 14, 11);
+            DoorDrawing leaves = door.Leaves[0].Frames[0].Joints[0].Handle;
+            DataTables.Table31.Rows.Add(DataTables.Table31.Rows[0].ItemArray)["madskinh"] = 2;
+            foreach (System.Data.DataRow row in DataTables.Table31.Rows)
+                row["gia_m2"] = 100f;
+            foreach (int material in new[] { 201, 412, 901, 921, 941, 961, 981, 1201 })
+            {
+                System.Data.DataRow auxiliary = DataTables.Table35.Rows.Add();
+                auxiliary["mavtphu"] = material;
+                auxiliary["giavtp"] = 0f;
+            }
+            foreach (DoorElement pane in leaves.CornerB.Hardware)
+            {
+                pane.ProfileCode = 2;
+                pane.IsVisible = false;
+            }
+            // glass 2 is listed from the hidden panes but has none to cut
+            Assert.Equal(new[] { 1 }, DoorProductionBuilder.BuildGlassPanels(door).Select(g => g.Index));
+
+            leaves.CornerB.Hardware.ForEach(pane => pane.IsVisible = true);
+            List<ComponentGroup> groups = DoorProductionBuilder.BuildGlassPanels(door);
+            Assert.Equal(2, groups.Count);
+            float glass = groups.SelectMany(g => g.Components).Sum(c => c.Area) * 100;
+            float bare = new MaterialCostSummary(door, new ProfileSpec(new List<int>(), "G", 0, 0, 0, 0)).ProfileCost;
+            float marked = new MaterialCostSummary(door, new ProfileSpec(new List<int>(), "G", 0, 10, 0, 0)).ProfileCost;
+            // a 10 % height markup adds a tenth of the glass of both groups
+            Assert.Equal(glass / 10, marked - bare, 1);
+        }
+
+        /// <summary>The bars CalculateFromFrame1 gives a shaped frame whose outer (p), inner (pK) and
+        /// trim (pT) points make no right angle, so a 90 is always a square end; labels are n1 to n8.</summary>
+        static List<eProfilevaPhoi.Component> ShapedBars(CutPattern pattern, int shape)
+        {
+            PointF[] p = Enumerable.Range(1, 12).Select(i => new PointF(i * i * 37 % 1000, i * i * i * 11 % 700)).ToArray();
+            PointF[] k = p.Select(q => new PointF(q.X + 13, q.Y + 17)).ToArray();
+            PointF[] t = p.Select(q => new PointF(q.X + 29, q.Y + 7)).ToArray();
+            return DoorPartCalculator.CalculateFromFrame1(p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11],
+                k[0], k[1], k[2], k[3], k[4], k[5], k[6], k[7], k[8], k[9], k[10], k[11],
+                t[0], t[1], t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9], t[10], t[11],
+                "n1", "n2", "n3", "n4", "n5", "n6", "n7", "n8", PointF.Empty, 0, 0, PointF.Empty, 0, 0, shape, pattern, 0, 0, 1, false);
+        }
+
+        /// <summary>How many ends of the labelled bar are cut square (the list may give its ends in either order).</summary>
+        static int SquareEnds(List<eProfilevaPhoi.Component> bars, string label)
+        {
+            eProfilevaPhoi.Component bar = bars.Single(b => b.Description == label);
+            return (bar.Width == 90 ? 1 : 0) + (bar.Thickness == 90 ? 1 : 0);
+        }
+
+        [Fact]
+        public void ShapedFrameBarsTakeTheirOwnLabelsAndTheAnglesOfTheCornersTheyMeet()
+        {
+            // Shape 2: the bottom rail (n3) is square, and the two bend fillers (n5, n6) take the angles at the bend.
+            List<eProfilevaPhoi.Component> mitred = ShapedBars(CutPattern.eCheoVuong, 2);
+            Assert.Equal(new[] { 1, 2, 1, 0, 0 }, new[] { "n2", "n3", "n4", "n5", "n6" }.Select(n => SquareEnds(mitred, n)));
+            // Square-cut shape 2: only the two pieces meeting at pT9 (n5 and n6) have an angled end.
+            List<eProfilevaPhoi.Component> square = ShapedBars(CutPattern.eVuong2, 2);
+            Assert.Equal(new[] { 2, 2, 1, 1 }, new[] { "n2", "n3", "n5", "n6" }.Select(n => SquareEnds(square, n)));
+            // Shape 26 gives five bars, each under the label of its own slot (the fourth slot has no bar).
+            foreach (CutPattern pattern in new[] { CutPattern.eCheovuongcheo, CutPattern.eCheocheovuong, CutPattern.eVuong1 })
+                Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(pattern, 26).Select(b => b.Description).OrderBy(s => s));
+        }
+
+        [Fact]
         public void CuttingPlanUsesBarLengthAndKerfFromTheCuttingSettings()
         {
             DoorAssembly door = Door(2, false);

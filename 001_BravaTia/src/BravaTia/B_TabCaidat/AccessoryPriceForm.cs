@@ -67,20 +67,13 @@ namespace BravaTia.B_TabCaidat
         private void DsPhuKien_reLoadByMakieuPhukien(string _makieu)
         {
             // The accessory type key is put inside quotes in the Select filter. If the list has no
-            // rows for the type, the grid is emptied and a pending Editing state is dropped.
-
+            // rows for the type, the grid keeps the rows of the type that was shown before.
             DataRow[] rows = DataTables.Table33.DefaultView.ToTable(false, "madspk", "makieuPk", "kihieu", "tengoi", "mausac", "donvi", "giaPhukien1", "giaPhukien2", "giaPhukien3", "giaPhukien4").Select("makieuPk='" + _makieu + "'");
             if (rows.Length > 0)
             {
                 DataTable tB_tam = rows.CopyToDataTable();
                 reloadDgvPhuKien(tB_tam);
             }
-            else
-            {
-                dgv_giaPhuKienChuan.DataSource = null;
-                _selectionState = SelectionState.Idle;
-            }
-
         }
 
         private void reloadDgvPhuKien(DataTable dataTable)
