@@ -61,6 +61,14 @@ namespace BravaTia.Tests
             Assert.Equal(25f, LineMath.DistanceFromPointToEquation(new PointF(50, 50), moved), 2);
         }
 
+        [Fact]
+        public void HandlesCloserThanAStepAreDroppedFromTheCallersList()
+        {
+            var handles = new List<CircleHandle> { new CircleHandle(new PointF(0, 0)), new CircleHandle(new PointF(0.5f, 0)), new CircleHandle(new PointF(100, 0)) };
+            GeometryHelper.DeduplicatePoints(handles);
+            Assert.Equal(new[] { new PointF(0, 0), new PointF(100, 0) }, handles.Select(h => h.Center));
+        }
+
         // Arcs
         [Fact]
         public void ArcLengthOfAQuarterCircleIsAQuarterOfTheCircumference()

@@ -78,16 +78,17 @@ namespace BravaTia.Tests
             return path;
         }
 
-        /// <summary>The main window over the two-door project; kind 1 is a uPVC catalogue (steel cores), 2 aluminium.</summary>
-        static MainWindow Window(int kind = 2)
+        /// <summary>The main window over the two-door project; kind 1 is a uPVC catalogue (steel cores), 2 aluminium;
+        /// frameType is the frame set's makieukb, leafLayout the leaf set's makieubocua (11: three leaves).</summary>
+        static MainWindow Window(int kind = 2, int frameType = 1, int leafLayout = 1)
         {
             DataTables.TordaToDbPath = NewDatabase("TordaTo", @"
 UPDATE ""0_ThongtinDatabase"" SET kieuDatabase = " + kind + @";
 UPDATE N_profile SET maProfile = 'K1', macongty = 'K1', tenProfile = 'Khung bao', titrong = 1.2, wk = 60, wT = 50, maLoithep = 'LT1';
-UPDATE N_danhsachkhungbao SET mahe = 'H1', kieughepkb = 1, maProfile1 = 'K1', maProfile2 = 'K1', maProfile3 = 'K1', maProfile4 = 'K1', kieughepnep = 1;
+UPDATE N_danhsachkhungbao SET mahe = 'H1', kieughepkb = 1, makieukb = " + frameType + @", maProfile1 = 'K1', maProfile2 = 'K1', maProfile3 = 'K1', maProfile4 = 'K1', kieughepnep = 1;
 INSERT INTO O_Loithep VALUES ('LT1', 'Lõi thép 1', 3, 0.8);
 INSERT INTO N_profile (maProfile, makieu, mahe, macongty, tenProfile, titrong, wk, wT, maVl) VALUES ('C1', 1, 'H1', 'C1', 'Khung cánh', 1, 70, 60, 1);
-INSERT INTO N_danhsachbocua VALUES (1, 1, 1, 1, 'C1', 'C1', 'C1', 'C1', NULL, NULL, NULL, NULL, 1, NULL, NULL, NULL,
+INSERT INTO N_danhsachbocua VALUES (1, " + leafLayout + @", 1, 1, 'C1', 'C1', 'C1', 'C1', NULL, NULL, NULL, NULL, 1, NULL, NULL, NULL,
     8, 8, 8, 8, 3, 0, 0, 0, 1, 2, 0, 1, 1, 0, 0, 'Cánh mở quay', NULL);");
             DataTables.CommonDataDbPath = NewDatabase("datadungchung", @"
 UPDATE L_vatlieu SET dongia = 100000;
@@ -99,7 +100,8 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
 INSERT INTO L_vatlieu VALUES (4, 'Thép', 20000);
 INSERT INTO L_kieuvtp VALUES (1, 'Vật tư phụ');
 INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 'VN', 'Vít nở', 500, 'Cái'), (901, 1, 'R1', 'Ray', 1, 'm'),
-    (921, 1, 'R2', 'Ray', 1, 'm'), (941, 1, 'KS', 'Keo silicon', 100, 'ml'), (961, 1, 'KB', 'Keo bọt', 50, 'ml'), (981, 1, 'KD', 'Keo dán', 10, 'ml');");
+    (921, 1, 'R2', 'Ray', 1, 'm'), (941, 1, 'KS', 'Keo silicon', 100, 'ml'), (961, 1, 'KB', 'Keo bọt', 50, 'ml'), (981, 1, 'KD', 'Keo dán', 10, 'ml'),
+    (1201, 1, 'CN', 'Chèn', 1000, 'm2');");
             ProjectSettings.ProductCodeA = ConfigurationManager.AppSettings["ServerUrl"];
             DataLoader.LoadAllData();
             byte[] png;
@@ -398,6 +400,20 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
                 Assert.Empty(Run(window, "menuMaterialSummary_Click"));
                 // Eight anchors a unit at 500, for one D1 and two D2.
                 Assert.Equal(new[] { "VN", "Vít nở", "", "", "24", "Cái", "500", "12,000" }, Sheet("tonghop_vattuphu")[7]);
+            }
+        }
+
+        [Fact]
+        public void MaterialSummaryAreaRowAddsTheThirdLeavesOfBothDoors()
+        {
+            // frame type 14 records the area of the third leaf under item 1201
+            using (MainWindow window = Window(2, 14, 11))
+            {
+                Assert.Empty(Run(window, "menuMaterialSummary_Click"));
+                float area = MainWindow.projectFrames[0].Leaves[0].Frames[0].Joints[0].Handle.CornerC.Area;
+                // one D1 and two D2 at 1,000 a square metre (the area shown whole, in the sheet's format)
+                Assert.Equal(new[] { "CN", "Chèn", "", "", Math.Round(3 * area).ToString(), "m2", "1,000", Math.Round(3 * area * 1000).ToString("#,###", CultureInfo.InvariantCulture) },
+                    Row(Sheet("tonghop_vattuphu"), "CN"));
             }
         }
 
