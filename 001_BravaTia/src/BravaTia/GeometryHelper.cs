@@ -38,7 +38,6 @@ namespace BravaTia
             List<CircleHandle> deduplicated = ConversionHelpers.LstPointF_to_LstHandle(points);
             handles.Clear();
             handles.AddRange(deduplicated);
-
         }
 
         /// <summary>

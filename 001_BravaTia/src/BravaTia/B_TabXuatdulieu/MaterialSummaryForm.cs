@@ -67,7 +67,6 @@ namespace BravaTia.B_TabXuatdulieu
                     options = thvtphecua.Options;
                 else if (thvtphecua.Options != null)
                     options.Measure += thvtphecua.Options.Measure;
-
                 // Progress is reported after the assembly is processed, so the bar reaches 100
                 // only on the last one. For example, with 4 assemblies it shows 25, 50, 75, 100.
                 // The loop never runs when the list is empty, so it never divides by a zero count.

@@ -512,7 +512,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // A listed code whose panes are all hidden gives no group.
                 if (item != null)
                     new_Lst_groups.Add(item);
-
             }
 
             return new_Lst_groups;
@@ -684,7 +683,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
         /// Lists each distinct glass code in first-seen order by walking the same paths as
         /// BuildGlassGroup. Bar and corner codes are not filtered by size or visibility here, so a
         /// code can appear with no panes and yield a null group, which BuildGlassGroups leaves out.
-
         /// </summary>
         public static List<int> GetGlassGroupIds(DoorAssembly door)
         {

@@ -742,7 +742,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         temp10 = new Component(length10, angle7b, angle8a, Fit.Center, code10, quantity);
                         temp4 = new Component(length4, angle8b, right1, Fit.Inner, code4, quantity);
                         temp5 = new Component(length5, right2, angle5a, Fit.Outer, code5, quantity);
-
                         temp9 = new Component(length9, angle5b, angle6a, Fit.Center, code9, quantity);
                         break;
                     }

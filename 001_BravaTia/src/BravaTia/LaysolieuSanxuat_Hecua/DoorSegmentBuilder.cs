@@ -108,7 +108,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // angle at pT9 has to keep this pairing.
                 seg5 = new Component(len5, ang4, ang11, Fit.Outer, code5, quantity);
                 seg6 = new Component(len6, ang12, ang1, Fit.Inner, code6, quantity);
-
             }
             // Shape 3 mirrors shape 2 on the other side. It uses pT7 and p7 as the joint, instead
             // of pT9 and p9.

@@ -632,7 +632,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				piece6 = new Component(length6, angle7, angle8, Fit.Center, pieceName6, quantity);
 				piece2 = new Component(length2, angle9, angle1, Fit.Inner, pieceName2, quantity);
 				piece3 = new Component(length3, angle2, angle3, Fit.Outer, pieceName3, quantity);
-
 				piece5 = new Component(length5, angle3, angle4, Fit.Center, pieceName5, quantity);
 			}
 			if (shapeType == 27)

@@ -966,7 +966,6 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 piece6 = new eProfilevaPhoi.Component(length6, angle6, angle7, Fit.Center, code6, quantity);
                 piece2 = new eProfilevaPhoi.Component(length2, angle7, angle1, Fit.Inner, code2, quantity);
                 piece3 = new eProfilevaPhoi.Component(length3, angle2, angle3, Fit.Outer, code3, quantity);
-
                 piece5 = new eProfilevaPhoi.Component(length5, angle3, angle4, Fit.Center, code5, quantity);
             }
             if (caseNo == 27)

@@ -189,7 +189,6 @@ namespace BravaTia.SolieuSanxuat_DtBaogia
                     }// foreach đơn giá kính
                 }// foreach kính
                 glassCost += glassCost * spec.Height / 100;
-
             }// nếu khác null
 
             // tính token cho vật tư phụ

@@ -16,7 +16,6 @@ namespace BravaTia.Sulythietke
                                                       isOpen,
                                                       frame.Material, frame.Shape);
                 leaf.Lock = newFrame;
-
             }
             if (leaf.Handle != null)
             {

@@ -79,7 +79,6 @@ namespace BravaTia.Sulythietke
                     if (ModelState.ArcPart.FrameKind == FrameThickness && rt.Strokes.Contains(ModelState.ArcPart))
                     {
                         if (!IsShapeCodeSupported(rtCdrthay.Sash.ShapeType, rt.Shape))
-
                         {
                             DrawingWarnings.WarnShapeCodeNotCuttable();
                             return;

@@ -307,8 +307,7 @@ namespace BravaTia.Sulythietke
                     placement, flipped, thickness3,
                     index, stateCode, tag, shape,
                     offset, gap, segments, thickness2, inset);
-                mergedPanel.Joints
- = new List<DoorElement>() { new DoorElement(mergedPanel.InnerOuterShape, mergedPanel.InnerPoint1,
+                mergedPanel.Joints = new List<DoorElement>() { new DoorElement(mergedPanel.InnerOuterShape, mergedPanel.InnerPoint1,
                     mergedPanel.InnerPoint2, mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, mergedPanel.InnerPoint1, mergedPanel.InnerPoint2,
                     mergedPanel.InnerPoint3, mergedPanel.InnerPoint4, topThickness, rightThickness, bottomThickness,
                     leftThickness, innerTopOffset, innerRightOffset, innerBottomOffset, innerLeftOffset,
@@ -317,7 +316,6 @@ namespace BravaTia.Sulythietke
                     firstPanel.Joints[0].FrameDepth, firstPanel.Joints[0].Material,
                     firstPanel.Joints[0].DoorCode, firstPanel.Joints[0].SlotCount,
                     firstPanel.Joints[0].Height3, mergedPanel.State, MullionStyle.Option0,
-
                     isVisible) };
 
                 mergedPanel.Strokes = new List<DoorLeaf>();

@@ -330,7 +330,6 @@ namespace BravaTia.ThanhphanHecua
         /// <summary>
         /// A shallow copy with deep copies of the four corner assemblies. The copy gets its own
         /// RightSketch with copies of the joints; the segment list stays shared.
-
         /// </summary>
         public DoorDrawing Clone()
         {
@@ -371,7 +370,6 @@ namespace BravaTia.ThanhphanHecua
                     minilist.Add(mini2);
                 }
                 anh.RightSketch = new LayoutResult(minilist, RightSketch.Segments);
-
             }
 
             return anh;

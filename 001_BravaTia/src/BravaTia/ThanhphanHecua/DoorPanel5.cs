@@ -368,8 +368,7 @@ namespace BravaTia.ThanhphanHecua
 				DrawFrame(pGrs,brush);
 				foreach(DoorElement element in Joints)
 				{
-					if(
-element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
+					if(element.ElementState==MullionStyle.Option0 || element.ElementState==MullionStyle.Option5 || element.ElementState==MullionStyle.Option4)
 					{
 						element.DrawBody(pGrs,this.State,brush);
 					}

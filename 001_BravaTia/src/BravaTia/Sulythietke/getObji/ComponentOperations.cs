@@ -335,7 +335,6 @@ namespace BravaTia.Sulythietke.getObji
                                 newElement.Glazing = null;
                             }
                             result.Add(newElement);
-
                         }
                     }
                     else if (GeometryHelper.IsYNear(element.CornerA, oldLeaf.StartPoint, StepValues.Step5))
