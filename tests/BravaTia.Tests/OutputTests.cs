@@ -414,6 +414,12 @@ INSERT INTO N_vattuphu VALUES (1, 1, 'ZK', 'Zoăng khung', 8000, 'm'), (412, 1, 
                 // one D1 and two D2 at 1,000 a square metre (the area shown whole, in the sheet's format)
                 Assert.Equal(new[] { "CN", "Chèn", "", "", Math.Round(3 * area).ToString(), "m2", "1,000", Math.Round(3 * area * 1000).ToString("#,###", CultureInfo.InvariantCulture) },
                     Row(Sheet("tonghop_vattuphu"), "CN"));
+
+                // a total past 2^24 is written whole: 24 screws at 699,051 and 405 ml of foam at 1, the rest free
+                foreach (System.Data.DataRow row in DataTables.Table35.Rows)
+                    row["giavtp"] = (string)row["kihieu"] == "VN" ? 699051f : (string)row["kihieu"] == "KB" ? 1f : 0f;
+                Assert.Empty(Run(window, "menuMaterialSummary_Click"));
+                Assert.Equal("16,777,629", Row(Sheet("tonghop_vattuphu"), "Tổng cộng")[7]);
             }
         }
 

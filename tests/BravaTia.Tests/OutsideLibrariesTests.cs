@@ -35,24 +35,55 @@ namespace BravaTia.Tests
         }
 
         [Fact]
-        public void OldDataSyncFormShowsThePendingPathAndKeepsItsProgressBarHiddenUntilASyncStarts()
+        public void OldDataSyncFormShowsThePendingPathAndCopiesTheOldAuxiliaryMaterialsOntoTheirOwnRows()
         {
-            MainWindow.pendingDatabasePath = "/tmp/cu.dbdo";
+            string saved = DataTables.TordaToDbPath;
+            DataTables.TordaToDbPath = Database("INSERT INTO N_vattuphu VALUES (5, 1, 'VT', 'Cũ', 10, 'cái'); INSERT INTO N_dsphukien (madspk, Kihieu, tengoi) VALUES (5, 'PK', 'Phụ kiện');");
+            MainWindow.pendingDatabasePath = Database("INSERT INTO N_vattuphu VALUES (5, 1, 'VT2', 'Mới', 10, 'm');");
             try
             {
                 using (var form = new OldDataSyncForm())
+                using (var answers = new StartTests.DialogAnswerer())
                 {
                     form.Show();
                     Application.DoEvents();
-                    Assert.Equal("/tmp/cu.dbdo", Find<TextBox>(form, "txtUrl").Text);
+                    Assert.Equal(MainWindow.pendingDatabasePath, Find<TextBox>(form, "txtUrl").Text);
                     Assert.False(Find<ProgressBarX>(form, "progressBarX1").Visible);
-                    form.Close();
+                    Find<CheckBox>(form, "cbox_chontatca").Checked = false;
+                    Find<CheckBox>(form, "cbox_Vattuphu").Checked = true;
+                    Find<Button>(form, "btnDongbo").PerformClick();
+                    for (int i = 0; i < 500 && form.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Contains("thành công", answers.Messages.Single());
                 }
+                var rows = OleDbDataAccess.FillTableAndClose("SELECT N_vattuphu.* FROM N_vattuphu", OleDbConnectionFactory.CreateProductConnection());
+                Assert.Equal(new object[] { "VT2", "Mới", "m" }, new[] { rows.Rows[0]["kihieu"], rows.Rows[0]["ten"], rows.Rows[0]["donvi"] });
+                var accessories = OleDbDataAccess.FillTableAndClose("SELECT N_dsphukien.* FROM N_dsphukien", OleDbConnectionFactory.CreateProductConnection());
+                Assert.Equal("PK", accessories.Rows[0]["Kihieu"]);
             }
             finally
             {
                 MainWindow.pendingDatabasePath = string.Empty;
+                DataTables.TordaToDbPath = saved;
             }
+        }
+
+        /// <summary>A copy of the built product database with the given rows added.</summary>
+        static string Database(string rows)
+        {
+            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbdo");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TordaTo.dbdo"), db);
+            using (var connection = OleDbConnectionFactory.CreateConnection(db))
+            {
+                connection.Open();
+                var command = connection.CreateCommand();
+                command.CommandText = rows;
+                command.ExecuteNonQuery();
+            }
+            return db;
         }
 
         [Fact]

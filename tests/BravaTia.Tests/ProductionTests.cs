@@ -12,6 +12,8 @@ using BravaTia.fSulyCatkinh;
 using BravaTia.LaysolieuSanxuat_Hecua;
 using BravaTia.SolieuSanxuat_DtBaogia;
 using BravaTia.Sql_Dal;
+using BravaTia.SulyDuonghinhhoc;
+using BravaTia.SulyToado;
 using BravaTia.Sulythietke;
 using BravaTia.ThanhphanHecua;
 using Xunit;
@@ -159,6 +161,19 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         }
 
         [Fact]
+        public void AnMdkDoorAddsItsPerimeterOnceHoweverManyCellsItHas()
+        {
+            DoorAssembly door = Door(2, false);
+            MainFormHost.CurrentAssembly = door;
+            DoorFrameEditor.SetPanelCount("ChonSlOcua_", "2", door);
+            door.Leaves[0].Frames[0].Tag = "MDK55";
+            // (no cell-join profile is seeded, so the bars are left out)
+            ProductionBundle aux = DoorProductionBuilder.BuildMaterialSummary(door, new List<PartQuantity>());
+            Assert.Equal(2, door.Leaves.Count);
+            Assert.Equal(door.Index * (door.Width + door.Height) * 2, aux.Orders.Single(o => o.Code == 921).Amount);
+        }
+
+        [Fact]
         public void GlassGroupsLeaveOutAHiddenCodeAndTheQuoteMarksTheirGlassUpOnce()
         {
             // frame type 14 with three leaves; the middle leaf's panes get a second glass at the same price
@@ -192,17 +207,21 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         }
 
         /// <summary>The bars CalculateFromFrame1 gives a shaped frame whose outer (p), inner (pK) and
-        /// trim (pT) points make no right angle, so a 90 is always a square end; labels are n1 to n8.</summary>
-        static List<eProfilevaPhoi.Component> ShapedBars(CutPattern pattern, int shape)
+        /// trim (pT) points make no right angle, so a 90 is always a square end; labels are n1 to n8,
+        /// and both arcs are wide enough to meet every corner's row.</summary>
+        static List<eProfilevaPhoi.Component> ShapedBars(CutPattern pattern, int shape, float allowance = 0)
         {
-            PointF[] p = Enumerable.Range(1, 12).Select(i => new PointF(i * i * 37 % 1000, i * i * i * 11 % 700)).ToArray();
-            PointF[] k = p.Select(q => new PointF(q.X + 13, q.Y + 17)).ToArray();
-            PointF[] t = p.Select(q => new PointF(q.X + 29, q.Y + 7)).ToArray();
+            PointF[] p = P, k = K, t = T;
             return DoorPartCalculator.CalculateFromFrame1(p[0], p[1], p[2], p[3], p[4], p[5], p[6], p[7], p[8], p[9], p[10], p[11],
                 k[0], k[1], k[2], k[3], k[4], k[5], k[6], k[7], k[8], k[9], k[10], k[11],
                 t[0], t[1], t[2], t[3], t[4], t[5], t[6], t[7], t[8], t[9], t[10], t[11],
-                "n1", "n2", "n3", "n4", "n5", "n6", "n7", "n8", PointF.Empty, 0, 0, PointF.Empty, 0, 0, shape, pattern, 0, 0, 1, false);
+                "n1", "n2", "n3", "n4", "n5", "n6", "n7", "n8", Centre, 3000, 3000, Centre, 3000, 3000, shape, pattern, 0, allowance, 1, false);
         }
+
+        static readonly PointF[] P = Enumerable.Range(1, 12).Select(i => new PointF(i * i * 37 % 1000, i * i * i * 11 % 700)).ToArray();
+        static readonly PointF[] K = P.Select(q => new PointF(q.X + 13, q.Y + 17)).ToArray();
+        static readonly PointF[] T = P.Select(q => new PointF(q.X + 29, q.Y + 7)).ToArray();
+        static readonly PointF Centre = new PointF(500, 2000);
 
         /// <summary>How many ends of the labelled bar are cut square (the list may give its ends in either order).</summary>
         static int SquareEnds(List<eProfilevaPhoi.Component> bars, string label)
@@ -222,7 +241,30 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             Assert.Equal(new[] { 2, 2, 1, 1 }, new[] { "n2", "n3", "n5", "n6" }.Select(n => SquareEnds(square, n)));
             // Shape 26 gives five bars, each under the label of its own slot (the fourth slot has no bar).
             foreach (CutPattern pattern in new[] { CutPattern.eCheovuongcheo, CutPattern.eCheocheovuong, CutPattern.eVuong1 })
+            {
                 Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(pattern, 26).Select(b => b.Description).OrderBy(s => s));
+                Assert.Equal(new[] { "n2", "n4", "n5", "n8" }, ShapedBars(pattern, 28).Select(b => b.Description).OrderBy(s => s));
+            }
+            // Each end is cut against the corner its bar runs to: (pattern, shape, label, corner before, corner, corner after).
+            var ends = new[]
+            {
+                (CutPattern.eCheoVuong, 3, "n1", P[1], P[5], K[5]), (CutPattern.eCheoVuong, 3, "n6", K[5], P[5], P[6]),
+                (CutPattern.eCheoVuong, 72, "n1", P[0], P[6], K[6]), (CutPattern.eCheocheovuong, 72, "n1", P[0], P[6], K[6]),
+                (CutPattern.eCheovuongcheo, 11, "n4", P[9], P[0], K[0]), (CutPattern.eCheovuongcheo, 87, "n4", K[3], P[3], P[6]),
+                (CutPattern.eCheocheovuong, 34, "n1", P[0], P[8], K[8]),
+                (CutPattern.eVuong1, 12, "n8", PointCalculator.IntersectLineAtPointX(P[10], P[11], T[11]), T[11], P[10]),
+            };
+            foreach (var (pattern, shape, label, before, corner, after) in ends)
+            {
+                eProfilevaPhoi.Component bar = ShapedBars(pattern, shape).Single(b => b.Description == label);
+                Assert.Contains(GeometryMeasure.AngleAtVertexRounded(before, corner, after), new[] { bar.Width, bar.Thickness });
+            }
+            // Shape 4's left jamb stands on the trim line, as its mirror shape 5's right jamb does.
+            Assert.Equal(MathUtil.DistanceRoundedAlt(new PointF(T[3].X, P[3].Y), PointCalculator.IntersectLineAtPointX(P[4], P[5], T[4])),
+                ShapedBars(CutPattern.eVuong1, 4).Single(b => b.Description == "n4").Length);
+            // The shape-17 rail takes half the bottom allowance, as shape 16 does.
+            foreach (int shape in new[] { 16, 17 })
+                Assert.Equal(5, ShapedBars(CutPattern.eCheoVuong, shape, 10).Single(b => b.Description == "n3").Length - ShapedBars(CutPattern.eCheoVuong, shape).Single(b => b.Description == "n3").Length, 3);
         }
 
         [Fact]

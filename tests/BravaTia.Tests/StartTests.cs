@@ -82,7 +82,7 @@ namespace BravaTia.Tests
         /// Answers the program's modal boxes from a UI timer: a message box is read (its text kept in
         /// Messages) and answered Yes/OK; a file dialog is confirmed with the name set before it opened.
         /// </summary>
-        sealed class DialogAnswerer : IDisposable
+        internal sealed class DialogAnswerer : IDisposable
         {
             public readonly List<string> Messages = new List<string>();
             readonly Timer timer = new Timer { Interval = 100 };

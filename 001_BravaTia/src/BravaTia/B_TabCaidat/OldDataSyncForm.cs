@@ -461,19 +461,13 @@ namespace BravaTia.B_TabCaidat
                                         if (mainId == sourceId)
                                         {
                                             string kihieu = (string)mainTable.Rows[j]["kihieu"];
-                                            string tengoi = (string)mainTable.Rows[j]["tengoi"];
-                                            string mausac = (string)mainTable.Rows[j]["mausac"];
+                                            string ten = (string)mainTable.Rows[j]["ten"];
                                             string donvi = (string)mainTable.Rows[j]["donvi"];
-                                            float phukienL1 = (float)mainTable.Rows[j]["phukienL1"];
-                                            float phukienL2 = (float)mainTable.Rows[j]["phukienL2"];
-                                            oleDbCommand.CommandText = "update N_dsphukien set Kihieu = @kihieu, tengoi = @tengoi, mausac = @mausac, donvi = @donvi, phukienL1 = @phukienL1, phukienL2 = @phukienL2 where madspk = @madspk ";
+                                            oleDbCommand.CommandText = "update N_vattuphu set kihieu = @kihieu, ten = @ten, donvi = @donvi where mavtphu = @mavtphu ";
                                             oleDbCommand.Parameters.Add("@kihieu", OleDbType.VarChar).Value = kihieu;
-                                            oleDbCommand.Parameters.Add("@tengoi", OleDbType.VarChar).Value = tengoi;
-                                            oleDbCommand.Parameters.Add("@mausac", OleDbType.VarChar).Value = mausac;
+                                            oleDbCommand.Parameters.Add("@ten", OleDbType.VarChar).Value = ten;
                                             oleDbCommand.Parameters.Add("@donvi", OleDbType.VarChar).Value = donvi;
-                                            oleDbCommand.Parameters.Add("@phukienL1", OleDbType.Single).Value = phukienL1;
-                                            oleDbCommand.Parameters.Add("@phukienL2", OleDbType.Single).Value = phukienL2;
-                                            oleDbCommand.Parameters.Add("@madspk", OleDbType.Integer).Value = mainId;
+                                            oleDbCommand.Parameters.Add("@mavtphu", OleDbType.Integer).Value = mainId;
                                             oleDbCommand.ExecuteNonQuery();
                                             oleDbCommand.Parameters.Clear();
                                             break;

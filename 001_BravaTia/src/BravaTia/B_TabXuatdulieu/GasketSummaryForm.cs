@@ -88,7 +88,7 @@ namespace BravaTia.B_TabXuatdulieu
                 InvoiceSheetEightColumnsAlt.WriteCompanyHeader(this.worksheet);
                 InvoiceSheetEightColumnsAlt.WriteMergedTitleRow("", 6, this.worksheet);
                 this.currentRow = 7;
-                float total = 0;
+                double total = 0;
                 foreach (var data in this.gaskets)
                 {
                     // Lines without a gasket id are not priced, as in the production data sheet.

@@ -118,7 +118,7 @@ namespace BravaTia.B_TabXuatdulieu
                 // Item rows start at row 8. Each row is pre-incremented, and rows up to 7 belong
                 // to the company header and the merged title row at 6.
                 this.currentRow = 7;
-                float total = 0;
+                double total = 0;
                 foreach (var data in this.productionBundle.Pieces)
                 {
                     // Zero or negative totals are skipped, so no empty rows and no zero amounts

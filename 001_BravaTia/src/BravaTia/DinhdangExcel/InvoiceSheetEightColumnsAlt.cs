@@ -80,7 +80,7 @@ namespace BravaTia.DinhdangExcel
         /// <summary>
         /// The amount total goes under H. A:D and E:G are merged to blank out the other columns.
         /// </summary>
-        public static void WriteTotalRow(float pTongthanhtien, int pRow, _Worksheet pSheet)
+        public static void WriteTotalRow(double pTongthanhtien, int pRow, _Worksheet pSheet)
         {
             pSheet.Cells[pRow, 1] = "Tổng cộng";
             pSheet.Cells[pRow, 8] = pTongthanhtien;

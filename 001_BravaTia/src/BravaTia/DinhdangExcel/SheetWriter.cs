@@ -68,7 +68,8 @@ namespace BravaTia.DinhdangExcel
             WriteLabelValueBlock("Tên kính", glassName, row + 11, sheet);
         }
         /// <summary>
-        /// The title goes in Q to X, but every label row below it is written to M to O.
+        /// The title and the label rows below it go in Q to X, beside the picture that
+        /// InsertImageBlock places in M to O.
         /// </summary>
         public static void WritePerforatedGlassInfo(string pKihieu, int quantity, float width, float height, string description, int glassCode, int row, Microsoft.Office.Interop.Excel._Worksheet sheet)
         {
@@ -84,14 +85,14 @@ namespace BravaTia.DinhdangExcel
             string glassFinish = glassSpec.Finish;
             string thicknessText = glassSpec.Thickness.ToString() + "(mm)";
 
-            WriteLabelValueRow("Kí hiệu", pKihieu, row + 1, sheet);
-            WriteLabelValueRow("Số lượng", quantity.ToString() + " (Tấm) ", row + 2, sheet);
-            WriteLabelValueRow("Kích thước", sizeText, row + 3, sheet);
-            WriteLabelValueRow("Miêu tả", description, row + 4, sheet);
-            WriteLabelValueRow("Tên kính", glassName, row + 5, sheet);
-            WriteLabelValueRow("Màu kính", glassFinish, row + 6, sheet);
-            WriteLabelValueRow("Chiều dày", thicknessText, row + 7, sheet);
-            WriteLabelValueRow("Phụ kiện", "", row + 8, sheet);
+            WriteGlassInfoRow("Kí hiệu", pKihieu, row + 1, sheet);
+            WriteGlassInfoRow("Số lượng", quantity.ToString() + " (Tấm) ", row + 2, sheet);
+            WriteGlassInfoRow("Kích thước", sizeText, row + 3, sheet);
+            WriteGlassInfoRow("Miêu tả", description, row + 4, sheet);
+            WriteGlassInfoRow("Tên kính", glassName, row + 5, sheet);
+            WriteGlassInfoRow("Màu kính", glassFinish, row + 6, sheet);
+            WriteGlassInfoRow("Chiều dày", thicknessText, row + 7, sheet);
+            WriteGlassInfoRow("Phụ kiện", "", row + 8, sheet);
         }
         /// <summary>
         /// Label in M, value in N, with N:O merged for the value.
@@ -101,6 +102,15 @@ namespace BravaTia.DinhdangExcel
             sheet.Cells[row, 13] = label;
             sheet.Cells[row, 14] = value;
             sheet["N" + row.ToString(), "O" + row.ToString()].MergeCells = true;
+        }
+        /// <summary>
+        /// Label in Q, value in R, with R:X merged for the value.
+        /// </summary>
+        private static void WriteGlassInfoRow(string label, string value, int row, Microsoft.Office.Interop.Excel._Worksheet sheet)
+        {
+            sheet.Cells[row, 17] = label;
+            sheet.Cells[row, 18] = value;
+            sheet["R" + row.ToString(), "X" + row.ToString()].MergeCells = true;
         }
         /// <summary>
         /// Label and value each span four rows (row to row+3): M is merged down, and N:O is merged

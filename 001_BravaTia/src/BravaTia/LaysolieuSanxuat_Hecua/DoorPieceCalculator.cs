@@ -153,12 +153,12 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // angle7 and angle8 both start from the inner point pK7 and differ only in the far
                 // point, p5 or p6. They give the cuts where G and H meet at the bend.
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(pK7, p7, p6);
-                AA = new Component(dai1, angle6, angle1, Fit.Outer, nameA, quantity);
+                AA = new Component(dai1, angle5, angle1, Fit.Outer, nameA, quantity);
                 BB = new Component(dai2, angle2, right1, Fit.Inner, nameB, quantity);
                 CC = new Component(dai3, right2, right3, Fit.Outer, nameC, quantity);
                 DD = new Component(dai4, right4, angle3, Fit.Inner, nameD, quantity);
                 GG = new Component(dai41, angle4, angle7, Fit.Outer, nameG, quantity);
-                HH = new Component(dai6, angle8, angle5, Fit.Inner, nameH, quantity);
+                HH = new Component(dai6, angle8, angle6, Fit.Inner, nameH, quantity);
 
             }
             // This shape has no A piece. The slanted top p5–p6 goes into the G slot with role
@@ -506,9 +506,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 PointF pK3K4 = PointCalculator.ProjectToXCopy(p4, pK4);
                 PointF pK7K8 = PointCalculator.IntersectLineAtYBy(p8, pK7, pK8);
                 dai1 = MathUtil.DistanceRoundedAlt(p1, p7);
-                // No pCongpd is added to this rail. That is unlike shapes 8, 9 and 16, which add
-                // half of it.
-                dai3 = MathUtil.DistanceRoundedAlt(pK7K8, pK3K4);
+                dai3 = MathUtil.DistanceRoundedAlt(pK7K8, pK3K4) + pCongpd / 2; // sờn dưới    
                 dai4 = MathUtil.DistanceRoundedAlt(p4, p1);
                 dai6 = MathUtil.DistanceRoundedAlt(p7, p8);
                 float angle1 = GeometryMeasure.AngleAtVertexRounded(p4, p1, pK1);
@@ -1397,8 +1395,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle2 = GeometryMeasure.AngleAtVertexRounded(pK1, p1, p7);
                 float right1 = 90;
                 float right2 = 90;
-                // This angle is measured with p3 as the first leg.
-                float angle3 = GeometryMeasure.AngleAtVertexRounded(p3, p7, pK7);
+                float angle3 = GeometryMeasure.AngleAtVertexRounded(p1, p7, pK7);
                 float angle4 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
                 float angle5 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, p4);
                 float angle6 = angle5;

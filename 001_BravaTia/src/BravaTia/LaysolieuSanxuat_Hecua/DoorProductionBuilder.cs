@@ -1461,14 +1461,13 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         }
                     }
                 }
+            }
 
-                // This runs once per leaf, so an "MDK" door adds its full perimeter once for each
-                // leaf.
-                string MaDH = door.Leaves[0].Frames[0].Tag;
-                if (MaDH.Length >= 3 && MaDH.Substring(0, 3) == "MDK")
-                {
-                    MetgiuaDL += (door.Width + door.Height) * 2f;
-                }
+            // An "MDK" door adds its full perimeter once, whatever its number of leaves.
+            string MaDH = door.Leaves[0].Frames[0].Tag;
+            if (MaDH.Length >= 3 && MaDH.Substring(0, 3) == "MDK")
+            {
+                MetgiuaDL += (door.Width + door.Height) * 2f;
             }
 
             foreach (DoorAssembly3 item25 in door.Leaves)

@@ -331,7 +331,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         length6 = MathUtil.DistanceRoundedAlt(p10, p1);
                         length11 = MathUtil.DistanceRoundedAlt(p9, p10);
 
-                        var angle1a = GeometryMeasure.AngleAtVertexRounded(p4, p1, pK1);
+                        var angle1a = GeometryMeasure.AngleAtVertexRounded(p10, p1, pK1);
                         var angle1b = GeometryMeasure.AngleAtVertexRounded(pK1, p1, p2);
 
                         var right1 = 90;
@@ -791,7 +791,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle11b = GeometryMeasure.AngleAtVertexRounded(p12, p11, pK11);
                         var angle12a = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
                         var angle12b = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-                        temp4 = new Component(length4, angle6, angle11a, Fit.Inner, code3, quantity);
+                        temp4 = new Component(length4, angle6, angle11a, Fit.Inner, code4, quantity);
                         temp12 = new Component(length12, angle11b, angle12a, Fit.Center, code12, quantity);
                         temp6 = new Component(length6, angle12b, angle5a, Fit.Inner, code6, quantity);
                         temp9 = new Component(length9, angle5b, angle6, Fit.Center, code9, quantity);
@@ -1541,7 +1541,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         length9 = CircleArcs.ArcLengthRounded(R2, p7, p8);
 
                         var angle4a = GeometryMeasure.AngleAtVertexRounded(p8, p4, pK4);
-                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p1);
+                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p7);
                         var angle7 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
                         var arc7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p8, p4);

@@ -674,7 +674,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(p11, p12, pK12);
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
-				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName1, quantity);
+				piece2 = new Component(length2, angle4, angle5, Fit.Inner, pieceName2, quantity);
 				piece8 = new Component(length8, angle5, angle6, Fit.Center, pieceName8, quantity);
 				piece4 = new Component(length4, angle7, angle1, Fit.Inner, pieceName4, quantity);
 				piece5 = new Component(length5, angle2, angle3, Fit.Center, pieceName5, quantity);
@@ -801,7 +801,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				length8 = MathUtil.DistanceRoundedAlt(p11, p12);
 				float angle1 = 90f;
 				float angle2 = 90f;
-				float angle3 = GeometryMeasure.AngleAtVertexRounded(p2, p9, pK9);
+				float angle3 = GeometryMeasure.AngleAtVertexRounded(p1, p9, pK9);
 				float angle4 = GeometryMeasure.AngleAtVertexRounded(p10, p9, pK9);
 				float angle5 = GeometryMeasure.AngleAtVertexRounded(p9, p10, pK10);
 				float angle6 = GeometryMeasure.AngleAtVertexRounded(pK10, p10, p11);
@@ -1115,7 +1115,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle2 = GeometryMeasure.AngleAtVertexRounded(pK1, p1, p7);
 				float angle3 = 90f;
 				float angle4 = 90f;
-				float angle5 = GeometryMeasure.AngleAtVertexRounded(p3, p7, pK7);
+				float angle5 = GeometryMeasure.AngleAtVertexRounded(p1, p7, pK7);
 				float angle6 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 				float angle8 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);

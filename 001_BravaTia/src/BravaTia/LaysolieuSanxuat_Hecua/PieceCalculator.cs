@@ -145,7 +145,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 Extent outerLine = SulyDuonghinhhoc.SlopeLines.SlopeInterceptFromPoints(p5, p6);
                 Extent innerLine = SulyDuonghinhhoc.SlopeLines.SlopeInterceptFromPoints(pT5, pT6);
 
-                PointF ptA = SulyToado.PointCalculator.ProjectToXCopy(p4, pK4);
+                PointF ptA = SulyToado.PointCalculator.ProjectToXAgain(p4, pT4);
                 PointF ptB = SulyToado.PointCalculator.IntersectLineAtPointX(p5, p6, pT5);
                 // The centre piece's start is found by moving the allowance in X from pK5 on the
                 // inner line, then dropping a perpendicular onto the outer line. Changing the
@@ -430,7 +430,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 // points. Neighbouring pieces share angle9.
                 float angle7 = GeometryMeasure.AngleAtVertexRounded(p3, p11, pT11);
                 float angle8 = GeometryMeasure.AngleAtVertexRounded(p12, p11, pT11);
-                float angle9 = GeometryMeasure.AngleAtVertexRounded(ptB, p12, pT11);
+                float angle9 = GeometryMeasure.AngleAtVertexRounded(ptB, pT12, p11);
                 //
                 piece1 = new eProfilevaPhoi.Component(length1, angle2, angle3, Fit.Outer, code1, quantity);
                 piece2 = new eProfilevaPhoi.Component(length2, angle4, angle5, Fit.Inner, code2, quantity);
@@ -1048,7 +1048,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle3 = GeometryMeasure.AngleAtVertexRounded(p6, p11, p12);
                 float angle4 = angle3;
                 //
-                piece2 = new eProfilevaPhoi.Component(length2, angle1, angle3, Fit.Inner, code1, quantity);
+                piece2 = new eProfilevaPhoi.Component(length2, angle1, angle3, Fit.Inner, code2, quantity);
                 piece8 = new eProfilevaPhoi.Component(length8, angle3, angle4, Fit.Center, code8, quantity);
                 piece4 = new eProfilevaPhoi.Component(length4, angle4, angle2, Fit.Inner, code4, quantity);
                 piece5 = new eProfilevaPhoi.Component(length5, angle2, angle1, Fit.Center, code5, quantity);

@@ -197,7 +197,7 @@ namespace BravaTia.SulyBanve
                     if (count == 2)
                     {
                         //có nan cửa
-                        DoorSymbol s1 = new DoorSymbol(new PointF(segment.StartPoint.X - pfN, segment.StartPoint.Y + pfH), Anchor.eBenphai, pmaPhukien, gg);
+                        DoorSymbol s1 = new DoorSymbol(new PointF(segment.StartPoint.X - pfN, segment.StartPoint.Y + pfH), Anchor.eBentrai, pmaPhukien, gg);
                         DoorSymbol s2 = new DoorSymbol(new PointF(segment.EndPoint.X - pfN, segment.EndPoint.Y - pfH), Anchor.eBentrai, pmaPhukien, gg);
                         symbols.Add(s1);
                         symbols.Add(s2);
@@ -216,8 +216,7 @@ namespace BravaTia.SulyBanve
                     else
                     {
                         PointF pp1 = new PointF(segment.StartPoint.X - pfN, segment.StartPoint.Y + pfH);
-                        // All four symbols on the left side face eBentrai here, while the
-                        // two-symbol case above gives its first symbol eBenphai.
+                        // All four symbols on the left side face eBentrai, as in the cases above.
                         DoorSymbol s1 = new DoorSymbol(pp1, Anchor.eBentrai, pmaPhukien, gg);
                         PointF pp2 = new PointF(segment.StartPoint.X - pfN, segment.StartPoint.Y + segment.Length / 2);
                         DoorSymbol s2 = new DoorSymbol(pp2, Anchor.eBentrai, pmaPhukien, gg);

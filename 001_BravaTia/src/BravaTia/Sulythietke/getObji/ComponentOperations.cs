@@ -542,6 +542,10 @@ namespace BravaTia.Sulythietke.getObji
                             }
                             //Set liên kết
                             CopyBracket(element, newElement);
+                            if (element.Glazing == null)
+                            {
+                                newElement.Glazing = null;
+                            }
                             //Thêm vào danh sách
                             result.Add(newElement);
                         }

@@ -414,6 +414,10 @@ namespace BravaTia.Sulythietke.getObji
         , ra_lem.Width1, ra_lem.InnerWidth1, ra_lem.Width2, ra_lem.InnerWidth2, ra_lem.Width3, ra_lem.InnerWidth3, ra_lem.Width4, ra_lem.InnerWidth4, ra_lem.Width5, ra_lem.InnerWidth5, ra_lem.Width6, ra_lem.InnerWidth6, ra_lem.Width7, ra_lem.InnerWidth7, ra_lem.Width8, ra_lem.InnerWidth8, ra_lem.StyleKey1, ra_lem.StyleKey2, ra_lem.StyleKey3, ra_lem.StyleKey4, ra_lem.StyleKey5, ra_lem.StyleKey6, ra_lem.StyleKey7, ra_lem.StyleKey8, ra_lem.Placement, ra_lem.Flipped, ra_lem.Thickness3, ra_lem.Index, ra_lem.StateCode, ra_lem.Tag, ra_lem.Shape, ra_lem.Offset, ra_lem.Gap, ra_lem.Segments, ra_lem.Thickness2, ra_lem.Inset);
                     #endregion
                     ;
+                    if (ra_lem.Handles.Count > 0)
+                    {
+                        panel.BuildPaths();
+                    }
 
                     float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                     PointF dxdy = panel.InnerPoint1;
@@ -425,6 +429,7 @@ namespace BravaTia.Sulythietke.getObji
 
                     panel.Joints = sss;
                     panel.Strokes = tg_ss;
+                    panel.Handles = PanelLayout.BuildPanels(tg_ss, ra_lem.Handles, panel);
                     result.Add(panel);
                 }
 
@@ -452,6 +457,10 @@ namespace BravaTia.Sulythietke.getObji
         , ra_lem.Width1, ra_lem.InnerWidth1, ra_lem.Width2, ra_lem.InnerWidth2, ra_lem.Width3, ra_lem.InnerWidth3, ra_lem.Width4, ra_lem.InnerWidth4, ra_lem.Width5, ra_lem.InnerWidth5, ra_lem.Width6, ra_lem.InnerWidth6, ra_lem.Width7, ra_lem.InnerWidth7, ra_lem.Width8, ra_lem.InnerWidth8, ra_lem.StyleKey1, ra_lem.StyleKey2, ra_lem.StyleKey3, ra_lem.StyleKey4, ra_lem.StyleKey5, ra_lem.StyleKey6, ra_lem.StyleKey7, ra_lem.StyleKey8, ra_lem.Placement, ra_lem.Flipped, ra_lem.Thickness3, ra_lem.Index, ra_lem.StateCode, ra_lem.Tag, ra_lem.Shape, ra_lem.Offset, ra_lem.Gap, ra_lem.Segments, ra_lem.Thickness2, ra_lem.Inset);
                     #endregion
                     ; ;
+                    if (ra_lem.Handles.Count > 0)
+                    {
+                        panel.BuildPaths();
+                    }
                     float xw = panel.InnerTotalWidth / ra_lem.InnerTotalWidth;
                     PointF dxdy = panel.InnerPoint1;
                     float dx = panel.InnerPoint1.X - ra_lem.InnerPoint1.X;
@@ -459,6 +468,7 @@ namespace BravaTia.Sulythietke.getObji
                     List<DoorLeaf> tg_ss = SegmentListEditor.OffsetSegments(panel.ShapeSource, panel.InnerOuterShape, ra_lem.Strokes, Mode.Horizontal2, xw, dxdy, dx);
                     panel.Joints = sss;
                     panel.Strokes = tg_ss;
+                    panel.Handles = PanelLayout.BuildPanels(tg_ss, ra_lem.Handles, panel);
                     result.Add(panel);
                 }
                 else
