@@ -384,12 +384,6 @@ namespace BravaTia.Sulythietke
                                 BravaTia.ThanhphanHecua.OffsetOutline firstOutline = FindOutlineByEdge(kc.Bars, segmentA);
                                 var segmentB = crossBar.SegmentB;
                                 var secondOutline = FindOutlineByEdge(kc.Bars, segmentB);
-                                // As in FindMergedPolyline, a bar whose edges find no piece is
-                                // not moved.
-                                if (firstOutline == null || secondOutline == null)
-                                {
-                                    return;
-                                }
                                 // The size check applies only to pieces of at most four segments.
                                 // A piece is refused when area ≤ 40000 × perimeter / 800, that is
                                 // area ≤ 50 × perimeter. A 200 × 200 square has perimeter 800 and
