@@ -56,7 +56,7 @@ namespace BravaTia.Tests
             if (Directory.Exists(outDir)) Directory.Delete(outDir, true);
         }
 
-        static string NewDatabase(string schema, string seed)
+        internal static string NewDatabase(string schema, string seed)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "001_BravaTia", "Database", schema + ".sql")))

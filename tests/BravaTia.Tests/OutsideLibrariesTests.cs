@@ -38,8 +38,8 @@ namespace BravaTia.Tests
         public void OldDataSyncFormShowsThePendingPathAndCopiesTheOldAuxiliaryMaterialsOntoTheirOwnRows()
         {
             string saved = DataTables.TordaToDbPath;
-            DataTables.TordaToDbPath = Database("INSERT INTO N_vattuphu VALUES (5, 1, 'VT', 'Cũ', 10, 'cái'); INSERT INTO N_dsphukien (madspk, Kihieu, tengoi) VALUES (5, 'PK', 'Phụ kiện');");
-            MainWindow.pendingDatabasePath = Database("INSERT INTO N_vattuphu VALUES (5, 1, 'VT2', 'Mới', 10, 'm');");
+            DataTables.TordaToDbPath = OutputTests.NewDatabase("TordaTo", "INSERT INTO N_vattuphu VALUES (5, 1, 'VT', 'Cũ', 10, 'cái'); INSERT INTO N_dsphukien (madspk, Kihieu, tengoi) VALUES (5, 'PK', 'Phụ kiện');");
+            MainWindow.pendingDatabasePath = OutputTests.NewDatabase("TordaTo", "INSERT INTO N_vattuphu VALUES (5, 1, 'VT2', 'Mới', 10, 'm');");
             try
             {
                 using (var form = new OldDataSyncForm())
@@ -69,21 +69,6 @@ namespace BravaTia.Tests
                 MainWindow.pendingDatabasePath = string.Empty;
                 DataTables.TordaToDbPath = saved;
             }
-        }
-
-        /// <summary>A copy of the built product database with the given rows added.</summary>
-        static string Database(string rows)
-        {
-            string db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dbdo");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TordaTo.dbdo"), db);
-            using (var connection = OleDbConnectionFactory.CreateConnection(db))
-            {
-                connection.Open();
-                var command = connection.CreateCommand();
-                command.CommandText = rows;
-                command.ExecuteNonQuery();
-            }
-            return db;
         }
 
         [Fact]
