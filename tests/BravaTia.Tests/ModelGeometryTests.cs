@@ -67,6 +67,10 @@ namespace BravaTia.Tests
             var handles = new List<CircleHandle> { new CircleHandle(new PointF(0, 0)), new CircleHandle(new PointF(0.5f, 0)), new CircleHandle(new PointF(100, 0)) };
             GeometryHelper.DeduplicatePoints(handles);
             Assert.Equal(new[] { new PointF(0, 0), new PointF(100, 0) }, handles.Select(h => h.Center));
+            // a dropped handle drops no other: the third is near the second alone
+            handles = new List<CircleHandle> { new CircleHandle(new PointF(0, 0)), new CircleHandle(new PointF(0.8f, 0)), new CircleHandle(new PointF(1.6f, 0)) };
+            GeometryHelper.DeduplicatePoints(handles);
+            Assert.Equal(new[] { new PointF(0, 0), new PointF(1.6f, 0) }, handles.Select(h => h.Center));
         }
 
         // Arcs

@@ -116,6 +116,14 @@ namespace BravaTia.Tests
                     Assert.Equal(new[] { false, true }, groups.Select(g => g.Expanded));
                     Assert.Equal(new[] { "7", "9" }, groups[1].Controls.Cast<ButtonItem>().Select(b => b.Name));
                     Assert.Equal("    Mở quay", groups[1].Controls[0].Text);
+                    // adding with no id shows why and leaves the window open
+                    Find<TextBox>(form, "txtmadsbocua").Text = "";
+                    using (var answerer = new StartTests.DialogAnswerer())
+                    {
+                        Find<Button>(form, "btnThem").PerformClick();
+                        Assert.Single(answerer.Messages);
+                    }
+                    Assert.True(form.Visible);
                     form.Close();
                 }
             }

@@ -174,6 +174,19 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
         }
 
         [Fact]
+        public void ATrimOfWholeStockBarsIsCutIntoThoseBarsAlone()
+        {
+            DoorAssembly door = Door(2, false);
+            PanelLayout.AddMullion(new PointF(600, 1000), door);
+            eProfilevaPhoi.Component trim = DoorPieceBuilder.GetMullionBeadPiece(door.Leaves[0].Mullions.Single());
+            DataTables.Table17.Rows.Add(trim.Description, "Nẹp ốp", 0.5f, 100f);
+            DataTables.Table17.Rows.Add("OP1", "Ốp dự kính", 0.1f, 10f);
+            DataTables.Table24.Rows.Add("KB60", trim.Description, "OP1");
+            DataTables.Table05.Rows[0]["giatri"] = trim.Length / 2;
+            Assert.Equal(new[] { trim.Length / 2 }, DoorProductionBuilder.BuildCutPieces(door).Where(l => l.Part.Description == trim.Description).Select(l => l.Part.Length));
+        }
+
+        [Fact]
         public void GlassGroupsLeaveOutAHiddenCodeAndTheQuoteMarksTheirGlassUpOnce()
         {
             // frame type 14 with three leaves; the middle leaf's panes get a second glass at the same price
@@ -245,12 +258,15 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
                 Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(pattern, 26).Select(b => b.Description).OrderBy(s => s));
                 Assert.Equal(new[] { "n2", "n4", "n5", "n8" }, ShapedBars(pattern, 28).Select(b => b.Description).OrderBy(s => s));
             }
+            Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(CutPattern.eCheoVuong, 26).Select(b => b.Description).OrderBy(s => s));
             // Each end is cut against the corner its bar runs to: (pattern, shape, label, corner before, corner, corner after).
             var ends = new[]
             {
                 (CutPattern.eCheoVuong, 3, "n1", P[1], P[5], K[5]), (CutPattern.eCheoVuong, 3, "n6", K[5], P[5], P[6]),
                 (CutPattern.eCheoVuong, 72, "n1", P[0], P[6], K[6]), (CutPattern.eCheocheovuong, 72, "n1", P[0], P[6], K[6]),
                 (CutPattern.eCheovuongcheo, 11, "n4", P[9], P[0], K[0]), (CutPattern.eCheovuongcheo, 87, "n4", K[3], P[3], P[6]),
+                (CutPattern.eCheovuongcheo, 72, "n1", P[0], P[6], K[6]), (CutPattern.eCheovuongcheo, 93, "n4", K[3], P[3], P[0]),
+                (CutPattern.eCheovuongcheo, 95, "n4", K[3], P[3], P[6]), (CutPattern.eCheocheovuong, 74, "n3", P[3], P[7], K[7]),
                 (CutPattern.eCheocheovuong, 34, "n1", P[0], P[8], K[8]),
                 (CutPattern.eVuong1, 12, "n8", PointCalculator.IntersectLineAtPointX(P[10], P[11], T[11]), T[11], P[10]),
             };
@@ -262,9 +278,9 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             // Shape 4's left jamb stands on the trim line, as its mirror shape 5's right jamb does.
             Assert.Equal(MathUtil.DistanceRoundedAlt(new PointF(T[3].X, P[3].Y), PointCalculator.IntersectLineAtPointX(P[4], P[5], T[4])),
                 ShapedBars(CutPattern.eVuong1, 4).Single(b => b.Description == "n4").Length);
-            // The shape-17 rail takes half the bottom allowance, as shape 16 does.
-            foreach (int shape in new[] { 16, 17 })
-                Assert.Equal(5, ShapedBars(CutPattern.eCheoVuong, shape, 10).Single(b => b.Description == "n3").Length - ShapedBars(CutPattern.eCheoVuong, shape).Single(b => b.Description == "n3").Length, 3);
+            // The shape-17 rail takes half the bottom allowance, as shape 16 does; the shape-12 rail takes all of it, as shape 13 does.
+            foreach (var (shape, rail, added) in new[] { (16, "n3", 5), (17, "n3", 5), (12, "n1", 10), (13, "n1", 10) })
+                Assert.Equal(added, ShapedBars(CutPattern.eCheoVuong, shape, 10).Single(b => b.Description == rail).Length - ShapedBars(CutPattern.eCheoVuong, shape).Single(b => b.Description == rail).Length, 3);
         }
 
         [Fact]

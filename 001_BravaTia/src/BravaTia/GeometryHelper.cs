@@ -58,13 +58,12 @@ namespace BravaTia
              * kết quả trả về lst diem mơi là :     1,2  2,1   2,2  a1,4                
                           
              */
-            List<PointF> snapshot = points.ToList();
-
-        // After each removal the scan restarts from the start, because the inner foreach cannot
-        // continue over a list that was just modified.
+        // After each removal the scan restarts from the start, over a fresh copy of the list, because
+        // the inner foreach cannot continue over a list that was just modified and a removed point
+        // must not remove others.
         Lap:
 
-            foreach (PointF current in snapshot)
+            foreach (PointF current in points.ToList())
             {
                 int iDem_1_chiasodoi = 0;
                 foreach (PointF candidate in points)

@@ -238,8 +238,6 @@ namespace BravaTia.B_Admin
             {
                 currentMode = Profile.Unset;
                 MessageBox.Show(ex.Message);
-                // The message is shown first, then the exception is rethrown to the caller.
-                throw;
             }
         }
 

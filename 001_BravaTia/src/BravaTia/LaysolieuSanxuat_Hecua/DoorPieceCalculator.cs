@@ -370,9 +370,9 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 
             else if (shapeType == 12)
             {
-                // Here the pK1–pK2 rail in the A slot gets no pCongpd. The p3–p11 piece goes into
-                // the C slot with a corner angle at each end.
-                dai1 = MathUtil.DistanceRoundedAlt(pK1, pK2);
+                // Here the pK1–pK2 rail in the A slot takes the full pCongpd, as in shape 13. The
+                // p3–p11 piece goes into the C slot with a corner angle at each end.
+                dai1 = MathUtil.DistanceRoundedAlt(pK1, pK2) + pCongpd;
                 dai2 = MathUtil.DistanceRoundedAlt(p2, p3);
                 dai3 = MathUtil.DistanceRoundedAlt(p3, p11);
                 dai4 = MathUtil.DistanceRoundedAlt(p12, p1);
@@ -792,8 +792,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 AA = new Component(dai1, angle3, angle4, Fit.Outer, nameA, quantity);
                 HH = new Component(dai6, angle5, angle6, Fit.Center, nameH, quantity);
                 BB = new Component(dai2, angle7, right1, Fit.Inner, nameB, quantity);
-                // The C slot here is built with the nameD label.
-                CC = new Component(dai3, right2, angle1, Fit.Outer, nameD, quantity);
+                CC = new Component(dai3, right2, angle1, Fit.Outer, nameC, quantity);
                 GG = new Component(dai41, angle1, angle2, Fit.Center, nameG, quantity);
 
             }

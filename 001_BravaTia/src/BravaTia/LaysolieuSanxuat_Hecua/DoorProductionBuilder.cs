@@ -57,8 +57,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     // Splits a long piece into full stock lengths plus one leftover. For example,
                     // with a stock length of 6000 a 13300 piece gives 2 pieces of 6000 (13300 /
                     // 6000 truncated) and one of 1300 (13300 % 6000). A piece that is an exact
-                    // multiple still adds a final piece of length 0, because the remainder piece
-                    // is always appended.
+                    // multiple adds no remainder piece.
                     int quotient = (int)(fFull / num);
                     float remainder = fFull % num;
                     Component item = new Component(num, profile_Ngoai1.Width, profile_Ngoai1.Thickness, profile_Ngoai1.ProfileType, profile_Ngoai1.Description, profile_Ngoai1.Code);
@@ -66,7 +65,8 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                     // copies. Any later change to one entry shows in all of them.
                     list2.AddRange(Enumerable.Repeat(item, quotient));
                     Component item2 = new Component(remainder, profile_Ngoai1.Width, profile_Ngoai1.Thickness, profile_Ngoai1.ProfileType, profile_Ngoai1.Description, profile_Ngoai1.Code);
-                    list2.Add(item2);
+                    if (remainder > 0)
+                        list2.Add(item2);
                 }
                 else
                 {

@@ -1330,7 +1330,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var angle1b = GeometryMeasure.AngleAtVertexRounded(pK1, p1, p7);
                         var angle4a = GeometryMeasure.AngleAtVertexRounded(p8, p4, pK4);
                         var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p1);
-                        var angle7 = GeometryMeasure.AngleAtVertexRounded(p3, p7, pK7);
+                        var angle7 = GeometryMeasure.AngleAtVertexRounded(p1, p7, pK7);
                         var arc7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
                         var arc8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
 
@@ -1627,7 +1627,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var right1 = 90;
                         var right2 = 90;
                         var angle4a = GeometryMeasure.AngleAtVertexRounded(p3, p4, pK4);
-                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
+                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p1);
                         var right3 = 90;
                         var right4 = 90;
                         temp4 = new Component(length4, right4, right1, Fit.Inner, code4, quantity);
@@ -1673,7 +1673,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                         var right1 = 90;
                         var right2 = 90;
                         var angle4a = GeometryMeasure.AngleAtVertexRounded(p3, p4, pK4);
-                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p5);
+                        var angle4b = GeometryMeasure.AngleAtVertexRounded(pK4, p4, p7);
                         var angle7 = GeometryMeasure.AngleAtVertexRounded(p4, p7, pK7);
                         var arc7 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam2, R2, p7, pK7);
                         temp5 = new Component(length5, right2, angle4a, Fit.Outer, code5, quantity);

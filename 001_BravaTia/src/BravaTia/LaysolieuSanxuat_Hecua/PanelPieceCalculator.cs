@@ -1165,8 +1165,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
 				float angle7 = GeometryMeasure.AngleAtVertexRounded(p6, p7, pK7);
 				float angle8 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p7, pK7);
 				float angle9 = GeometryMeasure.IntersectionTriangleAreaRounded(ptam, R, p8, pK8);
-				// The end of piece 3 reuses the arc-end value at p8 instead of a vertex angle.
-				float angle10 = angle9;
+				float angle10 = GeometryMeasure.AngleAtVertexRounded(p4, p8, pK8);
 				piece1 = new Component(length1, angle6, angle7, Fit.Outer, pieceName1, quantity);
 				piece6 = new Component(length6, angle8, angle9, Fit.Far, pieceName6, quantity);
 				piece3 = new Component(length3, angle10, angle1, Fit.Inner, pieceName3, quantity);
