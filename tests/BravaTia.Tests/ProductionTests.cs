@@ -253,12 +253,11 @@ INSERT INTO N_dsphukien (madspk, makieuPk, Kihieu, tengoi, mausac, donvi, giaPhu
             List<eProfilevaPhoi.Component> square = ShapedBars(CutPattern.eVuong2, 2);
             Assert.Equal(new[] { 2, 2, 1, 1 }, new[] { "n2", "n3", "n5", "n6" }.Select(n => SquareEnds(square, n)));
             // Shape 26 gives five bars, each under the label of its own slot (the fourth slot has no bar).
-            foreach (CutPattern pattern in new[] { CutPattern.eCheovuongcheo, CutPattern.eCheocheovuong, CutPattern.eVuong1 })
+            foreach (CutPattern pattern in new[] { CutPattern.eCheovuongcheo, CutPattern.eCheocheovuong, CutPattern.eVuong1, CutPattern.eCheoVuong })
             {
                 Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(pattern, 26).Select(b => b.Description).OrderBy(s => s));
                 Assert.Equal(new[] { "n2", "n4", "n5", "n8" }, ShapedBars(pattern, 28).Select(b => b.Description).OrderBy(s => s));
             }
-            Assert.Equal(new[] { "n1", "n2", "n3", "n5", "n6" }, ShapedBars(CutPattern.eCheoVuong, 26).Select(b => b.Description).OrderBy(s => s));
             // Each end is cut against the corner its bar runs to: (pattern, shape, label, corner before, corner, corner after).
             var ends = new[]
             {

@@ -848,8 +848,7 @@ namespace BravaTia.LaysolieuSanxuat_Hecua
                 float angle6 = GeometryMeasure.AngleAtVertexRounded(pK12, p12, p5);
 
 
-                // The BB slot here is built with the nameA label.
-                BB = new Component(dai2, angle3, angle4, Fit.Inner, nameA, quantity);
+                BB = new Component(dai2, angle3, angle4, Fit.Inner, nameB, quantity);
                 MM = new Component(dai61, angle4, angle5, Fit.Center, nameM, quantity);
                 DD = new Component(dai4, angle6, angle1, Fit.Inner, nameD, quantity);
                 GG = new Component(dai41, angle2, angle3, Fit.Center, nameG, quantity);
